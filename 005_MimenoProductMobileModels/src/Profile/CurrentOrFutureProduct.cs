@@ -1,0 +1,65 @@
+using System.Collections.Generic;
+
+namespace Mimeno.Product.Mobile.Models.Profile
+{
+    /// <summary>
+    /// Same members as CurrentProduct and Product. The three are separate types, so adding a field
+    /// to one does not add it to the others.
+    /// </summary>
+    public class CurrentOrFutureProduct
+    {
+        /// <summary>
+        /// The flat "Feature_" members repeat values in the nested Feature object. Nothing here
+        /// keeps the two copies matching.
+        /// </summary>
+        public string Feature_DisplayThemeVersion { get; set; }
+        public string ProfileMenuText { get; set; }
+        public string ProductId { get; set; }
+        public string Partner_ObjectId { get; set; }
+        public string LogoutMenuText { get; set; }
+        public string HomeMenuText { get; set; }
+        public string HomeMenuLink { get; set; }
+        public string SYDEVIKLogoPlacement { get; set; }
+        public string ExternalLinkDescription { get; set; }
+        public string CobrandImageUrl { get; set; }
+        public string ProfileMenuLink { get; set; }
+        public string LogoutMenuLink { get; set; }
+        public string CobrandUrl { get; set; }
+        public string ExternalLinkUrl { get; set; }
+        public bool Feature_AllowAdvisor { get; set; }
+        public string FooterLogoText { get; set; }
+        public string FormsAndDocsMenuText { get; set; }
+        /// <summary>
+        /// This is bool here but object on Branding, so the same name can hold different JSON
+        /// types.
+        /// </summary>
+        public bool UnifiedLogoType { get; set; }
+        public string CobrandLogo_ObjectId { get; set; }
+        public string FormsAndDocsMenuLink { get; set; }
+        /// <summary>
+        /// May be null when the payload leaves out the feature block. Check it before reading any
+        /// flag.
+        /// </summary>
+        public Feature Feature { get; set; }
+        public bool HasTools { get; set; }
+        public bool HasTemporaryObjectId { get; set; }
+        public bool Active { get; set; }
+        public string ClickAgreementVersion { get; set; }
+        public ProductFees ProductFees { get; set; }
+        public bool Feature_AllowMemberServicesChat { get; set; }
+        public bool ShowcaseOptimizer { get; set; }
+        public bool Feature_EnableNewSubstantiationProcess { get; set; }
+        public bool Feature_AllowKnowledgeBase { get; set; }
+        public bool Feature_ShowInvestmentEducationLinks { get; set; }
+        public bool Feature_AllowAutoInvest { get; set; }
+        public bool Feature_AllowIntercomChat { get; set; }
+        public bool Feature_PlumHelpCenter { get; set; }
+        public string Feature_IntercomChatSegment { get; set; }
+        public string ProductName { get; set; }
+        public CustomPortalSettings CustomPortalSettings { get; set; }
+        /// <summary>
+        /// Null when absent rather than empty. Test for null before enumerating.
+        /// </summary>
+        public List<string> QuickStatList { get; set; }
+    }
+}

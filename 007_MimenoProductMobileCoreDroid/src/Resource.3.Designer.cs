@@ -1,0 +1,20 @@
+#pragma warning disable 1591
+
+namespace Mimeno.Product.Mobile.Core.Droid {
+    
+    
+    public partial class Resource {
+        
+        
+        public partial class Dimension {
+            
+            static Dimension() {
+                global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+            }
+            
+            private Dimension() {
+            }
+        }
+    }
+}
+#pragma warning restore 1591

@@ -1,0 +1,20 @@
+#pragma warning disable 1591
+
+namespace Mimeno.Product.Mobile.Core.Droid {
+	
+	
+	/// <summary>Resource designer</summary>
+	public partial class Resource {
+		
+		public partial class Drawable {
+			
+			static Drawable() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Drawable() {
+			}
+		}
+	}
+}
+#pragma warning restore 1591

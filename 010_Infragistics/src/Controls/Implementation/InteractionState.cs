@@ -1,0 +1,16 @@
+using Infragistics.Portable.Runtime;
+
+namespace Infragistics.Controls.Implementation
+{
+	[DontHide]
+	[XamWidget]
+	[WFWidget]
+	[HybridJavaWidget]
+	internal enum InteractionState
+	{
+		None,
+		DragZoom,
+		DragPan,
+		Auto
+	}
+}

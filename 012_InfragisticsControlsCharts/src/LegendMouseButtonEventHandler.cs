@@ -1,0 +1,12 @@
+using System;
+
+namespace Infragistics.Controls.Charts
+{
+	/// <summary>
+	/// Event handler associated with mouse button events on Legend.
+	/// </summary>
+	/// <param name="sender"><see cref="Object"/> for the event sender that will be the Legend </param>
+	/// <param name="e"><see cref="Infragistics.Controls.Charts.LegendMouseButtonEventArgs"/>event arguments</param>
+	[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+	public delegate void LegendMouseButtonEventHandler(object sender, LegendMouseButtonEventArgs e);
+}

@@ -1,0 +1,11 @@
+using System;
+namespace Infragistics.Controls.Charts
+{
+    /// <summary>
+	/// Delegate handling item selection events on any series that implements a <see cref="SelectedItemsCollection"/>.
+	/// </summary>
+    /// <param name="sender"><see cref="Object"/> for the event sender that will be the chart </param>
+    /// <param name="e"><see cref="SelectedItemsChangingEventArgs"/> for the event arguments</param>
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+    public delegate void SelectedItemsChangingEventHandler(object sender, SelectedItemsChangingEventArgs e);
+}

@@ -1,0 +1,19 @@
+using System.ComponentModel;
+using Infragistics.Portable.Runtime;
+namespace Infragistics.XamarinForms.Controls.Charts
+{
+	/// <summary>
+	/// Can only be created inside this assembly.
+	/// </summary>
+	[EditorBrowsable(EditorBrowsableState.Never)]
+	public class SplineFragment : SplineFragmentBase
+	{
+		internal SplineFragment () 
+		{
+		}
+		static SplineFragment()
+		{
+			DataChartXfRendererExternalObjectRegistration.Init();
+		}
+	}
+}

@@ -1,0 +1,31 @@
+namespace Infragistics.XamarinForms.Controls.Charts
+{
+    /// <summary>
+	/// <div class="wpceltext">
+	/// Visualizes a model as a stacked 100% spline area for each value.
+	/// </div>
+	/// </summary>
+    /// <hideProperties mapTo="ValueMemberAsString,ItemsSource,ItemTemplate,ItemToolTipTemplate,ActualItemToolTipTemplate,ActualToolTipTemplate,ActualItemTemplate"/>
+    public class Stacked100SplineAreaSeries : StackedSplineAreaSeries
+    {
+        /// <summary>
+		/// <div class="personStinger">
+		/// Initializes a new instance of the <see cref="Stacked100SplineAreaSeries" /> class.
+		/// </div>
+		/// </summary>
+        public Stacked100SplineAreaSeries()
+        {
+        }
+
+        /// <summary>
+        /// Each concrete series registers renderer support in its own static constructor, so
+        /// creating this type alone is enough to bring in rendering support.
+        /// </summary>
+        static Stacked100SplineAreaSeries()
+        {
+            // Also reached through the base class constructors, so Init is called repeatedly and
+            // must tolerate repeated calls.
+            DataChartXfRendererExternalObjectRegistration.Init();
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using Infragistics.Portable.Components.UI.Infrastructure;
+using Infragistics.Portable.Components.UI.Primitives;
+using Infragistics.Portable.Runtime;
+using Infragistics.Portable.WinForms;
+using Infragistics.Controls.Charts;
+using Infragistics.Controls.Charts.Implementation;
+using Infragistics.Portable;
+
+using Xamarin.Forms;
+
+using Infragistics.XamarinForms.Controls;
+
+using Infragistics.XamarinForms.Controls.Primitives;
+
+namespace Infragistics.XamarinForms.Controls.Charts 
+{
+	/// <summary>
+	/// Abstract base for the indicators; it adds no members and only ensures registration has run
+	/// before first use.
+	/// </summary>
+	public abstract class StrategyBasedIndicator : FinancialIndicator {
+		static StrategyBasedIndicator()
+		{
+			DataChartXfRendererExternalObjectRegistration.Init();
+		}
+		public StrategyBasedIndicator () : base()
+		{	
+		}
+	}
+}

@@ -1,0 +1,37 @@
+using System.Collections.Concurrent;
+using Infragistics.Controls.Charts;
+using Infragistics.Collections;
+using Infragistics.Financial;
+using Infragistics.Portable.Components;
+using Infragistics.Portable.Components.Primitives;
+using Xamarin.Forms;
+
+namespace Infragistics.XamarinForms.Controls.Charts
+{
+    /// <summary>
+    /// Mediator for the negative volume index indicator; it adds nothing on top of the
+    /// strategy-based indicator mediator.
+    /// </summary>
+    internal class NegativeVolumeIndexIndicatorMediator<TElement, TNative> : StrategyBasedIndicatorMediator<TElement, TNative> where TElement : NegativeVolumeIndexIndicator where TNative : Infragistics.Controls.Charts.NegativeVolumeIndexIndicator
+    {
+        internal NegativeVolumeIndexIndicatorMediator(TNative native) :
+            base(native)
+        {
+        }
+
+        protected override void OnElementChanged(TElement oldElement, TElement newElement)
+        {
+            base.OnElementChanged(oldElement, newElement);
+        }
+
+        internal override void OnElementPropertyChanged(string propertyName)
+        {
+            base.OnElementPropertyChanged(propertyName);
+        }
+
+        internal override void OnNativePropertyChanged(string propertyName)
+        {
+            base.OnNativePropertyChanged(propertyName);
+        }
+    }
+}

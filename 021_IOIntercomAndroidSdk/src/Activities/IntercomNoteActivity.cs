@@ -1,0 +1,102 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using Android.App;
+using Android.Content;
+using Android.Runtime;
+using Android.Views;
+using Java.Interop;
+
+namespace IO.Intercom.Android.Sdk.Activities
+{
+	/// <summary>
+	/// Binds the SDK's existing Java activity without generating a Java wrapper; the registered
+	/// name must match the SDK class exactly.
+	/// </summary>
+	[global::Android.Runtime.Register("io/intercom/android/sdk/activities/IntercomNoteActivity", DoNotGenerateAcw = true)]
+	public class IntercomNoteActivity : IntercomBaseActivity, global::Android.Views.View.IOnClickListener
+	{
+		static readonly JniPeerMembers _members = new global::Android.Runtime.XAPeerMembers("io/intercom/android/sdk/activities/IntercomNoteActivity", typeof(IntercomNoteActivity));
+
+		static Delegate cb_onClick_Landroid_view_View_;
+
+		internal static IntPtr class_ref
+		{
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		public override JniPeerMembers JniPeerMembers
+		{
+			get { return _members; }
+		}
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		protected override IntPtr ThresholdClass
+		{
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		protected override Type ThresholdType
+		{
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected IntercomNoteActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+		{
+		}
+
+		[global::Android.Runtime.Register(".ctor", "()V", "")]
+		public unsafe IntercomNoteActivity() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			// Skips creating a Java object when one already exists and this managed peer is being
+			// attached to it.
+			if (Handle != IntPtr.Zero)
+				return;
+
+			// The handle must be set before FinishCreateInstance runs the Java constructor, so
+			// callbacks made during construction find this peer.
+			JniObjectReference instance = _members.InstanceMethods.StartCreateInstance("()V", GetType(), null);
+			SetHandle(instance.Handle, JniHandleOwnership.TransferLocalRef);
+			_members.InstanceMethods.FinishCreateInstance("()V", this, null);
+		}
+
+		static Delegate GetOnClick_Landroid_view_View_Handler()
+		{
+			if (cb_onClick_Landroid_view_View_ == null)
+				cb_onClick_Landroid_view_View_ = JNINativeWrapper.CreateDelegate(new _JniMarshal_PPL_V(n_OnClick_Landroid_view_View_));
+			return cb_onClick_Landroid_view_View_;
+		}
+
+		/// <summary>
+		/// Called from Java's onClick. Both wrappers use DoNotTransfer because Java keeps ownership
+		/// of the activity and view references.
+		/// </summary>
+		static void n_OnClick_Landroid_view_View_(IntPtr jnienv, IntPtr native__this, IntPtr native_v)
+		{
+			var activity = Java.Lang.Object.GetObject<IntercomNoteActivity>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			var view = Java.Lang.Object.GetObject<global::Android.Views.View>(native_v, JniHandleOwnership.DoNotTransfer);
+			activity.OnClick(view);
+		}
+
+		[global::Android.Runtime.Register("onClick", "(Landroid/view/View;)V", "GetOnClick_Landroid_view_View_Handler")]
+		public virtual unsafe void OnClick(global::Android.Views.View v)
+		{
+			try
+			{
+				JniArgumentValue* args = stackalloc JniArgumentValue[1];
+				args[0] = new JniArgumentValue(v == null ? IntPtr.Zero : v.Handle);
+				_members.InstanceMethods.InvokeVirtualVoidMethod("onClick.(Landroid/view/View;)V", this, args);
+			}
+			finally
+			{
+				// Keeps the view wrapper reachable until Java has finished with its handle.
+				GC.KeepAlive(v);
+			}
+		}
+	}
+}

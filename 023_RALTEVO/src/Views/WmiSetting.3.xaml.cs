@@ -1,0 +1,8 @@
+using Xamarin.Forms;
+
+namespace RALTEVO.Views
+{
+    public partial class WmiSetting : ContentPage
+    {
+    }
+}

@@ -1,0 +1,118 @@
+using System.Threading.Tasks;
+using System;
+using System.Collections.Generic;
+using FreshMvvm;
+using Mimeno.Product.Mobile.Models.Expense;
+using Mimeno.Product.Mobile.Models.Expense.Provider;
+using Mimeno.Product.Mobile.Models.Profile;
+using Mimeno.Product.Mobile.Services.Interfaces;
+
+namespace Repositories.Domains
+{
+    /// <summary>
+    /// One domain serves both the expense service and the provider service, keeping their cache
+    /// keys in the same shared cache.
+    /// </summary>
+    public class ExpensesDomain : Repository.Domains.DomainBase, IExpenseService, IExpenseProviderService
+    {
+        private IExpenseService _expenseService;
+        private IExpenseProviderService _expenseProviderService;
+        public ExpensesDomain()
+        {
+            _expenseService = FreshIOC.Container.Resolve<IExpenseService>();
+            _expenseProviderService = FreshIOC.Container.Resolve<IExpenseProviderService>();
+        }
+
+        public async Task<ExpenseList> GetExpensesAsync(bool useCache = true)
+        {
+            // With useCache false the service is called directly and no cache entry is read or
+            // written.
+            if (!useCache)
+            {
+                return await _expenseService.GetExpensesAsync(true);
+            }
+            else
+            {
+                // The cached path also passes true to the service, and the three flags choose
+                // options that differ from the defaults.
+                return await CheckCacheAsync(() => _expenseService.GetExpensesAsync(true), "GetExpenses",
+                    true, false, true);
+            }
+        }
+
+        public async Task<ExpenseDetail> GetExpenseDetailAsync(string expenseId)
+        {
+            // This key and the one built by GetExpenseDetailsAsync share the "GetExpenseDetails:"
+            // prefix, so a single id in a list gives the same key as this call, for example
+            // "GetExpenseDetails:42", though the stored types differ.
+            var cacheKey = $"GetExpenseDetails:{expenseId}";
+            return await CheckCacheAsync(() => _expenseService.GetExpenseDetailAsync(expenseId), cacheKey);
+        }
+        public async Task<ExpenseDetail> GetCompleteExpenseDetailAsync(string expenseId)
+        {
+            var cacheKey = $"GetCompleteExpenseDetail:{expenseId}";
+            return await CheckCacheAsync(() => _expenseService.GetCompleteExpenseDetailAsync(expenseId), cacheKey);
+        }
+        public async Task<ExpenseDetail> SaveExpenseAsync(AddExpenseData data)
+        {
+            // The key holds only the amount, so two different expenses with the same amount share
+            // a key under the default caching options.
+            var cacheKey = $"SaveExpense:{data.Amount}";
+            return await CheckCacheAsync(() => _expenseService.SaveExpenseAsync(data), cacheKey);
+        }
+        public async Task<ExpenseDetail> UpdateExpenseAsync(UpdateExpenseData data)
+        {
+            // Keyed by claimid alone, so only the claim, not the other updated fields, tells calls
+            // apart.
+            var cacheKey = $"UpdateExpense:{data.claimid}";
+            return await CheckCacheAsync(() => _expenseService.UpdateExpenseAsync(data), cacheKey);
+        }
+        public async Task<NotImplementedException> AddJournalEntryAsync(JournalEntry data)
+        {
+            var cacheKey = $"AddJournalEntry:{data.note}";
+            return await CheckCacheAsync(() => _expenseService.AddJournalEntryAsync(data), cacheKey);
+        }
+
+        public async Task<List<ExpenseDocumentation>> GetDocumentDetailsAsync(string expenseId)
+        {
+            var cacheKey = $"GetDocumentDetails:{expenseId}";
+            return await CheckCacheAsync(() => _expenseService.GetDocumentDetailsAsync(expenseId), cacheKey);
+        }
+
+        public async Task<List<ExpenseDetail>> GetExpenseDetailsAsync(List<string> expenseIds)
+        {
+            // Ids are joined with "-", so ["a","b"] gives "GetExpenseDetails:a-b"; order matters,
+            // and an empty list gives "GetExpenseDetails:".
+            var cacheKey = $"GetExpenseDetails:{String.Join("-", expenseIds)}";
+            return await CheckCacheAsync(() => _expenseService.GetExpenseDetailsAsync(expenseIds), cacheKey);
+        }
+        
+        public async Task<ExpenseList> GetExpensesAsync(DateTime startDate, DateTime endDate, string dependent)
+        {
+            // Dates are formatted with the current culture, so the same range can give a different
+            // key under another culture.
+            var cacheKey = $"GetExpenses:{startDate}:{endDate}:{dependent}";
+            return await CheckCacheAsync(() => _expenseService.GetExpensesAsync(startDate, endDate, dependent), cacheKey);
+        }
+
+        public async Task<List<PayToItemDto>> GetProvidersByMemberIdAsync(string memberId)
+        {
+
+            var cacheKey = $"GetProvidersByMemberId:{memberId}";
+            return await CheckCacheAsync(() => _expenseProviderService.GetProvidersByMemberIdAsync(memberId), cacheKey);
+        }
+
+        public async Task SaveProviderAsync(PayToItemDto provider)
+        {
+            // Passes false so each provider save is not served from a result stored under its
+            // fixed key.
+            await CheckCacheAsync(() => _expenseProviderService.SaveProviderAsync(provider), "SaveProviderAsync", false);
+        }
+
+        public async Task<MemberMiscInfoDto> GetMemberMiscInfoByMemberIdAsync(string memberId)
+        {
+            var cacheKey = $"GetMemberMiscInfoByMemberId:{memberId}";
+            return await CheckCacheAsync(() => _expenseProviderService.GetMemberMiscInfoByMemberIdAsync(memberId), cacheKey);
+        }
+    }
+}

@@ -1,0 +1,58 @@
+namespace JalvoFen
+{
+    public enum ReportType
+    {
+        Table,
+        Tag,
+        StringTag
+    }
+
+    public static class NavigationKeys
+    {
+        public const string ReportListKey = "ReportList";
+        public const string TALDATRAReportDetailKey = "TALDATRAReportDetail";
+        public const string DashBoardDetailKey = "DashBoardDetail";
+        public const string AlertConfigurationKey = "AlertConfiguration";
+        public const string CommentKey = "Comments";
+        public const string InformationKey = "Information";
+
+        /// <summary>
+        /// Lander page after clicking the notification settings on login page
+        /// </summary>
+        public const string NotificationConfigurationKey = "NotificationConfigurationKey";
+
+        /// <summary>
+        /// Notification Settings Page For each day
+        /// </summary>
+        public const string NotificationDayConfigurationKey = "NotificationDayConfigurationKey";
+        public const string GraphicChartKey = "GraphicChart";
+        public const string AddContentKey = "AddContent";
+        public const string SaveContentKey = "SaveContent";
+        public const string FrameworkContentKey = "FrameworkContent";
+    }
+
+    public enum ChartStyle
+    {
+        None,
+        Line,
+        Column,
+        Pareto,
+        TimingDiagram,
+        AnalogAndStateTransitions
+    }
+
+    public enum AuthenticationResult
+    { 
+        Success,
+        AuthenticationFailed,
+        EmailNotVerified
+    }
+
+    /// <summary>
+    /// Compile-time switch; false turns off the asset feature.
+    /// </summary>
+    public static class FeatureFlags
+    {
+        public const bool AssetFeature = false;
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Diagnostics;
+
+namespace JalvoFen
+{
+    /// <summary>
+    /// The debugger shows the time in round-trip "o" format next to Y.
+    /// </summary>
+    [DebuggerDisplay("{DebugDisplay}")]
+    public class DataPoint
+    {
+        /// <summary>
+        /// The short X text is used for Pareto labels; the long X text is used for bar and time
+        /// charts.
+        /// </summary>
+        public string XShortValue { get; set; }
+        public string XLongValue { get; set; }
+        public DateTime XTimeValue { get; set; }
+        public double YValue { get; set; }
+        public string YFormattedValue { get; set; }
+        
+        private string DebugDisplay
+        {
+            get => string.Format("X: {0:o}, Y: {1}", XTimeValue, YValue);
+        }
+    }
+}

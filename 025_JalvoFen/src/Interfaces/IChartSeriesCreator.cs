@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+using JalvoFen.Model;
+
+namespace JalvoFen.Interfaces
+{
+    public interface IChartSeriesCreator
+    {
+        /// <summary>
+        /// The end time bounds the last timing segment, which has no later sample to close it.
+        /// </summary>
+        List<TimingSerie> CreateTimingDiagramSeries(DateTime contentEndTime, TALDATRAStringTag stringTag);
+        Serie CreateParetoSeries(TALDATRAStringTag stringTag);
+        Serie CreateLineSerie(TALDATRAAnalogTag analogTag);
+    }
+}

@@ -1,0 +1,11 @@
+using Newtonsoft.Json;
+using System.Collections.Generic;
+
+namespace JalvoFen.ServerSchema
+{
+    public class ReportListData : IData
+    {
+        [JsonProperty("Reports")]
+        public List<ReportInfo> Reports { get; set; }
+    }
+}

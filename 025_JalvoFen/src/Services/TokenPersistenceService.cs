@@ -1,0 +1,96 @@
+using System;
+using System.Threading.Tasks;
+using Xamarin.Essentials;
+
+namespace JalvoFen.Services
+{
+    public class TokenPersistenceService : Interfaces.ITokenPersistenceService
+    {
+        private const string RefreshTokenSharedPreferencesKey = "RefreshToken";
+        private const string AccessTokenSharedPreferencesKey = "AccessToken";
+        private const string IdTokenSharedPreferencesKey = "IdToken";
+        
+        public void DeleteAccessToken()
+        {
+            Delete(AccessTokenSharedPreferencesKey);
+        }
+
+        public void DeleteIdToken()
+        {
+            Delete(IdTokenSharedPreferencesKey);
+        }
+
+        public void DeleteRefreshToken()
+        {
+            Delete(RefreshTokenSharedPreferencesKey);
+        }
+
+        public void DeleteTokens()
+        {
+            DeleteAccessToken();
+            DeleteRefreshToken();
+        }
+
+        public string RetrieveAccessToken()
+        {
+            lock (this)
+            {
+                return Retrieve(AccessTokenSharedPreferencesKey).GetAwaiter().GetResult();
+            }
+        }
+
+        public string RetrieveIdToken()
+        {
+            return Retrieve(IdTokenSharedPreferencesKey).GetAwaiter().GetResult();
+        }
+
+        public string RetrieveRefreshToken()
+        {
+            return Retrieve(RefreshTokenSharedPreferencesKey).GetAwaiter().GetResult();
+        }
+
+        public void SaveAccessToken(string token)
+        {           
+            lock (this)
+            {
+                Save(token, AccessTokenSharedPreferencesKey);
+            }
+        }       
+
+        public void SaveRefreshToken(string token)
+        {
+            Save(token, RefreshTokenSharedPreferencesKey);
+        }
+
+        /// <summary>
+        /// Async void: the caller returns before the write finishes, and the null-token exception
+        /// is raised on the async path, not to the caller.
+        /// </summary>
+        private async void Save(string token, string sharedPreferencesKey)
+        {
+            if(token == null)
+            {
+                throw new ArgumentNullException(nameof(token));
+            }
+
+            // Removes the old entry first so only the new value remains under the key.
+            Delete(sharedPreferencesKey);
+            await SecureStorage.SetAsync(sharedPreferencesKey, token).ConfigureAwait(false);
+        }
+
+        /// <summary>
+        /// Returns null when nothing is stored under the key.
+        /// </summary>
+        private async Task<string> Retrieve(string sharedPreferencesKey)
+        {
+            string tokenValue = await SecureStorage.GetAsync(sharedPreferencesKey);
+
+            return tokenValue;
+        }
+
+        private void Delete(string sharedPreferencesKey)
+        {
+            SecureStorage.Remove(sharedPreferencesKey);
+        }
+    }
+}
