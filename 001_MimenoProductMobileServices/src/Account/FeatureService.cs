@@ -4,10 +4,6 @@ using Mimeno.Product.Mobile.Services.Interfaces;
 
 namespace Mimeno.Product.Mobile.Services.Account
 {
-    /// <summary>
-    /// GetFeaturesAsync is public on the class but is not declared on IFeatureService, so callers
-    /// using the interface cannot reach it.
-    /// </summary>
     public class FeatureService : IFeatureService
     {
         private IRestService _restService;

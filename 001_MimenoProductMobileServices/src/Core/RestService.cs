@@ -19,6 +19,7 @@ namespace Mimeno.Product.Mobile.Services.Core
     /// <summary>
     /// Shared HTTP gateway for the app's services. Every call goes through one HttpClient whose
     /// handler owns the cookie jar, so session and device cookies persist between calls.
+    /// The site and the back-end API share ApiUrl, so isBackendApi selects no other host.
     /// </summary>
     public class RestService : IRestService
     {
@@ -195,10 +196,10 @@ namespace Mimeno.Product.Mobile.Services.Core
         /// useSerializer=false reads the text first, which lets T be string for callers that parse
         /// again.
         /// </summary>
-        public async Task<T> GetAsync<T>(string resource, bool useSerializer = true, string url = "/api/") where T : class
+        public async Task<T> GetAsync<T>(string resource, bool useSerializer = true, string apiServiceUrl = "/api/", bool isBackendApi = true) where T : class
         {
             var performanceService = new PerformanceService();
-            var uri = new Uri(url + resource, UriKind.Relative);
+            var uri = new Uri(apiServiceUrl + resource, UriKind.Relative);
             var request = new HttpRequestMessage
             {
                 Method = HttpMethod.Get,
@@ -237,10 +238,10 @@ namespace Mimeno.Product.Mobile.Services.Core
         /// The payload type doubles as the response type. On a non-success status this throws, so
         /// callers reading IsSuccessStatusCode only ever see true.
         /// </summary>
-        public async Task<HttpResponseMessage<T>> PostAsync<T>(string resource, T payload, bool useSerializer = true, string antiForgeryToken = null, string url = "/api/") where T : class
+        public async Task<HttpResponseMessage<T>> PostAsync<T>(string resource, T payload, bool useSerializer = true, string xCsrfToken = null, string apiServiceUrl = "/api/", bool isBackendApi = true) where T : class
         {
             var performanceService = new PerformanceService();
-            var uri = new Uri(url + resource, UriKind.Relative);
+            var uri = new Uri(apiServiceUrl + resource, UriKind.Relative);
             var response = new System.Net.Http.HttpResponseMessage();
             response.StatusCode = System.Net.HttpStatusCode.InternalServerError;
 
@@ -252,9 +253,9 @@ namespace Mimeno.Product.Mobile.Services.Core
                 Content = new StringContent(content, Encoding.UTF8, "application/json")
             };
             // The anti-forgery header is added only when a non-blank token is given.
-            if (!string.IsNullOrWhiteSpace(antiForgeryToken))
+            if (!string.IsNullOrWhiteSpace(xCsrfToken))
             {
-                request.Headers.Add("RequestVerificationToken", antiForgeryToken);
+                request.Headers.Add("RequestVerificationToken", xCsrfToken);
             }
 
             try
@@ -286,9 +287,9 @@ namespace Mimeno.Product.Mobile.Services.Core
             {
                 HttpResponseMessage<T> streamResponse = new HttpResponseMessage<T>(response);
 
-                if (streamResponse.Content != null)
+                if (streamResponse.Response.Content != null)
                 {
-                    using Stream stream = await streamResponse.Content.ReadAsStreamAsync();
+                    using Stream stream = await streamResponse.Response.Content.ReadAsStreamAsync();
                     using var streamReader = new StreamReader(stream);
                     using var jsonTextReader = new JsonTextReader(streamReader);
                     T dataResult = _serializer.Deserialize<T>(jsonTextReader);
@@ -303,10 +304,12 @@ namespace Mimeno.Product.Mobile.Services.Core
         /// secure storage after a successful response. It happens before the body is read, so a
         /// later parse failure still keeps the cookie.
         /// </summary>
-        public async Task<HttpResponseMessage<T>> PostAsync<T>(string resource, object payload, string url = "/api/", bool useSerializer = true, bool saveCookies = false, string antiForgeryToken = null) where T : class
+        public async Task<HttpResponseMessage<T>> PostAsync<T>(string resource, object payload, string apiServiceUrl = "/api/", bool useSerializer = true, bool saveCookies = false, string xCsrfToken = null, bool isBackendApi = true, string endPointReplaceContains = null) where T : class
         {
             var performanceService = new PerformanceService();
-            var uri = new Uri(url + resource, UriKind.Relative);
+            // endPointReplaceContains takes that part out of the path, e.g. "/api/" sends the call to the site root.
+            var path = string.IsNullOrEmpty(endPointReplaceContains) ? apiServiceUrl + resource : (apiServiceUrl + resource).Replace(endPointReplaceContains, "/");
+            var uri = new Uri(path, UriKind.Relative);
 
             var content = JsonConvert.SerializeObject(payload);
             var request = new HttpRequestMessage
@@ -317,9 +320,9 @@ namespace Mimeno.Product.Mobile.Services.Core
             };
             var response = new HttpResponseMessage();
             response.StatusCode = HttpStatusCode.InternalServerError;
-            if (!string.IsNullOrWhiteSpace(antiForgeryToken))
+            if (!string.IsNullOrWhiteSpace(xCsrfToken))
             {
-                request.Headers.Add("RequestVerificationToken", antiForgeryToken);
+                request.Headers.Add("RequestVerificationToken", xCsrfToken);
             }
 
             try
@@ -400,7 +403,7 @@ namespace Mimeno.Product.Mobile.Services.Core
         /// <summary>
         /// The response body is read but not mapped, so Data stays unset on the returned wrapper.
         /// </summary>
-        public async Task<HttpResponseMessage<T>> PutAsync<T>(string resource, T payload, string antiForgeryToken = null, string url = "/api/")
+        public async Task<HttpResponseMessage<T>> PutAsync<T>(string resource, T payload, string xCsrfToken = null, string apiServiceUrl = "/api/")
         {
             var response = new System.Net.Http.HttpResponseMessage();
             response.StatusCode = System.Net.HttpStatusCode.InternalServerError;
@@ -409,12 +412,12 @@ namespace Mimeno.Product.Mobile.Services.Core
             var request = new HttpRequestMessage
             {
                 Method = HttpMethod.Put,
-                RequestUri = new Uri(url + resource, UriKind.Relative),
+                RequestUri = new Uri(apiServiceUrl + resource, UriKind.Relative),
                 Content = new StringContent(content, Encoding.UTF8, "application/json")
             };
-            if (!string.IsNullOrWhiteSpace(antiForgeryToken))
+            if (!string.IsNullOrWhiteSpace(xCsrfToken))
             {
-                request.Headers.Add("RequestVerificationToken", antiForgeryToken);
+                request.Headers.Add("RequestVerificationToken", xCsrfToken);
             }
 
             try
@@ -484,7 +487,7 @@ namespace Mimeno.Product.Mobile.Services.Core
             ApiCalled = DateTime.Now;
             return response;
         }
-        public async Task<HttpResponseMessage<T>> DeleteAsync<T>(string resource, T payload, bool useSerializer = true, string antiForgeryToken = null, string url = "/api/") where T : class
+        public async Task<HttpResponseMessage<T>> DeleteAsync<T>(string resource, T payload, bool useSerializer = true, string xCsrfToken = null, string apiServiceUrl = "/api/", bool isBackendApi = true) where T : class
         {
             var response = new System.Net.Http.HttpResponseMessage();
             response.StatusCode = System.Net.HttpStatusCode.InternalServerError;
@@ -493,12 +496,12 @@ namespace Mimeno.Product.Mobile.Services.Core
             var request = new HttpRequestMessage
             {
                 Method = HttpMethod.Delete,
-                RequestUri = new Uri(url + resource, UriKind.Relative),
+                RequestUri = new Uri(apiServiceUrl + resource, UriKind.Relative),
                 Content = new StringContent(content, Encoding.UTF8, "application/json")
             };
-            if (!string.IsNullOrWhiteSpace(antiForgeryToken))
+            if (!string.IsNullOrWhiteSpace(xCsrfToken))
             {
-                request.Headers.Add("RequestVerificationToken", antiForgeryToken);
+                request.Headers.Add("RequestVerificationToken", xCsrfToken);
             }
 
             // No timer is kept here. A non-success status throws before the clock is updated.
@@ -520,9 +523,9 @@ namespace Mimeno.Product.Mobile.Services.Core
             {
                 HttpResponseMessage<T> streamResponse = new HttpResponseMessage<T>(response);
 
-                if (streamResponse.Content != null)
+                if (streamResponse.Response.Content != null)
                 {
-                    using Stream stream = await streamResponse.Content.ReadAsStreamAsync();
+                    using Stream stream = await streamResponse.Response.Content.ReadAsStreamAsync();
                     using var streamReader = new StreamReader(stream);
                     using var jsonTextReader = new JsonTextReader(streamReader);
                     T dataResult = _serializer.Deserialize<T>(jsonTextReader);

@@ -9,5 +9,7 @@ namespace Mimeno.Product.Mobile.Services.Interfaces
         /// The interval is returned as a raw string.
         /// </summary>
         Task<string> GetAnrIntervalSetting();
+
+        Task<FeaturesDto> GetFeaturesAsync();
     }
 }

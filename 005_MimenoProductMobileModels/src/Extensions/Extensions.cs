@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Mimeno.Product.Mobile.Models.Account;
 using Mimeno.Product.Mobile.Models.Expense;
-using Mimeno.Product.Mobile.Models.Expense.ExpenseList;
+using static Mimeno.Product.Mobile.Models.Expense.ExpenseList;
 
 namespace Mimeno.Product.Mobile.Models.Extensions
 {

@@ -42,9 +42,10 @@ namespace Repository.Domains
         }
 
         /// <summary>
-        /// Please use this function only if you don't use your service more than once in a method
+        /// Please use this function only if you don't use your service more than once in a method.
+        /// useCache false neither reads nor saves the cache; a sensitive request's result is never saved.
         /// </summary>
-        protected async Task<T> CheckCacheAsync<T>(Func<Task<T>> serviceCall, string key, bool cacheResult = true, bool returnNull = false, bool throwException = false, IEnumerable<AllowedException> acceptableExceptions = null) where T : class, new()
+        protected async Task<T> CheckCacheAsync<T>(Func<Task<T>> serviceCall, string key = null, bool cacheResult = true, bool returnNull = false, bool throwException = false, IEnumerable<AllowedException> exceptionList = null, bool useCache = true, bool isSensitiveRequest = false) where T : class, new()
         {
             // The method is marked Conditional("DEBUG"), so in release builds this call is removed
             // entirely.
@@ -53,7 +54,7 @@ namespace Repository.Domains
             try
             {
                 //attempt to get cached data for specific key
-                var cacheData = await GetCachedData<T>(key);
+                var cacheData = useCache ? await GetCachedData<T>(key) : null;
 
                 //return cache data if exists
                 if (cacheData != null)
@@ -68,16 +69,16 @@ namespace Repository.Domains
                     return null;
 
                 //save cache so we only call this once every xx minutes
-                if (cacheResult)
+                if (cacheResult && useCache && !isSensitiveRequest)
                     SaveCache(cacheData, key);
 
                 return cacheData ?? new T();
             }
             catch (Exception ex)
             {
-                // Analytics is only reported when the caller passed acceptableExceptions and the
+                // Analytics is only reported when the caller passed exceptionList and the
                 // exception does not match them. With a null list, nothing is tracked.
-                if (acceptableExceptions != null && !IsExceptionAcceptable(acceptableExceptions, ex))
+                if (exceptionList != null && !IsExceptionAcceptable(exceptionList, ex))
                     Analytics.TrackError(ex, new Dictionary<string, string> { { "Error getting cache value", $"CheckCacheAsync:{key}" } }, AnalyticEvent.Swallowed);
 
                 // A bare throw keeps the original stack trace.
@@ -128,9 +129,9 @@ namespace Repository.Domains
 
         /// <summary>
         /// A cached bool is returned as stored. On a swallowed failure the caller gets false, the
-        /// same as a real false.
+        /// same as a real false. forceDispatcher runs the call on a pool thread.
         /// </summary>
-        protected async Task<bool> CheckCacheAsync(Func<Task<bool>> serviceCall, string key, bool cacheResult = true, bool throwException = false)
+        protected async Task<bool> CheckCacheAsync(Func<Task<bool>> serviceCall, string key = null, bool cacheResult = true, bool throwException = false, bool forceDispatcher = false)
         {
             MainThreadCheck(key);
             try
@@ -143,10 +144,10 @@ namespace Repository.Domains
                     return cacheData.Value;
 
                 //call your DAL or Mock data for results
-                cacheData = await serviceCall();
+                cacheData = forceDispatcher ? await Task.Run(serviceCall) : await serviceCall();
 
                 //save cache so we only call this once every xx minutes
-                if (!cacheResult)
+                if (cacheResult)
                     SaveCache(cacheData, key);
 
                 return cacheData.Value;
@@ -295,15 +296,16 @@ namespace Repository.Domains
         }
 
         /// <summary>
-        /// Nothing is cached here; this only adds error reporting and the optional rethrow.
+        /// Nothing is cached here (so useCache changes nothing); this only adds error reporting and
+        /// the optional rethrow. forceDispatcher runs the call on a pool thread.
         /// </summary>
-        protected async Task CheckCacheAsync(Func<Task> serviceCall, string key, bool throwException = false)
+        protected async Task CheckCacheAsync(Func<Task> serviceCall, string key = null, bool throwException = false, bool useCache = true, bool forceDispatcher = false)
         {
             MainThreadCheck(key);
             try
             {
                 //call your DAL or Mock data for results
-                await serviceCall();
+                await (forceDispatcher ? Task.Run(serviceCall) : serviceCall());
             }
             catch (Exception ex)
             {

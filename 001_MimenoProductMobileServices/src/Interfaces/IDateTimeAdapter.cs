@@ -1,0 +1,9 @@
+using System;
+
+namespace Mimeno.Product.Mobile.Services.Interfaces
+{
+    public interface IDateTimeAdapter
+    {
+        DateTime Now();
+    }
+}
