@@ -1,0 +1,2 @@
+// Stand-in: namespaces that the files import and that hold nothing they use.
+namespace Infragistics.Portable.Components.Controls { }
