@@ -1,0 +1,389 @@
+// Stand-in for Android.Content (Mono.Android): Context and ContextWrapper route to the host's ActivityThread,
+// Intent carries its extras in a Bundle, SharedPreferences keep their values in a file under the app's data folder.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.Json;
+using Android.App;
+using Android.OS;
+
+namespace Android.Content
+{
+    public enum FileCreationMode { Private = 0, WorldReadable = 1, WorldWriteable = 2, Append = 32768, MultiProcess = 4 }
+
+    [Flags]
+    public enum ActivityFlags
+    {
+        NewTask = 0x10000000, ClearTop = 0x04000000, SingleTop = 0x20000000, ClearTask = 0x8000, NoHistory = 0x40000000,
+        ReorderToFront = 0x20000, NoAnimation = 0x10000, ExcludeFromRecents = 0x800000, GrantReadUriPermission = 1
+    }
+
+    [Flags]
+    public enum Bind { None = 0, AutoCreate = 1 }
+
+    public abstract class Context : Java.Lang.Object
+    {
+        public const string LayoutInflaterService = "layout_inflater";
+        public const string WindowService = "window";
+        public const string NotificationService = "notification";
+        public const string ConnectivityService = "connectivity";
+        public const string InputMethodService = "input_method";
+        public const string ClipboardService = "clipboard";
+        public const string AlarmService = "alarm";
+        public const string ActivityService = "activity";
+        public const string ShortcutService = "shortcut";
+        public const string TelephonyService = "phone";
+        public const string LocationService = "location";
+        public const string VibratorService = "vibrator";
+        public const string AudioService = "audio";
+        public const string PowerService = "power";
+
+        protected Context() { }
+        protected Context(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public virtual Context ApplicationContext => Application.Context;
+        public virtual Android.Content.Res.Resources Resources => Android.Content.Res.Resources.App;
+        public virtual Android.Content.Res.AssetManager Assets => Android.Content.Res.AssetManager.App;
+        public virtual string PackageName => ActivityThread.PackageName;
+        public virtual Looper MainLooper => Looper.MainLooper;
+        public virtual Java.IO.File FilesDir => new Java.IO.File(ActivityThread.DataDirectory("files"));
+        public virtual Java.IO.File CacheDir => new Java.IO.File(ActivityThread.DataDirectory("cache"));
+        public virtual Java.IO.File GetExternalFilesDir(string type) => new Java.IO.File(ActivityThread.DataDirectory(Path.Combine("external", type ?? "")));
+        public virtual Java.IO.File GetDatabasePath(string name) => new Java.IO.File(Path.Combine(ActivityThread.DataDirectory("databases"), name));
+        public virtual Android.Content.PM.PackageManager PackageManager => new Android.Content.PM.PackageManager();
+        public virtual ContentResolver ContentResolver => new ContentResolver();
+        public virtual Android.Content.Res.Resources.Theme Theme => new Android.Content.Res.Resources.Theme();
+
+        public string GetString(int resId) => Resources.GetString(resId);
+        public string GetString(int resId, params Java.Lang.Object[] args) => Resources.GetString(resId, args);
+        public Java.Lang.ICharSequence GetText(int resId) => new Java.Lang.String(Resources.GetString(resId));
+
+        public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) => SharedPreferences.Open(name);
+        public virtual object GetSystemService(string name) => ActivityThread.GetSystemService(this, name);
+
+        public virtual void StartActivity(Intent intent) => ActivityThread.StartActivity(this, intent, -1);
+        public virtual void StartActivity(Type type) => StartActivity(new Intent(this, type));
+        public virtual ComponentName StartService(Intent service) => ActivityThread.StartService(this, service);
+        public virtual bool StopService(Intent service) => ActivityThread.StopService(service);
+        public virtual bool BindService(Intent service, IServiceConnection conn, Bind flags) => ActivityThread.BindService(this, service, conn);
+        public virtual void UnbindService(IServiceConnection conn) { }
+        public virtual void SendBroadcast(Intent intent) => ActivityThread.SendBroadcast(this, intent);
+        public virtual Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter) { ActivityThread.RegisterReceiver(receiver, filter); return null; }
+        public virtual void UnregisterReceiver(BroadcastReceiver receiver) => ActivityThread.UnregisterReceiver(receiver);
+        public virtual Android.Content.PM.Permission CheckSelfPermission(string permission) => Android.Content.PM.Permission.Granted;
+    }
+
+    public class ContextWrapper : Context
+    {
+        public ContextWrapper(Context @base) { BaseContext = @base; }
+        protected ContextWrapper() { }
+        protected ContextWrapper(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public Context BaseContext { get; private set; }
+        protected virtual void AttachBaseContext(Context @base) { BaseContext = @base; }
+    }
+
+    public class ComponentName : Java.Lang.Object
+    {
+        public ComponentName(Context context, Type cls) { PackageName = context?.PackageName; ClassName = cls.FullName; }
+        public ComponentName(string pkg, string cls) { PackageName = pkg; ClassName = cls; }
+        public string PackageName { get; }
+        public string ClassName { get; }
+    }
+
+    public class Intent : Java.Lang.Object
+    {
+        public const string ActionMain = "android.intent.action.MAIN";
+        public const string ActionView = "android.intent.action.VIEW";
+        public const string ActionSend = "android.intent.action.SEND";
+        public const string ActionDial = "android.intent.action.DIAL";
+        public const string ActionCall = "android.intent.action.CALL";
+        public const string CategoryLauncher = "android.intent.category.LAUNCHER";
+        public const string CategoryDefault = "android.intent.category.DEFAULT";
+        public const string ExtraText = "android.intent.extra.TEXT";
+        public const string ExtraSubject = "android.intent.extra.SUBJECT";
+        public const string ExtraEmail = "android.intent.extra.EMAIL";
+        public const string ExtraStream = "android.intent.extra.STREAM";
+
+        Bundle extras;
+
+        public Intent() { }
+        public Intent(string action) { Action = action; }
+        public Intent(string action, Android.Net.Uri uri) { Action = action; Data = uri; }
+        public Intent(Context packageContext, Type type) { ComponentType = type; }
+        public Intent(Intent o) { Action = o.Action; Data = o.Data; ComponentType = o.ComponentType; Flags = o.Flags; if (o.extras != null) extras = new Bundle(o.extras); Categories.AddRange(o.Categories); }
+
+        /// <summary>The managed class this intent names (an activity, a service or a receiver).</summary>
+        public Type ComponentType { get; private set; }
+        public string Action { get; set; }
+        public Android.Net.Uri Data { get; set; }
+        public string Type { get; set; }
+        public ActivityFlags Flags { get; set; }
+        public List<string> Categories { get; } = new List<string>();
+        public Bundle Extras => extras == null ? null : new Bundle(extras);
+        public ComponentName Component => ComponentType == null ? null : new ComponentName(ActivityThread.PackageName, ComponentType.FullName);
+
+        Bundle E => extras ??= new Bundle();
+
+        public Intent SetClass(Context packageContext, Type type) { ComponentType = type; return this; }
+        public Intent SetAction(string action) { Action = action; return this; }
+        public Intent SetData(Android.Net.Uri data) { Data = data; return this; }
+        public Intent SetType(string type) { Type = type; return this; }
+        public Intent SetDataAndType(Android.Net.Uri data, string type) { Data = data; Type = type; return this; }
+        public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
+        public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
+        public Intent AddCategory(string category) { Categories.Add(category); return this; }
+        public Intent SetPackage(string packageName) => this;
+        public static Intent CreateChooser(Intent target, string title) => target;
+        public static Intent CreateChooser(Intent target, Java.Lang.ICharSequence title) => target;
+
+        public bool HasExtra(string name) => extras != null && extras.ContainsKey(name);
+        public void RemoveExtra(string name) => extras?.Remove(name);
+        public Intent PutExtras(Bundle b) { E.PutAll(b); return this; }
+        public Intent PutExtra(string name, string value) { E.PutString(name, value); return this; }
+        public Intent PutExtra(string name, int value) { E.PutInt(name, value); return this; }
+        public Intent PutExtra(string name, long value) { E.PutLong(name, value); return this; }
+        public Intent PutExtra(string name, bool value) { E.PutBoolean(name, value); return this; }
+        public Intent PutExtra(string name, double value) { E.PutDouble(name, value); return this; }
+        public Intent PutExtra(string name, float value) { E.PutFloat(name, value); return this; }
+        public Intent PutExtra(string name, string[] value) { E.PutStringArray(name, value); return this; }
+        public Intent PutExtra(string name, int[] value) { E.PutIntArray(name, value); return this; }
+        public Intent PutExtra(string name, Bundle value) { E.PutBundle(name, value); return this; }
+        public Intent PutExtra(string name, IParcelable value) { E.PutParcelable(name, value); return this; }
+        public Intent PutExtra(string name, Java.IO.ISerializable value) { E.PutSerializable(name, value); return this; }
+
+        public string GetStringExtra(string name) => extras?.GetString(name);
+        public int GetIntExtra(string name, int defaultValue) => extras == null ? defaultValue : extras.GetInt(name, defaultValue);
+        public long GetLongExtra(string name, long defaultValue) => extras == null ? defaultValue : extras.GetLong(name, defaultValue);
+        public bool GetBooleanExtra(string name, bool defaultValue) => extras == null ? defaultValue : extras.GetBoolean(name, defaultValue);
+        public double GetDoubleExtra(string name, double defaultValue) => extras != null && extras.ContainsKey(name) ? extras.GetDouble(name) : defaultValue;
+        public float GetFloatExtra(string name, float defaultValue) => extras != null && extras.ContainsKey(name) ? extras.GetFloat(name) : defaultValue;
+        public string[] GetStringArrayExtra(string name) => extras?.GetStringArray(name);
+        public int[] GetIntArrayExtra(string name) => extras?.GetIntArray(name);
+        public Bundle GetBundleExtra(string name) => extras?.GetBundle(name);
+        public Java.Lang.Object GetParcelableExtra(string name) => extras?.GetParcelable(name);
+        public Java.IO.ISerializable GetSerializableExtra(string name) => extras?.GetSerializable(name);
+    }
+
+    public class IntentFilter : Java.Lang.Object
+    {
+        public IntentFilter() { }
+        public IntentFilter(string action) { AddAction(action); }
+        public List<string> Actions { get; } = new List<string>();
+        public void AddAction(string action) => Actions.Add(action);
+        public bool HasAction(string action) => Actions.Contains(action);
+    }
+
+    public abstract class BroadcastReceiver : Java.Lang.Object
+    {
+        public abstract void OnReceive(Context context, Intent intent);
+    }
+
+    public interface IServiceConnection : Android.Runtime.IJavaObject
+    {
+        void OnServiceConnected(ComponentName name, Android.OS.IBinder service);
+        void OnServiceDisconnected(ComponentName name);
+    }
+
+    public interface IDialogInterface : Android.Runtime.IJavaObject
+    {
+        void Cancel();
+        void Dismiss();
+    }
+
+    public interface IDialogInterfaceOnClickListener : Android.Runtime.IJavaObject
+    {
+        void OnClick(IDialogInterface dialog, int which);
+    }
+
+    public class DialogClickEventArgs : EventArgs
+    {
+        public DialogClickEventArgs(int which) { Which = which; }
+        public int Which { get; }
+    }
+
+    public class ContentResolver : Java.Lang.Object
+    {
+        public Stream OpenInputStream(Android.Net.Uri uri) => File.OpenRead(uri.Path);
+        public Stream OpenOutputStream(Android.Net.Uri uri) => File.Create(uri.Path);
+    }
+
+    public interface ISharedPreferences : Android.Runtime.IJavaObject
+    {
+        IDictionary<string, object> All { get; }
+        bool Contains(string key);
+        string GetString(string key, string defValue);
+        int GetInt(string key, int defValue);
+        long GetLong(string key, long defValue);
+        float GetFloat(string key, float defValue);
+        bool GetBoolean(string key, bool defValue);
+        ICollection<string> GetStringSet(string key, ICollection<string> defValues);
+        ISharedPreferencesEditor Edit();
+    }
+
+    public interface ISharedPreferencesEditor : Android.Runtime.IJavaObject
+    {
+        ISharedPreferencesEditor PutString(string key, string value);
+        ISharedPreferencesEditor PutInt(string key, int value);
+        ISharedPreferencesEditor PutLong(string key, long value);
+        ISharedPreferencesEditor PutFloat(string key, float value);
+        ISharedPreferencesEditor PutBoolean(string key, bool value);
+        ISharedPreferencesEditor PutStringSet(string key, ICollection<string> values);
+        ISharedPreferencesEditor Remove(string key);
+        ISharedPreferencesEditor Clear();
+        bool Commit();
+        void Apply();
+    }
+
+    /// <summary>A preferences file: values kept in memory and written as JSON to the app's shared_prefs folder on commit.</summary>
+    sealed class SharedPreferences : Java.Lang.Object, ISharedPreferences
+    {
+        static readonly Dictionary<string, SharedPreferences> open = new Dictionary<string, SharedPreferences>();
+        readonly string path;
+        readonly Dictionary<string, object> values = new Dictionary<string, object>();
+
+        SharedPreferences(string path)
+        {
+            this.path = path;
+            if (!File.Exists(path)) return;
+            foreach (var p in JsonDocument.Parse(File.ReadAllText(path)).RootElement.EnumerateObject())
+            {
+                var v = p.Value[1];
+                values[p.Name] = p.Value[0].GetString() switch
+                {
+                    "string" => v.GetString(),
+                    "int" => v.GetInt32(),
+                    "long" => v.GetInt64(),
+                    "float" => v.GetSingle(),
+                    "bool" => v.GetBoolean(),
+                    _ => (object)v.EnumerateArray().Select(e => e.GetString()).ToList(),
+                };
+            }
+        }
+
+        internal static SharedPreferences Open(string name)
+        {
+            var path = Path.Combine(ActivityThread.DataDirectory("shared_prefs"), name + ".json");
+            lock (open)
+            {
+                if (!open.TryGetValue(path, out var p)) open[path] = p = new SharedPreferences(path);
+                return p;
+            }
+        }
+
+        public IDictionary<string, object> All { get { lock (values) return new Dictionary<string, object>(values); } }
+        public bool Contains(string key) { lock (values) return values.ContainsKey(key); }
+        T Get<T>(string key, T defValue) { lock (values) return values.TryGetValue(key, out var v) && v is T t ? t : defValue; }
+        public string GetString(string key, string defValue) => Get(key, defValue);
+        public int GetInt(string key, int defValue) => Get(key, defValue);
+        public long GetLong(string key, long defValue) => Get(key, defValue);
+        public float GetFloat(string key, float defValue) => Get(key, defValue);
+        public bool GetBoolean(string key, bool defValue) => Get(key, defValue);
+        public ICollection<string> GetStringSet(string key, ICollection<string> defValues) => Get<ICollection<string>>(key, defValues);
+        public ISharedPreferencesEditor Edit() => new Editor(this);
+
+        void Save()
+        {
+            var json = new Dictionary<string, object[]>();
+            lock (values)
+                foreach (var kv in values)
+                    json[kv.Key] = new object[] { kv.Value switch { string _ => "string", int _ => "int", long _ => "long", float _ => "float", bool _ => "bool", _ => "set" }, kv.Value };
+            File.WriteAllText(path, JsonSerializer.Serialize(json));
+        }
+
+        sealed class Editor : Java.Lang.Object, ISharedPreferencesEditor
+        {
+            readonly SharedPreferences prefs;
+            readonly Dictionary<string, object> changes = new Dictionary<string, object>();
+            bool clear;
+            static readonly object Removed = new object();
+
+            public Editor(SharedPreferences prefs) { this.prefs = prefs; }
+            ISharedPreferencesEditor Put(string key, object value) { changes[key] = value; return this; }
+            public ISharedPreferencesEditor PutString(string key, string value) => Put(key, value ?? Removed);
+            public ISharedPreferencesEditor PutInt(string key, int value) => Put(key, value);
+            public ISharedPreferencesEditor PutLong(string key, long value) => Put(key, value);
+            public ISharedPreferencesEditor PutFloat(string key, float value) => Put(key, value);
+            public ISharedPreferencesEditor PutBoolean(string key, bool value) => Put(key, value);
+            public ISharedPreferencesEditor PutStringSet(string key, ICollection<string> values) => Put(key, values == null ? Removed : new List<string>(values));
+            public ISharedPreferencesEditor Remove(string key) => Put(key, Removed);
+            public ISharedPreferencesEditor Clear() { clear = true; return this; }
+            public void Apply() => Commit();
+            public bool Commit()
+            {
+                lock (prefs.values)
+                {
+                    if (clear) prefs.values.Clear();
+                    foreach (var kv in changes)
+                        if (kv.Value == Removed) prefs.values.Remove(kv.Key); else prefs.values[kv.Key] = kv.Value;
+                }
+                prefs.Save();
+                return true;
+            }
+        }
+    }
+}
+
+namespace Android.OS
+{
+    public interface IBinder : Android.Runtime.IJavaObject { }
+
+    public class Binder : Java.Lang.Object, IBinder { }
+}
+
+namespace Android.Net
+{
+    public class Uri : Java.Lang.Object
+    {
+        readonly string text;
+        Uri(string text) { this.text = text; }
+        public static Uri Parse(string uriString) => new Uri(uriString);
+        public static Uri FromFile(Java.IO.File file) => new Uri("file://" + file.AbsolutePath);
+        public string Scheme => System.Uri.TryCreate(text, UriKind.Absolute, out var u) ? u.Scheme : null;
+        public string Path => System.Uri.TryCreate(text, UriKind.Absolute, out var u) ? u.LocalPath : text;
+        public string Host => System.Uri.TryCreate(text, UriKind.Absolute, out var u) ? u.Host : null;
+        public string GetQueryParameter(string key)
+        {
+            if (!System.Uri.TryCreate(text, UriKind.Absolute, out var u)) return null;
+            foreach (var part in u.Query.TrimStart('?').Split('&'))
+            {
+                var kv = part.Split('=', 2);
+                if (System.Uri.UnescapeDataString(kv[0]) == key) return kv.Length > 1 ? System.Uri.UnescapeDataString(kv[1]) : "";
+            }
+            return null;
+        }
+        public override string ToString() => text;
+    }
+}
+
+namespace Android.Content.PM
+{
+    public enum Permission { Granted = 0, Denied = -1 }
+
+    [Flags]
+    public enum ConfigChanges { Orientation = 128, ScreenSize = 1024, KeyboardHidden = 32, Keyboard = 16, ScreenLayout = 256, UiMode = 512, SmallestScreenSize = 2048, Locale = 4, LayoutDirection = 8192, Density = 4096 }
+
+    public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1, User = 2, Behind = 3, Sensor = 4, Nosensor = 5, SensorLandscape = 6, SensorPortrait = 7, FullSensor = 10, Locked = 14 }
+
+    public enum LaunchMode { Multiple = 0, SingleTop = 1, SingleTask = 2, SingleInstance = 3 }
+
+    [Flags]
+    public enum PackageInfoFlags { Activities = 1, MetaData = 128 }
+
+    public class PackageInfo : Java.Lang.Object
+    {
+        public string PackageName { get; set; }
+        public string VersionName { get; set; }
+        public int VersionCode { get; set; }
+        public long LongVersionCode => VersionCode;
+    }
+
+    public class PackageManager : Java.Lang.Object
+    {
+        public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags) =>
+            new PackageInfo { PackageName = packageName, VersionName = ActivityThread.VersionName, VersionCode = ActivityThread.VersionCode };
+        public PackageInfo GetPackageInfo(string packageName, int flags) => GetPackageInfo(packageName, (PackageInfoFlags)flags);
+        public Intent GetLaunchIntentForPackage(string packageName) => null;
+        public bool HasSystemFeature(string name) => false;
+    }
+}

@@ -1,0 +1,556 @@
+// Stand-in for Android.Graphics and Android.Graphics.Drawables (Mono.Android): colours, geometry, paints, paths and
+// bitmaps keep their values; a Canvas records nothing, as there is no screen to draw on.
+using System;
+using System.Globalization;
+using System.IO;
+using Android.Runtime;
+
+namespace Android.Graphics
+{
+    public struct Color
+    {
+        readonly uint argb;
+        public Color(int argb) { this.argb = (uint)argb; }
+        public Color(byte r, byte g, byte b) : this(r, g, b, (byte)255) { }
+        public Color(byte r, byte g, byte b, byte a) { argb = (uint)(a << 24 | r << 16 | g << 8 | b); }
+        public Color(int r, int g, int b) : this((byte)r, (byte)g, (byte)b) { }
+        public Color(int r, int g, int b, int a) : this((byte)r, (byte)g, (byte)b, (byte)a) { }
+        public byte A { get => (byte)(argb >> 24); }
+        public byte R { get => (byte)(argb >> 16); }
+        public byte G { get => (byte)(argb >> 8); }
+        public byte B { get => (byte)argb; }
+        public int ToArgb() => (int)argb;
+        public static implicit operator int(Color c) => c.ToArgb();
+        public static int Argb(int a, int r, int g, int b) => new Color(r, g, b, a).ToArgb();
+        public static int Rgb(int r, int g, int b) => new Color(r, g, b).ToArgb();
+        public static int GetAlphaComponent(int color) => (color >> 24) & 255;
+        public static int GetRedComponent(int color) => (color >> 16) & 255;
+        public static int GetGreenComponent(int color) => (color >> 8) & 255;
+        public static int GetBlueComponent(int color) => color & 255;
+        public static Color ParseColor(string colorString)
+        {
+            var s = colorString.Trim();
+            if (s.StartsWith("#"))
+            {
+                s = s.Substring(1);
+                if (s.Length == 3 || s.Length == 4) s = string.Concat(Array.ConvertAll(s.ToCharArray(), c => new string(c, 2)));
+                uint v = uint.Parse(s, NumberStyles.HexNumber);
+                if (s.Length == 6) v |= 0xff000000;
+                return new Color((int)v);
+            }
+            var p = typeof(Color).GetProperty(char.ToUpperInvariant(s[0]) + s.Substring(1).ToLowerInvariant());
+            if (p != null && p.PropertyType == typeof(Color)) return (Color)p.GetValue(null);
+            throw new ArgumentException("Unknown color");
+        }
+        public static void ColorToHSV(Color color, float[] hsv)
+        {
+            float r = color.R / 255f, g = color.G / 255f, b = color.B / 255f, max = Math.Max(r, Math.Max(g, b)), min = Math.Min(r, Math.Min(g, b)), d = max - min;
+            float h = d == 0 ? 0 : max == r ? 60 * (((g - b) / d) % 6) : max == g ? 60 * ((b - r) / d + 2) : 60 * ((r - g) / d + 4);
+            hsv[0] = h < 0 ? h + 360 : h; hsv[1] = max == 0 ? 0 : d / max; hsv[2] = max;
+        }
+        public static Color HSVToColor(float[] hsv)
+        {
+            float h = hsv[0], s = hsv[1], v = hsv[2], c = v * s, x = c * (1 - Math.Abs(h / 60 % 2 - 1)), m = v - c;
+            var (r, g, b) = h < 60 ? (c, x, 0f) : h < 120 ? (x, c, 0f) : h < 180 ? (0f, c, x) : h < 240 ? (0f, x, c) : h < 300 ? (x, 0f, c) : (c, 0f, x);
+            return new Color((int)((r + m) * 255), (int)((g + m) * 255), (int)((b + m) * 255));
+        }
+        public static Color Transparent => new Color(0);
+        public static Color Black => new Color(unchecked((int)0xff000000));
+        public static Color White => new Color(unchecked((int)0xffffffff));
+        public static Color Red => new Color(unchecked((int)0xffff0000));
+        public static Color Green => new Color(unchecked((int)0xff008000));
+        public static Color Blue => new Color(unchecked((int)0xff0000ff));
+        public static Color Yellow => new Color(unchecked((int)0xffffff00));
+        public static Color Gray => new Color(unchecked((int)0xff808080));
+        public static Color DarkGray => new Color(unchecked((int)0xffa9a9a9));
+        public static Color LightGray => new Color(unchecked((int)0xffd3d3d3));
+        public static Color Orange => new Color(unchecked((int)0xffffa500));
+        public static Color Cyan => new Color(unchecked((int)0xff00ffff));
+        public static Color Magenta => new Color(unchecked((int)0xffff00ff));
+        public override string ToString() => "#" + argb.ToString("X8");
+        public override bool Equals(object obj) => obj is Color c && c.argb == argb;
+        public override int GetHashCode() => (int)argb;
+        public static bool operator ==(Color a, Color b) => a.argb == b.argb;
+        public static bool operator !=(Color a, Color b) => a.argb != b.argb;
+    }
+
+    public class Point : Java.Lang.Object
+    {
+        public Point() { }
+        public Point(int x, int y) { X = x; Y = y; }
+        public int X { get; set; }
+        public int Y { get; set; }
+    }
+
+    public class PointF : Java.Lang.Object
+    {
+        public PointF() { }
+        public PointF(float x, float y) { X = x; Y = y; }
+        public float X { get; set; }
+        public float Y { get; set; }
+    }
+
+    public sealed class Rect : Java.Lang.Object
+    {
+        public Rect() { }
+        public Rect(int left, int top, int right, int bottom) { Set(left, top, right, bottom); }
+        public Rect(Rect r) { Set(r.Left, r.Top, r.Right, r.Bottom); }
+        public int Left { get; set; }
+        public int Top { get; set; }
+        public int Right { get; set; }
+        public int Bottom { get; set; }
+        public int Width() => Right - Left;
+        public int Height() => Bottom - Top;
+        public int CenterX() => (Left + Right) / 2;
+        public int CenterY() => (Top + Bottom) / 2;
+        public bool IsEmpty => Left >= Right || Top >= Bottom;
+        public void Set(int left, int top, int right, int bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
+        public void Set(Rect r) => Set(r.Left, r.Top, r.Right, r.Bottom);
+        public bool Contains(int x, int y) => x >= Left && x < Right && y >= Top && y < Bottom;
+        public void Offset(int dx, int dy) { Left += dx; Right += dx; Top += dy; Bottom += dy; }
+        public void Inset(int dx, int dy) { Left += dx; Right -= dx; Top += dy; Bottom -= dy; }
+        public bool Intersect(Rect r) { if (Left < r.Right && r.Left < Right && Top < r.Bottom && r.Top < Bottom) { Set(Math.Max(Left, r.Left), Math.Max(Top, r.Top), Math.Min(Right, r.Right), Math.Min(Bottom, r.Bottom)); return true; } return false; }
+    }
+
+    public class RectF : Java.Lang.Object
+    {
+        public RectF() { }
+        public RectF(float left, float top, float right, float bottom) { Set(left, top, right, bottom); }
+        public RectF(Rect r) { Set(r.Left, r.Top, r.Right, r.Bottom); }
+        public float Left { get; set; }
+        public float Top { get; set; }
+        public float Right { get; set; }
+        public float Bottom { get; set; }
+        public float Width() => Right - Left;
+        public float Height() => Bottom - Top;
+        public float CenterX() => (Left + Right) / 2;
+        public float CenterY() => (Top + Bottom) / 2;
+        public void Set(float left, float top, float right, float bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
+        public bool Contains(float x, float y) => x >= Left && x < Right && y >= Top && y < Bottom;
+        public void Offset(float dx, float dy) { Left += dx; Right += dx; Top += dy; Bottom += dy; }
+        public void Inset(float dx, float dy) { Left += dx; Right -= dx; Top += dy; Bottom -= dy; }
+    }
+
+    public enum TypefaceStyle { Normal = 0, Bold = 1, Italic = 2, BoldItalic = 3 }
+
+    public class Typeface : Java.Lang.Object
+    {
+        Typeface(string family, TypefaceStyle style) { Family = family; Style = style; }
+        public string Family { get; }
+        public TypefaceStyle Style { get; }
+        public bool IsBold => (Style & TypefaceStyle.Bold) != 0;
+        public bool IsItalic => (Style & TypefaceStyle.Italic) != 0;
+        public static Typeface Default => new Typeface("sans-serif", TypefaceStyle.Normal);
+        public static Typeface DefaultBold => new Typeface("sans-serif", TypefaceStyle.Bold);
+        public static Typeface SansSerif => new Typeface("sans-serif", TypefaceStyle.Normal);
+        public static Typeface Serif => new Typeface("serif", TypefaceStyle.Normal);
+        public static Typeface Monospace => new Typeface("monospace", TypefaceStyle.Normal);
+        public static Typeface Create(string familyName, TypefaceStyle style) => new Typeface(familyName, style);
+        public static Typeface Create(Typeface family, TypefaceStyle style) => new Typeface(family?.Family ?? "sans-serif", style);
+        public static Typeface CreateFromAsset(Android.Content.Res.AssetManager mgr, string path) => new Typeface(path, TypefaceStyle.Normal);
+        public static Typeface CreateFromFile(string path) => new Typeface(path, TypefaceStyle.Normal);
+    }
+
+    public class ColorFilter : Java.Lang.Object { }
+
+    public class PorterDuffColorFilter : ColorFilter
+    {
+        public PorterDuffColorFilter(Color color, PorterDuff.Mode mode) { Color = color; }
+        public Color Color { get; }
+    }
+
+    public class PorterDuff : Java.Lang.Object
+    {
+        public sealed class Mode : Java.Lang.Enum
+        {
+            Mode(string name) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { Name = name; }
+            public string Name { get; }
+            public static Mode Clear => new Mode("CLEAR");
+            public static Mode Src => new Mode("SRC");
+            public static Mode SrcIn => new Mode("SRC_IN");
+            public static Mode SrcOver => new Mode("SRC_OVER");
+            public static Mode SrcAtop => new Mode("SRC_ATOP");
+            public static Mode DstIn => new Mode("DST_IN");
+            public static Mode Multiply => new Mode("MULTIPLY");
+            public static Mode Screen => new Mode("SCREEN");
+        }
+    }
+
+    public class PorterDuffXfermode : Java.Lang.Object
+    {
+        public PorterDuffXfermode(PorterDuff.Mode mode) { }
+    }
+
+    public interface IPostProcessor : IJavaObject
+    {
+        int OnPostProcess(Canvas canvas);
+    }
+
+    public enum Format { Opaque = -1, Translucent = -3, Transparent = -2, Unknown = 0, Rgba8888 = 1 }
+
+    public class Outline : Java.Lang.Object
+    {
+        public void SetRoundRect(int left, int top, int right, int bottom, float radius) { }
+        public void SetOval(int left, int top, int right, int bottom) { }
+        public void SetRect(int left, int top, int right, int bottom) { }
+    }
+
+    public class Shader : Java.Lang.Object
+    {
+        public enum TileMode { Clamp = 0, Repeat = 1, Mirror = 2 }
+    }
+
+    public class LinearGradient : Shader
+    {
+        public LinearGradient(float x0, float y0, float x1, float y1, int[] colors, float[] positions, TileMode tile) { }
+        public LinearGradient(float x0, float y0, float x1, float y1, Color color0, Color color1, TileMode tile) { }
+    }
+
+    public class Matrix : Java.Lang.Object
+    {
+        public void Reset() { }
+        public bool PostScale(float sx, float sy) => true;
+        public bool PostTranslate(float dx, float dy) => true;
+        public bool PostRotate(float degrees) => true;
+        public bool PostRotate(float degrees, float px, float py) => true;
+        public void SetScale(float sx, float sy) { }
+        public void SetTranslate(float dx, float dy) { }
+        public void SetRotate(float degrees) { }
+        public void MapPoints(float[] pts) { }
+    }
+
+    public class Paint : Java.Lang.Object
+    {
+        public Paint() { }
+        public Paint(PaintFlags flags) { Flags = flags; AntiAlias = (flags & PaintFlags.AntiAlias) != 0; }
+        public Paint(Paint paint) { Color = paint.Color; TextSize = paint.TextSize; StrokeWidth = paint.StrokeWidth; AntiAlias = paint.AntiAlias; Typeface = paint.Typeface; }
+        public PaintFlags Flags { get; set; }
+        public Color Color { get; set; } = Color.Black;
+        public int Alpha { get => Color.A; set => Color = new Color(Color.R, Color.G, Color.B, (byte)value); }
+        public float TextSize { get; set; } = 12;
+        public float StrokeWidth { get; set; }
+        public bool AntiAlias { get; set; }
+        public bool Dither { get; set; }
+        public bool FilterBitmap { get; set; }
+        public Typeface Typeface { get; private set; }
+        public Style PaintStyle { get; private set; } = Style.Fill;
+        public Align TextAlign { get; set; }
+        public Cap StrokeCap { get; set; }
+        public Join StrokeJoin { get; set; }
+        public Shader Shader { get; private set; }
+        public ColorFilter ColorFilter { get; private set; }
+        public void SetStyle(Style style) => PaintStyle = style;
+        public Typeface SetTypeface(Typeface typeface) => Typeface = typeface;
+        public void SetARGB(int a, int r, int g, int b) => Color = new Color(r, g, b, a);
+        public Shader SetShader(Shader shader) => Shader = shader;
+        public ColorFilter SetColorFilter(ColorFilter filter) => ColorFilter = filter;
+        public PathEffect SetPathEffect(PathEffect effect) => effect;
+        public Xfermode SetXfermode(Xfermode mode) => mode;
+        public void SetShadowLayer(float radius, float dx, float dy, Color shadowColor) { }
+        public void SetStrokeWidth(float width) => StrokeWidth = width;
+        /// <summary>An estimate: half the text size per character (there are no font metrics here).</summary>
+        public float MeasureText(string text) => (text?.Length ?? 0) * TextSize * 0.5f;
+        public float MeasureText(char[] text, int index, int count) => count * TextSize * 0.5f;
+        public void GetTextBounds(string text, int start, int end, Rect bounds) => bounds.Set(0, (int)-TextSize, (int)MeasureText(text.Substring(start, end - start)), 0);
+        public float Ascent() => -TextSize * 0.8f;
+        public float Descent() => TextSize * 0.2f;
+        public FontMetrics GetFontMetrics() => new FontMetrics { Ascent = Ascent(), Descent = Descent(), Top = -TextSize, Bottom = TextSize * 0.25f };
+        public float GetFontMetrics(FontMetrics metrics) { var m = GetFontMetrics(); if (metrics != null) { metrics.Ascent = m.Ascent; metrics.Descent = m.Descent; metrics.Top = m.Top; metrics.Bottom = m.Bottom; } return TextSize * 1.2f; }
+        public void Reset() { Color = Color.Black; TextSize = 12; StrokeWidth = 0; PaintStyle = Style.Fill; }
+
+        public class FontMetrics : Java.Lang.Object
+        {
+            public float Ascent { get; set; }
+            public float Descent { get; set; }
+            public float Top { get; set; }
+            public float Bottom { get; set; }
+            public float Leading { get; set; }
+        }
+
+        public sealed class Style : Java.Lang.Enum
+        {
+            Style(string name) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { Name = name; }
+            public string Name { get; }
+            public static readonly Style Fill = new Style("FILL"), Stroke = new Style("STROKE"), FillAndStroke = new Style("FILL_AND_STROKE");
+        }
+
+        public sealed class Align : Java.Lang.Enum
+        {
+            Align(string name) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
+            public static readonly Align Left = new Align("LEFT"), Center = new Align("CENTER"), Right = new Align("RIGHT");
+        }
+
+        public sealed class Cap : Java.Lang.Enum
+        {
+            Cap(string name) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
+            public static readonly Cap Butt = new Cap("BUTT"), Round = new Cap("ROUND"), Square = new Cap("SQUARE");
+        }
+
+        public sealed class Join : Java.Lang.Enum
+        {
+            Join(string name) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
+            public static readonly Join Miter = new Join("MITER"), Round = new Join("ROUND"), Bevel = new Join("BEVEL");
+        }
+    }
+
+    [Flags]
+    public enum PaintFlags { AntiAlias = 1, FilterBitmap = 2, Dither = 4, UnderlineText = 8, StrikeThruText = 16, FakeBoldText = 32 }
+
+    public class PathEffect : Java.Lang.Object { }
+    public class DashPathEffect : PathEffect { public DashPathEffect(float[] intervals, float phase) { } }
+    public class Xfermode : Java.Lang.Object { }
+
+    public class Path : Java.Lang.Object
+    {
+        public Path() { }
+        public Path(Path src) { }
+        public bool IsEmpty { get; private set; } = true;
+        FillType fillType;
+        public FillType GetFillType() => fillType;
+        public void SetFillType(FillType ft) => fillType = ft;
+        public void MoveTo(float x, float y) => IsEmpty = false;
+        public void LineTo(float x, float y) => IsEmpty = false;
+        public void QuadTo(float x1, float y1, float x2, float y2) => IsEmpty = false;
+        public void CubicTo(float x1, float y1, float x2, float y2, float x3, float y3) => IsEmpty = false;
+        public void ArcTo(RectF oval, float startAngle, float sweepAngle) => IsEmpty = false;
+        public void ArcTo(RectF oval, float startAngle, float sweepAngle, bool forceMoveTo) => IsEmpty = false;
+        public void AddRect(float left, float top, float right, float bottom, Direction dir) => IsEmpty = false;
+        public void AddRect(RectF rect, Direction dir) => IsEmpty = false;
+        public void AddCircle(float x, float y, float radius, Direction dir) => IsEmpty = false;
+        public void AddOval(RectF oval, Direction dir) => IsEmpty = false;
+        public void AddRoundRect(RectF rect, float rx, float ry, Direction dir) => IsEmpty = false;
+        public void AddArc(RectF oval, float startAngle, float sweepAngle) => IsEmpty = false;
+        public void AddPath(Path src) => IsEmpty &= src.IsEmpty;
+        public void Close() { }
+        public void Reset() => IsEmpty = true;
+        public void Rewind() => IsEmpty = true;
+
+        public sealed class Direction : Java.Lang.Enum
+        {
+            Direction(string name) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
+            public static readonly Direction Cw = new Direction("CW"), Ccw = new Direction("CCW");
+        }
+        public sealed class FillType : Java.Lang.Enum
+        {
+            FillType(string name) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
+            public static readonly FillType Winding = new FillType("WINDING"), EvenOdd = new FillType("EVEN_ODD");
+        }
+    }
+
+    /// <summary>A canvas with nothing behind it: drawing calls do nothing, the save/restore count is kept.</summary>
+    public class Canvas : Java.Lang.Object
+    {
+        int saves = 1;
+        public Canvas() { }
+        public Canvas(Bitmap bitmap) { Bitmap = bitmap; }
+        public Bitmap Bitmap { get; private set; }
+        public int Width => Bitmap?.Width ?? 0;
+        public int Height => Bitmap?.Height ?? 0;
+        public int Density { get; set; }
+        public void SetBitmap(Bitmap bitmap) => Bitmap = bitmap;
+        public int Save() => saves++;
+        public int Save(SaveFlags flags) => saves++;
+        public int SaveLayer(RectF bounds, Paint paint) => saves++;
+        public int SaveLayerAlpha(RectF bounds, int alpha) => saves++;
+        public void Restore() { if (saves > 1) saves--; }
+        public void RestoreToCount(int count) => saves = Math.Max(1, count);
+        public int SaveCount => saves;
+        public void Translate(float dx, float dy) { }
+        public void Rotate(float degrees) { }
+        public void Rotate(float degrees, float px, float py) { }
+        public void Scale(float sx, float sy) { }
+        public void Scale(float sx, float sy, float px, float py) { }
+        public void Concat(Matrix matrix) { }
+        public bool ClipRect(Rect rect) => true;
+        public bool ClipRect(RectF rect) => true;
+        public bool ClipRect(float left, float top, float right, float bottom) => true;
+        public bool ClipRect(int left, int top, int right, int bottom) => true;
+        public bool ClipPath(Path path) => true;
+        public bool GetClipBounds(Rect bounds) { bounds.Set(0, 0, Width, Height); return true; }
+        public void DrawColor(Color color) { }
+        public void DrawColor(Color color, PorterDuff.Mode mode) { }
+        public void DrawARGB(int a, int r, int g, int b) { }
+        public void DrawPaint(Paint paint) { }
+        public void DrawPath(Path path, Paint paint) { }
+        public void DrawLine(float startX, float startY, float stopX, float stopY, Paint paint) { }
+        public void DrawLines(float[] pts, Paint paint) { }
+        public void DrawPoint(float x, float y, Paint paint) { }
+        public void DrawRect(float left, float top, float right, float bottom, Paint paint) { }
+        public void DrawRect(Rect r, Paint paint) { }
+        public void DrawRect(RectF rect, Paint paint) { }
+        public void DrawRoundRect(RectF rect, float rx, float ry, Paint paint) { }
+        public void DrawCircle(float cx, float cy, float radius, Paint paint) { }
+        public void DrawOval(RectF oval, Paint paint) { }
+        public void DrawArc(RectF oval, float startAngle, float sweepAngle, bool useCenter, Paint paint) { }
+        public void DrawText(string text, float x, float y, Paint paint) { }
+        public void DrawText(char[] text, int index, int count, float x, float y, Paint paint) { }
+        public void DrawText(string text, int start, int end, float x, float y, Paint paint) { }
+        public void DrawTextOnPath(string text, Path path, float hOffset, float vOffset, Paint paint) { }
+        public void DrawBitmap(Bitmap bitmap, float left, float top, Paint paint) { }
+        public void DrawBitmap(Bitmap bitmap, Rect src, Rect dst, Paint paint) { }
+        public void DrawBitmap(Bitmap bitmap, Rect src, RectF dst, Paint paint) { }
+        public void DrawBitmap(Bitmap bitmap, Matrix matrix, Paint paint) { }
+    }
+
+    [Flags]
+    public enum SaveFlags { All = 31, Matrix = 1, Clip = 2 }
+
+    public sealed class Bitmap : Java.Lang.Object
+    {
+        readonly int[] pixels;
+        Bitmap(int width, int height, Config config) { Width = width; Height = height; GetConfig = config; pixels = new int[Math.Max(0, width) * Math.Max(0, height)]; }
+        public int Width { get; }
+        public int Height { get; }
+        public Config GetConfig { get; }
+        public bool IsRecycled { get; private set; }
+        public int ByteCount => pixels.Length * 4;
+        public int RowBytes => Width * 4;
+        public static Bitmap CreateBitmap(int width, int height, Config config) => new Bitmap(width, height, config);
+        public static Bitmap CreateBitmap(Bitmap source, int x, int y, int width, int height) => new Bitmap(width, height, source.GetConfig);
+        public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter) => new Bitmap(dstWidth, dstHeight, src.GetConfig);
+        public void Recycle() => IsRecycled = true;
+        public IntPtr LockPixels() => IntPtr.Zero;
+        public void UnlockPixels() { }
+        public void EraseColor(int color) => Array.Fill(pixels, color);
+        public int GetPixel(int x, int y) => pixels[y * Width + x];
+        public void SetPixel(int x, int y, int color) => pixels[y * Width + x] = color;
+        public void GetPixels(int[] output, int offset, int stride, int x, int y, int width, int height)
+        {
+            for (int r = 0; r < height; r++) Array.Copy(pixels, (y + r) * Width + x, output, offset + r * stride, width);
+        }
+        public void SetPixels(int[] input, int offset, int stride, int x, int y, int width, int height)
+        {
+            for (int r = 0; r < height; r++) Array.Copy(input, offset + r * stride, pixels, (y + r) * Width + x, width);
+        }
+        public bool Compress(CompressFormat format, int quality, Stream stream) { stream.Write(new byte[] { 0x89, 0x50, 0x4e, 0x47 }); return true; }
+
+        public sealed class Config : Java.Lang.Enum
+        {
+            Config(string name) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { Name = name; }
+            public string Name { get; }
+            public static readonly Config Argb8888 = new Config("ARGB_8888"), Rgb565 = new Config("RGB_565"), Alpha8 = new Config("ALPHA_8"), Hardware = new Config("HARDWARE");
+        }
+
+        public sealed class CompressFormat : Java.Lang.Enum
+        {
+            CompressFormat(string name) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
+            public static readonly CompressFormat Png = new CompressFormat("PNG"), Jpeg = new CompressFormat("JPEG"), Webp = new CompressFormat("WEBP");
+        }
+    }
+
+    public static class BitmapFactory
+    {
+        /// <summary>Reads a PNG's size from its header; other data gives a 1x1 bitmap.</summary>
+        public static Bitmap DecodeStream(Stream stream)
+        {
+            var header = new byte[24];
+            int n = stream.Read(header, 0, 24);
+            if (n == 24 && header[1] == 'P' && header[2] == 'N' && header[3] == 'G')
+                return Bitmap.CreateBitmap(header[16] << 24 | header[17] << 16 | header[18] << 8 | header[19], header[20] << 24 | header[21] << 16 | header[22] << 8 | header[23], Bitmap.Config.Argb8888);
+            return Bitmap.CreateBitmap(1, 1, Bitmap.Config.Argb8888);
+        }
+        public static Bitmap DecodeByteArray(byte[] data, int offset, int length) => DecodeStream(new MemoryStream(data, offset, length));
+        public static Bitmap DecodeFile(string pathName) { using var s = File.OpenRead(pathName); return DecodeStream(s); }
+        public static Bitmap DecodeResource(Android.Content.Res.Resources res, int id) => Bitmap.CreateBitmap(1, 1, Bitmap.Config.Argb8888);
+    }
+}
+
+namespace Android.Graphics.Drawables
+{
+    public interface IAnimatable : IJavaObject
+    {
+        bool IsRunning { get; }
+        void Start();
+        void Stop();
+    }
+
+    public abstract class Drawable : Java.Lang.Object
+    {
+        protected Drawable() { }
+        protected Drawable(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public abstract int Opacity { get; }
+        public abstract void Draw(Canvas canvas);
+        public abstract void SetAlpha(int alpha);
+        public abstract void SetColorFilter(ColorFilter colorFilter);
+        public void SetColorFilter(Color color, PorterDuff.Mode mode) => SetColorFilter(new PorterDuffColorFilter(color, mode));
+        public Rect Bounds { get; set; } = new Rect();
+        public void SetBounds(int left, int top, int right, int bottom) => Bounds = new Rect(left, top, right, bottom);
+        public virtual int IntrinsicWidth => -1;
+        public virtual int IntrinsicHeight => -1;
+        public virtual int Alpha { get; set; } = 255;
+        public void SetTint(int tintColor) { }
+        public void SetTintList(Android.Content.Res.ColorStateList tint) { }
+        public Drawable Mutate() => this;
+        public void InvalidateSelf() { }
+        public void ClearColorFilter() => SetColorFilter(null);
+
+        public interface ICallback : IJavaObject
+        {
+            void InvalidateDrawable(Drawable who);
+            void ScheduleDrawable(Drawable who, Java.Lang.IRunnable what, long when);
+            void UnscheduleDrawable(Drawable who, Java.Lang.IRunnable what);
+        }
+    }
+
+    /// <summary>A drawable that only knows its resource name.</summary>
+    public class ResourceDrawable : Drawable
+    {
+        public ResourceDrawable(int id, string name) { Id = id; Name = name; }
+        public int Id { get; }
+        public string Name { get; }
+        public override int Opacity => (int)Format.Translucent;
+        public override void Draw(Canvas canvas) { }
+        public override void SetAlpha(int alpha) => Alpha = alpha;
+        public override void SetColorFilter(ColorFilter colorFilter) { }
+    }
+
+    public class ColorDrawable : Drawable
+    {
+        public ColorDrawable() { }
+        public ColorDrawable(Color color) { Color = color; }
+        public Color Color { get; set; }
+        public override int Opacity => Color.A == 255 ? (int)Format.Opaque : (int)Format.Translucent;
+        public override void Draw(Canvas canvas) { }
+        public override void SetAlpha(int alpha) => Alpha = alpha;
+        public override void SetColorFilter(ColorFilter colorFilter) { }
+    }
+
+    public class BitmapDrawable : Drawable
+    {
+        public BitmapDrawable(Bitmap bitmap) { Bitmap = bitmap; }
+        public BitmapDrawable(Android.Content.Res.Resources res, Bitmap bitmap) { Bitmap = bitmap; }
+        public Bitmap Bitmap { get; }
+        public override int IntrinsicWidth => Bitmap?.Width ?? -1;
+        public override int IntrinsicHeight => Bitmap?.Height ?? -1;
+        public override int Opacity => (int)Format.Translucent;
+        public override void Draw(Canvas canvas) { }
+        public override void SetAlpha(int alpha) => Alpha = alpha;
+        public override void SetColorFilter(ColorFilter colorFilter) { }
+    }
+
+    public class GradientDrawable : Drawable
+    {
+        public GradientDrawable() { }
+        public GradientDrawable(Orientation orientation, int[] colors) { }
+        public Color Color { get; private set; }
+        public void SetColor(Color color) => Color = color;
+        public void SetColor(int argb) => Color = new Color(argb);
+        public void SetCornerRadius(float radius) { }
+        public void SetCornerRadii(float[] radii) { }
+        public void SetStroke(int width, Color color) { }
+        public void SetShape(ShapeType shape) { }
+        public void SetSize(int width, int height) { }
+        public override int Opacity => (int)Format.Translucent;
+        public override void Draw(Canvas canvas) { }
+        public override void SetAlpha(int alpha) => Alpha = alpha;
+        public override void SetColorFilter(ColorFilter colorFilter) { }
+
+        public sealed class Orientation : Java.Lang.Enum
+        {
+            Orientation(string name) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
+            public static readonly Orientation TopBottom = new Orientation("TOP_BOTTOM"), LeftRight = new Orientation("LEFT_RIGHT"), BottomTop = new Orientation("BOTTOM_TOP"), RightLeft = new Orientation("RIGHT_LEFT");
+        }
+    }
+
+    public enum ShapeType { Rectangle = 0, Oval = 1, Line = 2, Ring = 3 }
+}

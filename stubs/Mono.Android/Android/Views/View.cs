@@ -1,0 +1,441 @@
+// Stand-in for Android.Views.View and ViewGroup (Mono.Android): views keep their properties, children and layout
+// parameters and raise click, long-click, touch and focus events; nothing is drawn on a screen.
+using System;
+using System.Collections.Generic;
+using Android.Content;
+using Android.Graphics;
+using Android.Graphics.Drawables;
+using Android.OS;
+using Android.Runtime;
+using Android.Util;
+
+namespace Android.Views
+{
+    public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
+
+    public interface IViewParent : IJavaObject
+    {
+        IViewParent Parent { get; }
+        void RequestLayout();
+    }
+
+    public interface IViewManager : IJavaObject
+    {
+        void AddView(View view, ViewGroup.LayoutParams @params);
+        void RemoveView(View view);
+        void UpdateViewLayout(View view, ViewGroup.LayoutParams @params);
+    }
+
+    public class View : Java.Lang.Object, Drawable.ICallback
+    {
+        public const int NoId = -1;
+        Context context;
+        Dictionary<int, Java.Lang.Object> keyedTags;
+        IOnClickListener clickListener;
+        IOnLongClickListener longClickListener;
+        IOnTouchListener touchListener;
+        IOnFocusChangeListener focusListener;
+        ViewStates visibility;
+        bool enabled = true;
+        bool focused;
+        Handler handler;
+        ViewTreeObserver observer;
+        int width, height, measuredWidth, measuredHeight;
+
+        public View(Context context) { this.context = context; }
+        public View(Context context, IAttributeSet attrs) : this(context) { }
+        public View(Context context, IAttributeSet attrs, int defStyleAttr) : this(context) { }
+        public View(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : this(context) { }
+        protected View(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public Context Context => context;
+        public Android.Content.Res.Resources Resources => (context ?? Android.App.Application.Context)?.Resources ?? Android.Content.Res.Resources.System;
+        public virtual int Id { get; set; } = NoId;
+        public virtual ViewStates Visibility { get => visibility; set { visibility = value; } }
+        public virtual bool Enabled { get => enabled; set => enabled = value; }
+        public bool Clickable { get; set; }
+        public bool LongClickable { get; set; }
+        public bool Focusable { get; set; }
+        public bool FocusableInTouchMode { get; set; }
+        public virtual bool Selected { get; set; }
+        public bool Activated { get; set; }
+        public bool Pressed { get; set; }
+        public bool KeepScreenOn { get; set; }
+        public bool HapticFeedbackEnabled { get; set; }
+        public bool SoundEffectsEnabled { get; set; }
+        public Java.Lang.Object Tag { get; set; }
+        public string ContentDescription { get; set; }
+        public IViewParent Parent { get; internal set; }
+        public virtual ViewGroup.LayoutParams LayoutParameters { get; set; }
+        public Drawable Background { get; set; }
+        public int BackgroundColor { get; private set; }
+        public float Alpha { get; set; } = 1;
+        public float ScaleX { get; set; } = 1;
+        public float ScaleY { get; set; } = 1;
+        public float TranslationX { get; set; }
+        public float TranslationY { get; set; }
+        public float TranslationZ { get; set; }
+        public float Elevation { get; set; }
+        public float Rotation { get; set; }
+        public float PivotX { get; set; }
+        public float PivotY { get; set; }
+        public float GetX() => Left + TranslationX;
+        public float GetY() => Top + TranslationY;
+        public void SetX(float x) => TranslationX = x - Left;
+        public void SetY(float y) => TranslationY = y - Top;
+        public int ScrollX { get; set; }
+        public int ScrollY { get; set; }
+        public int PaddingLeft { get; private set; }
+        public int PaddingTop { get; private set; }
+        public int PaddingRight { get; private set; }
+        public int PaddingBottom { get; private set; }
+        public int PaddingStart => PaddingLeft;
+        public int PaddingEnd => PaddingRight;
+        public int Left { get; set; }
+        public int Top { get; set; }
+        public int Right { get; set; }
+        public int Bottom { get; set; }
+        public int Width => width;
+        public int Height => height;
+        public int MeasuredWidth => measuredWidth;
+        public int MeasuredHeight => measuredHeight;
+        public int MinimumWidth { get; set; }
+        public int MinimumHeight { get; set; }
+        protected virtual int SuggestedMinimumWidth => MinimumWidth;
+        protected virtual int SuggestedMinimumHeight => MinimumHeight;
+        public bool IsShown { get { for (var v = this; v != null; v = v.Parent as View) if (v.Visibility != ViewStates.Visible) return false; return true; } }
+        public bool IsAttachedToWindow { get; private set; }
+        public bool IsFocused => focused;
+        public bool HasFocus => focused;
+        public bool IsInEditMode => false;
+        public bool IsLaidOut => width > 0 || height > 0;
+        public View RootView { get { var v = this; while (v.Parent is View p) v = p; return v; } }
+        public ViewTreeObserver ViewTreeObserver => observer ??= new ViewTreeObserver();
+        public Handler Handler => handler ??= new Handler(Looper.MainLooper);
+        public IBinder WindowToken => new Binder();
+        public LayoutDirection LayoutDirection { get; set; }
+        public ViewOutlineProvider OutlineProvider { get; set; }
+        public bool ClipToOutline { get; set; }
+
+        public event EventHandler Click;
+        public event EventHandler<LongClickEventArgs> LongClick;
+        public event EventHandler<TouchEventArgs> Touch;
+        public event EventHandler<FocusChangeEventArgs> FocusChange;
+        public event EventHandler<KeyEventArgs> KeyPress;
+        public event EventHandler<ViewAttachedToWindowEventArgs> ViewAttachedToWindow;
+        public event EventHandler<ViewDetachedFromWindowEventArgs> ViewDetachedFromWindow;
+        public event EventHandler<LayoutChangeEventArgs> LayoutChange;
+
+        public void SetOnClickListener(IOnClickListener l) { clickListener = l; Clickable = true; }
+        public void SetOnLongClickListener(IOnLongClickListener l) { longClickListener = l; LongClickable = true; }
+        public void SetOnTouchListener(IOnTouchListener l) => touchListener = l;
+        public void SetOnFocusChangeListener(IOnFocusChangeListener l) => focusListener = l;
+        public bool HasOnClickListeners => clickListener != null || Click != null;
+
+        /// <summary>What a tap does: the click listener and the Click event run.</summary>
+        public virtual bool PerformClick()
+        {
+            bool handled = false;
+            if (clickListener != null) { clickListener.OnClick(this); handled = true; }
+            if (Click != null) { Click(this, EventArgs.Empty); handled = true; }
+            return handled;
+        }
+
+        public virtual bool PerformLongClick()
+        {
+            bool handled = false;
+            if (longClickListener != null) handled = longClickListener.OnLongClick(this);
+            if (LongClick != null) { var e = new LongClickEventArgs(true); LongClick(this, e); handled |= e.Handled; }
+            return handled;
+        }
+
+        public virtual bool DispatchTouchEvent(MotionEvent e)
+        {
+            if (touchListener != null && Enabled && touchListener.OnTouch(this, e)) return true;
+            if (Touch != null) { var args = new TouchEventArgs(true, e); Touch(this, args); if (args.Handled) return true; }
+            return OnTouchEvent(e);
+        }
+
+        public virtual bool OnTouchEvent(MotionEvent e) => false;
+        public virtual bool OnKeyDown(Keycode keyCode, KeyEvent e) => false;
+        public virtual bool DispatchKeyEvent(KeyEvent e)
+        {
+            if (KeyPress != null) { var args = new KeyEventArgs(true, e.KeyCode, e); KeyPress(this, args); return args.Handled; }
+            return false;
+        }
+
+        public bool RequestFocus() { SetFocused(true); return true; }
+        public void ClearFocus() => SetFocused(false);
+        void SetFocused(bool value)
+        {
+            if (focused == value) return;
+            focused = value;
+            focusListener?.OnFocusChange(this, value);
+            FocusChange?.Invoke(this, new FocusChangeEventArgs(true, value));
+            OnFocusChanged(value, FocusSearchDirection.Forward, null);
+        }
+        protected virtual void OnFocusChanged(bool gainFocus, FocusSearchDirection direction, Rect previouslyFocusedRect) { }
+
+        public T FindViewById<T>(int id) where T : View => FindViewById(id) as T;
+        public View FindViewById(int id) => id == NoId ? null : FindViewTraversal(id);
+        internal virtual View FindViewTraversal(int id) => Id == id ? this : null;
+        public View FindViewWithTag(Java.Lang.Object tag) => FindViewWithTagTraversal(tag);
+        internal virtual View FindViewWithTagTraversal(Java.Lang.Object tag) => Equals(Tag, tag) ? this : null;
+
+        public Java.Lang.Object GetTag(int key) => keyedTags != null && keyedTags.TryGetValue(key, out var v) ? v : null;
+        public void SetTag(int key, Java.Lang.Object tag) => (keyedTags ??= new Dictionary<int, Java.Lang.Object>())[key] = tag;
+
+        public void SetPadding(int left, int top, int right, int bottom) { PaddingLeft = left; PaddingTop = top; PaddingRight = right; PaddingBottom = bottom; }
+        public void SetPaddingRelative(int start, int top, int end, int bottom) => SetPadding(start, top, end, bottom);
+        public virtual void SetBackgroundColor(Color color) { BackgroundColor = color.ToArgb(); Background = new ColorDrawable(color); }
+        public virtual void SetBackgroundResource(int resid) => Background = resid == 0 ? null : Resources.GetDrawable(resid);
+        public void SetBackgroundDrawable(Drawable d) => Background = d;
+        public void SetMinimumWidth(int w) => MinimumWidth = w;
+        public void SetMinimumHeight(int h) => MinimumHeight = h;
+
+        public void Measure(int widthMeasureSpec, int heightMeasureSpec) => OnMeasure(widthMeasureSpec, heightMeasureSpec);
+        protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec) =>
+            SetMeasuredDimension(GetDefaultSize(SuggestedMinimumWidth, widthMeasureSpec), GetDefaultSize(SuggestedMinimumHeight, heightMeasureSpec));
+        protected void SetMeasuredDimension(int measuredWidth, int measuredHeight) { this.measuredWidth = measuredWidth; this.measuredHeight = measuredHeight; }
+        public static int GetDefaultSize(int size, int measureSpec) =>
+            MeasureSpec.GetMode(measureSpec) == MeasureSpecMode.Unspecified ? size : MeasureSpec.GetSize(measureSpec);
+        public static int ResolveSize(int size, int measureSpec)
+        {
+            var mode = MeasureSpec.GetMode(measureSpec); int specSize = MeasureSpec.GetSize(measureSpec);
+            return mode == MeasureSpecMode.Exactly ? specSize : mode == MeasureSpecMode.AtMost ? Math.Min(size, specSize) : size;
+        }
+        public void Layout(int l, int t, int r, int b)
+        {
+            int ow = width, oh = height;
+            Left = l; Top = t; Right = r; Bottom = b; width = r - l; height = b - t;
+            if (ow != width || oh != height) OnSizeChanged(width, height, ow, oh);
+            OnLayout(ow != width || oh != height, l, t, r, b);
+            LayoutChange?.Invoke(this, new LayoutChangeEventArgs(l, t, r, b));
+        }
+        protected virtual void OnLayout(bool changed, int left, int top, int right, int bottom) { }
+        protected virtual void OnSizeChanged(int w, int h, int oldw, int oldh) { }
+        protected virtual void OnDraw(Canvas canvas) { }
+        protected virtual void DispatchDraw(Canvas canvas) { }
+        public virtual void Draw(Canvas canvas) { OnDraw(canvas); DispatchDraw(canvas); }
+        protected virtual void OnFinishInflate() { }
+        internal void FinishInflate() => OnFinishInflate();
+        protected virtual void OnAttachedToWindow() { }
+        protected virtual void OnDetachedFromWindow() { }
+        protected virtual void OnVisibilityChanged(View changedView, ViewStates visibility) { }
+        internal virtual void Attach(bool attached)
+        {
+            if (IsAttachedToWindow == attached) return;
+            IsAttachedToWindow = attached;
+            if (attached) { OnAttachedToWindow(); ViewAttachedToWindow?.Invoke(this, new ViewAttachedToWindowEventArgs(this)); }
+            else { OnDetachedFromWindow(); ViewDetachedFromWindow?.Invoke(this, new ViewDetachedFromWindowEventArgs(this)); }
+        }
+
+        public void Invalidate() { }
+        public void Invalidate(Rect dirty) { }
+        public void PostInvalidate() { }
+        public void PostInvalidateOnAnimation() { }
+        public virtual void RequestLayout() { }
+        public void ForceLayout() { }
+        public void BringToFront() { }
+        public bool Post(Action action) => Handler.Post(action);
+        public bool Post(Java.Lang.IRunnable action) => Handler.Post(action);
+        public bool PostDelayed(Action action, long delayMillis) => Handler.PostDelayed(action, delayMillis);
+        public bool PostDelayed(Java.Lang.IRunnable action, long delayMillis) => Handler.PostDelayed(action, delayMillis);
+        public bool RemoveCallbacks(Java.Lang.IRunnable action) { Handler.RemoveCallbacks(action); return true; }
+        public void GetLocationOnScreen(int[] location) { location[0] = Left; location[1] = Top; }
+        public void GetLocationInWindow(int[] location) { location[0] = Left; location[1] = Top; }
+        public bool GetGlobalVisibleRect(Rect r) { r.Set(Left, Top, Right, Bottom); return IsShown; }
+        public void GetHitRect(Rect outRect) => outRect.Set(Left, Top, Right, Bottom);
+        public void GetDrawingRect(Rect outRect) => outRect.Set(ScrollX, ScrollY, ScrollX + width, ScrollY + height);
+        public ViewPropertyAnimator Animate() => new ViewPropertyAnimator(this);
+        public void StartAnimation(Android.Views.Animations.Animation animation) => animation?.Run(this);
+        public void ClearAnimation() { }
+        public Android.Views.Animations.Animation Animation { get; set; }
+        public void SetLayerType(LayerType layerType, Paint paint) { }
+        public bool PerformHapticFeedback(FeedbackConstants feedback) => true;
+        public void ScrollTo(int x, int y) { ScrollX = x; ScrollY = y; }
+        public void ScrollBy(int x, int y) { ScrollX += x; ScrollY += y; }
+        public bool CanScrollVertically(int direction) => false;
+        public void DrawingCacheEnabled() { }
+        public void InvalidateDrawable(Drawable who) { }
+        public void ScheduleDrawable(Drawable who, Java.Lang.IRunnable what, long when) { }
+        public void UnscheduleDrawable(Drawable who, Java.Lang.IRunnable what) { }
+
+        public interface IOnClickListener : IJavaObject { void OnClick(View v); }
+        public interface IOnLongClickListener : IJavaObject { bool OnLongClick(View v); }
+        public interface IOnTouchListener : IJavaObject { bool OnTouch(View v, MotionEvent e); }
+        public interface IOnFocusChangeListener : IJavaObject { void OnFocusChange(View v, bool hasFocus); }
+        public interface IOnKeyListener : IJavaObject { bool OnKey(View v, Keycode keyCode, KeyEvent e); }
+        public interface IOnLayoutChangeListener : IJavaObject { void OnLayoutChange(View v, int left, int top, int right, int bottom, int oldLeft, int oldTop, int oldRight, int oldBottom); }
+
+        public class LongClickEventArgs : EventArgs { public LongClickEventArgs(bool handled) { Handled = handled; } public bool Handled { get; set; } }
+        public class TouchEventArgs : EventArgs { public TouchEventArgs(bool handled, MotionEvent e) { Handled = handled; Event = e; } public bool Handled { get; set; } public MotionEvent Event { get; } }
+        public class FocusChangeEventArgs : EventArgs { public FocusChangeEventArgs(bool handled, bool hasFocus) { Handled = handled; HasFocus = hasFocus; } public bool Handled { get; set; } public bool HasFocus { get; } }
+        public class KeyEventArgs : EventArgs { public KeyEventArgs(bool handled, Keycode keyCode, KeyEvent e) { Handled = handled; KeyCode = keyCode; Event = e; } public bool Handled { get; set; } public Keycode KeyCode { get; } public KeyEvent Event { get; } }
+        public class ViewAttachedToWindowEventArgs : EventArgs { public ViewAttachedToWindowEventArgs(View attachedView) { AttachedView = attachedView; } public View AttachedView { get; } }
+        public class ViewDetachedFromWindowEventArgs : EventArgs { public ViewDetachedFromWindowEventArgs(View detachedView) { DetachedView = detachedView; } public View DetachedView { get; } }
+        public class LayoutChangeEventArgs : EventArgs { public LayoutChangeEventArgs(int l, int t, int r, int b) { Left = l; Top = t; Right = r; Bottom = b; } public int Left { get; } public int Top { get; } public int Right { get; } public int Bottom { get; } }
+
+        public static class MeasureSpec
+        {
+            public static int MakeMeasureSpec(int size, MeasureSpecMode mode) => (size & 0x3fffffff) | (int)mode;
+            public static MeasureSpecMode GetMode(int measureSpec) => (MeasureSpecMode)(measureSpec & unchecked((int)0xc0000000));
+            public static int GetSize(int measureSpec) => measureSpec & 0x3fffffff;
+        }
+    }
+
+    public enum MeasureSpecMode { Unspecified = 0, Exactly = 0x40000000, AtMost = unchecked((int)0x80000000) }
+    public enum LayoutDirection { Ltr = 0, Rtl = 1, Inherit = 2, Locale = 3 }
+    public enum LayerType { None = 0, Software = 1, Hardware = 2 }
+    public enum FeedbackConstants { LongPress = 0, VirtualKey = 1, KeyboardTap = 3, ContextClick = 6 }
+    public enum FocusSearchDirection { Backward = 1, Forward = 2, Left = 17, Up = 33, Right = 66, Down = 130 }
+
+    public class ViewOutlineProvider : Java.Lang.Object
+    {
+        public static ViewOutlineProvider Background => new ViewOutlineProvider();
+        public static ViewOutlineProvider Bounds => new ViewOutlineProvider();
+        public virtual void GetOutline(View view, Outline outline) { }
+    }
+
+    public class ViewPropertyAnimator : Java.Lang.Object
+    {
+        readonly View view;
+        Action end;
+        internal ViewPropertyAnimator(View view) { this.view = view; }
+        public ViewPropertyAnimator Alpha(float value) { view.Alpha = value; return this; }
+        public ViewPropertyAnimator TranslationX(float value) { view.TranslationX = value; return this; }
+        public ViewPropertyAnimator TranslationY(float value) { view.TranslationY = value; return this; }
+        public ViewPropertyAnimator ScaleX(float value) { view.ScaleX = value; return this; }
+        public ViewPropertyAnimator ScaleY(float value) { view.ScaleY = value; return this; }
+        public ViewPropertyAnimator Rotation(float value) { view.Rotation = value; return this; }
+        public ViewPropertyAnimator SetDuration(long duration) => this;
+        public ViewPropertyAnimator SetStartDelay(long delay) => this;
+        public ViewPropertyAnimator SetInterpolator(Android.Animation.ITimeInterpolator interpolator) => this;
+        public ViewPropertyAnimator WithEndAction(Java.Lang.IRunnable runnable) { end = runnable.Run; return this; }
+        public ViewPropertyAnimator WithEndAction(Action action) { end = action; return this; }
+        public ViewPropertyAnimator SetListener(Android.Animation.Animator.IAnimatorListener listener) => this;
+        public void Start() { var e = end; end = null; if (e != null) view.Post(e); }
+        public void Cancel() { }
+    }
+
+    public class ViewTreeObserver : Java.Lang.Object
+    {
+        public event EventHandler GlobalLayout;
+        public event EventHandler<PreDrawEventArgs> PreDraw;
+        readonly List<IOnGlobalLayoutListener> listeners = new List<IOnGlobalLayoutListener>();
+        public bool IsAlive => true;
+        public void AddOnGlobalLayoutListener(IOnGlobalLayoutListener l) => listeners.Add(l);
+        public void RemoveOnGlobalLayoutListener(IOnGlobalLayoutListener l) => listeners.Remove(l);
+        public void RemoveGlobalOnLayoutListener(IOnGlobalLayoutListener l) => listeners.Remove(l);
+        public void DispatchOnGlobalLayout() { foreach (var l in listeners.ToArray()) l.OnGlobalLayout(); GlobalLayout?.Invoke(this, EventArgs.Empty); }
+        public interface IOnGlobalLayoutListener : IJavaObject { void OnGlobalLayout(); }
+        public interface IOnPreDrawListener : IJavaObject { bool OnPreDraw(); }
+        public class PreDrawEventArgs : EventArgs { public bool Handled { get; set; } }
+    }
+
+    public abstract class ViewGroup : View, IViewParent, IViewManager
+    {
+        readonly List<View> children = new List<View>();
+
+        public ViewGroup(Context context) : base(context) { }
+        public ViewGroup(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public ViewGroup(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+        public ViewGroup(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes) { }
+        protected ViewGroup(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        IViewParent IViewParent.Parent => Parent;
+        public int ChildCount => children.Count;
+        public View GetChildAt(int index) => index >= 0 && index < children.Count ? children[index] : null;
+        public int IndexOfChild(View child) => children.IndexOf(child);
+        public bool ClipChildren { get; set; } = true;
+        public bool ClipToPadding { get; set; } = true;
+        public DescendantFocusability DescendantFocusability { get; set; }
+        public event EventHandler<ChildViewAddedEventArgs> ChildViewAdded;
+        public event EventHandler<ChildViewRemovedEventArgs> ChildViewRemoved;
+
+        public void AddView(View child) => AddView(child, -1, child.LayoutParameters ?? GenerateDefaultLayoutParams());
+        public void AddView(View child, int index) => AddView(child, index, child.LayoutParameters ?? GenerateDefaultLayoutParams());
+        public void AddView(View child, int width, int height) => AddView(child, -1, new LayoutParams(width, height));
+        public void AddView(View child, LayoutParams @params) => AddView(child, -1, @params);
+        public virtual void AddView(View child, int index, LayoutParams @params)
+        {
+            if (child.Parent != null) throw new Java.Lang.IllegalStateException("The specified child already has a parent. You must call removeView() on the child's parent first.");
+            child.LayoutParameters = @params;
+            child.Parent = this;
+            if (index < 0 || index > children.Count) children.Add(child); else children.Insert(index, child);
+            if (IsAttachedToWindow) child.Attach(true);
+            OnViewAdded(child);
+            ChildViewAdded?.Invoke(this, new ChildViewAddedEventArgs(this, child));
+        }
+        protected virtual LayoutParams GenerateDefaultLayoutParams() => new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent);
+        public virtual void RemoveView(View view) { int i = children.IndexOf(view); if (i >= 0) RemoveViewAt(i); }
+        public virtual void RemoveViewAt(int index)
+        {
+            var child = children[index];
+            children.RemoveAt(index);
+            child.Parent = null;
+            if (child.IsAttachedToWindow) child.Attach(false);
+            OnViewRemoved(child);
+            ChildViewRemoved?.Invoke(this, new ChildViewRemovedEventArgs(this, child));
+        }
+        public virtual void RemoveAllViews() { for (int i = children.Count - 1; i >= 0; i--) RemoveViewAt(i); }
+        public void RemoveAllViewsInLayout() => RemoveAllViews();
+        public void UpdateViewLayout(View view, LayoutParams @params) => view.LayoutParameters = @params;
+        public virtual void OnViewAdded(View child) { }
+        public virtual void OnViewRemoved(View child) { }
+        public virtual bool OnInterceptTouchEvent(MotionEvent ev) => false;
+        public void RequestDisallowInterceptTouchEvent(bool disallowIntercept) { }
+        protected void MeasureChildren(int widthMeasureSpec, int heightMeasureSpec) { foreach (var c in children) c.Measure(widthMeasureSpec, heightMeasureSpec); }
+        protected void MeasureChild(View child, int parentWidthMeasureSpec, int parentHeightMeasureSpec) => child.Measure(parentWidthMeasureSpec, parentHeightMeasureSpec);
+
+        internal override View FindViewTraversal(int id)
+        {
+            if (Id == id) return this;
+            foreach (var c in children) { var v = c.FindViewTraversal(id); if (v != null) return v; }
+            return null;
+        }
+        internal override View FindViewWithTagTraversal(Java.Lang.Object tag)
+        {
+            if (Equals(Tag, tag)) return this;
+            foreach (var c in children) { var v = c.FindViewWithTagTraversal(tag); if (v != null) return v; }
+            return null;
+        }
+        internal override void Attach(bool attached)
+        {
+            base.Attach(attached);
+            foreach (var c in children.ToArray()) c.Attach(attached);
+        }
+        protected override void OnLayout(bool changed, int l, int t, int r, int b) { }
+
+        public class ChildViewAddedEventArgs : EventArgs { public ChildViewAddedEventArgs(View parent, View child) { Parent = parent; Child = child; } public View Parent { get; } public View Child { get; } }
+        public class ChildViewRemovedEventArgs : EventArgs { public ChildViewRemovedEventArgs(View parent, View child) { Parent = parent; Child = child; } public View Parent { get; } public View Child { get; } }
+
+        public class LayoutParams : Java.Lang.Object
+        {
+            public const int MatchParent = -1;
+            public const int FillParent = -1;
+            public const int WrapContent = -2;
+            public LayoutParams(int width, int height) { Width = width; Height = height; }
+            public LayoutParams(Context c, IAttributeSet attrs) { Width = WrapContent; Height = WrapContent; }
+            public LayoutParams(LayoutParams source) { Width = source.Width; Height = source.Height; }
+            public int Width { get; set; }
+            public int Height { get; set; }
+        }
+
+        public class MarginLayoutParams : LayoutParams
+        {
+            public MarginLayoutParams(int width, int height) : base(width, height) { }
+            public MarginLayoutParams(LayoutParams source) : base(source) { }
+            public MarginLayoutParams(Context c, IAttributeSet attrs) : base(c, attrs) { }
+            public int LeftMargin { get; set; }
+            public int TopMargin { get; set; }
+            public int RightMargin { get; set; }
+            public int BottomMargin { get; set; }
+            public int MarginStart { get => LeftMargin; set => LeftMargin = value; }
+            public int MarginEnd { get => RightMargin; set => RightMargin = value; }
+            public void SetMargins(int left, int top, int right, int bottom) { LeftMargin = left; TopMargin = top; RightMargin = right; BottomMargin = bottom; }
+        }
+    }
+
+    public enum DescendantFocusability { BeforeDescendants = 131072, AfterDescendants = 262144, BlockDescendants = 393216 }
+}

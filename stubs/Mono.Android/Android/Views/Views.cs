@@ -1,0 +1,477 @@
+// Stand-in for the rest of Android.Views (Mono.Android): LayoutInflater builds views from the app's layout XML,
+// MenuInflater builds menus from its menu XML, Window keeps its flags; input events are plain records.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Linq;
+using Android.Content;
+using Android.Graphics;
+using Android.Runtime;
+using Android.Util;
+
+namespace Android.Views
+{
+    [Flags]
+    public enum GravityFlags
+    {
+        NoGravity = 0, Left = 3, Right = 5, Top = 48, Bottom = 80, CenterVertical = 16, CenterHorizontal = 1, Center = 17,
+        FillVertical = 112, FillHorizontal = 7, Fill = 119, Start = 8388611, End = 8388613, ClipVertical = 128, ClipHorizontal = 8
+    }
+
+    [Flags]
+    public enum WindowManagerFlags
+    {
+        KeepScreenOn = 128, Fullscreen = 1024, Secure = 8192, NotFocusable = 8, NotTouchable = 16, DrawsSystemBarBackgrounds = unchecked((int)0x80000000),
+        TranslucentStatus = 67108864, TranslucentNavigation = 134217728, LayoutNoLimits = 512, ForceNotFullscreen = 2048, DimBehind = 2,
+        NotTouchModal = 32, LayoutInScreen = 256, ShowWhenLocked = 524288, TurnScreenOn = 2097152
+    }
+
+    [Flags]
+    public enum SoftInput { AdjustResize = 16, AdjustPan = 32, AdjustNothing = 48, StateHidden = 2, StateAlwaysHidden = 3, StateVisible = 4, StateAlwaysVisible = 5, AdjustUnspecified = 0, StateUnspecified = 0 }
+
+    [Flags]
+    public enum SystemUiFlags { Visible = 0, LowProfile = 1, HideNavigation = 2, Fullscreen = 4, LayoutStable = 256, LayoutHideNavigation = 512, LayoutFullscreen = 1024, Immersive = 2048, ImmersiveSticky = 4096, LightStatusBar = 8192 }
+
+    public enum MotionEventActions { Down = 0, Up = 1, Move = 2, Cancel = 3, Outside = 4, PointerDown = 5, PointerUp = 6, HoverMove = 7, Scroll = 8, Mask = 255, PointerIndexMask = 65280, PointerIndexShift = 8 }
+
+    public enum Keycode { Unknown = 0, Back = 4, Enter = 66, Del = 67, Menu = 82, Search = 84, VolumeUp = 24, VolumeDown = 25 }
+    public enum KeyEventActions { Down = 0, Up = 1, Multiple = 2 }
+
+    public class InputEvent : Java.Lang.Object { }
+
+    public sealed class MotionEvent : InputEvent
+    {
+        float x, y;
+        MotionEvent(MotionEventActions action, float x, float y) { Action = action; this.x = x; this.y = y; }
+        public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState) => new MotionEvent(action, x, y);
+        public MotionEventActions Action { get; }
+        public MotionEventActions ActionMasked => (MotionEventActions)((int)Action & 255);
+        public int ActionIndex => ((int)Action & 65280) >> 8;
+        public int PointerCount => 1;
+        public float GetX() => x;
+        public float GetY() => y;
+        public float GetX(int pointerIndex) => x;
+        public float GetY(int pointerIndex) => y;
+        public float RawX => x;
+        public float RawY => y;
+        public int GetPointerId(int pointerIndex) => 0;
+        public int FindPointerIndex(int pointerId) => 0;
+        public long EventTime => Environment.TickCount64;
+        public long DownTime => Environment.TickCount64;
+        public void SetLocation(float x, float y) { this.x = x; this.y = y; }
+        public void Recycle() { }
+    }
+
+    public class KeyEvent : InputEvent
+    {
+        public KeyEvent(KeyEventActions action, Keycode code) { Action = action; KeyCode = code; }
+        public KeyEventActions Action { get; }
+        public Keycode KeyCode { get; }
+    }
+
+    public interface IMenuItem : IJavaObject
+    {
+        int ItemId { get; }
+        int GroupId { get; }
+        int Order { get; }
+        Java.Lang.ICharSequence TitleFormatted { get; }
+        bool IsVisible { get; }
+        bool IsEnabled { get; }
+        bool IsChecked { get; }
+        bool IsCheckable { get; }
+        View ActionView { get; }
+        ISubMenu SubMenu { get; }
+        bool HasSubMenu { get; }
+        IMenuItem SetTitle(string title);
+        IMenuItem SetTitle(int title);
+        IMenuItem SetTitle(Java.Lang.ICharSequence title);
+        IMenuItem SetVisible(bool visible);
+        IMenuItem SetEnabled(bool enabled);
+        IMenuItem SetChecked(bool @checked);
+        IMenuItem SetCheckable(bool checkable);
+        IMenuItem SetIcon(int iconRes);
+        IMenuItem SetIcon(Android.Graphics.Drawables.Drawable icon);
+        IMenuItem SetShowAsAction(ShowAsAction actionEnum);
+        IMenuItem SetActionView(View view);
+        IMenuItem SetActionView(int resId);
+        Android.Graphics.Drawables.Drawable Icon { get; }
+    }
+
+    public interface IMenu : IJavaObject
+    {
+        int Size();
+        IMenuItem GetItem(int index);
+        IMenuItem FindItem(int id);
+        IMenuItem Add(string title);
+        IMenuItem Add(int groupId, int itemId, int order, string title);
+        IMenuItem Add(int groupId, int itemId, int order, Java.Lang.ICharSequence title);
+        IMenuItem Add(int groupId, int itemId, int order, int titleRes);
+        ISubMenu AddSubMenu(string title);
+        void RemoveItem(int id);
+        void Clear();
+        bool HasVisibleItems { get; }
+        void SetGroupVisible(int group, bool visible);
+    }
+
+    public interface ISubMenu : IMenu { IMenuItem Item { get; } }
+
+    [Flags]
+    public enum ShowAsAction { Never = 0, IfRoom = 1, Always = 2, WithText = 4, CollapseActionView = 8 }
+
+    /// <summary>A menu as the activity builds it: items with id, title, visibility and enabled state.</summary>
+    public class Menu : Java.Lang.Object, ISubMenu
+    {
+        readonly List<MenuItem> items = new List<MenuItem>();
+        public IReadOnlyList<MenuItem> Items => items;
+        public IMenuItem Item { get; internal set; }
+        public int Size() => items.Count;
+        public IMenuItem GetItem(int index) => items[index];
+        public IMenuItem FindItem(int id) => items.Select(i => i.ItemId == id ? i : (IMenuItem)(i.SubMenu as Menu)?.FindItem(id)).FirstOrDefault(i => i != null);
+        public IMenuItem Add(string title) => Add(0, 0, 0, title);
+        public IMenuItem Add(int groupId, int itemId, int order, Java.Lang.ICharSequence title) => Add(groupId, itemId, order, title?.ToString());
+        public IMenuItem Add(int groupId, int itemId, int order, int titleRes) => Add(groupId, itemId, order, Android.App.Application.Context.GetString(titleRes));
+        public IMenuItem Add(int groupId, int itemId, int order, string title) { var i = new MenuItem(itemId, groupId, order, title); items.Add(i); return i; }
+        public ISubMenu AddSubMenu(string title) { var i = (MenuItem)Add(title); var sub = new Menu { Item = i }; i.SubMenu = sub; return sub; }
+        public void RemoveItem(int id) => items.RemoveAll(i => i.ItemId == id);
+        public void Clear() => items.Clear();
+        public bool HasVisibleItems => items.Any(i => i.IsVisible);
+        public void SetGroupVisible(int group, bool visible) { foreach (var i in items.Where(i => i.GroupId == group)) i.SetVisible(visible); }
+    }
+
+    public class MenuItem : Java.Lang.Object, IMenuItem
+    {
+        internal MenuItem(int id, int group, int order, string title) { ItemId = id; GroupId = group; Order = order; Title = title; }
+        public int ItemId { get; }
+        public int GroupId { get; }
+        public int Order { get; }
+        public string Title { get; private set; }
+        public Java.Lang.ICharSequence TitleFormatted => new Java.Lang.String(Title);
+        public bool IsVisible { get; private set; } = true;
+        public bool IsEnabled { get; private set; } = true;
+        public bool IsChecked { get; private set; }
+        public bool IsCheckable { get; private set; }
+        public View ActionView { get; private set; }
+        public ISubMenu SubMenu { get; internal set; }
+        public bool HasSubMenu => SubMenu != null;
+        public Android.Graphics.Drawables.Drawable Icon { get; private set; }
+        public IMenuItem SetTitle(string title) { Title = title; return this; }
+        public IMenuItem SetTitle(int title) => SetTitle(Android.App.Application.Context.GetString(title));
+        public IMenuItem SetTitle(Java.Lang.ICharSequence title) => SetTitle(title?.ToString());
+        public IMenuItem SetVisible(bool visible) { IsVisible = visible; return this; }
+        public IMenuItem SetEnabled(bool enabled) { IsEnabled = enabled; return this; }
+        public IMenuItem SetChecked(bool @checked) { IsChecked = @checked; return this; }
+        public IMenuItem SetCheckable(bool checkable) { IsCheckable = checkable; return this; }
+        public IMenuItem SetIcon(int iconRes) => this;
+        public IMenuItem SetIcon(Android.Graphics.Drawables.Drawable icon) { Icon = icon; return this; }
+        public IMenuItem SetShowAsAction(ShowAsAction actionEnum) => this;
+        public IMenuItem SetActionView(View view) { ActionView = view; return this; }
+        public IMenuItem SetActionView(int resId) => this;
+    }
+
+    public class MenuInflater : Java.Lang.Object
+    {
+        readonly Context context;
+        public MenuInflater(Context context) { this.context = context; }
+
+        /// <summary>Adds the items of Resources/menu/NAME.xml.</summary>
+        public virtual void Inflate(int menuRes, IMenu menu)
+        {
+            var table = context.Resources.Table;
+            var file = table.File("menu", table.Name(menuRes)) ?? throw new Android.Content.Res.Resources.NotFoundException("menu " + table.Name(menuRes));
+            Add(XDocument.Load(file).Root, menu, table);
+        }
+
+        static void Add(XElement parent, IMenu menu, Android.Content.Res.ResourceTable table)
+        {
+            foreach (var e in parent.Elements())
+            {
+                if (e.Name.LocalName == "group") { Add(e, menu, table); continue; }
+                if (e.Name.LocalName != "item") continue;
+                var id = LayoutInflater.Attr(e, "id");
+                var title = table.Resolve(LayoutInflater.Attr(e, "title"));
+                var sub = e.Element("menu");
+                if (sub != null) { var sm = menu.AddSubMenu(title); Add(sub, sm, table); continue; }
+                var item = menu.Add(0, id == null ? 0 : table.Id("id", id.Split('/').Last()), 0, title);
+                if (LayoutInflater.Attr(e, "visible") == "false") item.SetVisible(false);
+                if (LayoutInflater.Attr(e, "enabled") == "false") item.SetEnabled(false);
+                if (LayoutInflater.Attr(e, "checkable") == "true") item.SetCheckable(true);
+            }
+        }
+    }
+
+    /// <summary>Builds views from Resources/layout XML: each element's class by name, id from the app's Resource designer.</summary>
+    public class LayoutInflater : Java.Lang.Object
+    {
+        static readonly XNamespace android = "http://schemas.android.com/apk/res/android";
+        /// <summary>Set by the host: finds the managed class of a layout element name (e.g. "Button", "androidx.recyclerview.widget.RecyclerView").</summary>
+        public static Func<string, Type> ResolveViewType { get; set; } = name => null;
+
+        public LayoutInflater(Context context) { Context = context; }
+        public Context Context { get; }
+        public static LayoutInflater From(Context context) => new LayoutInflater(context);
+        public LayoutInflater CloneInContext(Context newContext) => new LayoutInflater(newContext);
+
+        internal static string Attr(XElement e, string name) => (string)e.Attribute(android + name) ?? (string)e.Attributes().FirstOrDefault(a => a.Name.LocalName == name)?.Value;
+
+        public View Inflate(int resource, ViewGroup root) => Inflate(resource, root, root != null);
+        public View Inflate(int resource, ViewGroup root, bool attachToRoot)
+        {
+            var table = Context.Resources.Table;
+            var file = table.File("layout", table.Name(resource)) ?? throw new Android.Content.Res.Resources.NotFoundException("layout " + (table.Name(resource) ?? resource.ToString()) + " (Resources/layout of the app)");
+            var xml = XDocument.Load(file).Root;
+            if (xml.Name.LocalName == "merge")
+            {
+                foreach (var c in xml.Elements()) Build(c, root, table);
+                return root;
+            }
+            var view = Create(xml, table);
+            BuildChildren(xml, view as ViewGroup, table);
+            var lp = Params(xml, table);
+            if (root != null && attachToRoot) root.AddView(view, lp);
+            else view.LayoutParameters = lp;
+            view.FinishInflate();
+            return attachToRoot && root != null ? root : view;
+        }
+
+        void Build(XElement e, ViewGroup parent, Android.Content.Res.ResourceTable table)
+        {
+            var name = e.Name.LocalName;
+            if (name == "include")
+            {
+                var layout = (string)e.Attribute("layout");
+                var v = Inflate(table.Id("layout", layout.Split('/').Last()), parent, false);
+                var id = Attr(e, "id");
+                if (id != null && v != parent) v.Id = table.Id("id", id.Split('/').Last());
+                if (v != parent) parent?.AddView(v);
+                return;
+            }
+            if (name == "requestFocus" || name == "tag") return;
+            var view = Create(e, table);
+            BuildChildren(e, view as ViewGroup, table);
+            parent?.AddView(view, Params(e, table));
+            view.FinishInflate();
+        }
+
+        void BuildChildren(XElement e, ViewGroup group, Android.Content.Res.ResourceTable table)
+        {
+            foreach (var c in e.Elements()) Build(c, group, table);
+        }
+
+        static ViewGroup.LayoutParams Params(XElement e, Android.Content.Res.ResourceTable table)
+        {
+            int Size(string v) => v == "match_parent" || v == "fill_parent" ? -1 : v == "wrap_content" || v == null ? -2 : (int)Android.Content.Res.Resources.App.ParseDimension(v.StartsWith("@") ? table.Resolve(v) : v);
+            var lp = new ViewGroup.MarginLayoutParams(Size(Attr(e, "layout_width")), Size(Attr(e, "layout_height")));
+            return lp;
+        }
+
+        View Create(XElement e, Android.Content.Res.ResourceTable table)
+        {
+            var name = e.Name.LocalName == "view" ? (string)e.Attribute("class") : e.Name.LocalName;
+            var type = ResolveViewType(name) ?? throw new Android.Views.InflateException("Binary XML file: Error inflating class " + name);
+            var attrs = new XmlAttributeSet(e, table);
+            View view;
+            var ctor = type.GetConstructor(new[] { typeof(Context), typeof(IAttributeSet) });
+            if (ctor != null) view = (View)ctor.Invoke(new object[] { Context, attrs });
+            else view = (View)Activator.CreateInstance(type, Context);
+            Apply(view, attrs, table);
+            return view;
+        }
+
+        /// <summary>The common attributes: id, text, hint, visibility, enabled, checked, orientation.</summary>
+        static void Apply(View view, XmlAttributeSet a, Android.Content.Res.ResourceTable table)
+        {
+            var id = a.Get("id");
+            if (id != null) view.Id = table.Id("id", id.Split('/').Last());
+            var visibility = a.Get("visibility");
+            if (visibility == "gone") view.Visibility = ViewStates.Gone; else if (visibility == "invisible") view.Visibility = ViewStates.Invisible;
+            if (a.Get("enabled") == "false") view.Enabled = false;
+            if (a.Get("clickable") == "true") view.Clickable = true;
+            if (a.Get("tag") is string tag) view.Tag = new Java.Lang.String(table.Resolve(tag));
+            if (a.Get("contentDescription") is string cd) view.ContentDescription = table.Resolve(cd);
+            if (view is Android.Widget.TextView tv)
+            {
+                if (a.Get("text") is string text) tv.Text = table.Resolve(text);
+                if (a.Get("hint") is string hint) tv.Hint = table.Resolve(hint);
+            }
+            if (view is Android.Widget.ICheckable c && a.Get("checked") == "true") c.Checked = true;
+            if (view is Android.Widget.LinearLayout ll && a.Get("orientation") == "vertical") ll.Orientation = Android.Widget.Orientation.Vertical;
+        }
+    }
+
+    public class InflateException : Java.Lang.RuntimeException
+    {
+        public InflateException(string message) : base(message) { }
+    }
+
+    /// <summary>The attributes of one layout element, as a custom view's (Context, IAttributeSet) constructor sees them.</summary>
+    public sealed class XmlAttributeSet : Java.Lang.Object, IAttributeSet
+    {
+        readonly XElement element;
+        readonly Android.Content.Res.ResourceTable table;
+        internal XmlAttributeSet(XElement element, Android.Content.Res.ResourceTable table) { this.element = element; this.table = table; }
+        public string Get(string name) => LayoutInflater.Attr(element, name);
+        public int AttributeCount => element.Attributes().Count();
+        public string GetAttributeName(int index) => element.Attributes().ElementAt(index).Name.LocalName;
+        public string GetAttributeValue(int index) => element.Attributes().ElementAt(index).Value;
+        public string GetAttributeValue(string ns, string name) => (string)element.Attribute(XName.Get(name, ns ?? "")) ?? Get(name);
+        public bool GetAttributeBooleanValue(string ns, string attribute, bool defaultValue) => GetAttributeValue(ns, attribute) is string v ? v == "true" : defaultValue;
+        public int GetAttributeIntValue(string ns, string attribute, int defaultValue) => int.TryParse(GetAttributeValue(ns, attribute), out var v) ? v : defaultValue;
+        public float GetAttributeFloatValue(string ns, string attribute, float defaultValue) => float.TryParse(GetAttributeValue(ns, attribute), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var v) ? v : defaultValue;
+        public int GetAttributeResourceValue(string ns, string attribute, int defaultValue)
+        {
+            var v = GetAttributeValue(ns, attribute);
+            if (v == null || !v.StartsWith("@")) return defaultValue;
+            var parts = v.TrimStart('@', '+').Split('/');
+            return table.Id(parts[0], parts[1]);
+        }
+        public int StyleAttribute => 0;
+    }
+
+    public interface IWindowManager : IViewManager
+    {
+        Display DefaultDisplay { get; }
+    }
+
+    public class Display : Java.Lang.Object
+    {
+        public int Width => 1080;
+        public int Height => 1920;
+        public SurfaceOrientation Rotation => SurfaceOrientation.Rotation0;
+        public void GetSize(Point outSize) { outSize.X = Width; outSize.Y = Height; }
+        public void GetMetrics(DisplayMetrics outMetrics) { outMetrics.WidthPixels = Width; outMetrics.HeightPixels = Height; }
+        public void GetRealMetrics(DisplayMetrics outMetrics) => GetMetrics(outMetrics);
+        public void GetRectSize(Rect outSize) => outSize.Set(0, 0, Width, Height);
+    }
+
+    public enum SurfaceOrientation { Rotation0 = 0, Rotation90 = 1, Rotation180 = 2, Rotation270 = 3 }
+
+    /// <summary>Views added to the window from code (overlays, popups): the host prints them after the activity's views.</summary>
+    public class WindowManager : Java.Lang.Object, IWindowManager
+    {
+        public static readonly List<View> Overlays = new List<View>();
+        public Display DefaultDisplay { get; } = new Display();
+        public void AddView(View view, ViewGroup.LayoutParams @params) { view.LayoutParameters = @params; Overlays.Add(view); view.Attach(true); }
+        public void RemoveView(View view) { Overlays.Remove(view); view.Attach(false); }
+        public void RemoveViewImmediate(View view) => RemoveView(view);
+        public void UpdateViewLayout(View view, ViewGroup.LayoutParams @params) => view.LayoutParameters = @params;
+
+        public class LayoutParams : ViewGroup.LayoutParams
+        {
+            public LayoutParams() : base(MatchParent, MatchParent) { }
+            public LayoutParams(int w, int h, WindowManagerTypes type, WindowManagerFlags flags, Format format) : base(w, h) { Type = type; Flags = flags; }
+            public LayoutParams(WindowManagerTypes type, WindowManagerFlags flags, Format format) : this(MatchParent, MatchParent, type, flags, format) { }
+            public WindowManagerTypes Type { get; set; }
+            public WindowManagerFlags Flags { get; set; }
+            public GravityFlags Gravity { get; set; }
+            public int X { get; set; }
+            public int Y { get; set; }
+            public float Alpha { get; set; } = 1;
+            public float DimAmount { get; set; }
+            public float ScreenBrightness { get; set; } = -1;
+            public SoftInput SoftInputMode { get; set; }
+        }
+    }
+
+    public enum WindowManagerTypes { Application = 2, ApplicationPanel = 1000, SystemAlert = 2003, Toast = 2005, Phone = 2002, ApplicationOverlay = 2038 }
+
+    public class Window : Java.Lang.Object
+    {
+        internal Window(Context context) { Context = context; DecorView = new Android.Widget.FrameLayout(context); }
+        public Context Context { get; }
+        public View DecorView { get; }
+        public WindowManagerFlags Flags => Attributes.Flags;
+        public WindowManager.LayoutParams Attributes { get; set; } = new WindowManager.LayoutParams();
+        public IWindowManager WindowManager { get; } = new WindowManager();
+        public View CurrentFocus => null;
+        public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) => Attributes.Flags = (Attributes.Flags & ~mask) | (flags & mask);
+        public void AddFlags(WindowManagerFlags flags) => Attributes.Flags |= flags;
+        public void ClearFlags(WindowManagerFlags flags) => Attributes.Flags &= ~flags;
+        public void SetSoftInputMode(SoftInput mode) => Attributes.SoftInputMode = mode;
+        public void SetStatusBarColor(Color color) => StatusBarColor = color;
+        public Color StatusBarColor { get; private set; }
+        public void SetNavigationBarColor(Color color) { }
+        public void SetBackgroundDrawable(Android.Graphics.Drawables.Drawable drawable) { }
+        public void SetBackgroundDrawableResource(int resId) { }
+        public void SetLayout(int width, int height) { }
+        public void SetGravity(GravityFlags gravity) => Attributes.Gravity = gravity;
+        public void RequestFeature(WindowFeatures featureId) { }
+        public void SetDimAmount(float amount) => Attributes.DimAmount = amount;
+        public T FindViewById<T>(int id) where T : View => DecorView.FindViewById<T>(id);
+    }
+
+    public enum WindowFeatures { NoTitle = 1, ActionBar = 8, ActionBarOverlay = 9, Progress = 2, IndeterminateProgress = 5, ContentTransitions = 12 }
+}
+
+namespace Android.Views.InputMethods
+{
+    public enum HideSoftInputFlags { None = 0, ImplicitOnly = 1, NotAlways = 2 }
+    public enum ShowFlags { Implicit = 1, Forced = 2 }
+    public enum ShowSoftInputFlags { None = 0, Implicit = 1, Forced = 2 }
+    [Flags]
+    public enum ImeAction { Unspecified = 0, None = 1, Go = 2, Search = 3, Send = 4, Next = 5, Done = 6, Previous = 7, ImeMaskAction = 255 }
+
+    public class InputMethodManager : Java.Lang.Object
+    {
+        public bool HideSoftInputFromWindow(Android.OS.IBinder windowToken, HideSoftInputFlags flags) => true;
+        public bool ShowSoftInput(View view, ShowFlags flags) => true;
+        public void ToggleSoftInput(ShowFlags showFlags, HideSoftInputFlags hideFlags) { }
+        public bool IsAcceptingText => false;
+    }
+}
+
+namespace Android.Util
+{
+    public interface IAttributeSet : IJavaObject
+    {
+        int AttributeCount { get; }
+        string GetAttributeName(int index);
+        string GetAttributeValue(int index);
+        string GetAttributeValue(string ns, string name);
+        bool GetAttributeBooleanValue(string ns, string attribute, bool defaultValue);
+        int GetAttributeIntValue(string ns, string attribute, int defaultValue);
+        float GetAttributeFloatValue(string ns, string attribute, float defaultValue);
+        int GetAttributeResourceValue(string ns, string attribute, int defaultValue);
+        int StyleAttribute { get; }
+    }
+
+    public enum ComplexUnitType { Px = 0, Dip = 1, Sp = 2, Pt = 3, In = 4, Mm = 5 }
+
+    public class TypedValue : Java.Lang.Object
+    {
+        public int Data { get; set; }
+        public int ResourceId { get; set; }
+        public static float ApplyDimension(ComplexUnitType unit, float value, DisplayMetrics metrics) => unit switch
+        {
+            ComplexUnitType.Dip => value * metrics.Density,
+            ComplexUnitType.Sp => value * metrics.ScaledDensity,
+            ComplexUnitType.Pt => value * metrics.Xdpi / 72f,
+            ComplexUnitType.In => value * metrics.Xdpi,
+            ComplexUnitType.Mm => value * metrics.Xdpi / 25.4f,
+            _ => value,
+        };
+    }
+
+    public static class Log
+    {
+        static int Write(string level, string tag, string msg) { System.Diagnostics.Debug.WriteLine($"{level}/{tag}: {msg}"); return 0; }
+        public static int Debug(string tag, string msg) => Write("D", tag, msg);
+        public static int Info(string tag, string msg) => Write("I", tag, msg);
+        public static int Warn(string tag, string msg) => Write("W", tag, msg);
+        public static int Error(string tag, string msg) => Write("E", tag, msg);
+        public static int Verbose(string tag, string msg) => Write("V", tag, msg);
+        public static int Debug(string tag, string format, params object[] args) => Write("D", tag, string.Format(format, args));
+        public static int Info(string tag, string format, params object[] args) => Write("I", tag, string.Format(format, args));
+        public static int Warn(string tag, string format, params object[] args) => Write("W", tag, string.Format(format, args));
+        public static int Error(string tag, string format, params object[] args) => Write("E", tag, string.Format(format, args));
+        public static int Verbose(string tag, string format, params object[] args) => Write("V", tag, string.Format(format, args));
+    }
+
+    public static class Base64
+    {
+        public static byte[] Decode(string str, Base64Flags flags) => Convert.FromBase64String(str);
+        public static string EncodeToString(byte[] input, Base64Flags flags) => Convert.ToBase64String(input);
+    }
+
+    [Flags]
+    public enum Base64Flags { Default = 0, NoPadding = 1, NoWrap = 2, Crlf = 4, UrlSafe = 8 }
+}

@@ -1,0 +1,248 @@
+// Stand-in for Android's adapter views (Mono.Android): ListView, GridView and Spinner take their rows from an
+// adapter's GetView and raise item click and selection events; BaseAdapter and ArrayAdapter hold the rows' data.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Content;
+using Android.Database;
+using Android.Runtime;
+using Android.Util;
+using Android.Views;
+
+namespace Android.Widget
+{
+    public interface IAdapter : IJavaObject
+    {
+        int Count { get; }
+        Java.Lang.Object GetItem(int position);
+        long GetItemId(int position);
+        View GetView(int position, View convertView, ViewGroup parent);
+        int GetItemViewType(int position);
+        int ViewTypeCount { get; }
+        bool HasStableIds { get; }
+        bool IsEmpty { get; }
+        void RegisterDataSetObserver(DataSetObserver observer);
+        void UnregisterDataSetObserver(DataSetObserver observer);
+    }
+
+    public interface IListAdapter : IAdapter
+    {
+        bool AreAllItemsEnabled();
+        bool IsEnabled(int position);
+    }
+
+    public interface ISpinnerAdapter : IAdapter
+    {
+        View GetDropDownView(int position, View convertView, ViewGroup parent);
+    }
+
+    public abstract class BaseAdapter : Java.Lang.Object, IListAdapter, ISpinnerAdapter
+    {
+        readonly List<DataSetObserver> observers = new List<DataSetObserver>();
+        protected BaseAdapter() { }
+        protected BaseAdapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public abstract int Count { get; }
+        public abstract Java.Lang.Object GetItem(int position);
+        public abstract long GetItemId(int position);
+        public abstract View GetView(int position, View convertView, ViewGroup parent);
+        public virtual View GetDropDownView(int position, View convertView, ViewGroup parent) => GetView(position, convertView, parent);
+        public virtual int GetItemViewType(int position) => 0;
+        public virtual int ViewTypeCount => 1;
+        public virtual bool HasStableIds => false;
+        public virtual bool IsEmpty => Count == 0;
+        public virtual bool AreAllItemsEnabled() => true;
+        public virtual bool IsEnabled(int position) => true;
+        public void RegisterDataSetObserver(DataSetObserver observer) => observers.Add(observer);
+        public void UnregisterDataSetObserver(DataSetObserver observer) => observers.Remove(observer);
+        public virtual void NotifyDataSetChanged() { foreach (var o in observers.ToArray()) o.OnChanged(); }
+        public virtual void NotifyDataSetInvalidated() { foreach (var o in observers.ToArray()) o.OnInvalidated(); }
+    }
+
+    public abstract class BaseAdapter<T> : BaseAdapter
+    {
+        public abstract T this[int position] { get; }
+        public override Java.Lang.Object GetItem(int position) => this[position] as Java.Lang.Object ?? new Java.Lang.String(this[position]?.ToString());
+    }
+
+    public class ArrayAdapter : BaseAdapter
+    {
+        protected readonly List<object> items;
+        readonly Context context;
+        readonly int resource;
+        int dropDownResource;
+        public ArrayAdapter(Context context, int textViewResourceId) : this(context, textViewResourceId, new List<object>()) { }
+        public ArrayAdapter(Context context, int resource, System.Collections.IList objects) { this.context = context; this.resource = resource; items = objects.Cast<object>().ToList(); }
+        public Context Context => context;
+        public override int Count => items.Count;
+        public override Java.Lang.Object GetItem(int position) => items[position] as Java.Lang.Object ?? new Java.Lang.String(items[position]?.ToString());
+        public override long GetItemId(int position) => position;
+        public void Add(Java.Lang.Object item) { items.Add(item); NotifyDataSetChanged(); }
+        public void Clear() { items.Clear(); NotifyDataSetChanged(); }
+        public void SetDropDownViewResource(int resource) => dropDownResource = resource;
+        public int GetPosition(Java.Lang.Object item) => items.IndexOf(item);
+        public override View GetView(int position, View convertView, ViewGroup parent)
+        {
+            var view = convertView ?? (resource == 0 ? new TextView(context) : LayoutInflater.From(context).Inflate(resource, parent, false));
+            var tv = view as TextView ?? FirstText(view);
+            if (tv != null) tv.Text = items[position]?.ToString();
+            return view;
+        }
+        static TextView FirstText(View v)
+        {
+            if (v is TextView t) return t;
+            if (v is ViewGroup g) for (int i = 0; i < g.ChildCount; i++) { var r = FirstText(g.GetChildAt(i)); if (r != null) return r; }
+            return null;
+        }
+    }
+
+    public class ArrayAdapter<T> : ArrayAdapter
+    {
+        public ArrayAdapter(Context context, int textViewResourceId) : base(context, textViewResourceId) { }
+        public ArrayAdapter(Context context, int textViewResourceId, IList<T> objects) : base(context, textViewResourceId, (System.Collections.IList)objects.ToList()) { }
+        public ArrayAdapter(Context context, int textViewResourceId, T[] objects) : base(context, textViewResourceId, objects) { }
+        public void Add(T item) { items.Add(item); NotifyDataSetChanged(); }
+        public void AddAll(ICollection<T> collection) { items.AddRange(collection.Cast<object>()); NotifyDataSetChanged(); }
+        public new T GetItem(int position) => (T)items[position];
+        public int GetPosition(T item) => items.IndexOf(item);
+        public void Remove(T item) { items.Remove(item); NotifyDataSetChanged(); }
+        public void Insert(T item, int index) { items.Insert(index, item); NotifyDataSetChanged(); }
+    }
+
+    public abstract class AdapterView : ViewGroup
+    {
+        protected AdapterView(Context context) : base(context) { }
+        protected AdapterView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        protected AdapterView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+        protected AdapterView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        IOnItemClickListener itemClickListener;
+        IOnItemSelectedListener itemSelectedListener;
+        public event EventHandler<ItemClickEventArgs> ItemClick;
+        public event EventHandler<ItemLongClickEventArgs> ItemLongClick;
+        public event EventHandler<ItemSelectedEventArgs> ItemSelected;
+        public event EventHandler<NothingSelectedEventArgs> NothingSelected;
+        public abstract IAdapter RawAdapter { get; }
+        public View EmptyView { get; set; }
+        public int SelectedItemPosition { get; private set; } = -1;
+        public Java.Lang.Object SelectedItem => SelectedItemPosition >= 0 && RawAdapter != null && SelectedItemPosition < RawAdapter.Count ? RawAdapter.GetItem(SelectedItemPosition) : null;
+        public int Count => RawAdapter?.Count ?? 0;
+        public int FirstVisiblePosition => 0;
+        public int LastVisiblePosition => Count - 1;
+        public Java.Lang.Object GetItemAtPosition(int position) => RawAdapter?.GetItem(position);
+        public long GetItemIdAtPosition(int position) => RawAdapter?.GetItemId(position) ?? -1;
+        public void SetOnItemClickListener(IOnItemClickListener l) => itemClickListener = l;
+        public void SetOnItemSelectedListener(IOnItemSelectedListener l) => itemSelectedListener = l;
+        public OnItemSelectedListenerProperty OnItemSelectedListener { set => itemSelectedListener = value; }
+        public bool PerformItemClick(View view, int position, long id)
+        {
+            itemClickListener?.OnItemClick(this, view, position, id);
+            ItemClick?.Invoke(this, new ItemClickEventArgs(this, view, position, id));
+            return itemClickListener != null || ItemClick != null;
+        }
+        public bool PerformItemLongClick(View view, int position, long id)
+        {
+            var e = new ItemLongClickEventArgs(true, this, view, position, id);
+            ItemLongClick?.Invoke(this, e);
+            return ItemLongClick != null && e.Handled;
+        }
+        public virtual void SetSelection(int position)
+        {
+            SelectedItemPosition = position;
+            if (position >= 0) { itemSelectedListener?.OnItemSelected(this, null, position, GetItemIdAtPosition(position)); ItemSelected?.Invoke(this, new ItemSelectedEventArgs(this, null, position, GetItemIdAtPosition(position))); }
+            else { itemSelectedListener?.OnNothingSelected(this); NothingSelected?.Invoke(this, new NothingSelectedEventArgs(this)); }
+        }
+
+        public interface IOnItemClickListener : IJavaObject { void OnItemClick(AdapterView parent, View view, int position, long id); }
+        public interface IOnItemSelectedListener : IJavaObject { void OnItemSelected(AdapterView parent, View view, int position, long id); void OnNothingSelected(AdapterView parent); }
+        public abstract class OnItemSelectedListenerProperty : Java.Lang.Object, IOnItemSelectedListener
+        {
+            public abstract void OnItemSelected(AdapterView parent, View view, int position, long id);
+            public abstract void OnNothingSelected(AdapterView parent);
+        }
+        public class ItemClickEventArgs : EventArgs
+        {
+            public ItemClickEventArgs(AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }
+            public AdapterView Parent { get; }
+            public View View { get; }
+            public int Position { get; }
+            public long Id { get; }
+        }
+        public class ItemLongClickEventArgs : ItemClickEventArgs
+        {
+            public ItemLongClickEventArgs(bool handled, AdapterView parent, View view, int position, long id) : base(parent, view, position, id) { Handled = handled; }
+            public bool Handled { get; set; }
+        }
+        public class ItemSelectedEventArgs : ItemClickEventArgs
+        {
+            public ItemSelectedEventArgs(AdapterView parent, View view, int position, long id) : base(parent, view, position, id) { }
+        }
+        public class NothingSelectedEventArgs : EventArgs
+        {
+            public NothingSelectedEventArgs(AdapterView parent) { Parent = parent; }
+            public AdapterView Parent { get; }
+        }
+    }
+
+    public abstract class AdapterView<T> : AdapterView where T : class, IAdapter
+    {
+        protected AdapterView(Context context) : base(context) { }
+        protected AdapterView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        protected AdapterView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+        protected AdapterView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public abstract T Adapter { get; set; }
+        public override IAdapter RawAdapter => Adapter;
+    }
+
+    public abstract class AbsListView : AdapterView<IListAdapter>
+    {
+        IListAdapter adapter;
+        protected AbsListView(Context context) : base(context) { }
+        protected AbsListView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        protected AbsListView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public override IListAdapter Adapter { get => adapter; set => adapter = value; }
+        public ChoiceMode ChoiceMode { get; set; }
+        public bool FastScrollEnabled { get; set; }
+        public bool SmoothScrollbarEnabled { get; set; }
+        public event EventHandler<ScrollEventArgs> Scroll;
+        public void SmoothScrollToPosition(int position) { }
+        public void SetItemChecked(int position, bool value) { if (value) CheckedItemPosition = position; }
+        public int CheckedItemPosition { get; private set; } = -1;
+        public class ScrollEventArgs : EventArgs { }
+    }
+
+    public class ListView : AbsListView
+    {
+        public ListView(Context context) : base(context) { }
+        public ListView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        protected ListView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public int DividerHeight { get; set; }
+        public Android.Graphics.Drawables.Drawable Divider { get; set; }
+        public void AddHeaderView(View v) { }
+        public void AddFooterView(View v) { }
+    }
+
+    public class GridView : AbsListView
+    {
+        public GridView(Context context) : base(context) { }
+        public GridView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public int NumColumns { get; set; }
+    }
+
+    public class Spinner : AdapterView<ISpinnerAdapter>
+    {
+        ISpinnerAdapter adapter;
+        public Spinner(Context context) : base(context) { }
+        public Spinner(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        protected Spinner(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public override ISpinnerAdapter Adapter { get => adapter; set { adapter = value; if (value != null && value.Count > 0 && SelectedItemPosition < 0) SetSelection(0); } }
+        public string Prompt { get; set; }
+    }
+}
+
+namespace Android.Database
+{
+    public abstract class DataSetObserver : Java.Lang.Object
+    {
+        public virtual void OnChanged() { }
+        public virtual void OnInvalidated() { }
+    }
+}

@@ -1,0 +1,92 @@
+// Stand-in for Java.Lang's everyday types (Mono.Android): exceptions, boxed values, strings, runnables and threads,
+// working on the managed side.
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Java.Lang
+{
+    public interface ICharSequence : IJavaObject
+    {
+        int Length();
+        char CharAt(int index);
+    }
+
+    public interface IRunnable : IJavaObject
+    {
+        void Run();
+    }
+
+    public class Runnable : Object, IRunnable
+    {
+        readonly Action handler;
+        public Runnable(Action handler) { this.handler = handler; }
+        public void Run() => handler?.Invoke();
+    }
+
+    public class Thread : Object
+    {
+        readonly System.Threading.Thread thread;
+        public Thread(Action runnable) { thread = new System.Threading.Thread(() => runnable()) { IsBackground = true }; }
+        public Thread(IRunnable runnable) : this(runnable.Run) { }
+        public void Start() => thread.Start();
+        public static void Sleep(long millis) => System.Threading.Thread.Sleep((int)millis);
+    }
+
+    public sealed class String : Object, ICharSequence
+    {
+        readonly string value;
+        public String(string value) { this.value = value ?? ""; }
+        public int Length() => value.Length;
+        public char CharAt(int index) => value[index];
+        public override string ToString() => value;
+        public override bool Equals(object obj) => obj is String s && s.value == value;
+        public override int GetHashCode() => value.GetHashCode();
+    }
+
+    public sealed class Boolean : Object
+    {
+        readonly bool value;
+        public Boolean(bool value) { this.value = value; }
+        public bool BooleanValue() => value;
+        public override string ToString() => value ? "true" : "false";
+    }
+
+    public sealed class Integer : Object
+    {
+        readonly int value;
+        public Integer(int value) { this.value = value; }
+        public int IntValue() => value;
+        public override string ToString() => value.ToString();
+    }
+
+    public class Throwable : System.Exception, IJavaObject, IJavaPeerable
+    {
+        public Throwable() { }
+        public Throwable(string message) : base(message) { }
+        public Throwable(string message, System.Exception cause) : base(message, cause) { }
+        protected Throwable(IntPtr javaReference, JniHandleOwnership transfer) { Handle = javaReference; }
+
+        public IntPtr Handle { get; private set; }
+        public virtual JniPeerMembers JniPeerMembers => null;
+        protected virtual IntPtr ThresholdClass => IntPtr.Zero;
+        protected virtual Type ThresholdType => GetType();
+        protected void SetHandle(IntPtr value, JniHandleOwnership transfer) { Handle = value; }
+        public void Dispose() { Dispose(true); }
+        protected virtual void Dispose(bool disposing) { }
+    }
+
+    public class Exception : Throwable
+    {
+        public Exception() { }
+        public Exception(string message) : base(message) { }
+        protected Exception(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+
+    public class RuntimeException : Exception
+    {
+        public RuntimeException() { }
+        public RuntimeException(string message) : base(message) { }
+        protected RuntimeException(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+}
