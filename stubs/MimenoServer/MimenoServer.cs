@@ -85,7 +85,6 @@ namespace MimenoServer
             public HttpContext Http;
             public Match Match;
             public JsonNode Body;
-            public byte[] RawBody;
             public Session Session;
             public JsonObject Member;
             public JsonObject Data;
@@ -99,9 +98,12 @@ namespace MimenoServer
             // The client builds some paths as "/api/" + "/x", so runs of slashes count as one.
             var path = Regex.Replace(http.Request.Path.Value ?? "", "/+", "/").Trim('/');
             lock (Requests) Requests.Add(http.Request.Method + " " + path);
+            http.Request.EnableBuffering();
             var raw = new MemoryStream();
             await http.Request.Body.CopyToAsync(raw);
-            var call = new Call { Http = http, RawBody = raw.ToArray() };
+            http.Request.Body.Position = 0;
+            var call = new Call { Http = http };
+            if ((http.Request.ContentType ?? "").StartsWith("multipart")) await http.Request.ReadFormAsync();
             if (!(http.Request.ContentType ?? "").StartsWith("multipart") && raw.Length > 0)
             {
                 try { call.Body = JsonNode.Parse(raw.ToArray()); } catch { }
@@ -439,8 +441,7 @@ namespace MimenoServer
                 Find(c.List("Library"), "LibraryItemId", c.Q("id")) is JsonObject i ? Results.Bytes(Convert.FromBase64String(i["File"]?.ToString() ?? ""), "application/octet-stream") : Results.NotFound());
             On("POST", "api/v2/document", true, c =>
             {
-                var form = c.Http.Request.ReadFormAsync().GetAwaiter().GetResult();
-                var file = form.Files["file"];
+                var file = c.Http.Request.Form.Files["file"];
                 if (file == null) return Results.BadRequest();
                 using var bytes = new MemoryStream();
                 file.CopyTo(bytes);
