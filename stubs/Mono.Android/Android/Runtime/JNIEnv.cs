@@ -11,14 +11,15 @@ namespace Android.Runtime
         IntPtr Handle { get; }
     }
 
+    /// <summary>One old-style JNI call argument (a jvalue) in 8 bytes.</summary>
     public struct JValue
     {
-        readonly object value;
-        public JValue(IntPtr value) { this.value = value; }
-        public JValue(int value) { this.value = value; }
-        public JValue(bool value) { this.value = value; }
-        public JValue(long value) { this.value = value; }
-        public JValue(IJavaObject value) { this.value = value; }
+        readonly long bits;
+        public JValue(IntPtr value) { bits = (long)value; }
+        public JValue(int value) { bits = value; }
+        public JValue(bool value) { bits = value ? 1 : 0; }
+        public JValue(long value) { bits = value; }
+        public JValue(IJavaObject value) { bits = value == null ? 0 : (long)value.Handle; }
     }
 
     public class XAPeerMembers : JniPeerMembers

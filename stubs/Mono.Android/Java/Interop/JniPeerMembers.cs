@@ -20,17 +20,17 @@ namespace Java.Interop
         public JniObjectReference PeerReference => default;
     }
 
+    /// <summary>One JNI call argument (a jvalue): a primitive or an object handle, in 8 bytes.</summary>
     public struct JniArgumentValue
     {
-        readonly object value;
-        public JniArgumentValue(IntPtr value) { this.value = value; }
-        public JniArgumentValue(int value) { this.value = value; }
-        public JniArgumentValue(bool value) { this.value = value; }
-        public JniArgumentValue(long value) { this.value = value; }
-        public JniArgumentValue(float value) { this.value = value; }
-        public JniArgumentValue(double value) { this.value = value; }
-        public JniArgumentValue(sbyte value) { this.value = value; }
-        public override string ToString() => value?.ToString() ?? "null";
+        readonly long bits;
+        public JniArgumentValue(IntPtr value) { bits = (long)value; }
+        public JniArgumentValue(int value) { bits = value; }
+        public JniArgumentValue(bool value) { bits = value ? 1 : 0; }
+        public JniArgumentValue(long value) { bits = value; }
+        public JniArgumentValue(float value) { bits = BitConverter.SingleToInt32Bits(value); }
+        public JniArgumentValue(double value) { bits = BitConverter.DoubleToInt64Bits(value); }
+        public JniArgumentValue(sbyte value) { bits = value; }
     }
 
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method)]

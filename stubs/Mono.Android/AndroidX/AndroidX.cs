@@ -1,0 +1,611 @@
+// Stand-in for the AndroidX and Material libraries (Xamarin.AndroidX.*, Xamarin.Google.Android.Material): AppCompat
+// activity and widgets, fragments run inside their activity's views, RecyclerView binds its rows through its
+// adapter, ViewPager and tabs keep their pages; plain views otherwise.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Util;
+using Android.Views;
+using Android.Widget;
+
+namespace AndroidX.Core.App
+{
+    public class ComponentActivity : Activity
+    {
+        public ComponentActivity() { }
+        protected ComponentActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+
+    public static class ActivityCompat
+    {
+        public static void RequestPermissions(Activity activity, string[] permissions, int requestCode) => activity.RequestPermissions(permissions, requestCode);
+        public static bool ShouldShowRequestPermissionRationale(Activity activity, string permission) => false;
+        public static void FinishAffinity(Activity activity) => activity.FinishAffinity();
+    }
+}
+
+namespace AndroidX.Core.Content
+{
+    public static class ContextCompat
+    {
+        public static Android.Graphics.Color GetColor(Context context, int id) => context.Resources.GetColor(id);
+        public static Android.Graphics.Drawables.Drawable GetDrawable(Context context, int id) => context.Resources.GetDrawable(id);
+        public static Android.Content.Res.ColorStateList GetColorStateList(Context context, int id) => context.Resources.GetColorStateList(id);
+        public static int CheckSelfPermission(Context context, string permission) => (int)Android.Content.PM.Permission.Granted;
+        public static void StartForegroundService(Context context, Intent intent) => context.StartService(intent);
+    }
+}
+
+namespace AndroidX.Fragment.App
+{
+    public class Fragment : Java.Lang.Object
+    {
+        public Fragment() { }
+        protected Fragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public FragmentActivity Activity { get; internal set; }
+        public Context Context => Activity;
+        public Bundle Arguments { get; set; }
+        public View View { get; private set; }
+        public bool IsAdded => Activity != null;
+        public bool IsVisible => IsAdded && View != null && View.IsShown;
+        public bool IsResumed { get; private set; }
+        public bool IsDetached => !IsAdded;
+        public string Tag { get; internal set; }
+        public int Id { get; internal set; }
+        public bool HasOptionsMenu { get; private set; }
+        public bool UserVisibleHint { get; set; } = true;
+        public bool RetainInstance { get; set; }
+        public Android.Content.Res.Resources Resources => Activity?.Resources ?? Android.App.Application.Context.Resources;
+        public FragmentManager FragmentManager => Activity?.SupportFragmentManager;
+        public FragmentManager ParentFragmentManager => FragmentManager;
+        public FragmentManager ChildFragmentManager => child ??= new FragmentManager(Activity);
+        FragmentManager child;
+        public Fragment ParentFragment => null;
+        public FragmentActivity RequireActivity() => Activity ?? throw new Java.Lang.IllegalStateException("Fragment not attached to an activity.");
+        public Context RequireContext() => RequireActivity();
+        public View RequireView() => View ?? throw new Java.Lang.IllegalStateException("Fragment did not return a View.");
+        public string GetString(int resId) => Resources.GetString(resId);
+        public string GetString(int resId, params Java.Lang.Object[] args) => Resources.GetString(resId, args);
+        public void SetHasOptionsMenu(bool hasMenu) => HasOptionsMenu = hasMenu;
+        public void StartActivity(Intent intent) => RequireActivity().StartActivity(intent);
+        public void StartActivityForResult(Intent intent, int requestCode) => RequireActivity().StartActivityForResult(intent, requestCode);
+        public void RequestPermissions(string[] permissions, int requestCode) => ActivityThread.Post(() => OnRequestPermissionsResult(requestCode, permissions, permissions.Select(_ => Android.Content.PM.Permission.Granted).ToArray()));
+
+        public virtual void OnAttach(Context context) { }
+        public virtual void OnCreate(Bundle savedInstanceState) { }
+        public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
+        public virtual void OnViewCreated(View view, Bundle savedInstanceState) { }
+        public virtual void OnActivityCreated(Bundle savedInstanceState) { }
+        public virtual void OnStart() { }
+        public virtual void OnResume() { }
+        public virtual void OnPause() { }
+        public virtual void OnStop() { }
+        public virtual void OnDestroyView() { }
+        public virtual void OnDestroy() { }
+        public virtual void OnDetach() { }
+        public virtual void OnHiddenChanged(bool hidden) { }
+        public virtual void OnSaveInstanceState(Bundle outState) { }
+        public virtual void OnActivityResult(int requestCode, int resultCode, Intent data) { }
+        public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) { }
+        public virtual void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater) { }
+        public virtual void OnPrepareOptionsMenu(IMenu menu) { }
+        public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
+        public virtual void SetMenuVisibility(bool menuVisible) { }
+        public virtual void OnConfigurationChanged(Android.Content.Res.Configuration newConfig) { }
+
+        internal View PerformCreate(FragmentActivity activity, ViewGroup container)
+        {
+            Activity = activity;
+            OnAttach(activity);
+            OnCreate(Arguments == null ? null : null);
+            View = OnCreateView(activity.LayoutInflater, container, null);
+            if (View != null) OnViewCreated(View, null);
+            OnActivityCreated(null);
+            return View;
+        }
+        internal void PerformResume() { if (IsResumed) return; OnStart(); OnResume(); IsResumed = true; }
+        internal void PerformPause() { if (!IsResumed) return; OnPause(); OnStop(); IsResumed = false; }
+        internal void PerformDestroy() { PerformPause(); if (View != null) OnDestroyView(); OnDestroy(); OnDetach(); View = null; Activity = null; }
+    }
+
+    public class DialogFragment : Fragment
+    {
+        public Dialog Dialog { get; private set; }
+        public bool Cancelable { get; set; } = true;
+        public virtual Dialog OnCreateDialog(Bundle savedInstanceState) => new Dialog(Activity);
+        public void Show(FragmentManager manager, string tag)
+        {
+            Activity = manager.Activity;
+            Tag = tag;
+            OnCreate(null);
+            Dialog = OnCreateDialog(null);
+            var v = OnCreateView(Activity.LayoutInflater, null, null);
+            if (v != null) { Dialog.SetContentView(v); OnViewCreated(v, null); }
+            Dialog.SetCancelable(Cancelable);
+            Dialog.Show();
+        }
+        public void Dismiss() => Dialog?.Dismiss();
+        public void DismissAllowingStateLoss() => Dismiss();
+    }
+
+    /// <summary>Adds fragments' views into their containers in the activity's view tree.</summary>
+    public class FragmentManager : Java.Lang.Object
+    {
+        readonly List<Fragment> fragments = new List<Fragment>();
+        readonly Stack<List<Action>> backStack = new Stack<List<Action>>();
+        internal FragmentManager(FragmentActivity activity) { Activity = activity; }
+        internal FragmentActivity Activity { get; }
+        public IList<Fragment> Fragments => fragments.ToList();
+        public int BackStackEntryCount => backStack.Count;
+        public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
+        public Fragment FindFragmentById(int id) => fragments.LastOrDefault(f => f.Id == id);
+        public Fragment FindFragmentByTag(string tag) => fragments.LastOrDefault(f => f.Tag == tag);
+        public bool ExecutePendingTransactions() => true;
+        public bool PopBackStackImmediate() { if (backStack.Count == 0) return false; foreach (var undo in backStack.Pop()) undo(); return true; }
+        public void PopBackStack() => PopBackStackImmediate();
+
+        internal void Add(int containerId, Fragment f, string tag, List<Action> undo)
+        {
+            f.Id = containerId; f.Tag = tag;
+            fragments.Add(f);
+            var container = containerId == 0 ? null : Activity.FindViewById<ViewGroup>(containerId);
+            var view = f.PerformCreate(Activity, container);
+            if (container != null && view != null) container.AddView(view);
+            if (Activity.State == Android.App.Activity.LifeState.Resumed) f.PerformResume();
+            undo?.Add(() => Remove(f, null));
+        }
+
+        internal void Remove(Fragment f, List<Action> undo)
+        {
+            if (!fragments.Remove(f)) return;
+            var view = f.View;
+            (view?.Parent as ViewGroup)?.RemoveView(view);
+            int id = f.Id; string tag = f.Tag;
+            f.PerformDestroy();
+            undo?.Add(() => Add(id, f, tag, null));
+        }
+
+        internal void Commit(List<Action> undo, bool addToBackStack) { if (addToBackStack) backStack.Push(undo); }
+        internal void Resume() { foreach (var f in fragments.ToArray()) f.PerformResume(); }
+        internal void Pause() { foreach (var f in fragments.ToArray()) f.PerformPause(); }
+    }
+
+    public class FragmentTransaction : Java.Lang.Object
+    {
+        readonly FragmentManager manager;
+        readonly List<Action<List<Action>>> ops = new List<Action<List<Action>>>();
+        bool backStack;
+        internal FragmentTransaction(FragmentManager manager) { this.manager = manager; }
+        public FragmentTransaction Add(int containerViewId, Fragment fragment) => Add(containerViewId, fragment, null);
+        public FragmentTransaction Add(int containerViewId, Fragment fragment, string tag) { ops.Add(u => manager.Add(containerViewId, fragment, tag, u)); return this; }
+        public FragmentTransaction Add(Fragment fragment, string tag) => Add(0, fragment, tag);
+        public FragmentTransaction Replace(int containerViewId, Fragment fragment) => Replace(containerViewId, fragment, null);
+        public FragmentTransaction Replace(int containerViewId, Fragment fragment, string tag)
+        {
+            ops.Add(u => { foreach (var f in manager.Fragments.Where(f => f.Id == containerViewId)) manager.Remove(f, u); manager.Add(containerViewId, fragment, tag, u); });
+            return this;
+        }
+        public FragmentTransaction Remove(Fragment fragment) { ops.Add(u => manager.Remove(fragment, u)); return this; }
+        public FragmentTransaction Show(Fragment fragment) { ops.Add(u => { if (fragment.View != null) fragment.View.Visibility = ViewStates.Visible; }); return this; }
+        public FragmentTransaction Hide(Fragment fragment) { ops.Add(u => { if (fragment.View != null) fragment.View.Visibility = ViewStates.Gone; }); return this; }
+        public FragmentTransaction AddToBackStack(string name) { backStack = true; return this; }
+        public FragmentTransaction SetCustomAnimations(int enter, int exit) => this;
+        public FragmentTransaction SetCustomAnimations(int enter, int exit, int popEnter, int popExit) => this;
+        public FragmentTransaction SetTransition(int transit) => this;
+        public int Commit() { var undo = new List<Action>(); foreach (var op in ops) op(undo); undo.Reverse(); manager.Commit(undo, backStack); return 0; }
+        public int CommitAllowingStateLoss() => Commit();
+        public void CommitNow() => Commit();
+        public void CommitNowAllowingStateLoss() => Commit();
+    }
+
+    public class FragmentActivity : AndroidX.Core.App.ComponentActivity
+    {
+        FragmentManager manager;
+        public FragmentActivity() { }
+        protected FragmentActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public FragmentManager SupportFragmentManager => manager ??= new FragmentManager(this);
+        protected override void OnResume() { base.OnResume(); SupportFragmentManager.Resume(); }
+        protected override void OnPause() { SupportFragmentManager.Pause(); base.OnPause(); }
+        public override void OnBackPressed() { if (!SupportFragmentManager.PopBackStackImmediate()) base.OnBackPressed(); }
+        public override bool OnCreateOptionsMenu(IMenu menu)
+        {
+            foreach (var f in SupportFragmentManager.Fragments.Where(f => f.HasOptionsMenu)) f.OnCreateOptionsMenu(menu, MenuInflater);
+            return true;
+        }
+        public override bool OnOptionsItemSelected(IMenuItem item) => SupportFragmentManager.Fragments.Where(f => f.HasOptionsMenu).Any(f => f.OnOptionsItemSelected(item));
+    }
+
+    public abstract class FragmentPagerAdapter : AndroidX.ViewPager.Widget.PagerAdapter
+    {
+        protected FragmentPagerAdapter(FragmentManager fm) { Manager = fm; }
+        protected FragmentPagerAdapter(FragmentManager fm, int behavior) : this(fm) { }
+        internal FragmentManager Manager { get; }
+        public abstract Fragment GetItem(int position);
+        internal override View PageView(ViewGroup container, int position)
+        {
+            var f = GetItem(position);
+            return f.PerformCreate(Manager.Activity, container);
+        }
+    }
+
+    public abstract class FragmentStatePagerAdapter : FragmentPagerAdapter
+    {
+        protected FragmentStatePagerAdapter(FragmentManager fm) : base(fm) { }
+        protected FragmentStatePagerAdapter(FragmentManager fm, int behavior) : base(fm) { }
+    }
+}
+
+namespace AndroidX.AppCompat.App
+{
+    public class ActionBar : Android.App.ActionBar
+    {
+        public const int DisplayShowCustom = 16;
+    }
+
+    public class AppCompatActivity : AndroidX.Fragment.App.FragmentActivity
+    {
+        public AppCompatActivity() { }
+        protected AppCompatActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public ActionBar SupportActionBar { get; private set; } = new ActionBar();
+        public void SetSupportActionBar(AndroidX.AppCompat.Widget.Toolbar toolbar) { Toolbar = toolbar; }
+        /// <summary>The toolbar set as the action bar.</summary>
+        public AndroidX.AppCompat.Widget.Toolbar Toolbar { get; private set; }
+        public virtual bool OnSupportNavigateUp() { OnBackPressed(); return true; }
+        public void SupportInvalidateOptionsMenu() => InvalidateOptionsMenu();
+    }
+
+    public class AlertDialog : Android.App.AlertDialog
+    {
+        public AlertDialog(Context context) : base(context) { }
+        public new class Builder : Android.App.BuilderBase<Builder, AlertDialog>
+        {
+            public Builder(Context context) : base(context, c => new AlertDialog(c)) { }
+            public Builder(Context context, int themeResId) : this(context) { }
+        }
+    }
+
+    public class AppCompatDelegate : Java.Lang.Object
+    {
+        public static int DefaultNightMode { get; set; }
+        public const int ModeNightNo = 1, ModeNightYes = 2, ModeNightFollowSystem = -1;
+    }
+}
+
+namespace AndroidX.AppCompat.Widget
+{
+    public class AppCompatTextView : TextView
+    {
+        public AppCompatTextView(Context context) : base(context) { }
+        public AppCompatTextView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public AppCompatTextView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+        protected AppCompatTextView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+
+    public class AppCompatImageView : ImageView
+    {
+        public AppCompatImageView(Context context) : base(context) { }
+        public AppCompatImageView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public AppCompatImageView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+        protected AppCompatImageView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+
+    public class AppCompatButton : Button
+    {
+        public AppCompatButton(Context context) : base(context) { }
+        public AppCompatButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
+    }
+
+    public class AppCompatEditText : EditText
+    {
+        public AppCompatEditText(Context context) : base(context) { }
+        public AppCompatEditText(Context context, IAttributeSet attrs) : base(context, attrs) { }
+    }
+
+    public class SwitchCompat : CompoundButton
+    {
+        public SwitchCompat(Context context) : base(context) { }
+        public SwitchCompat(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        protected SwitchCompat(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public Android.Graphics.Drawables.Drawable ThumbDrawable { get; set; }
+        public Android.Graphics.Drawables.Drawable TrackDrawable { get; set; }
+    }
+
+    public class Toolbar : ViewGroup
+    {
+        public Toolbar(Context context) : base(context) { }
+        public Toolbar(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        protected Toolbar(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public string Title { get; set; }
+        public string Subtitle { get; set; }
+        public event EventHandler<NavigationClickEventArgs> NavigationClick;
+        public event EventHandler<MenuItemClickEventArgs> MenuItemClick;
+        public Menu Menu { get; } = new Menu();
+        public void InflateMenu(int resId) => new MenuInflater(Context).Inflate(resId, Menu);
+        public void SetNavigationIcon(int resId) { }
+        public void SetTitleTextColor(Android.Graphics.Color color) { }
+        public void PerformNavigationClick() => NavigationClick?.Invoke(this, new NavigationClickEventArgs());
+        public void PerformMenuItemClick(IMenuItem item) => MenuItemClick?.Invoke(this, new MenuItemClickEventArgs(true, item));
+        public class NavigationClickEventArgs : EventArgs { }
+        public class MenuItemClickEventArgs : EventArgs { public MenuItemClickEventArgs(bool handled, IMenuItem item) { Handled = handled; Item = item; } public bool Handled { get; set; } public IMenuItem Item { get; } }
+    }
+}
+
+namespace AndroidX.RecyclerView.Widget
+{
+    public class RecyclerView : ViewGroup
+    {
+        Adapter adapter;
+        readonly List<OnScrollListener> scrollListeners = new List<OnScrollListener>();
+        public RecyclerView(Context context) : base(context) { }
+        public RecyclerView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public RecyclerView(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { }
+        protected RecyclerView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public Adapter GetAdapter() => adapter;
+        public void SetAdapter(Adapter value) => adapter = value;
+        public LayoutManager GetLayoutManager() => layoutManager;
+        public void SetLayoutManager(LayoutManager layout) => layoutManager = layout;
+        LayoutManager layoutManager;
+        public bool HasFixedSize { get; set; }
+        public void SetHasFixedSize(bool hasFixedSize) => HasFixedSize = hasFixedSize;
+        public bool NestedScrollingEnabled { get; set; } = true;
+        public void AddItemDecoration(ItemDecoration decor) { }
+        public void RemoveItemDecoration(ItemDecoration decor) { }
+        public void AddOnScrollListener(OnScrollListener listener) => scrollListeners.Add(listener);
+        public void RemoveOnScrollListener(OnScrollListener listener) => scrollListeners.Remove(listener);
+        public void ClearOnScrollListeners() => scrollListeners.Clear();
+        public void ScrollToPosition(int position) { }
+        public void SmoothScrollToPosition(int position) { }
+        public ItemAnimator GetItemAnimator() => null;
+        public void SetItemAnimator(ItemAnimator animator) { }
+
+        /// <summary>Creates and binds the holder of row position, as a screen would show it.</summary>
+        public ViewHolder BindRow(int position)
+        {
+            var holder = adapter.OnCreateViewHolder(this, adapter.GetItemViewType(position));
+            holder.Position = position;
+            adapter.OnBindViewHolder(holder, position);
+            return holder;
+        }
+
+        public abstract class Adapter : Java.Lang.Object
+        {
+            readonly List<AdapterDataObserver> observers = new List<AdapterDataObserver>();
+            protected Adapter() { }
+            protected Adapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+            public abstract int ItemCount { get; }
+            public abstract ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType);
+            public abstract void OnBindViewHolder(ViewHolder holder, int position);
+            public virtual void OnBindViewHolder(ViewHolder holder, int position, IList<Java.Lang.Object> payloads) => OnBindViewHolder(holder, position);
+            public virtual int GetItemViewType(int position) => 0;
+            public virtual long GetItemId(int position) => -1;
+            public bool HasStableIds { get; set; }
+            public virtual void OnViewRecycled(ViewHolder holder) { }
+            public void RegisterAdapterDataObserver(AdapterDataObserver observer) => observers.Add(observer);
+            public void UnregisterAdapterDataObserver(AdapterDataObserver observer) => observers.Remove(observer);
+            public void NotifyDataSetChanged() { foreach (var o in observers.ToArray()) o.OnChanged(); }
+            public void NotifyItemChanged(int position) => NotifyDataSetChanged();
+            public void NotifyItemChanged(int position, Java.Lang.Object payload) => NotifyDataSetChanged();
+            public void NotifyItemInserted(int position) => NotifyDataSetChanged();
+            public void NotifyItemRemoved(int position) => NotifyDataSetChanged();
+            public void NotifyItemMoved(int fromPosition, int toPosition) => NotifyDataSetChanged();
+            public void NotifyItemRangeChanged(int positionStart, int itemCount) => NotifyDataSetChanged();
+            public void NotifyItemRangeInserted(int positionStart, int itemCount) => NotifyDataSetChanged();
+            public void NotifyItemRangeRemoved(int positionStart, int itemCount) => NotifyDataSetChanged();
+        }
+
+        public abstract class AdapterDataObserver : Java.Lang.Object
+        {
+            public virtual void OnChanged() { }
+        }
+
+        public abstract class ViewHolder : Java.Lang.Object
+        {
+            protected ViewHolder(View itemView) { ItemView = itemView; }
+            protected ViewHolder(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+            public View ItemView { get; }
+            internal int Position { get; set; } = -1;
+            public int AdapterPosition => Position;
+            public int BindingAdapterPosition => Position;
+            public int AbsoluteAdapterPosition => Position;
+            public int LayoutPosition => Position;
+            public long ItemId => -1;
+            public int ItemViewType => 0;
+            public bool IsRecyclable { get; set; } = true;
+        }
+
+        public abstract class LayoutManager : Java.Lang.Object
+        {
+            protected LayoutManager() { }
+            protected LayoutManager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+            public virtual bool CanScrollVertically() => true;
+            public virtual bool CanScrollHorizontally() => false;
+            public int ItemCount { get; internal set; }
+            public int ChildCount => 0;
+        }
+
+        public abstract class ItemDecoration : Java.Lang.Object
+        {
+            protected ItemDecoration() { }
+            protected ItemDecoration(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        }
+
+        public abstract class OnScrollListener : Java.Lang.Object
+        {
+            protected OnScrollListener() { }
+            protected OnScrollListener(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+            public virtual void OnScrolled(RecyclerView recyclerView, int dx, int dy) { }
+            public virtual void OnScrollStateChanged(RecyclerView recyclerView, int newState) { }
+        }
+
+        public abstract class ItemAnimator : Java.Lang.Object { }
+    }
+
+    public class LinearLayoutManager : RecyclerView.LayoutManager
+    {
+        public const int Horizontal = 0, Vertical = 1;
+        public LinearLayoutManager(Context context) { }
+        public LinearLayoutManager(Context context, int orientation, bool reverseLayout) { Orientation = orientation; }
+        protected LinearLayoutManager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public int Orientation { get; set; } = Vertical;
+        public int FindFirstVisibleItemPosition() => ItemCount > 0 ? 0 : -1;
+        public int FindLastVisibleItemPosition() => ItemCount - 1;
+        public int FindFirstCompletelyVisibleItemPosition() => ItemCount > 0 ? 0 : -1;
+        public int FindLastCompletelyVisibleItemPosition() => ItemCount - 1;
+        public void ScrollToPositionWithOffset(int position, int offset) { }
+    }
+
+    public class GridLayoutManager : LinearLayoutManager
+    {
+        public GridLayoutManager(Context context, int spanCount) : base(context) { SpanCount = spanCount; }
+        public int SpanCount { get; set; }
+    }
+
+    public class DividerItemDecoration : RecyclerView.ItemDecoration
+    {
+        public const int Horizontal = 0, Vertical = 1;
+        public DividerItemDecoration(Context context, int orientation) { }
+        public void SetDrawable(Android.Graphics.Drawables.Drawable drawable) { }
+    }
+}
+
+namespace AndroidX.ViewPager.Widget
+{
+    public abstract class PagerAdapter : Java.Lang.Object
+    {
+        protected PagerAdapter() { }
+        protected PagerAdapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public abstract int Count { get; }
+        public virtual Java.Lang.ICharSequence GetPageTitleFormatted(int position) => null;
+        public virtual Java.Lang.Object InstantiateItem(ViewGroup container, int position) => null;
+        public virtual void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object) { }
+        public virtual bool IsViewFromObject(View view, Java.Lang.Object @object) => view == @object;
+        public virtual int GetItemPosition(Java.Lang.Object @object) => -1;
+        public virtual void NotifyDataSetChanged() { }
+        internal virtual View PageView(ViewGroup container, int position) => InstantiateItem(container, position) as View;
+    }
+
+    public class ViewPager : ViewGroup
+    {
+        PagerAdapter adapter;
+        int current = -1;
+        readonly List<IOnPageChangeListener> listeners = new List<IOnPageChangeListener>();
+        public ViewPager(Context context) : base(context) { }
+        public ViewPager(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        protected ViewPager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public event EventHandler<PageSelectedEventArgs> PageSelected;
+        public event EventHandler<PageScrolledEventArgs> PageScrolled;
+        public event EventHandler<PageScrollStateChangedEventArgs> PageScrollStateChanged;
+        public PagerAdapter Adapter { get => adapter; set { adapter = value; current = -1; if (value != null && value.Count > 0) CurrentItem = 0; } }
+        public int OffscreenPageLimit { get; set; } = 1;
+        public int PageMargin { get; set; }
+        /// <summary>Shows page value: the adapter's view of it becomes the only child.</summary>
+        public virtual int CurrentItem
+        {
+            get => current;
+            set
+            {
+                if (adapter == null || value < 0 || value >= adapter.Count || value == current) return;
+                current = value;
+                RemoveAllViews();
+                var v = adapter.PageView(this, value);
+                if (v != null && v.Parent == null) AddView(v);
+                foreach (var l in listeners.ToArray()) l.OnPageSelected(value);
+                PageSelected?.Invoke(this, new PageSelectedEventArgs(value));
+            }
+        }
+        public void SetCurrentItem(int item, bool smoothScroll) => CurrentItem = item;
+        public void AddOnPageChangeListener(IOnPageChangeListener listener) => listeners.Add(listener);
+        public void RemoveOnPageChangeListener(IOnPageChangeListener listener) => listeners.Remove(listener);
+        public void ClearOnPageChangeListeners() => listeners.Clear();
+
+        public interface IOnPageChangeListener : IJavaObject
+        {
+            void OnPageScrollStateChanged(int state);
+            void OnPageScrolled(int position, float positionOffset, int positionOffsetPixels);
+            void OnPageSelected(int position);
+        }
+        public class PageSelectedEventArgs : EventArgs { public PageSelectedEventArgs(int position) { Position = position; } public int Position { get; } }
+        public class PageScrolledEventArgs : EventArgs { }
+        public class PageScrollStateChangedEventArgs : EventArgs { }
+    }
+}
+
+namespace AndroidX.SwipeRefreshLayout.Widget
+{
+    public class SwipeRefreshLayout : ViewGroup
+    {
+        public SwipeRefreshLayout(Context context) : base(context) { }
+        public SwipeRefreshLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public bool Refreshing { get; set; }
+        public event EventHandler Refresh;
+        /// <summary>What a pull-to-refresh does.</summary>
+        public void PerformRefresh() { Refreshing = true; Refresh?.Invoke(this, EventArgs.Empty); }
+        public void SetColorSchemeResources(params int[] colorResIds) { }
+        public void SetColorSchemeColors(params int[] colors) { }
+        public void SetProgressBackgroundColorSchemeResource(int colorRes) { }
+    }
+}
+
+namespace Google.Android.Material.AppBar
+{
+    public class AppBarLayout : LinearLayout
+    {
+        public AppBarLayout(Context context) : base(context) { }
+        public AppBarLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public void AddOnOffsetChangedListener(IOnOffsetChangedListener listener) { }
+        public void SetExpanded(bool expanded) { }
+        public interface IOnOffsetChangedListener : IJavaObject { void OnOffsetChanged(AppBarLayout appBarLayout, int verticalOffset); }
+    }
+}
+
+namespace Google.Android.Material.Tabs
+{
+    public class TabLayout : HorizontalScrollView
+    {
+        readonly List<Tab> tabs = new List<Tab>();
+        public TabLayout(Context context) : base(context) { }
+        public TabLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public event EventHandler<TabSelectedEventArgs> TabSelected;
+        public int TabCount => tabs.Count;
+        public int SelectedTabPosition { get; private set; } = -1;
+        public Tab NewTab() => new Tab(this);
+        public void AddTab(Tab tab) { tabs.Add(tab); if (SelectedTabPosition < 0) tab.Select(); }
+        public Tab GetTabAt(int index) => index >= 0 && index < tabs.Count ? tabs[index] : null;
+        public void RemoveAllTabs() { tabs.Clear(); SelectedTabPosition = -1; }
+        public void SetupWithViewPager(AndroidX.ViewPager.Widget.ViewPager viewPager)
+        {
+            RemoveAllTabs();
+            for (int i = 0; i < (viewPager.Adapter?.Count ?? 0); i++) AddTab(NewTab().SetText(viewPager.Adapter.GetPageTitleFormatted(i)?.ToString()));
+            TabSelected += (s, e) => viewPager.CurrentItem = e.Tab.Position;
+        }
+        public int TabMode { get; set; }
+        public int TabGravity { get; set; }
+        public void SetSelectedTabIndicatorColor(global::Android.Graphics.Color color) { }
+        public void SetTabTextColors(global::Android.Graphics.Color normal, global::Android.Graphics.Color selected) { }
+
+        public class Tab : Java.Lang.Object
+        {
+            readonly TabLayout parent;
+            internal Tab(TabLayout parent) { this.parent = parent; }
+            public string Text { get; private set; }
+            public int Position => parent.tabs.IndexOf(this);
+            public bool IsSelected => parent.SelectedTabPosition == Position;
+            public Java.Lang.Object Tag { get; set; }
+            public View CustomView { get; private set; }
+            public Tab SetText(string text) { Text = text; return this; }
+            public Tab SetText(int resId) => SetText(parent.Context.GetString(resId));
+            public Tab SetIcon(int resId) => this;
+            public Tab SetCustomView(View view) { CustomView = view; return this; }
+            public Tab SetTag(Java.Lang.Object tag) { Tag = tag; return this; }
+            public void Select() { parent.SelectedTabPosition = Position; parent.TabSelected?.Invoke(parent, new TabSelectedEventArgs(this)); }
+        }
+
+        public class TabSelectedEventArgs : EventArgs { public TabSelectedEventArgs(Tab tab) { Tab = tab; } public Tab Tab { get; } }
+    }
+}

@@ -1,0 +1,119 @@
+// Stand-in for Xamarin.Forms' Android activity (FormsAppCompatActivity): LoadApplication shows the App's MainPage;
+// the activity's lifecycle and back key reach the Forms Application and its pages as on a device.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.App;
+using Android.OS;
+using Xamarin.Forms;
+using FormsApplication = Xamarin.Forms.Application;
+
+namespace Xamarin.Forms.Platform.Android
+{
+    public class FormsAppCompatActivity : AndroidX.AppCompat.App.AppCompatActivity
+    {
+        FormsApplication application;
+        bool started;
+        List<Page> visible = new List<Page>();
+
+        public static int TabLayoutResource { get; set; }
+        public static int ToolbarResource { get; set; }
+
+        /// <summary>The Forms app this activity shows.</summary>
+        public FormsApplication FormsApplication => application;
+
+        protected void LoadApplication(FormsApplication application)
+        {
+            if (!Forms.IsInitialized) throw new InvalidOperationException("Call Forms.Init (Activity, Bundle) before LoadApplication.");
+            this.application = application ?? throw new ArgumentNullException(nameof(application));
+            FormsApplication.Current = application;
+            application.ModalPushed += (s, e) => ActivityThread.Post(UpdateVisiblePages);
+            application.ModalPopped += (s, e) => ActivityThread.Post(UpdateVisiblePages);
+            application.PropertyChanged += (s, e) => { if (e.PropertyName == nameof(FormsApplication.MainPage)) ActivityThread.Post(UpdateVisiblePages); };
+        }
+
+        protected override void OnStart()
+        {
+            base.OnStart();
+            if (application != null && !started) { started = true; application.SendStart(); }
+        }
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+            UpdateVisiblePages();
+        }
+
+        protected override void OnPause()
+        {
+            base.OnPause();
+            application?.SendSleep();
+        }
+
+        protected override void OnRestart()
+        {
+            base.OnRestart();
+            application?.SendResume();
+        }
+
+        public override void OnBackPressed()
+        {
+            if (application?.MainPage != null)
+            {
+                var modals = application.MainPage.Navigation.ModalStack;
+                if (modals.Count > 0)
+                {
+                    var top = modals[modals.Count - 1];
+                    if (!top.SendBackButtonPressed()) application.MainPage.Navigation.PopModalAsync();
+                    return;
+                }
+                if (application.MainPage.SendBackButtonPressed()) return;
+            }
+            base.OnBackPressed();
+        }
+
+        /// <summary>The page on top: the last modal page, else the MainPage.</summary>
+        public Page TopPage
+        {
+            get
+            {
+                var main = application?.MainPage;
+                if (main == null) return null;
+                var modals = main.Navigation.ModalStack;
+                return modals.Count > 0 ? modals[modals.Count - 1] : main;
+            }
+        }
+
+        /// <summary>The pages now on screen, outermost first (a NavigationPage, then its current page, ...).</summary>
+        public IReadOnlyList<Page> VisiblePages()
+        {
+            var chain = new List<Page>();
+            for (var p = TopPage; p != null; p = (p as IPageContainer<Page>)?.CurrentPage ?? (p as FlyoutPage)?.Detail)
+            {
+                chain.Add(p);
+                if (chain.Count > 16) break;
+            }
+            return chain;
+        }
+
+        /// <summary>Sends Disappearing to pages that left the screen and Appearing to those that came on it, as the platform does on navigation.</summary>
+        public void UpdateVisiblePages()
+        {
+            if (application == null || State != LifeState.Resumed && State != LifeState.Created && State != LifeState.Started) return;
+            var now = VisiblePages().ToList();
+            foreach (var p in visible.Where(p => !now.Contains(p)).Reverse()) p.SendDisappearing();
+            foreach (var p in now.Where(p => !visible.Contains(p))) p.SendAppearing();
+            visible = now;
+            foreach (var nav in now.OfType<NavigationPage>()) Watch(nav);
+            foreach (var tabs in now.OfType<TabbedPage>()) Watch(tabs);
+        }
+
+        readonly HashSet<Page> watched = new HashSet<Page>();
+        void Watch(Page page)
+        {
+            if (!watched.Add(page)) return;
+            if (page is NavigationPage nav) { nav.Pushed += (s, e) => UpdateVisiblePages(); nav.Popped += (s, e) => UpdateVisiblePages(); nav.PoppedToRoot += (s, e) => UpdateVisiblePages(); }
+            if (page is TabbedPage tabs) tabs.CurrentPageChanged += (s, e) => UpdateVisiblePages();
+        }
+    }
+}
