@@ -25,9 +25,11 @@ namespace Mimeno.Tests
         public RecordingAnalytics Analytics { get; } = new RecordingAnalytics();
         public string SignedIn { get; set; }
 
+        private readonly string _data = Path.Combine(Path.GetTempPath(), "mimeno-tests-" + Guid.NewGuid().ToString("N"));
+
         public async Task InitializeAsync()
         {
-            var data = Path.Combine(Path.GetTempPath(), "mimeno-tests-" + Guid.NewGuid().ToString("N"));
+            var data = _data;
             Environment.SetEnvironmentVariable("XAMARIN_ESSENTIALS_APPDATA", data);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
             Server = await MimenoServer.MimenoServer.StartAsync(AppSettingsManager.Settings["ApiUrl"]);
@@ -35,7 +37,11 @@ namespace Mimeno.Tests
             Domains = new DomainServices();
         }
 
-        public async Task DisposeAsync() => await Server.DisposeAsync();
+        public async Task DisposeAsync()
+        {
+            await Server.DisposeAsync();
+            Directory.Delete(_data, true);
+        }
 
         public T Resolve<T>() where T : class => FreshIOC.Container.Resolve<T>();
 
