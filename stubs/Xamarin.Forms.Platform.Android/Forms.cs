@@ -33,6 +33,7 @@ namespace Xamarin.Forms
             Device.PlatformServices = new AndroidPlatformServices();
             Device.Info = new AndroidDeviceInfo();
             Device.SetIdiom(TargetIdiom.Phone);
+            DependencyService.Register<ISystemResourcesProvider, SystemResourcesProvider>();
             Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute), typeof(ExportCellAttribute), typeof(ExportImageSourceHandlerAttribute) });
         }
 
@@ -56,6 +57,11 @@ namespace Xamarin.Forms
     public sealed class ExportImageSourceHandlerAttribute : HandlerAttribute
     {
         public ExportImageSourceHandlerAttribute(Type handler, Type target) : base(handler, target) { }
+    }
+
+    sealed class SystemResourcesProvider : ISystemResourcesProvider
+    {
+        public IResourceDictionary GetSystemResources() => new ResourceDictionary();
     }
 
     sealed class AndroidDeviceInfo : DeviceInfo

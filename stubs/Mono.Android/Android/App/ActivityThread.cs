@@ -143,6 +143,20 @@ namespace Android.App
             Current?.OnBackPressed();
         }
 
+        /// <summary>Forgets the app's activities, services and records, for the next app of this process.</summary>
+        public static void Reset()
+        {
+            lock (stack) stack.Clear();
+            lock (services) services.Clear();
+            lock (receivers) receivers.Clear();
+            lock (Dialogs) Dialogs.Clear();
+            lock (ExternalIntents) ExternalIntents.Clear();
+            lock (Errors) Errors.Clear();
+            Android.Views.WindowManager.Overlays.Clear();
+            Application = null;
+            Exited = false;
+        }
+
         public static void Exit()
         {
             if (Exited) return;

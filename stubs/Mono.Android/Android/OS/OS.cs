@@ -60,7 +60,7 @@ namespace Android.OS
     public sealed class Looper : Java.Lang.Object
     {
         static readonly Looper main = new Looper();
-        readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+        BlockingCollection<Action> queue = new BlockingCollection<Action>();
         internal Thread thread;
 
         public static Looper MainLooper => main;
@@ -69,11 +69,15 @@ namespace Android.OS
         public Thread Thread => thread;
         public bool IsCurrentThread => Thread.CurrentThread == thread;
 
-        internal void Post(Action action) => queue.Add(action);
+        internal void Post(Action action)
+        {
+            try { queue.Add(action); } catch (InvalidOperationException) { }
+        }
 
-        /// <summary>Runs posted work on the calling thread, which becomes the UI thread, until <see cref="Quit"/>.</summary>
+        /// <summary>Runs posted work on the calling thread, which becomes the UI thread, until <see cref="Quit"/> (a later Loop starts afresh).</summary>
         public static void Loop()
         {
+            if (main.queue.IsAddingCompleted) main.queue = new BlockingCollection<Action>();
             main.thread = Thread.CurrentThread;
             SynchronizationContext.SetSynchronizationContext(new LooperSynchronizationContext());
             foreach (var action in main.queue.GetConsumingEnumerable())

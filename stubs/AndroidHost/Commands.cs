@@ -1,0 +1,194 @@
+// The host's commands: what a finger, the keyboard and the back and menu keys do to the app on screen.
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+using Android.App;
+using Android.Views;
+using Android.Widget;
+using AndroidX.RecyclerView.Widget;
+using Xamarin.Forms.Platform.Android;
+using XF = Xamarin.Forms;
+
+namespace AndroidHost
+{
+    public sealed partial class Host
+    {
+        string Run(string line)
+        {
+            var words = line.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+            var verb = words[0].ToLowerInvariant();
+            var target = words.Length > 1 ? words[1] : null;
+            string rest = words.Length > 2 ? words[2] : "";
+            if (verb == "type" && target != null) rest = line.Substring(line.IndexOf(target, line.IndexOf(' ')) + target.Length).TrimStart();
+            switch (verb)
+            {
+                case "screen": return null;
+                case "back": ActivityThread.Back(); return null;
+                case "tap": case "doubletap": case "longtap": return target == null ? "tap what?" : Tap(target, verb);
+                case "type": return target == null ? "type into what?" : TypeText(target, rest);
+                case "menu": return target == null ? "which menu item?" : Menu(target);
+                default: return "unknown command: " + verb + "\n" + Help;
+            }
+        }
+
+        string Tap(string target, string kind)
+        {
+            var dialog = ActivityThread.Dialogs.LastOrDefault() as AlertDialog;
+            if (dialog != null)
+            {
+                var button = dialog.ButtonTexts.FirstOrDefault(b => string.Equals(b.Value, target, StringComparison.OrdinalIgnoreCase));
+                if (button.Value != null) { dialog.Click(button.Key); return null; }
+                int index = dialog.Items?.ToList().IndexOf(target) ?? -1;
+                if (index < 0 && int.TryParse(target, out var n) && dialog.Items != null && n < dialog.Items.Count) index = n;
+                if (index >= 0) { dialog.Click(index); return null; }
+            }
+            var a = Top;
+            if (a is FormsAppCompatActivity f && f.FormsApplication != null) return TapForms(f, target, kind);
+            var (view, row) = Split(target);
+            var v = FindView(view);
+            if (v == null) return "no view " + view;
+            if (!v.Enabled) return view + " is disabled";
+            if (row >= 0)
+            {
+                if (v is AdapterView list && list.RawAdapter != null && row < list.RawAdapter.Count)
+                {
+                    var rowView = list.RawAdapter.GetView(row, null, list);
+                    if (kind == "longtap") list.PerformItemLongClick(rowView, row, list.RawAdapter.GetItemId(row)); else list.PerformItemClick(rowView, row, list.RawAdapter.GetItemId(row));
+                    return null;
+                }
+                if (v is RecyclerView rv && rv.GetAdapter() != null && row < rv.GetAdapter().ItemCount)
+                {
+                    var item = rv.BindRow(row).ItemView;
+                    if (kind == "longtap") item.PerformLongClick(); else item.PerformClick();
+                    return null;
+                }
+                return "no row " + row + " in " + view;
+            }
+            if (v is Google.Android.Material.Tabs.TabLayout) return "tap a tab by its text: tap TABTEXT";
+            if (kind == "longtap") return v.PerformLongClick() ? null : "nothing happens on a long tap of " + view;
+            if (v is Spinner) return "choose with: type " + view + " ROW";
+            return v.PerformClick() ? null : "nothing happens on a tap of " + view;
+        }
+
+        static (string, int) Split(string target)
+        {
+            int i = target.LastIndexOf(':');
+            return i > 0 && int.TryParse(target.Substring(i + 1), out var row) ? (target.Substring(0, i), row) : (target, -1);
+        }
+
+        string TapForms(FormsAppCompatActivity f, string target, string kind)
+        {
+            var (name, row) = Split(target);
+            var e = FindElement(f, name);
+            if (e == null && row < 0)
+            {
+                foreach (var list in FormsElements(f).OfType<XF.ListView>())
+                {
+                    int i = 0;
+                    foreach (var r in Rows(list)) { if (r.Text == target || r.Text.Split(" | ").Contains(target)) return TapRow(list, i, r); i++; }
+                }
+                var tab = FormsElements(f).OfType<XF.TabbedPage>().SelectMany(t => t.Children.Select(c => (t, c))).FirstOrDefault(x => x.c.Title == target);
+                if (tab.t != null) { tab.t.CurrentPage = tab.c; return null; }
+                return "nothing named " + target;
+            }
+            if (e == null) return "nothing named " + name;
+            if (e is XF.VisualElement ve && !ve.IsEnabled) return name + " is disabled";
+            if (row >= 0)
+            {
+                if (e is XF.ListView lv) { var r = Rows(lv).ElementAtOrDefault(row); return r.Text == null ? "no row " + row : TapRow(lv, row, r); }
+                if (e is XF.SelectableItemsView sv && sv.ItemsSource != null) { sv.SelectedItem = sv.ItemsSource.Cast<object>().ElementAtOrDefault(row); return null; }
+                return name + " has no rows";
+            }
+            if (kind == "longtap") return "Xamarin.Forms has no long tap on " + name;
+            int taps = kind == "doubletap" ? 2 : 1;
+            if (e is XF.View v)
+            {
+                var recognizers = v.GestureRecognizers.OfType<XF.TapGestureRecognizer>().Where(g => g.NumberOfTapsRequired == taps).ToList();
+                foreach (var g in recognizers) g.SendTapped(v);
+                if (recognizers.Count > 0 && !(e is XF.Button)) return null;
+            }
+            switch (e)
+            {
+                case XF.Button b: b.SendClicked(); if (taps == 2) b.SendClicked(); return null;
+                case XF.ImageButton ib: ib.SendClicked(); return null;
+                case XF.Switch s: s.IsToggled = !s.IsToggled; return null;
+                case XF.CheckBox c: c.IsChecked = !c.IsChecked; return null;
+                case XF.Page p when p.Parent is XF.TabbedPage t: t.CurrentPage = p; return null;
+            }
+            foreach (var prop in new[] { "IsChecked", "IsToggled" })
+            {
+                var pi = e.GetType().GetProperty(prop);
+                if (pi?.PropertyType == typeof(bool) && pi.CanWrite) { pi.SetValue(e, !(bool)pi.GetValue(e)); return null; }
+                if (pi?.PropertyType == typeof(bool?) && pi.CanWrite) { pi.SetValue(e, !((bool?)pi.GetValue(e) ?? false)); return null; }
+            }
+            var clicked = e.GetType().GetMethod("SendClicked", System.Type.EmptyTypes) ?? e.GetType().GetMethod("OnClicked", System.Type.EmptyTypes);
+            if (clicked != null) { clicked.Invoke(e, null); return null; }
+            return "nothing happens on a tap of " + name;
+        }
+
+        static string TapRow(XF.ListView list, int index, (XF.Cell Cell, object Item, string Text) row)
+        {
+            list.SelectedItem = row.Item;
+            list.NotifyRowTapped(index, row.Cell);
+            return null;
+        }
+
+        string TypeText(string target, string text)
+        {
+            var a = Top;
+            if (a is FormsAppCompatActivity f && f.FormsApplication != null)
+            {
+                var e = FindElement(f, target);
+                if (e == null) return "nothing named " + target;
+                if (e is XF.VisualElement ve && !ve.IsEnabled) return target + " is disabled";
+                switch (e)
+                {
+                    case XF.SearchBar sb: sb.Text = text; ((XF.ISearchBarController)sb).OnSearchButtonPressed(); return null;
+                    case XF.InputView input: input.Text = text; if (input is XF.Entry en) en.SendCompleted(); return null;
+                    case XF.Picker pk: var i = pk.Items.IndexOf(text); pk.SelectedIndex = i >= 0 ? i : int.TryParse(text, out var n) ? n : -1; return null;
+                    case XF.Slider sl: sl.Value = double.Parse(text, CultureInfo.InvariantCulture); return null;
+                    case XF.Stepper st: st.Value = double.Parse(text, CultureInfo.InvariantCulture); return null;
+                    case XF.DatePicker dp: dp.Date = DateTime.Parse(text, CultureInfo.InvariantCulture); return null;
+                }
+                foreach (var prop in new[] { "Text", "Value" })
+                {
+                    var pi = e.GetType().GetProperty(prop);
+                    if (pi == null || !pi.CanWrite) continue;
+                    var t = Nullable.GetUnderlyingType(pi.PropertyType) ?? pi.PropertyType;
+                    pi.SetValue(e, t == typeof(object) || t == typeof(string) ? text : Convert.ChangeType(text, t, CultureInfo.InvariantCulture));
+                    return null;
+                }
+                return "can't type into " + target;
+            }
+            var v = FindView(target);
+            if (v == null) return "no view " + target;
+            if (!v.Enabled) return target + " is disabled";
+            switch (v)
+            {
+                case SearchView s: s.SetQuery(text, true); return null;
+                case Spinner sp: var idx = int.TryParse(text, out var r) ? r : Enumerable.Range(0, sp.Count).FirstOrDefault(k => sp.GetItemAtPosition(k)?.ToString() == text); sp.SetSelection(idx); return null;
+                case TextView tv: tv.RequestFocus(); tv.Text = text; return null;
+            }
+            return "can't type into " + target;
+        }
+
+        string Menu(string target)
+        {
+            var a = Top;
+            if (a is FormsAppCompatActivity f && f.FormsApplication != null)
+            {
+                var item = FormsPages(f).SelectMany(p => Enumerable.Repeat(p, 1).Concat(FormsElements(f).OfType<XF.Page>())).SelectMany(p => p.ToolbarItems).FirstOrDefault(t => t.Text == target || t.AutomationId == target);
+                if (item == null) return "no toolbar item " + target;
+                ((XF.IMenuItemController)item).Activate();
+                return null;
+            }
+            var mi = MenuItems(a).FirstOrDefault(i => IdName(i.ItemId) == target || (i as MenuItem)?.Title == target);
+            if (mi == null) return "no menu item " + target;
+            if (!mi.IsEnabled) return target + " is disabled";
+            if (a is AndroidX.AppCompat.App.AppCompatActivity ac && ac.Toolbar != null && ac.Toolbar.Menu.FindItem(mi.ItemId) == mi) { ac.Toolbar.PerformMenuItemClick(mi); return null; }
+            a.OnMenuItemSelected(0, mi);
+            return null;
+        }
+    }
+}
