@@ -35,7 +35,6 @@ namespace IO.Intercom.Android.Sdk.State {
 			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 		}
 
-		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
 		protected OverlayState (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
@@ -245,7 +244,6 @@ namespace IO.Intercom.Android.Sdk.State {
 				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			}
 
-			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
 			protected Builder (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 

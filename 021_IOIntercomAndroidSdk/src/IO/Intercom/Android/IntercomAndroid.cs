@@ -8,7 +8,7 @@ using Java.Lang;
 
 
 // Metadata.xml XPath class reference: path="/api/package[@name='io.intercom.android.sdk']/class[@name='Intercom']"
-namespace IO.Intercom.Android {
+namespace IO.Intercom.Android.Sdk {
 	/// <summary>
 	/// DoNotGenerateAcw=true means no Android callable wrapper is produced for this type. It only
 	/// wraps Java objects whose class is the abstract Intercom, so Java cannot instantiate it or
@@ -415,7 +415,7 @@ namespace IO.Intercom.Android {
 		}
 
 		[global::Android.Runtime.Register ("setInAppMessageVisibility", "(Lio/intercom/android/sdk/Intercom$Visibility;)V", "GetSetInAppMessageVisibility_Lio_intercom_android_sdk_Intercom_Visibility_Handler")]
-		public unsafe override void SetInAppMessageVisibility (IO.Intercom.Android.Intercom.Visibility visibility)
+		public unsafe override void SetInAppMessageVisibility (IO.Intercom.Android.Sdk.Intercom.Visibility visibility)
 		{
 			const string __id = "setInAppMessageVisibility.(Lio/intercom/android/sdk/Intercom$Visibility;)V";
 			try {
@@ -430,7 +430,7 @@ namespace IO.Intercom.Android {
 		}
 
 		[global::Android.Runtime.Register ("setLauncherVisibility", "(Lio/intercom/android/sdk/Intercom$Visibility;)V", "GetSetLauncherVisibility_Lio_intercom_android_sdk_Intercom_Visibility_Handler")]
-		public unsafe override void SetLauncherVisibility (IO.Intercom.Android.Intercom.Visibility visibility)
+		public unsafe override void SetLauncherVisibility (IO.Intercom.Android.Sdk.Intercom.Visibility visibility)
 		{
 			const string __id = "setLauncherVisibility.(Lio/intercom/android/sdk/Intercom$Visibility;)V";
 			try {
