@@ -50,6 +50,8 @@ namespace Android.Content
         public virtual Java.IO.File FilesDir => new Java.IO.File(ActivityThread.DataDirectory("files"));
         public virtual Java.IO.File CacheDir => new Java.IO.File(ActivityThread.DataDirectory("cache"));
         public virtual Java.IO.File GetExternalFilesDir(string type) => new Java.IO.File(ActivityThread.DataDirectory(Path.Combine("external", type ?? "")));
+        public virtual Stream OpenFileOutput(string name, FileCreationMode mode) => new FileStream(Path.Combine(FilesDir.Path, name), mode == FileCreationMode.Append ? FileMode.Append : FileMode.Create);
+        public virtual Stream OpenFileInput(string name) => File.OpenRead(Path.Combine(FilesDir.Path, name));
         public virtual Java.IO.File GetDatabasePath(string name) => new Java.IO.File(Path.Combine(ActivityThread.DataDirectory("databases"), name));
         public virtual Android.Content.PM.PackageManager PackageManager => new Android.Content.PM.PackageManager();
         public virtual ContentResolver ContentResolver => new ContentResolver();
@@ -104,6 +106,16 @@ namespace Android.Content
         public const string ExtraSubject = "android.intent.extra.SUBJECT";
         public const string ExtraEmail = "android.intent.extra.EMAIL";
         public const string ExtraStream = "android.intent.extra.STREAM";
+        public const string ExtraShortcutIntent = "android.intent.extra.shortcut.INTENT";
+        public const string ExtraShortcutName = "android.intent.extra.shortcut.NAME";
+        public const string ExtraShortcutIconResource = "android.intent.extra.shortcut.ICON_RESOURCE";
+
+        public class ShortcutIconResource : Java.Lang.Object, IParcelable
+        {
+            public static ShortcutIconResource FromContext(Context context, int resourceId) => new ShortcutIconResource { ResourceName = context.Resources.GetResourceEntryName(resourceId) };
+            public string ResourceName { get; set; }
+            public string PackageName { get; set; }
+        }
 
         Bundle extras;
 

@@ -367,6 +367,7 @@ namespace Android.Graphics
         public bool ClipRect(int left, int top, int right, int bottom) => true;
         public bool ClipPath(Path path) => true;
         public bool GetClipBounds(Rect bounds) { bounds.Set(0, 0, Width, Height); return true; }
+        public Rect ClipBounds => new Rect(0, 0, Width, Height);
         public void DrawColor(Color color) { }
         public void DrawColor(Color color, PorterDuff.Mode mode) { }
         public void DrawARGB(int a, int r, int g, int b) { }

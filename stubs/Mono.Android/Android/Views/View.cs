@@ -245,6 +245,7 @@ namespace Android.Views
         public void GetLocationOnScreen(int[] location) { location[0] = Left; location[1] = Top; }
         public void GetLocationInWindow(int[] location) { location[0] = Left; location[1] = Top; }
         public bool GetGlobalVisibleRect(Rect r) { r.Set(Left, Top, Right, Bottom); return IsShown; }
+        public void GetWindowVisibleDisplayFrame(Rect outRect) => outRect.Set(0, 0, Resources.DisplayMetrics.WidthPixels, Resources.DisplayMetrics.HeightPixels);
         public void GetHitRect(Rect outRect) => outRect.Set(Left, Top, Right, Bottom);
         public void GetDrawingRect(Rect outRect) => outRect.Set(ScrollX, ScrollY, ScrollX + width, ScrollY + height);
         public ViewPropertyAnimator Animate() => new ViewPropertyAnimator(this);
