@@ -7,6 +7,8 @@ using Android.Graphics.Drawables;
 using Coil.Drawable;
 using Coil.Transform;
 using IO.Intercom.Android.Nexus;
+using IO.Intercom.Android.Sdk.Actions;
+using IO.Intercom.Android.Sdk.State;
 
 static class Program
 {
@@ -25,6 +27,9 @@ static class Program
         var typing = NexusEvent.GetUserIsTypingEvent("conversation-1", "user-1");
         var subscribe = NexusEvent.GetSubscribeEvent(new List<string> { "topic-a" });
         Console.WriteLine($"NexusEvent typing: {Show(typing)}, subscribe: {Show(subscribe)}, event type AdminIsTyping: {Show(NexusEventType.AdminIsTyping)}");
+
+        // Intercom SDK: an action for the messenger's store and a state snapshot.
+        Console.WriteLine($"Actions.ConversationOpened: {Show(Actions.ConversationOpened("conversation-1"))}, MessengerState.Create(true): {Show(MessengerState.Create(true))}");
     }
 
     static string Show(object o) => o == null ? "(none: no Java side)" : o.ToString();

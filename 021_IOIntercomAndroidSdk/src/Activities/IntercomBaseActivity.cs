@@ -5,6 +5,27 @@ namespace IO.Intercom.Android.Sdk.Activities
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='io.intercom.android.sdk.activities']/class[@name='IntercomBaseActivity']"
 	[global::Android.Runtime.Register ("io/intercom/android/sdk/activities/IntercomBaseActivity", DoNotGenerateAcw=true)]
+	public abstract class IntercomBaseActivity : global::AndroidX.AppCompat.App.AppCompatActivity {
+
+		static readonly JniPeerMembers _members = new XAPeerMembers ("io/intercom/android/sdk/activities/IntercomBaseActivity", typeof (IntercomBaseActivity));
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected IntercomBaseActivity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+
+	// The abstract class above is bound with this invoker, which wraps its Java instances.
+	[global::Android.Runtime.Register ("io/intercom/android/sdk/activities/IntercomBaseActivity", DoNotGenerateAcw=true)]
 	internal class IntercomBaseActivityInvoker : IO.Intercom.Android.Sdk.Activities.IntercomBaseActivity {
 
 		/// <summary>

@@ -52,6 +52,7 @@ namespace Android.Runtime
         public static unsafe void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { }
         public static unsafe IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => IntPtr.Zero;
         public static unsafe bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => false;
+        public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod) => false;
     }
 
     public static class CharSequence

@@ -6,11 +6,13 @@ namespace Java.Interop
 {
     public interface IJavaPeerable { }
 
-    public struct JniObjectReference
+    public struct JniObjectReference : IDisposable
     {
         public JniObjectReference(IntPtr handle) { Handle = handle; }
         public IntPtr Handle { get; }
         public bool IsValid => Handle != IntPtr.Zero;
+        /// <summary>Callers scope a returned reference with using; with no VM there is nothing to release.</summary>
+        public void Dispose() { }
     }
 
     public sealed class JniType

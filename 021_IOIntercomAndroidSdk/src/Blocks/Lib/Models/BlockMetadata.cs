@@ -1,0 +1,26 @@
+// Binding of the metadata that goes with a block into each block renderer.
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace IO.Intercom.Android.Sdk.Blocks.Lib.Models {
+	// Metadata.xml XPath class reference: path="/api/package[@name='io.intercom.android.sdk.blocks.lib.models']/class[@name='BlockMetadata']"
+	[global::Android.Runtime.Register ("io/intercom/android/sdk/blocks/lib/models/BlockMetadata", DoNotGenerateAcw=true)]
+	public class BlockMetadata : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("io/intercom/android/sdk/blocks/lib/models/BlockMetadata", typeof (BlockMetadata));
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected BlockMetadata (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}
