@@ -4,7 +4,12 @@ namespace JalvoFen
     {
         Table,
         Tag,
-        StringTag
+        StringTag,
+        List,
+        TABLE,
+        TAG,
+        PARM,
+        STRINGTAG
     }
 
     public static class NavigationKeys

@@ -708,6 +708,11 @@ namespace JalvoFen.Interfaces
         /// gap.
         /// </summary>
         Last90Days = 19,
+        Last24Hours = 20,
+        DefaultTimeframe = 21,
+        DT_DAY_Contents = 22,
+        Initializing = 23,
+        None = 24,
     };
 
     public enum ShareType

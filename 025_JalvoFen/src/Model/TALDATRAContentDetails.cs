@@ -137,6 +137,10 @@ namespace JalvoFen.Model
                     StartTime = now.AddHours(-12);
                     EndTime = now;
                     break;
+                case TimeframeType.Last24Hours:
+                    StartTime = now.AddHours(-24);
+                    EndTime = now;
+                    break;
                 // Steps back a day at a time until it reaches Monday, so weeks start on Monday. On
                 // a Monday, the start is that same day.
                 case TimeframeType.ThisWeek:

@@ -1,4 +1,5 @@
 using System;
+using Autofac;
 using System.Linq;
 using System.Threading.Tasks;
 using JalvoFen.Interfaces;
@@ -101,6 +102,17 @@ namespace JalvoFen.Resources
             set
             {
                 currentAuthenticationConnection = value;
+            }
+        }
+
+        /// <summary>
+        /// Tenant id saved when the user has no TALDATRA tenant, so the classic content is used.
+        /// </summary>
+        public static string JalvoFenClassicTenantId
+        {
+            get
+            {
+                return "classic";
             }
         }
 

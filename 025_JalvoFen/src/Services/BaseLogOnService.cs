@@ -1,3 +1,4 @@
+using Autofac;
 using GalaSoft.MvvmLight.Messaging;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -187,7 +188,7 @@ namespace JalvoFen.Services
         /// </summary>
         public async Task<AuthenticationInfo> RetrieveTokens(string userName, string password, string auth0DomainName, string auth0ClientIdentification, string auth0Connection)
         {
-            string tokenUrl = "https://" + auth0DomainName + "/oauth/token";
+            string tokenUrl = TokenUrl(auth0DomainName);
             var grantType = new
             {
                 grant_type = "http://auth0.com/oauth/grant-type/password-realm",
@@ -243,7 +244,7 @@ namespace JalvoFen.Services
                     try
                     {
                         AccessTokenHolder accessTokenInfo = IOCManager.Container.Resolve<ITokenParsingService>().ParseAccessToken(authenticationInfo.AccessToken);
-                        ICollection<Tenant> tenants = await IOCManager.Container.Resolve<IJalvoFenService>().GetUserTenants(accessTokenInfo.AccessToken, region.Id, region.ServerBaseUrl);
+                        IEnumerable<Tenant> tenants = await IOCManager.Container.Resolve<IJalvoFenService>().GetUserTenants(accessTokenInfo.AccessToken, region.Id, region.ServerBaseUrl);
                         if (tenants.Count() > 0)
                         {
                             authenticatedRegions.Add(region);
@@ -344,7 +345,7 @@ namespace JalvoFen.Services
             // Demo-mode logins refresh with the regular client id, and all others with the OIDC
             // token client id. The scope asks for the currently selected tenant. If no tenant is
             // selected, the scope ends in "tenantid:" with nothing after it.
-            string refreshTokenUrl = "https://" + CommonConfiguration.Auth0Domain + "/oauth/token";
+            string refreshTokenUrl = TokenUrl(CommonConfiguration.Auth0Domain);
             object grantType;
             string tenantId = userPreferencesService.RetrieveStringUserPreference("SelectedTenantId");
             if (this.userPreferencesService.DoesKeyExist("DemoModeLogin"))
@@ -369,6 +370,15 @@ namespace JalvoFen.Services
                     return await httpClient.PostAsync(refreshTokenUrl, content);
                 }
             }
+        }
+
+        /// <summary>
+        /// The token endpoint of the sign-in domain, over https; a domain that names its own scheme
+        /// (a local sign-in server, http://127.0.0.1:port) is used as it is.
+        /// </summary>
+        private static string TokenUrl(string auth0DomainName)
+        {
+            return (auth0DomainName.Contains("://") ? auth0DomainName : "https://" + auth0DomainName) + "/oauth/token";
         }
 
         private void LogRetry(Exception exception, TimeSpan timespan)

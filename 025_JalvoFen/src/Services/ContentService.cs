@@ -77,7 +77,7 @@ namespace JalvoFen.Services
 
                 // Routing reads ContentType and InSightChartType from the selected report, so a
                 // cached report's values win over the contentType argument.
-                if (currentlySelectedService.Report.ContentType != ContentType.Dashboard)
+                if ((ContentType)currentlySelectedService.Report.ContentType != ContentType.Dashboard)
                 {
                     if (currentlySelectedService.Report.InSightChartType == "Graphic Chart")
                     {

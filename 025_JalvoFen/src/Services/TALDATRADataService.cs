@@ -71,7 +71,7 @@ namespace JalvoFen.Services
 
                     await ConfigureCustomContent();
                 }
-                else if ((currentlySelectedService.Report.ContentType == ContentType.Default) ||
+                else if (((ContentType)currentlySelectedService.Report.ContentType == ContentType.Default) ||
                      CurrentContentDetails == null)
                 {
                     // A NotSet timeframe lets AssignContentDetails take the report's own timeframe

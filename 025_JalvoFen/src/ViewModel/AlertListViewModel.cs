@@ -9,11 +9,9 @@ using JalvoFen.Model;
 using JalvoFen.ServerSchema;
 using JalvoFen.Services;
 using Xamarin.Forms;
-using JalvoFen.DBService.Interfaces;
 using System.Collections.Generic;
 using System.Linq;
 using System.Diagnostics;
-using JalvoFen.DBService;
 using Autofac;
 using JalvoFen.ViewModel.TALDATRA;
 

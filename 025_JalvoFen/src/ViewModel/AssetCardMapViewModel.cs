@@ -257,7 +257,7 @@ namespace JalvoFen.ViewModel
                 // Replaces the token source on each call; only the latest request can be cancelled
                 // by the finalizer.
                 cts = new CancellationTokenSource();
-                location = await Geolocation.GetLocationAsync(request, cts.Token);
+                location = await Xamarin.Essentials.Geolocation.GetLocationAsync(request, cts.Token);
 
                 if (location != null)
                 {

@@ -3,7 +3,6 @@ using System.Linq;
 using JalvoFen.Interfaces;
 using JalvoFen.Model;
 using JalvoFen.IOC;
-using JalvoFen.Helpers;
 using JalvoFen.Utilities;
 using System.Collections.ObjectModel;
 using JalvoFen.Interfaces.TALDATRA;
@@ -14,12 +13,10 @@ using System.Threading.Tasks;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Messaging;
 using JalvoFen.ViewModel.TALDATRA;
-using GalaSoft.MvvmLight.Threading;
 using GalaSoft.MvvmLight.Command;
 using Xamarin.Forms;
 using Autofac;
 using JalvoFen.Services;
-using JalvoFen.Services.ServiceProxies.Exceptions;
 using JalvoFen.ServerSchema;
 
 namespace JalvoFen.ViewModel
@@ -761,7 +758,7 @@ namespace JalvoFen.ViewModel
                     // Any state other than fresh data, such as cached data, marks the chart as
                     // offline.
                     OfflineData = taldatraDataService.CurrentContentDetails.ContentDataState != DataAccessState
-                        .LoadedFreshDataSuccess;
+                        .LoadedOnlineData;
                     // Series are rebuilt here only when there is no usable default display.
                     // Otherwise DefaultDisplayDataReady rebuilds them.
                     if (taldatraDataService.CurrentContentDetails.DefaultDisplay == DisplayType.None ||

@@ -569,7 +569,7 @@ namespace JalvoFen.ViewModel
             {
                 // Any state other than freshly loaded data, including cached data, counts as
                 // offline.
-                OfflineData = taldatraDataService.CurrentContentDetails.ContentDataState != Services.DataAccessState.LoadedFreshData;
+                OfflineData = taldatraDataService.CurrentContentDetails.ContentDataState != Services.DataAccessState.LoadedOnlineData;
                 VerifySubscription();
                 if (Xamarin.Forms.Device.RuntimePlatform == Xamarin.Forms.Device.iOS)
                 {

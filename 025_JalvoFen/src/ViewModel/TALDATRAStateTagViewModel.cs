@@ -1,4 +1,3 @@
-using JalvoFen.Helper;
 using JalvoFen.Interfaces;
 using JalvoFen.Model;
 using JalvoFen.ViewModel;

@@ -1,10 +1,7 @@
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
-using JalvoFen.Helper;
 using JalvoFen.Interfaces;
-using JalvoFen.Service.TALDATRA;
 using Xamarin.Forms;
-using JalvoFen.Service;
 using JalvoFen.Model;
 using Xamarin.Essentials;
 using System.ComponentModel;

@@ -10,11 +10,9 @@ using Newtonsoft.Json;
 using JalvoFen.Interfaces;
 using JalvoFen.IOC;
 using JalvoFen.Model;
-using JalvoFen.Resources.AppResx;
 using JalvoFen.Services;
 using JalvoFen.ServerSchema;
 using Autofac;
-using JalvoFen.View.Common;
 using Xamarin.Forms;
 
 namespace JalvoFen.ViewModel.TALDATRA
@@ -1047,13 +1045,13 @@ namespace JalvoFen.ViewModel.TALDATRA
                 switch (tag.TagType)
                 {
                     case TagType.Analog:
-                        localCollectionAssetAllTags.Add(new TALDATRAAnalogTagViewModel(tag as TALDATRAAnalogTag, "stTagID"));
+                        localCollectionAssetAllTags.Add(new TALDATRAAnalogTagViewModel(tag as TALDATRAAnalogTag, "stTagID", analyticsService, IOCManager.Container.Resolve<IAlertService>()));
                         break;
                     case TagType.Discrete:
                     // Discrete and String tags share the state tag view model. Tag types not
                     // listed get no view model but still have their last value updated.
                     case TagType.String:
-                        localCollectionAssetAllTags.Add(new TALDATRAStateTagViewModel(tag as TALDATRAStringTag, "stTagID"));
+                        localCollectionAssetAllTags.Add(new TALDATRAStateTagViewModel(tag as TALDATRAStringTag, "stTagID", analyticsService, IOCManager.Container.Resolve<IAlertService>()));
                         break;
                 }
                 tag.UpdateLastValue();

@@ -149,7 +149,7 @@ namespace JalvoFen.ViewModel.TALDATRA
                 var request = new GeolocationRequest(GeolocationAccuracy.Medium, TimeSpan.FromSeconds(10));
                 // Kept in a field so the finalizer can cancel a request that is still pending.
                 cts = new CancellationTokenSource();
-                location = await Geolocation.GetLocationAsync(request, cts.Token);
+                location = await Xamarin.Essentials.Geolocation.GetLocationAsync(request, cts.Token);
 
                 if (location != null)
                 {
