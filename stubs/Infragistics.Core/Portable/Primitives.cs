@@ -104,6 +104,11 @@ namespace Infragistics.Portable
         public double Right { get { return this.IsEmpty ? double.NegativeInfinity : _x + _width; } }
         public double Bottom { get { return this.IsEmpty ? double.NegativeInfinity : _y + _height; } }
 
+        public bool Contains(Rect r)
+        {
+            return !this.IsEmpty && !r.IsEmpty && r.Left >= this.Left && r.Right <= this.Right && r.Top >= this.Top && r.Bottom <= this.Bottom;
+        }
+
         public bool Contains(Point p)
         {
             return !this.IsEmpty && p.X >= _x && p.X <= _x + _width && p.Y >= _y && p.Y <= _y + _height;

@@ -6,7 +6,7 @@ using Infragistics.Core.Controls;
 using SkiaSharp;
 using Infragistics.Portable.Controls;
 using Infragistics.Portable.Graphics.Media;
-using Point = Infragistics.Portable.DataVisualization.Point;
+using Point = Infragistics.Portable.Point;
 using Infragistics.Portable.Components.Data;
 using Infragistics.Portable.Components.UI.Controls;
 using Color = Infragistics.Portable.Graphics.Media.Color;
@@ -340,25 +340,25 @@ namespace Infragistics.Portable.Controls
             {
             // Child geometries are appended to the same SKPath in order and share the same running
             // bounds.
-            case GeometryType.GeometryGroup:
+            case GeometryType.Group:
                 for (int i = 0; i < ((GeometryGroup)geometry).Children.Count; i++)
                 {
                     RenderGeometryHelper(((GeometryGroup)geometry).Children[i], p);
                 }
                 break;
 
-            case GeometryType.PathGeometry:
+            case GeometryType.Path:
                 RenderPathGeometry((PathGeometry)geometry, p);
                 break;
 
-            case GeometryType.LineGeometry:
+            case GeometryType.Line:
                 RenderLineGeometry((LineGeometry)geometry, p);
                 break;
 
-            case GeometryType.RectangleGeometry:
+            case GeometryType.Rectangle:
                 RenderRectangleGeometry((RectangleGeometry)geometry, p);
                 break;
-            case GeometryType.EllipseGeometry:
+            case GeometryType.Ellipse:
                 RenderEllipseGeometry((EllipseGeometry)geometry, p);
                 break;
             }
@@ -428,12 +428,12 @@ namespace Infragistics.Portable.Controls
 
         void RenderFigure(PathFigure figure, SKPath p)
         {
-            // A null figure or a null start point adds nothing to the path.
-            var start = figure == null ? null : figure.StartPoint;
-            if (p == null || start == null)
+            // A null figure adds nothing to the path.
+            if (p == null || figure == null)
             {
                 return;
             }
+            var start = figure.StartPoint;
             var x1 =start.X;
             var y1 = start.Y;
             p.MoveTo((float)start.X, (float)start.Y);
@@ -504,23 +504,23 @@ namespace Infragistics.Portable.Controls
             switch (type)
             {
 
-            case PathSegmentType.ArcSegment:
+            case PathSegmentType.Arc:
                 RenderArcSegment((ArcSegment)segment, p);
                 break;
 
-            case PathSegmentType.BezierSegment:
+            case PathSegmentType.Bezier:
                 RenderBezierSegment((BezierSegment)segment, p);
                 break;
 
-            case PathSegmentType.PolyBezierSegment:
+            case PathSegmentType.PolyBezier:
                 RenderPolyBezierSegment((PolyBezierSegment)segment, p);
                 break;
 
-            case PathSegmentType.LineSegment:
+            case PathSegmentType.Line:
                 RenderLineSegment((LineSegment)segment, p);
                 break;
 
-            case PathSegmentType.PolyLineSegment:
+            case PathSegmentType.PolyLine:
                 RenderPolyLineSegment((PolyLineSegment)segment, p);
                 break;
             }

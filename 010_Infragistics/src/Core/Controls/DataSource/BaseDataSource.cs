@@ -25,7 +25,7 @@ namespace Infragistics.Core.Controls.DataSource
         internal BaseDataSource(Infragistics.Controls.DataSource.Implementation.BaseDataSource impl)
         {
             _implementation = impl;
-            ((IWidgetExternalObject)_implementation).ExternalObject = this;
+            _implementation.ExternalObject = this;
             _implementation.ExternalDataSource = this;
             // Installs a main-thread execution context by default, so engine callbacks raised from
             // worker threads reach listeners on the main thread unless a caller replaces it.

@@ -81,7 +81,8 @@ namespace Infragistics.Core.Controls.DataSource
 	public enum DataSourceSectionHeaderDisplayMode
 	{
 		Combined,
-		Split
+		Split,
+		Hierarchical
 	}
 
 	/// <summary>

@@ -358,15 +358,13 @@ namespace Infragistics.Core.Controls.Charts.DataAdapters
                 return new string[0];
             }
             // see which of them ar actual collections
-            IDataSourceLocalDataProvider provider = Owner.GetCurrentDataSource();
-
             List<string> result = new List<string>();
-            for(int i = 0; i < provider.ActualCount; i++)
+            for(int i = 0; i < objectProps.Length; i++)
             {
-                var item = provider.GetItemAtIndex(i);
+                var item = GetNonNullPropertyValue(objectProps[i]);
                 if (IsCollection(item))
                 {
-                    result.Add(provider.ActualSchema.PropertyNames[i]);
+                    result.Add(objectProps[i]);
                 }
             }
 
