@@ -1,0 +1,467 @@
+// Stand-in for JalvoFen's back end and its sign-in service (/oauth/token): an HttpListener on 127.0.0.1 serving, from a seeded data file held in memory, each path the app's client calls.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading.Tasks;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace JalvoFenServer
+{
+    /// <summary>
+    /// Paths are matched on their last segment (the version prefix /api/vN is not checked).
+    /// Tokens are HS256 JWTs signed with a key made at start; calls other than the public ones
+    /// need a valid, unexpired bearer token (else 401). What is posted is stored and read back.
+    /// </summary>
+    public sealed class LocalServer : IDisposable
+    {
+        private const string EmailClaim = "https://online.galleto.com/claims/email";
+        private const string TenantClaim = "https://connect.melnovo.com/claims/solution";
+        private const string DemoTenantClaim = "https://online.galleto.com/claims/tenantid";
+        private const string RegionClaim = "https://connect.melnovo.com/claims/region";
+        private static readonly HashSet<string> PublicPaths = new HashSet<string> { "RetrieveRegionsInformation", "GetMobileConfiguration", "GetDemoAccount", "GetTermsAndConditions", "ResetPassword", "token" };
+
+        private readonly object gate = new object();
+        private readonly byte[] signingKey = RandomNumberGenerator.GetBytes(32);
+        private readonly string dataFile;
+        private readonly Dictionary<string, JObject> refreshTokens = new Dictionary<string, JObject>();
+        private HttpListener listener;
+        private JObject data;
+
+        public LocalServer(string dataFile = null)
+        {
+            this.dataFile = dataFile ?? Path.Combine(AppContext.BaseDirectory, "data.json");
+        }
+
+        public string BaseAddress { get; private set; }
+
+        /// <summary>Every request seen, as "METHOD /path" (for checking what a client did).</summary>
+        public List<string> Requests { get; } = new List<string>();
+
+        /// <summary>The stored data (seed plus what was posted).</summary>
+        public JObject Data => data;
+
+        /// <summary>How long an access token lives (tests shorten it to check refreshes).</summary>
+        public TimeSpan TokenLifetime { get; set; } = TimeSpan.FromHours(1);
+
+        /// <summary>When above zero, this many next refresh-token requests fail with 500.</summary>
+        public int FailNextRefreshes { get; set; }
+
+        public void Start(int port = 0)
+        {
+            if (port == 0)
+            {
+                var probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+            }
+
+            BaseAddress = $"http://127.0.0.1:{port}";
+            data = JObject.Parse(File.ReadAllText(dataFile).Replace("{base}", BaseAddress));
+            listener = new HttpListener();
+            listener.Prefixes.Add(BaseAddress + "/");
+            listener.Start();
+            Task.Run(Loop);
+        }
+
+        public void Dispose()
+        {
+            try { listener?.Stop(); listener?.Close(); } catch (ObjectDisposedException) { }
+        }
+
+        /// <summary>A signed access token for the user, with the tenant and region claims TokenParsingService reads.</summary>
+        public string CreateAccessToken(string email, string tenantId, string region)
+        {
+            string B64(byte[] bytes) => Convert.ToBase64String(bytes).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+            var header = B64(Encoding.UTF8.GetBytes("{\"alg\":\"HS256\",\"typ\":\"JWT\"}"));
+            var payload = new JObject
+            {
+                ["exp"] = DateTimeOffset.UtcNow.Add(TokenLifetime).ToUnixTimeSeconds(),
+                [EmailClaim] = email,
+                [TenantClaim] = tenantId,
+                [DemoTenantClaim] = tenantId,
+                [RegionClaim] = region
+            };
+            var body = B64(Encoding.UTF8.GetBytes(payload.ToString(Formatting.None)));
+            using (var hmac = new HMACSHA256(signingKey))
+            {
+                return header + "." + body + "." + B64(hmac.ComputeHash(Encoding.UTF8.GetBytes(header + "." + body)));
+            }
+        }
+
+        /// <summary>The token's claims when its signature is right and it has not expired, else null.</summary>
+        public JObject ValidateToken(string token)
+        {
+            var parts = token?.Split('.');
+            if (parts == null || parts.Length != 3) return null;
+            using (var hmac = new HMACSHA256(signingKey))
+            {
+                var expected = Convert.ToBase64String(hmac.ComputeHash(Encoding.UTF8.GetBytes(parts[0] + "." + parts[1]))).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+                if (expected != parts[2]) return null;
+            }
+
+            var payload = parts[1].Replace('-', '+').Replace('_', '/');
+            payload += new string('=', (4 - payload.Length % 4) % 4);
+            var claims = JObject.Parse(Encoding.UTF8.GetString(Convert.FromBase64String(payload)));
+            return (long)claims["exp"] > DateTimeOffset.UtcNow.ToUnixTimeSeconds() ? claims : null;
+        }
+
+        private async Task Loop()
+        {
+            while (listener.IsListening)
+            {
+                HttpListenerContext context;
+                try { context = await listener.GetContextAsync(); }
+                catch (Exception) { return; }
+                _ = Task.Run(() => Handle(context));
+            }
+        }
+
+        private void Handle(HttpListenerContext context)
+        {
+            var request = context.Request;
+            int status = 200;
+            JToken result;
+            try
+            {
+                var body = new StreamReader(request.InputStream, Encoding.UTF8).ReadToEnd();
+                var name = request.Url.AbsolutePath.TrimEnd('/').Split('/').Last();
+                lock (gate)
+                {
+                    Requests.Add(request.HttpMethod + " " + request.Url.AbsolutePath);
+                }
+
+                JObject claims = null;
+                if (!PublicPaths.Contains(name))
+                {
+                    var authorization = request.Headers["Authorization"];
+                    claims = authorization != null && authorization.StartsWith("Bearer ") ? ValidateToken(authorization.Substring(7)) : null;
+                    if (claims == null)
+                    {
+                        Reply(context, 401, new JObject { ["error"] = "invalid_token" });
+                        return;
+                    }
+                }
+
+                lock (gate)
+                {
+                    (status, result) = name == "token" ? Token(body) : Serve(name, request, body, claims);
+                }
+            }
+            catch (Exception ex)
+            {
+                status = 500;
+                result = new JObject { ["error"] = ex.Message };
+            }
+
+            Reply(context, status, result);
+        }
+
+        private static void Reply(HttpListenerContext context, int status, JToken result)
+        {
+            var bytes = Encoding.UTF8.GetBytes(result?.ToString(Formatting.None) ?? "");
+            context.Response.StatusCode = status;
+            context.Response.ContentType = "application/json";
+            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            context.Response.Close();
+        }
+
+        /// <summary>/oauth/token: the password-realm grant checks the user's password; the refresh grant trades a known refresh token for a new access token, for the tenant the scope names.</summary>
+        private (int, JToken) Token(string body)
+        {
+            var grant = JObject.Parse(body);
+            var grantType = (string)grant["grant_type"];
+            if (grantType == "http://auth0.com/oauth/grant-type/password-realm")
+            {
+                var user = Users().FirstOrDefault(u => string.Equals((string)u["email"], (string)grant["username"], StringComparison.OrdinalIgnoreCase));
+                if (user == null || (string)user["password"] != (string)grant["password"])
+                {
+                    return (403, new JObject { ["error"] = "invalid_grant", ["error_description"] = "Wrong email or password." });
+                }
+
+                var tenant = (string)user["tenants"][0];
+                var refreshToken = Guid.NewGuid().ToString("N");
+                refreshTokens[refreshToken] = user;
+                return (200, new JObject { ["access_token"] = CreateAccessToken((string)user["email"], tenant, (string)user["region"]), ["refresh_token"] = refreshToken });
+            }
+
+            if (grantType == "refresh_token")
+            {
+                if (FailNextRefreshes > 0)
+                {
+                    FailNextRefreshes--;
+                    return (500, new JObject { ["error"] = "temporarily_unavailable" });
+                }
+
+                if (!refreshTokens.TryGetValue((string)grant["refresh_token"] ?? "", out var user))
+                {
+                    return (401, new JObject { ["error"] = "invalid_grant", ["error_description"] = "Unknown or revoked refresh token." });
+                }
+
+                var scopeTenant = ((string)grant["scope"] ?? "").Split(' ').FirstOrDefault(s => s.StartsWith("tenantid:"))?.Substring("tenantid:".Length);
+                var tenant = user["tenants"].Values<string>().Contains(scopeTenant) ? scopeTenant : (string)user["tenants"][0];
+                return (200, new JObject { ["access_token"] = CreateAccessToken((string)user["email"], tenant, (string)user["region"]) });
+            }
+
+            return (400, new JObject { ["error"] = "unsupported_grant_type" });
+        }
+
+        private IEnumerable<JObject> Users() => data["users"].Children<JObject>();
+
+        private JObject User(JObject claims) => Users().First(u => (string)u["email"] == (string)claims[EmailClaim]);
+
+        private JArray List(string key) => (JArray)(data[key] ?? (data[key] = new JArray()));
+
+        private static DateTime Ago(JToken item) => DateTime.UtcNow.AddMinutes(-(double)item["minutesAgo"]);
+
+        private (int, JToken) Serve(string name, HttpListenerRequest request, string body, JObject claims)
+        {
+            string Query(string key) => request.QueryString[key];
+            JToken Body() => string.IsNullOrWhiteSpace(body) ? new JObject() : JToken.Parse(body);
+            var ok = (200, (JToken)new JObject());
+            switch (name)
+            {
+                case "RetrieveRegionsInformation":
+                    return (200, new JObject { ["AvailableRegions"] = data["regions"], ["AuthenticationConnections"] = data["authenticationConnections"] });
+                case "GetMobileConfiguration": return (200, data["mobileConfiguration"]);
+                case "GetDemoAccount": return (200, data["demoAccount"]);
+                case "GetTermsAndConditions": return (200, data["termsAndConditions"]);
+                case "GetUpgradeDefinition": return (200, data["upgradeDefinition"]);
+                case "GetUserTenants":
+                    var userTenants = User(claims)["tenants"].Values<string>().ToList();
+                    return (200, new JArray(data["tenants"].Where(t => userTenants.Contains((string)t["TenantId"]) && (string)t["Region"] == Query("regionId"))));
+                case "GetUserDetails":
+                    var details = (JObject)User(claims)["details"].DeepClone();
+                    var tenantId = (string)claims[TenantClaim];
+                    details["TenantId"] = tenantId;
+                    details["TenantName"] = data["tenants"].FirstOrDefault(t => (string)t["TenantId"] == tenantId)?["TenantName"];
+                    return (200, details);
+                case "GetReportList": return (200, new JObject { ["Reports"] = data["reports"] });
+                case "GetContentV3ReportList": return (200, new JObject { ["Reports"] = data["content"] });
+                case "GetAlertList": return (200, new JObject { ["Alerts"] = data["alerts"] });
+                case "GetMultiTagAlertList": return (200, new JObject { ["multiTagAlerts"] = data["multiTagAlerts"] });
+                case "GetAlertsCount":
+                    return (200, new JObject { ["Count"] = data["alerts"].Count(a => (bool?)a["IsActive"] == true) + data["multiTagAlerts"].Count(a => (bool?)a["IsActive"] == true) });
+                case "ConfigureAlert":
+                    var setting = (JObject)Body();
+                    List("alertSettings").Where(s => (string)s["ReportId"] == (string)setting["ReportId"] && (string)s["Row"] == (string)setting["Row"] && (string)s["Column"] == (string)setting["Column"]).ToList().ForEach(s => s.Remove());
+                    List("alertSettings").Add(setting);
+                    return ok;
+                case "DeleteTagAlertSetting":
+                case "DeleteRowAlertSetting":
+                case "DeleteColumnAlertSetting":
+                    var key = name == "DeleteColumnAlertSetting" ? "Column" : "Row";
+                    var value = Query("tagName") ?? Query("rowName") ?? Query("columnName");
+                    List("alertSettings").Where(s => (string)s["ReportId"] == Query("reportId") && (string)s[key] == value).ToList().ForEach(s => s.Remove());
+                    return ok;
+                case "CreateMultiTagAlert":
+                    var alert = (JObject)Body();
+                    List("multiTagAlerts").Where(a => (string)a["Name"] == (string)alert["Name"]).ToList().ForEach(a => a.Remove());
+                    List("multiTagAlerts").Add(alert);
+                    return (200, new JValue((string)alert["Name"]));
+                case "DeleteMutliTagsAlert":
+                    var existing = List("multiTagAlerts").Where(a => (string)a["Name"] == Query("alertName")).ToList();
+                    existing.ForEach(a => a.Remove());
+                    return existing.Any() ? ok : (404, new JObject());
+                case "UpdateAlertEnabledState":
+                    var state = (JObject)Body();
+                    var target = List("multiTagAlerts").FirstOrDefault(a => (string)a["Name"] == (string)state["Name"]);
+                    if (target == null) return (404, new JObject());
+                    foreach (var property in state.Properties()) target[property.Name] = property.Value;
+                    return ok;
+                case "GetAlertsBehaviour": return (200, data["multiTagAlerts"].FirstOrDefault(a => (string)a["BehaviorId"] == Query("behaviourId")) ?? new JObject());
+                case "GetTagMetadata": return (200, new JObject { ["Tags"] = new JArray(Body().Values<string>().Select(TagInformation).Where(t => t != null)) });
+                case "GetTagMetadataForAlert":
+                    var multiTagAlert = data["multiTagAlerts"].FirstOrDefault(a => (string)a["Name"] == Query("alertId"));
+                    var alertTags = multiTagAlert?["Alerts"]?.Select(a => (string)a["RowName"]) ?? Enumerable.Empty<string>();
+                    return (200, new JObject { ["Tags"] = new JArray(alertTags.Select(TagInformation).Where(t => t != null)) });
+                case "GetTagData": return (200, TagData(Body(), null));
+                case "GetTagDataByContent": return (200, TagData(Body(), Query("contentId")));
+                case "GetTagDataBySourceEntityId": return (200, TagData(Body(), Query("entityId")));
+                case "GetChartComments":
+                    var commentRequest = Body();
+                    return (200, new JObject
+                    {
+                        ["HasReachedMax"] = false,
+                        ["TagComments"] = new JArray(commentRequest["Tags"].Values<string>().Select(fqn => new JObject
+                        {
+                            ["FQN"] = fqn,
+                            ["CommentSeries"] = new JArray(List("comments").Where(c => (string)c["FQN"] == fqn && InRange(CommentTime(c), commentRequest)).Select(Comment))
+                        }))
+                    });
+                case "AddComment":
+                    var comment = (JObject)Body();
+                    comment["Id"] = string.IsNullOrEmpty((string)comment["Id"]) ? Guid.NewGuid().ToString("N") : comment["Id"];
+                    comment["Time"] = comment["DateTime"];
+                    comment["UserEmail"] = claims[EmailClaim];
+                    List("comments").Where(c => (string)c["Id"] == (string)comment["Id"]).ToList().ForEach(c => c.Remove());
+                    List("comments").Add(comment);
+                    return ok;
+                case "DeleteComment":
+                    var comments = List("comments").Where(c => (string)c["Id"] == Query("id")).ToList();
+                    comments.ForEach(c => c.Remove());
+                    return comments.Any() ? ok : (404, new JObject());
+                case "GetChartEvents":
+                    var eventRequest = Body();
+                    return (200, new JObject
+                    {
+                        ["MaxNumberOfEventsPerTag"] = 100,
+                        ["TagEvents"] = new JArray(eventRequest["Tags"].Values<string>().Select(fqn => new JObject
+                        {
+                            ["FQN"] = fqn,
+                            ["EventSeries"] = new JArray(List("events").Where(e => (string)e["FQN"] == fqn && InRange(Ago(e), eventRequest)).Select(e => new JObject { ["Id"] = e["Id"], ["Type"] = e["Type"], ["AlarmId"] = e["AlarmId"], ["Time"] = Ago(e) }))
+                        }))
+                    });
+                case "GetUserLocations": return (200, User(claims)["details"]["Locations"]);
+                case "GetUserSettings": return (200, data["userSettings"]);
+                case "SaveUserSettings": data["userSettings"] = Body(); return ok;
+                case "RegisterForPush": List("pushIds").Add(Body()["PushId"]); return ok;
+                case "UnregisterFromPush": List("pushIds").Where(p => (string)p == (string)Body()["PushId"]).ToList().ForEach(p => p.Remove()); return ok;
+                case "ResetPassword":
+                case "SendUserFeedback":
+                case "LogUserEvent":
+                    List(name).Add(Body());
+                    return ok;
+                case "AcceptTermsAndConditions":
+                case "RefuseTermsAndConditions":
+                    List("termsAnswers").Add(new JObject { ["Email"] = claims[EmailClaim], ["Answer"] = name });
+                    return ok;
+                case "GetBanners": return (200, data["banners"]);
+                case "GetCdnUrl": return (200, data["cdnUrl"]);
+                case "GetAllAssets": return (200, new JObject { ["Values"] = data["assets"] });
+                case "GetAssetsSearchResults":
+                    return (200, new JObject { ["Values"] = new JArray(data["assets"].Where(a => ((string)a["Name"]).IndexOf(Query("searchText") ?? "", StringComparison.OrdinalIgnoreCase) >= 0)) });
+                case "GetTagList":
+                    var text = Query("query") ?? "";
+                    var top = int.TryParse(Query("top"), out var count) ? count : 32;
+                    return (200, new JObject
+                    {
+                        ["value"] = new JArray(data["tags"].Where(t => ((string)t["Fqn"]).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0).Take(top)
+                            .Select(t => new JObject { ["FieldName"] = "Tag", ["Value"] = t["Fqn"], ["Type"] = "Tag", ["Location"] = t["Location"], ["Count"] = 1, ["SearchRanking"] = 1 }))
+                    });
+                case "AddContent":
+                case "UpdateContent":
+                case "ImportContent":
+                    var upsert = (JObject)(Body()["upsert"] ?? Body());
+                    var id = (string)upsert["SourceEntityId"];
+                    if (string.IsNullOrEmpty(id)) id = Guid.NewGuid().ToString();
+                    List("content").Where(c => (string)c["SourceEntityId"] == id).ToList().ForEach(c => c.Remove());
+                    List("content").Add(new JObject { ["Id"] = id, ["SourceEntityId"] = id, ["ReportNameLine1"] = upsert["Name"], ["Type"] = "Chart", ["ContentType"] = upsert["ContentType"], ["DefaultDisplay"] = "CompositeChart", ["Location"] = upsert["Location"],
+                        ["CreatedBy"] = claims[EmailClaim], ["tags"] = new JArray(upsert["LayoutInfo"]?["TagDetails"]?.Select(t => t["TagName"]) ?? Enumerable.Empty<JToken>()) });
+                    return (200, new JValue(id));
+                case "GetContentV3":
+                    var entity = data["content"].FirstOrDefault(c => (string)c["SourceEntityId"] == Query("sourceEntityId"));
+                    return entity == null ? (404, new JObject()) : (200, new JObject { ["EntityId"] = Guid.TryParse((string)entity["SourceEntityId"], out var guid) ? guid : Guid.Empty, ["Name"] = entity["ReportNameLine1"], ["CreatedBy"] = entity["CreatedBy"] });
+                case "DeleteContentV3":
+                    var removed = List("content").Where(c => (string)c["SourceEntityId"] == Query("sourceEntityId")).ToList();
+                    removed.ForEach(c => c.Remove());
+                    return removed.Any() ? (200, new JValue(Query("sourceEntityId"))) : (404, new JObject());
+                case "GetContentSearchResults":
+                case "GetEntitySearchResults":
+                    var search = Query("searchText") ?? (string)Body()["Query"] ?? "";
+                    return (200, new JObject { ["Reports"] = new JArray(data["content"].Where(c => ((string)c["ReportNameLine1"]).IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0)) });
+                case "GetAssetList":
+                    var assetQuery = (string)Body()["Query"] ?? "";
+                    return (200, new JObject { ["Result"] = new JArray(data["assets"].Where(a => ((string)a["Name"]).IndexOf(assetQuery, StringComparison.OrdinalIgnoreCase) >= 0).Select(a => new JObject { ["Id"] = a["Id"], ["Name"] = a["Name"] })) });
+                default:
+                    return (404, new JObject { ["error"] = "No such path: " + request.Url.AbsolutePath });
+            }
+        }
+
+        private static DateTime CommentTime(JToken comment) => comment["minutesAgo"] != null ? Ago(comment) : (DateTime)comment["Time"];
+
+        private static JObject Comment(JToken comment)
+        {
+            var result = (JObject)comment.DeepClone();
+            result["Time"] = CommentTime(comment);
+            result.Remove("minutesAgo");
+            return result;
+        }
+
+        private static bool InRange(DateTime time, JToken request)
+        {
+            var start = request["Start"]?.Type == JTokenType.Date ? (DateTime)request["Start"] : DateTime.TryParse((string)request["Start"], null, System.Globalization.DateTimeStyles.AdjustToUniversal, out var s) ? s : DateTime.MinValue;
+            var end = request["End"]?.Type == JTokenType.Date ? (DateTime)request["End"] : DateTime.TryParse((string)request["End"], null, System.Globalization.DateTimeStyles.AdjustToUniversal, out var e) ? e : DateTime.MaxValue;
+            return time.ToUniversalTime() >= start.ToUniversalTime() && time.ToUniversalTime() <= end.ToUniversalTime();
+        }
+
+        private JObject TagInformation(string fqn)
+        {
+            var tag = data["tags"].FirstOrDefault(t => (string)t["Fqn"] == fqn);
+            if (tag == null) return null;
+            var information = (JObject)tag.DeepClone();
+            information.Remove("values");
+            information.Remove("states");
+            return information;
+        }
+
+        /// <summary>The tags of the content (or of the request), their values in the time range, and the state transitions and time in state of string tags.</summary>
+        private JObject TagData(JToken request, string contentId)
+        {
+            var content = contentId == null ? null : data["content"].FirstOrDefault(c => (string)c["SourceEntityId"] == contentId || (string)c["Id"] == contentId);
+            var fqns = content != null ? content["tags"].Values<string>().ToList() : request["TagInfos"].Select(t => (string)t["Fqn"]).ToList();
+            if (content != null && request["Start"]?.Type == JTokenType.Null)
+            {
+                request["Start"] = DateTime.UtcNow.AddHours(-1).ToString("o");
+                request["End"] = DateTime.UtcNow.ToString("o");
+            }
+
+            var tags = fqns.Select(f => data["tags"].FirstOrDefault(t => (string)t["Fqn"] == f)).Where(t => t != null).ToList();
+            var metadata = content == null ? null : (JObject)content.DeepClone();
+            metadata?.Remove("tags");
+            return new JObject
+            {
+                ["Tags"] = new JArray(tags.Select(t => TagInformation((string)t["Fqn"]))),
+                ["ReportMetadata"] = metadata,
+                ["DataCroppedByDataSubscription"] = false,
+                ["BestfitData"] = new JObject
+                {
+                    ["TagsWithValues"] = new JArray(tags.Where(t => t["values"] != null).Select(t => new JObject
+                    {
+                        ["FQN"] = t["Fqn"],
+                        ["Values"] = new JArray(t["values"].Where(v => InRange(Ago(v), request)).Select(v => new JObject { ["Value"] = v["value"], ["Datetime"] = Ago(v) }))
+                    }))
+                },
+                ["GanttData"] = new JObject
+                {
+                    ["GanttSeries"] = new JArray(tags.Where(t => t["states"] != null).Select(t => new JObject
+                    {
+                        ["FQN"] = t["Fqn"],
+                        ["HasTooManyData"] = false,
+                        ["Transitions"] = new JArray(t["states"].Where(v => InRange(Ago(v), request)).Select(v => new JObject { ["State"] = v["value"], ["TransitionStart"] = Ago(v) }))
+                    }))
+                },
+                ["ParetoData"] = new JObject
+                {
+                    ["Tags"] = new JArray(tags.Where(t => t["states"] != null).Select(t => new JObject { ["FQN"] = t["Fqn"], ["States"] = TimeInState(t["states"]) }))
+                }
+            };
+        }
+
+        private static JArray TimeInState(JToken states)
+        {
+            var ordered = states.OrderBy(Ago).ToList();
+            var durations = new Dictionary<string, double>();
+            for (var i = 0; i < ordered.Count; i++)
+            {
+                var end = i + 1 < ordered.Count ? Ago(ordered[i + 1]) : DateTime.UtcNow;
+                var state = (string)ordered[i]["value"];
+                durations[state] = (durations.TryGetValue(state, out var d) ? d : 0) + (end - Ago(ordered[i])).TotalMilliseconds;
+            }
+
+            var total = durations.Values.Sum();
+            var cumulative = 0.0;
+            return new JArray(durations.OrderByDescending(d => d.Value).Select(d =>
+            {
+                cumulative += d.Value / total * 100;
+                return new JObject { ["Name"] = d.Key, ["TimeInState"] = d.Value.ToString(System.Globalization.CultureInfo.InvariantCulture), ["Percentage"] = (d.Value / total * 100).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture), ["PercentageCumulative"] = cumulative.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) };
+            }));
+        }
+    }
+}
