@@ -289,7 +289,7 @@ namespace JalvoFenServer
                     return (200, new JObject
                     {
                         ["HasReachedMax"] = false,
-                        ["TagComments"] = new JArray(commentRequest["Tags"].Values<string>().Select(fqn => new JObject
+                        ["JalvoFenTagComments"] = new JArray(commentRequest["Tags"].Values<string>().Select(fqn => new JObject
                         {
                             ["FQN"] = fqn,
                             ["CommentSeries"] = new JArray(List("comments").Where(c => (string)c["FQN"] == fqn && InRange(CommentTime(c), commentRequest)).Select(Comment))
@@ -312,7 +312,7 @@ namespace JalvoFenServer
                     return (200, new JObject
                     {
                         ["MaxNumberOfEventsPerTag"] = 100,
-                        ["TagEvents"] = new JArray(eventRequest["Tags"].Values<string>().Select(fqn => new JObject
+                        ["JalvoFenTagEvents"] = new JArray(eventRequest["Tags"].Values<string>().Select(fqn => new JObject
                         {
                             ["FQN"] = fqn,
                             ["EventSeries"] = new JArray(List("events").Where(e => (string)e["FQN"] == fqn && InRange(Ago(e), eventRequest)).Select(e => new JObject { ["Id"] = e["Id"], ["Type"] = e["Type"], ["AlarmId"] = e["AlarmId"], ["Time"] = Ago(e) }))
@@ -334,9 +334,9 @@ namespace JalvoFenServer
                     return ok;
                 case "GetBanners": return (200, data["banners"]);
                 case "GetCdnUrl": return (200, data["cdnUrl"]);
-                case "GetAllAssets": return (200, new JObject { ["Values"] = data["assets"] });
+                case "GetAllAssets": return (200, new JObject { ["value"] = data["assets"] });
                 case "GetAssetsSearchResults":
-                    return (200, new JObject { ["Values"] = new JArray(data["assets"].Where(a => ((string)a["Name"]).IndexOf(Query("searchText") ?? "", StringComparison.OrdinalIgnoreCase) >= 0)) });
+                    return (200, new JObject { ["value"] = new JArray(data["assets"].Where(a => ((string)a["Name"]).IndexOf(Query("searchText") ?? "", StringComparison.OrdinalIgnoreCase) >= 0)) });
                 case "GetTagList":
                     var text = Query("query") ?? "";
                     var top = int.TryParse(Query("top"), out var count) ? count : 32;
@@ -415,9 +415,20 @@ namespace JalvoFenServer
             var tags = fqns.Select(f => data["tags"].FirstOrDefault(t => (string)t["Fqn"] == f)).Where(t => t != null).ToList();
             var metadata = content == null ? null : (JObject)content.DeepClone();
             metadata?.Remove("tags");
+            if (metadata != null)
+            {
+                metadata["ContentStartTime"] = request["Start"];
+                metadata["ContentEndTime"] = request["End"];
+            }
+
             return new JObject
             {
-                ["Tags"] = new JArray(tags.Select(t => TagInformation((string)t["Fqn"]))),
+                ["Tags"] = new JArray(tags.Select(t =>
+                {
+                    var information = TagInformation((string)t["Fqn"]);
+                    information["IsSelected"] = information["IsSelected"] ?? true;
+                    return information;
+                })),
                 ["ReportMetadata"] = metadata,
                 ["DataCroppedByDataSubscription"] = false,
                 ["BestfitData"] = new JObject
