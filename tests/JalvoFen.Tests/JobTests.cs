@@ -97,7 +97,7 @@ namespace JalvoFen.Tests
             var token = await host.LogOn.RetrieveAccessToken();
             var alertService = Get<IAlertService>();
             await alertService.ConfigureTagAlertSetting("content-line1", "North.Pump1.State", "Stopped", null, "=", token, AlertType.STRINGTAG, true);
-            Assert.Equal("Stopped", (string)host.Server.Data["alertSettings"].Single()["Value"]);
+            Assert.Equal("Stopped", (string)host.Server.Data["alertSettings"].Single(s => (string)s["Row"] == "North.Pump1.State")["Value"]);
 
             await alertService.CreatedMultiTagAlert(token, new MultiTagAlert { Name = "Pump and boiler" });
             Assert.Equal(2, (await Get<IDataAccessService>().RetrieveMultiTagAlertList()).Data.multiTagAlerts.Count);
@@ -140,6 +140,7 @@ namespace JalvoFen.Tests
 
         internal static async Task OpenLine1()
         {
+            Get<Dialogs>().Messages.Clear();
             await Get<IDataAccessService>().RetrieveReportList();
             Get<ICurrentlySelectedService>().Setup();
             await Get<IContentService>().OpenContent("content-line1", ContentType.Chart, "Line 1 overview");
