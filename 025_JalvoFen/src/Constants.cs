@@ -6,10 +6,11 @@ namespace JalvoFen
         Tag,
         StringTag,
         List,
-        TABLE,
-        TAG,
         PARM,
-        STRINGTAG
+        // The classic reports' type names (ReportInfo.ReportType) for the same kinds.
+        TABLE = Table,
+        TAG = Tag,
+        STRINGTAG = StringTag
     }
 
     public static class NavigationKeys

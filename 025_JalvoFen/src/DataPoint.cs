@@ -18,6 +18,15 @@ namespace JalvoFen
         public DateTime XTimeValue { get; set; }
         public double YValue { get; set; }
         public string YFormattedValue { get; set; }
+
+        /// <summary>
+        /// The lowest and highest value of the interval the point stands for (classic reports
+        /// that carry min and max values).
+        /// </summary>
+        public double YMinValue { get; set; }
+        public string YMinFormattedValue { get; set; }
+        public double YMaxValue { get; set; }
+        public string YMaxFormattedValue { get; set; }
         
         private string DebugDisplay
         {

@@ -369,8 +369,65 @@ namespace JalvoFenServer
                 case "GetAssetList":
                     var assetQuery = (string)Body()["Query"] ?? "";
                     return (200, new JObject { ["Result"] = new JArray(data["assets"].Where(a => ((string)a["Name"]).IndexOf(assetQuery, StringComparison.OrdinalIgnoreCase) >= 0).Select(a => new JObject { ["Id"] = a["Id"], ["Name"] = a["Name"] })) });
+                case "GetReportData":
+                case "GetQuickViewData":
+                case "GetStateTransitions":
+                case "GetReportAdditionalInformation":
+                    var report = data["reports"].FirstOrDefault(r => (string)r["Id"] == Query("reportId"));
+                    return report == null ? (404, new JObject()) : (200, ClassicReport(name, (JObject)report, Body()));
                 default:
                     return (404, new JObject { ["error"] = "No such path: " + request.Url.AbsolutePath });
+            }
+        }
+
+        /// <summary>
+        /// A classic report over its tags' samples in the range asked (Start/End, else the hours of
+        /// the TimeFilter, else the last hour): a row per tag with its value at each sample time
+        /// (the columns), the tags with their last values, their state transitions, or the
+        /// report's information texts.
+        /// </summary>
+        private JToken ClassicReport(string name, JObject report, JToken request)
+        {
+            var now = DateTime.UtcNow;
+            var hours = new Dictionary<int, double> { [2] = 0.5, [3] = 1, [4] = 4, [5] = 8, [6] = 12, [7] = 72, [8] = 168, [9] = 720, [19] = 2160, [20] = 24 };
+            var custom = request["Start"]?.Type == JTokenType.Date;
+            var start = custom ? ((DateTime)request["Start"]).ToUniversalTime() : now.AddHours(-(hours.TryGetValue((int?)request["TimeFilter"] ?? -1, out var h) ? h : 1));
+            var end = custom ? ((DateTime)request["End"]).ToUniversalTime() : now;
+            var fqns = (request["TagFQNs"] ?? report["CustomTagFQNs"]).Values<string>().ToList();
+            var tags = fqns.Select(f => data["tags"].FirstOrDefault(t => (string)t["Fqn"] == f)).Where(t => t != null).ToList();
+            var samples = tags.ToDictionary(t => (string)t["Fqn"], t => (t["values"] ?? t["states"]).Select(v => (Time: now.AddMinutes(-(double)v["minutesAgo"]), Value: (string)v["value"]))
+                .Where(v => v.Time >= start && v.Time <= end).OrderBy(v => v.Time).ToList());
+            var metadata = (JObject)report.DeepClone();
+            metadata.Remove("information");
+            metadata["ReportTimestamp"] = now.ToString("o");
+            string Iso(DateTime time) => time.ToString("yyyy-MM-ddTHH:mm:ssZ");
+            switch (name)
+            {
+                case "GetReportData":
+                    var times = samples.Values.SelectMany(s => s.Select(v => Iso(v.Time))).Distinct().OrderBy(t => t).ToList();
+                    return new JObject
+                    {
+                        ["Metadata"] = metadata, ["ColumnNames"] = new JArray(new[] { "Tag" }.Concat(times)), ["IsDateFormatIso"] = true,
+                        ["Rows"] = new JArray(samples.Select(s => new JObject { ["Values"] = new JArray(new[] { s.Key }.Concat(times.Select(t => s.Value.FirstOrDefault(v => Iso(v.Time) == t).Value ?? "")).Select(v => new JObject { ["Value"] = v })) })),
+                        ["AlertSettings"] = new JArray(List("alertSettings").Where(a => (string)a["ReportId"] == (string)report["Id"])),
+                        ["Alerts"] = new JArray(List("alerts").Where(a => (string)a["ReportId"] == (string)report["Id"]))
+                    };
+                case "GetQuickViewData":
+                    return new JObject
+                    {
+                        ["MetaData"] = metadata,
+                        ["Tags"] = new JArray(tags.Select(t => new JObject { ["Name"] = t["Fqn"], ["DisplayName"] = t["ShortDisplayName"], ["TagType"] = t["TagType"], ["LastValue"] = samples[(string)t["Fqn"]].LastOrDefault().Value })),
+                        ["AlertSettings"] = new JArray(List("alertSettings").Where(a => (string)a["ReportId"] == (string)report["Id"])),
+                        ["Alerts"] = new JArray(List("alerts").Where(a => (string)a["ReportId"] == (string)report["Id"]))
+                    };
+                case "GetStateTransitions":
+                    return new JObject
+                    {
+                        ["ContentStartTime"] = start.ToString("o"), ["ContentEndTime"] = end.ToString("o"),
+                        ["StateTransitions"] = new JArray(samples.Select(s => new JObject { ["FQN"] = s.Key, ["HasTooManyData"] = false, ["Transitions"] = new JArray(s.Value.Select(v => new JObject { ["State"] = v.Value, ["TransitionStart"] = v.Time })) }))
+                    };
+                default:
+                    return report["information"] ?? new JObject();
             }
         }
 

@@ -3,7 +3,10 @@ using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using Autofac;
+using GalaSoft.MvvmLight.Views;
 using JalvoFen.Interfaces;
+using JalvoFen.IOC;
 using JalvoFen.Model;
 using JalvoFen.ServerSchema;
 using JalvoFen.Services;
@@ -75,6 +78,31 @@ namespace JalvoFen.Tests
             Assert.Equal(2, quickView.Tags.Count);
             Assert.Equal("88.1", quickView.Tags.OfType<TALDATRAAnalogTagViewModel>().Single().LastValue);
             quickView.Cleanup();
+        }
+
+        [Fact]
+        public async Task ClassicTagReportShowsItsTagsGridRowsAndChart()
+        {
+            var selected = Get<ICurrentlySelectedService>();
+            selected.Report = (await Get<IDataAccessService>().RetrieveReportList()).Data.Reports.Single(r => r.ReportId == "report-boilers");
+            var selection = Get<ISelectionService>();
+            var details = IOCManager.Container.Resolve<ReportDetailsViewModel>(new NamedParameter("selectionService", selection));
+            var quickView = ReportDetailsDisplayViewModelFactory.CreateQuickViewViewModel(details, selection);
+            var grid = ReportDetailsDisplayViewModelFactory.CreateGridViewViewModel(ReportType.Tag, details, selection);
+            var chart = new ChartViewModel(details, selection, Get<ILocalizationService>(), selected, Get<IDateFormatterService>(), Get<IDataAccessService>(), Get<IAnalytics>(), Get<IChartSeriesCreator>(), Get<INavigationService>(), Get<IDialogService>());
+            var rowsShown = new TaskCompletionSource<bool>();
+            details.DataChanged += (s, e) => rowsShown.TrySetResult(true);
+
+            await quickView.Refresh();
+            await rowsShown.Task.WaitAsync(TimeSpan.FromSeconds(30));
+
+            var tag = (AnalogTagViewModel)quickView.Tags.Single();
+            Assert.Equal("88.1", tag.LastValue);
+            Assert.Equal(new[] { 81.5, 83.0, 86.2, 84.9, 88.1 }, tag.Values);
+            Assert.Equal("Outlet temperature of boiler 1", grid.ReportData.Rows.Single().RowData.Information);
+            Assert.True(details.ReportMetadata.IsClassicContent);
+            quickView.OnTagSelected(tag);
+            Assert.Equal(5, chart.Series.Single().Values.Count);
         }
 
         [Fact]

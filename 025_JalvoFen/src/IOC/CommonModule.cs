@@ -35,6 +35,10 @@ namespace JalvoFen.IOC
 
             builder.RegisterType<DisplaysViewModel>();
 
+            builder.RegisterType<ReportDetailsViewModel>();
+
+            builder.RegisterType<QuickViewViewModel>();
+
             builder.RegisterType<TALDATRADataService>();
 
             // The selection service is exposed only through IWWOSelectionService.

@@ -133,5 +133,29 @@ namespace JalvoFen.Interfaces
         Task<DataAccessResponse<ReportListData>> GetContentSearchResults(SearchSuggestQuery query);
 
         Task<DataAccessResponse<ReportListData>> GetEntitySearchResults(string searchText);
+
+        /// <summary>
+        /// A classic report's rows and columns for a time frame (None: the report's own).
+        /// </summary>
+        Task<DataAccessResponse<GenericReportData>> GetReportData(string reportId, TimeframeType timeframeType);
+
+        Task<DataAccessResponse<GenericReportData>> GetCustomReportData(string reportId, DateTime startTime, DateTime endTime);
+
+        /// <summary>
+        /// The tags of a classic report, with their last values, alert settings and alerts.
+        /// </summary>
+        Task<DataAccessResponse<TagReportData>> GetQuickViewData(string reportId, TimeframeType timeframeType);
+
+        /// <summary>
+        /// The state transitions of the given tags of a classic report; they are not cached.
+        /// </summary>
+        Task<DataAccessResponse<StateTransitionsData>> GetStateTransitions(string reportId, IEnumerable<string> tagList, TimeframeType timeframeType);
+
+        Task<DataAccessResponse<StateTransitionsData>> GetCustomStateTransitions(string reportId, IEnumerable<string> tagList, DateTime startTime, DateTime endTime);
+
+        /// <summary>
+        /// The report's information text and its rows' and columns'; null when it can't be had.
+        /// </summary>
+        Task<ReportAdditionalInformationData> RetrieveReportAdditionalInformation(string reportId);
     }
 }

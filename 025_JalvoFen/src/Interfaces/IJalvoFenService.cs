@@ -139,5 +139,13 @@ namespace JalvoFen.Interfaces
         Task<string> GetEntitySearchResults(string token, string searchText);
 
         Task<string> GetAssetsSearchResults(string token, string searchText);
+
+        Task<JalvoFenServiceResponse> GetReportData(string token, string reportId, ReportDataRequest reportDataRequest);
+
+        Task<JalvoFenServiceResponse> GetQuickViewData(string token, string reportId, QuickViewDataRequest quickViewDataRequest);
+
+        Task<JalvoFenServiceResponse> GetStateTransitions(string token, string reportId, StateTransitionsRequestV3 stateTransitionsRequest);
+
+        Task<string> GetReportAdditionalInformation(string token, string reportId);
     }
 }

@@ -762,6 +762,7 @@ namespace JalvoFen.Interfaces
         LogOff,
         DemoUser,
         EventsRetrieveError,
-        CommentsRetrieveError
+        CommentsRetrieveError,
+        ASSETLIST_REFRESH_FIRSTTIME = RefreshAssetList
     }
 }

@@ -90,5 +90,18 @@ namespace JalvoFen.ServerSchema
 
         [JsonProperty("SourceEntityId")]
         public string SourceEntityId { get; set; }
+
+        /// <summary>
+        /// What the report's data carries (min and max values).
+        /// </summary>
+        public DataDescriptor DataDescriptor { get; set; }
+
+        /// <summary>
+        /// Takes every value of the newer metadata, keeping this instance (which others hold).
+        /// </summary>
+        public void UpdateData(ReportInfo reportInfo)
+        {
+            JsonConvert.PopulateObject(JsonConvert.SerializeObject(reportInfo), this, new JsonSerializerSettings { ObjectCreationHandling = ObjectCreationHandling.Replace });
+        }
     }
 }

@@ -336,6 +336,16 @@ namespace JalvoFen.Services
         }
 
         /// <summary>
+        /// The timing diagram of a classic report row: its states have no on/off messages, so
+        /// each state gets its own serie.
+        /// </summary>
+        public List<TimingSerie> CreateTimingDiagramSeries(DateTime contentEndTime, string id, string colorCode, string name, StateTransitionsSeries timingData)
+        {
+            var stringTag = new TALDATRAStringTag(new TALDATRATagInformation { Fqn = id, Color = colorCode, Alias = name }) { StateTransitionsSeries = timingData };
+            return CreateTimingDiagramSeries(contentEndTime, stringTag);
+        }
+
+        /// <summary>
         /// Creates the Pareto diagram serie.
         /// </summary>
         /// <returns>The pareto.</returns>

@@ -380,6 +380,52 @@ namespace JalvoFen.Services
             return Load(async token => await jalvoFenService.GetEntitySearchResults(token, searchText), null, null, JsonConvert.DeserializeObject<ReportListData>);
         }
 
+        /// <summary>
+        /// The classic report's data is cached per report and time frame (or range).
+        /// </summary>
+        public Task<DataAccessResponse<GenericReportData>> GetReportData(string reportId, TimeframeType timeframeType)
+        {
+            var key = reportId + timeframeType;
+            return LoadResponse(token => jalvoFenService.GetReportData(token, reportId, new ReportDataRequest { TimeFilter = timeframeType }),
+                json => fileAccessService.SaveMixedData(key, json), () => fileAccessService.RetrieveMixedDataFromDisk(key),
+                JsonConvert.DeserializeObject<GenericReportData>);
+        }
+
+        public Task<DataAccessResponse<GenericReportData>> GetCustomReportData(string reportId, DateTime startTime, DateTime endTime)
+        {
+            var request = new ReportDataRequest { TimeFilter = TimeframeType.Custom, Start = startTime.ToUniversalTime().ToString("o"), End = endTime.ToUniversalTime().ToString("o") };
+            var key = reportId + request.Start + request.End;
+            return LoadResponse(token => jalvoFenService.GetReportData(token, reportId, request),
+                json => fileAccessService.SaveMixedData(key, json), () => fileAccessService.RetrieveMixedDataFromDisk(key),
+                JsonConvert.DeserializeObject<GenericReportData>);
+        }
+
+        public Task<DataAccessResponse<TagReportData>> GetQuickViewData(string reportId, TimeframeType timeframeType)
+        {
+            var key = "QuickView" + reportId + timeframeType;
+            return LoadResponse(token => jalvoFenService.GetQuickViewData(token, reportId, new QuickViewDataRequest { TimeFilter = timeframeType }),
+                json => fileAccessService.SaveMixedData(key, json), () => fileAccessService.RetrieveMixedDataFromDisk(key),
+                JsonConvert.DeserializeObject<TagReportData>);
+        }
+
+        public Task<DataAccessResponse<StateTransitionsData>> GetStateTransitions(string reportId, IEnumerable<string> tagList, TimeframeType timeframeType)
+        {
+            var request = new StateTransitionsRequestV3 { TimeFilter = timeframeType, TagFQNs = tagList.ToList() };
+            return LoadResponse(token => jalvoFenService.GetStateTransitions(token, reportId, request), null, null, JsonConvert.DeserializeObject<StateTransitionsData>);
+        }
+
+        public Task<DataAccessResponse<StateTransitionsData>> GetCustomStateTransitions(string reportId, IEnumerable<string> tagList, DateTime startTime, DateTime endTime)
+        {
+            var request = new StateTransitionsRequestV3 { TimeFilter = TimeframeType.Custom, Start = startTime.ToUniversalTime().ToString("o"), End = endTime.ToUniversalTime().ToString("o"), TagFQNs = tagList.ToList() };
+            return LoadResponse(token => jalvoFenService.GetStateTransitions(token, reportId, request), null, null, JsonConvert.DeserializeObject<StateTransitionsData>);
+        }
+
+        public async Task<ReportAdditionalInformationData> RetrieveReportAdditionalInformation(string reportId)
+        {
+            var response = await Load(async token => await jalvoFenService.GetReportAdditionalInformation(token, reportId), null, null, JsonConvert.DeserializeObject<ReportAdditionalInformationData>);
+            return response.Data;
+        }
+
         private Task<string> Token()
         {
             return logOnService.RetrieveAccessToken();

@@ -221,6 +221,18 @@ namespace JalvoFen.Services
 
         public Task<string> GetAssetsSearchResults(string token, string searchText) => GetString($"{V1}/GetAssetsSearchResults?searchText={Q(searchText)}", token);
 
+        public Task<JalvoFenServiceResponse> GetReportData(string token, string reportId, ReportDataRequest reportDataRequest) =>
+            GetResponse(HttpMethod.Post, $"{V1}/GetReportData?reportId={Q(reportId)}", token, reportDataRequest);
+
+        public Task<JalvoFenServiceResponse> GetQuickViewData(string token, string reportId, QuickViewDataRequest quickViewDataRequest) =>
+            GetResponse(HttpMethod.Post, $"{V1}/GetQuickViewData?reportId={Q(reportId)}", token, quickViewDataRequest);
+
+        public Task<JalvoFenServiceResponse> GetStateTransitions(string token, string reportId, StateTransitionsRequestV3 stateTransitionsRequest) =>
+            GetResponse(HttpMethod.Post, $"{V3}/GetStateTransitions?reportId={Q(reportId)}", token, stateTransitionsRequest);
+
+        public Task<string> GetReportAdditionalInformation(string token, string reportId) =>
+            GetString($"{V1}/GetReportAdditionalInformation?reportId={Q(reportId)}", token);
+
         private static string Q(string value) => Uri.EscapeDataString(value ?? string.Empty);
 
         private static string Time(DateTime time) => time.ToUniversalTime().ToString("o");
