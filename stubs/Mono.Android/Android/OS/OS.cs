@@ -77,17 +77,23 @@ namespace Android.OS
         /// <summary>Runs posted work on the calling thread, which becomes the UI thread, until <see cref="Quit"/> (a later Loop starts afresh).</summary>
         public static void Loop()
         {
-            if (main.queue.IsAddingCompleted) main.queue = new BlockingCollection<Action>();
+            var queue = main.queue;
             main.thread = Thread.CurrentThread;
             SynchronizationContext.SetSynchronizationContext(new LooperSynchronizationContext());
-            foreach (var action in main.queue.GetConsumingEnumerable())
+            foreach (var action in queue.GetConsumingEnumerable())
             {
                 try { action(); }
                 catch (Exception e) { Android.App.ActivityThread.ReportError(e); }
             }
         }
 
-        public void Quit() => queue.CompleteAdding();
+        /// <summary>Ends the running Loop; work posted from now on waits for the next Loop.</summary>
+        public void Quit()
+        {
+            var old = queue;
+            queue = new BlockingCollection<Action>();
+            old.CompleteAdding();
+        }
 
         sealed class LooperSynchronizationContext : SynchronizationContext
         {
