@@ -1,4 +1,4 @@
-// The RALTEVO module stand-in as a program: serves the module on 127.0.0.1:PORT until stopped.
+// The RALTEVO module stand-in as a program: serves the module on 127.0.0.1:PORT (default 35000) until stopped.
 using System;
 
 namespace RaltevoModule
@@ -12,8 +12,8 @@ namespace RaltevoModule
             using var server = ModuleServer.Start(new Module(), port);
             Console.WriteLine($"RALTEVO module listening on 127.0.0.1:{server.Port}");
             Console.WriteLine($"pair it with the app: ANDROID_BLUETOOTH_DEVICES=RALTEVO-{serial}=127.0.0.1:{server.Port}");
-            Console.WriteLine("press Enter to stop");
-            Console.ReadLine();
+            Console.WriteLine("Ctrl+C stops it");
+            System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
             return 0;
         }
     }
