@@ -1,7 +1,6 @@
 using RALTEVO.Views;
 using RALTEVO.WSA_UNCLE;
 using RALTEVO.WSA_UNCLE.Model;
-using RALTEVO.WSA_UNCLE.Request;
 using RALTEVO.WSA_UNCLE.Response;
 using System;
 using Xamarin.Forms;

@@ -4,15 +4,9 @@ using Xamarin.Forms.Xaml;
 
 namespace RALTEVO.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Adjust : ContentPage
     {
         bool m_pageVisible = false;
-
-        public Adjust ()
-		{
-			InitializeComponent();
-        }
 
         private void loadConfig()
         {
@@ -21,7 +15,7 @@ namespace RALTEVO.Views
             // at 61-71 and read-only strings at 81-90. The lines between blocks stay blank.
             // saveConfig writes the same offsets, so the two methods must change together.
             string strFilePath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + "/config.txt";
-            Xamarin.Forms.BindableObject bindableObject = this.BindingContext;
+            Xamarin.Forms.BindableObject bindableObject = (Xamarin.Forms.BindableObject)this.BindingContext;
             RALTEVO.ViewModel.BluetoothDataViewModel vm = bindableObject as RALTEVO.ViewModel.BluetoothDataViewModel;
 
             if (System.IO.File.Exists(strFilePath))
@@ -85,7 +79,7 @@ namespace RALTEVO.Views
         /// </summary>
         private void readProperties()
         {
-            Xamarin.Forms.BindableObject bindableObject = this.BindingContext;
+            Xamarin.Forms.BindableObject bindableObject = (Xamarin.Forms.BindableObject)this.BindingContext;
             RALTEVO.ViewModel.BluetoothDataViewModel vm = bindableObject as RALTEVO.ViewModel.BluetoothDataViewModel;
 
             txtAdjBoost_1.Value = vm.m_nMapBoostSetting[0];
@@ -155,7 +149,7 @@ namespace RALTEVO.Views
         /// </summary>
         private void writeProperties()
         {
-            Xamarin.Forms.BindableObject bindableObject = this.BindingContext;
+            Xamarin.Forms.BindableObject bindableObject = (Xamarin.Forms.BindableObject)this.BindingContext;
             RALTEVO.ViewModel.BluetoothDataViewModel vm = bindableObject as RALTEVO.ViewModel.BluetoothDataViewModel;
 
             // int.Parse on the formatted value requires a whole number. A value such as 12.5
@@ -229,7 +223,7 @@ namespace RALTEVO.Views
         /// </summary>
         private void saveConfig()
         {
-            Xamarin.Forms.BindableObject bindableObject = this.BindingContext;
+            Xamarin.Forms.BindableObject bindableObject = (Xamarin.Forms.BindableObject)this.BindingContext;
             RALTEVO.ViewModel.BluetoothDataViewModel vm = bindableObject as RALTEVO.ViewModel.BluetoothDataViewModel;
 
             string strFilePath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + "/config.txt";
@@ -286,7 +280,7 @@ namespace RALTEVO.Views
 
         void OnBtnClicked(object sender, System.EventArgs args)
         {
-            Xamarin.Forms.BindableObject bindableObject = this.BindingContext;
+            Xamarin.Forms.BindableObject bindableObject = (Xamarin.Forms.BindableObject)this.BindingContext;
             RALTEVO.ViewModel.BluetoothDataViewModel vm = bindableObject as RALTEVO.ViewModel.BluetoothDataViewModel;
 
             // Save captures the screen into the view model first, then writes the file.
@@ -337,7 +331,7 @@ namespace RALTEVO.Views
         {
             if (m_pageVisible)
             {
-                Xamarin.Forms.BindableObject bindableObject = this.BindingContext;
+                Xamarin.Forms.BindableObject bindableObject = (Xamarin.Forms.BindableObject)this.BindingContext;
                 RALTEVO.ViewModel.BluetoothDataViewModel vm = bindableObject as RALTEVO.ViewModel.BluetoothDataViewModel;
 
                 if( vm != null ) { 
@@ -366,7 +360,7 @@ namespace RALTEVO.Views
 
         protected override void OnAppearing()
         {
-            Xamarin.Forms.BindableObject bindableObject = this.BindingContext;
+            Xamarin.Forms.BindableObject bindableObject = (Xamarin.Forms.BindableObject)this.BindingContext;
             RALTEVO.ViewModel.BluetoothDataViewModel vm = bindableObject as RALTEVO.ViewModel.BluetoothDataViewModel;
 
             base.OnAppearing();
@@ -390,7 +384,7 @@ namespace RALTEVO.Views
         protected override void OnDisappearing()
         {
             base.OnDisappearing();
-            Xamarin.Forms.BindableObject bindableObject = this.BindingContext;
+            Xamarin.Forms.BindableObject bindableObject = (Xamarin.Forms.BindableObject)this.BindingContext;
             RALTEVO.ViewModel.BluetoothDataViewModel vm = bindableObject as RALTEVO.ViewModel.BluetoothDataViewModel;
 
             // Edits made on screen are kept in the view model when leaving the page, even without

@@ -1,5 +1,4 @@
 using Xamarin.Forms;
-using RALTEVO.ModelViews;
 using RALTEVO.Services;
 using SQLite;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Xamarin.Forms;
 using System.Reflection;
 using RALTEVO.Services;
-using Prism.Commands;
 
 namespace RALTEVO.Views
 {

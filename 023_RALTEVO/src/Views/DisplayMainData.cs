@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;
 using RALTEVO.Services;
-using Prism.Commands;
 
 namespace RALTEVO.Views
 {

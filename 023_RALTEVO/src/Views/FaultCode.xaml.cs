@@ -240,7 +240,7 @@ namespace RALTEVO.Views
             item.Dtcs = sDtc;
             // Overwrites the shared dtc field with the lookup result. If nothing matches, the
             // comment stays empty.
-            dtc = m_dbDtc.GetDtcInfo(sDtc);
+            dtc = (List<Dtc>)m_dbDtc.GetDtcInfo(sDtc);
             item.Comment = "";
             if (dtc != null)
             {

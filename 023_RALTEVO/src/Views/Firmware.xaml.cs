@@ -48,8 +48,9 @@ namespace RALTEVO.Views
 
                 var strFilePath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "/firmware/firmware.lst";
 
+                Directory.CreateDirectory(Path.GetDirectoryName(strFilePath));
                 WebClient client = new WebClient();
-                client.DownloadFile(new Uri("https://www.firmware-host.example/firmware.lst"), strFilePath);
+                client.DownloadFile(new Uri(App.FirmwareListUrl), strFilePath);
 
                 var strFw = File.ReadAllLines(strFilePath);
                 if(strFw.Length > 1)

@@ -1,8 +1,4 @@
 using Prism.Ioc;
-using Prism.Navigation;
-using Prism.Services;
-using RALTEVO.Utils;
-using RALTEVO.Views.Popup;
 using Syncfusion.SfChart.XForms;
 using System;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using RALTEVO.ViewModel;
 using System.Collections.ObjectModel;
-using RALTEVO.ViewModel.BluetoothChat;
 using Syncfusion.SfChart.XForms;
 
 namespace RALTEVO.Views

@@ -1,6 +1,5 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using RALTEVO.Logic;
 using RALTEVO.ViewModel;
 
 namespace RALTEVO.Views

@@ -1,10 +1,8 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using Prism.Events;
 
 using RALTEVO.ViewModel;
-using RALTEVO.Events;
 
 using Application = Xamarin.Forms.Application;
 

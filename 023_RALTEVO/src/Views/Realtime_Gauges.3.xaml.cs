@@ -1,15 +1,8 @@
 using Xamarin.Forms;
-using RALTEVO.Utility;
 using RALTEVO.ViewModel;
-using RALTEVO.Model;
-using RALTEVO.Events;
-using Prism.Events;
 using Prism;
-using Prism.Navigation;
-using RALTEVO.EventExtensions;
 using RALTEVO_V2.Utility;
 using Rg.Plugins.Popup.Services;
-using RALTEVO.View;
 
 namespace RALTEVO.Views
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
 using RALTEVO.ViewModel;
-using Prism.Navigation;
 using Syncfusion.SfChart.XForms;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,4 +1,3 @@
-using RALTEVO.ViewModels;
 using Syncfusion.XForms.Buttons;
 using Xamarin.Essentials;
 using Xamarin.Forms;

@@ -69,7 +69,7 @@ namespace RALTEVO.Views
 		}
 
 
-        private void MaskedEdit_OnValueChanged(object sender, ValueChangedEventArgs e)
+        private void MaskedEdit_OnValueChanged(object sender, Syncfusion.XForms.MaskedEdit.ValueChangedEventArgs e)
 		{
 			if (sender == txtBluetoothSerial)
 			{

@@ -1,7 +1,5 @@
 using RALTEVO;
 using RALTEVO.Services;
-using RALTEVO.Stream;
-using RALTEVO.ViewModels;
 using Prism.Mvvm;
 using Syncfusion.SfNumericTextBox.XForms;
 using System;
@@ -10,19 +8,9 @@ using Xamarin.Forms.Xaml;
 
 namespace RALTEVO.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     [XamlFilePath("Views\\WmiSetting.xaml")]
     public partial class WmiSetting : ContentPage
     {
-        /// <summary>
-        /// The single InitializeComponent here builds the whole layout; there is no generated XAML
-        /// loader call.
-        /// </summary>
-        public WmiSetting()
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Builds the page in code: a 7-column star grid (2:1:4:1:4:1:4, 17 shares) with rows
         /// 0..20; captions span columns 0-4 and inputs columns 5-6, so the data rows 5..20 must

@@ -1,0 +1,140 @@
+// One test per job of the app, each from MainActivity's start against the module stand-in.
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using RALTEVO.ViewModel;
+using Xunit;
+
+[Collection("phone")]
+public class JobTests
+{
+    [Fact]
+    public void SerialGate_OnlyTheModuleWithTheSerialConnects()
+    {
+        using var phone = new Phone();
+        phone.WaitFor("SerialInputPopupPage");
+        phone.Connect("87654321");
+        Thread.Sleep(1000);
+        Assert.Contains("Bluetooth_off.png", phone.Send("screen"));
+        Assert.False(phone.Vm.BlueToothOn);
+    }
+
+    [Fact]
+    public void SerialGate_CancelEndsTheApp()
+    {
+        using var phone = new Phone();
+        Assert.Contains("app finished", phone.Send("tap Cancel") + phone.Send("wait 500"));
+    }
+
+    [Fact]
+    public void Gauges_ShowTheModuleReadings()
+    {
+        using var phone = new Phone();
+        phone.Connect();
+        var screen = phone.WaitFor("Sysalia_on.png");
+        Assert.Contains("Bluetooth_on.png", screen);
+        Assert.Contains("OBD_on.png", screen);
+        string Rpm() => phone.Field<Xamarin.Forms.Label>("Value_A_V").Text;
+        var first = Rpm();
+        Thread.Sleep(700);
+        Assert.True(int.TryParse(first, out _), first);
+        Assert.NotEqual(first, Rpm());
+    }
+
+    [Fact]
+    public void LiveList_ShowsModuleAndObdRows()
+    {
+        using var phone = new Phone();
+        phone.Connect();
+        phone.WaitFor("Sysalia_on.png");
+        phone.Send("doubletap img_bluetooth_v");
+        phone.WaitFor("Realtime_List");
+        var aux = phone.Field<GroupedBluetoothData>("AuxGroup");
+        var obd = phone.Field<GroupedBluetoothData>("ObdGroup");
+        Assert.Equal(6, aux.Count);
+        Assert.Equal(40, obd.Count);
+        Thread.Sleep(300);
+        Assert.EndsWith(" rpm", aux[1].strValue);
+        Assert.Equal("Coolant Temperature", obd[3].strTitle);
+        Assert.EndsWith(" °C", obd[3].strValue);
+    }
+
+    [Fact]
+    public void Log_StartsOnTheButtonAndStopsOnDisconnect()
+    {
+        using var phone = new Phone();
+        phone.Connect();
+        phone.WaitFor("Sysalia_on.png");
+        Assert.Contains("toast: Start Logging", phone.Send("tap btnStartLog"));
+        phone.WaitFor("StartLogging1_on.png");
+        Thread.Sleep(600);
+        phone.Send("tap btnConnect");
+        phone.WaitFor("StartLogging1_off.png");
+        var log = Directory.GetFiles(Path.Combine(phone.Dir, ".local", "share", "log")).Single();
+        var lines = File.ReadAllLines(log);
+        Assert.Equal("E/SPEED", lines[1].Split(',')[8]);
+        Assert.Equal("rpm", lines[2].Split(',')[1]);
+        Assert.True(lines.Length > 5, string.Join("\n", lines));
+        Assert.All(lines.Skip(3), l => Assert.Equal(47, l.Split(',').Select(double.Parse).Count()));
+    }
+
+    [Fact]
+    public void FaultCodes_ReadWithDescriptionsAndClear()
+    {
+        using var phone = new Phone();
+        phone.Connect();
+        phone.WaitFor("Sysalia_on.png");
+        phone.Tab("Fault Codes");
+        // The page shows its portrait or its landscape layout, whichever its size gives.
+        var o = phone.Send("screen").Contains("#btnReadCodes_h") ? "_h" : "_v";
+        phone.Send("tap btnReadCodes" + o);
+        var screen = phone.WaitFor("P0300 | Random/Multiple Cylinder Misfire Detected");
+        Assert.Contains("U0100 | Lost Communication With ECM/PCM A", screen);
+        Assert.Contains("P0171 | System Too Lean (Bank 1)", screen);
+        Assert.Contains("toast: Requesting to clear the fault codes", phone.Send("tap btnDeleteCodes" + o));
+        Assert.Contains("toast: Fault codes cleared", phone.Send("wait 1500"));
+        Assert.Empty(phone.Module.Dtcs);
+        phone.Send("tap btnReadCodes" + o);
+        Thread.Sleep(1500);
+        Assert.DoesNotContain("P0300", phone.Send("screen"));
+    }
+
+    [Fact]
+    public void ModuleMode_ChangesOnTheControlPage()
+    {
+        using var phone = new Phone();
+        phone.Connect();
+        phone.WaitFor("Sysalia_on.png");
+        phone.Send("doubletap methan_v_img");
+        phone.WaitFor("#imgMode1 con_box_green.png");
+        phone.Send("tap btnMode3");
+        phone.WaitFor("#imgMode3 con_box_green.png");
+        Assert.Equal(3, phone.Module.Mode);
+    }
+
+    [Fact]
+    public void Firmware_IsWrittenToTheModule()
+    {
+        using var phone = new Phone();
+        string S(string type, string body)
+        {
+            var bytes = Convert.FromHexString(body);
+            var count = bytes.Length + 1;
+            var sum = (count + bytes.Sum(b => b)) & 0xFF;
+            return "S" + type + count.ToString("X2") + body + (0xFF - sum).ToString("X2");
+        }
+        File.WriteAllLines(Path.Combine(phone.Dir, "fw.s19"), new[] { S("0", "0000524C54"), S("1", "1000DEADBEEF"), S("1", "10040102030405"), S("9", "0000") });
+        File.WriteAllLines(Path.Combine(phone.Dir, "firmware.lst"), new[] { "1", "RALTEVO 2.0", "file://" + Path.Combine(phone.Dir, "fw.s19") });
+        Environment.SetEnvironmentVariable("RALTEVO_FIRMWARE_LIST", "file://" + Path.Combine(phone.Dir, "firmware.lst"));
+        phone.Connect();
+        phone.WaitFor("Sysalia_on.png");
+        phone.Tab("Setting");
+        phone.TapLine("Firmware Update");
+        phone.WaitFor("RALTEVO 2.0");
+        phone.Send("tap Firmware_ListView:0");
+        phone.Send("tap btnUpdate");
+        phone.WaitFor("Firmware Update Completed", 10000);
+        Assert.Equal(9, phone.Module.FirmwareBytes);
+    }
+}
