@@ -340,10 +340,11 @@ namespace JalvoFenServer
                 case "GetTagList":
                     var text = Query("query") ?? "";
                     var top = int.TryParse(Query("top"), out var count) ? count : 32;
+                    // The typed text comes first, as the entry that searches for it.
                     return (200, new JObject
                     {
-                        ["value"] = new JArray(data["tags"].Where(t => ((string)t["Fqn"]).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0).Take(top)
-                            .Select(t => new JObject { ["FieldName"] = "Tag", ["Value"] = t["Fqn"], ["Type"] = "Tag", ["Location"] = t["Location"], ["Count"] = 1, ["SearchRanking"] = 1 }))
+                        ["value"] = new JArray(new[] { new JObject { ["FieldName"] = "Search", ["Value"] = text, ["Type"] = "Search" } }.Concat(data["tags"].Where(t => ((string)t["Fqn"]).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0).Take(top)
+                            .Select(t => new JObject { ["FieldName"] = "Tag", ["Value"] = t["Fqn"], ["Type"] = "Tag", ["Location"] = t["Location"], ["Count"] = 1, ["SearchRanking"] = 1 })))
                     });
                 case "AddContent":
                 case "UpdateContent":
@@ -353,7 +354,7 @@ namespace JalvoFenServer
                     if (string.IsNullOrEmpty(id)) id = Guid.NewGuid().ToString();
                     List("content").Where(c => (string)c["SourceEntityId"] == id).ToList().ForEach(c => c.Remove());
                     List("content").Add(new JObject { ["Id"] = id, ["SourceEntityId"] = id, ["ReportNameLine1"] = upsert["Name"], ["Type"] = "Chart", ["ContentType"] = upsert["ContentType"], ["DefaultDisplay"] = "CompositeChart", ["Location"] = upsert["Location"],
-                        ["CreatedBy"] = claims[EmailClaim], ["tags"] = new JArray(upsert["LayoutInfo"]?["TagDetails"]?.Select(t => t["TagName"]) ?? Enumerable.Empty<JToken>()) });
+                        ["CreatedBy"] = claims[EmailClaim], ["AssetId"] = upsert["AssetId"], ["SharedMode"] = upsert["SharedMode"], ["tags"] = new JArray(upsert["LayoutInfo"]?["TagDetails"]?.Select(t => t["TagName"]) ?? Enumerable.Empty<JToken>()) });
                     return (200, new JValue(id));
                 case "GetContentV3":
                     var entity = data["content"].FirstOrDefault(c => (string)c["SourceEntityId"] == Query("sourceEntityId"));
@@ -369,6 +370,37 @@ namespace JalvoFenServer
                 case "GetAssetList":
                     var assetQuery = (string)Body()["Query"] ?? "";
                     return (200, new JObject { ["Result"] = new JArray(data["assets"].Where(a => ((string)a["Name"]).IndexOf(assetQuery, StringComparison.OrdinalIgnoreCase) >= 0).Select(a => new JObject { ["Id"] = a["Id"], ["Name"] = a["Name"] })) });
+                case "GetAssetAlertCount":
+                    var assetAlerts = data["alerts"].Concat(data["multiTagAlerts"]).Where(a => AtAsset(a, Body())).ToList();
+                    var active = assetAlerts.Count(a => (bool?)a["IsActive"] == true);
+                    return (200, new JObject { ["TotalAlerts"] = assetAlerts.Count, ["TotalAlertsActive"] = active, ["TotalAlertsNotActive"] = assetAlerts.Count - active });
+                case "GetAssetStatusBoardTags":
+                    return (200, new JObject { ["value"] = new JArray(data["tags"].Where(t => AtAsset(t, Body())).Select(t => TagInformation((string)t["Fqn"]))) });
+                case "GetAssetAssociatedContent":
+                    var linked = data["content"].Where(c => (string)c["AssetId"] != null && (string)c["AssetId"] == (string)Body()["Id"]);
+                    return (200, new JObject { ["AssetAssociatedContents"] = new JObject { ["value"] = new JArray(linked.Select(c => new JObject
+                    {
+                        ["entityId"] = EntityId(c), ["entityUrl"] = BaseAddress + "/api/v3/content/" + EntityId(c), ["entityDefinitionId"] = Guid.Empty, ["entityDefinitionUrl"] = BaseAddress + "/api/v3/definitions/content",
+                        ["scope"] = "Public", ["name"] = c["ReportNameLine1"], ["createdBy"] = c["CreatedBy"], ["data"] = new JObject { ["contentType"] = c["ContentType"] }
+                    })) } });
+                case "GetAssetEfficiencyDetails":
+                    // OEE = availability x performance x quality, over the asset's run, down and production figures.
+                    var equipment = data["assets"].FirstOrDefault(a => (string)a["Id"] == (string)Body()["Id"])?["equipment"];
+                    if (equipment == null) return (200, new JObject());
+                    double Figure(string key) => (double)equipment[key];
+                    var availability = Figure("RuntimeDuration") / (Figure("RuntimeDuration") + Figure("DowntimeDuration"));
+                    var performance = (Figure("GoodCount") + Figure("WasteCount")) / Figure("IdealQuantity");
+                    var quality = Figure("GoodCount") / (Figure("GoodCount") + Figure("WasteCount"));
+                    return (200, new JObject { ["assetEfficiency"] = new JArray(new[] { "OEE", "Availability" }.Select(context =>
+                    {
+                        var efficiency = (JObject)equipment.DeepClone();
+                        efficiency["context"] = context;
+                        efficiency["Availability"] = availability * 100;
+                        efficiency["Performance"] = performance * 100;
+                        efficiency["Quality"] = quality * 100;
+                        efficiency["OEE"] = availability * performance * quality * 100;
+                        return efficiency;
+                    })) });
                 case "GetReportData":
                 case "GetQuickViewData":
                 case "GetStateTransitions":
@@ -431,6 +463,15 @@ namespace JalvoFenServer
             }
         }
 
+        private static bool AtAsset(JToken item, JToken asset) => item["Location"] != null && ((string)item["Location"]).TrimEnd('/') == ((string)asset["Location"])?.TrimEnd('/');
+
+        /// <summary>The content's id as an entity id (a GUID; ids that are not one are turned into one).</summary>
+        private static string EntityId(JToken content)
+        {
+            var id = (string)content["SourceEntityId"];
+            return (Guid.TryParse(id, out var guid) ? guid : new Guid(MD5.HashData(Encoding.UTF8.GetBytes(id)))).ToString();
+        }
+
         private static DateTime CommentTime(JToken comment) => comment["minutesAgo"] != null ? Ago(comment) : (DateTime)comment["Time"];
 
         private static JObject Comment(JToken comment)
@@ -461,7 +502,7 @@ namespace JalvoFenServer
         /// <summary>The tags of the content (or of the request), their values in the time range, and the state transitions and time in state of string tags.</summary>
         private JObject TagData(JToken request, string contentId)
         {
-            var content = contentId == null ? null : data["content"].FirstOrDefault(c => (string)c["SourceEntityId"] == contentId || (string)c["Id"] == contentId);
+            var content = contentId == null ? null : data["content"].FirstOrDefault(c => (string)c["SourceEntityId"] == contentId || (string)c["Id"] == contentId || EntityId(c) == contentId);
             var fqns = content != null ? content["tags"].Values<string>().ToList() : request["TagInfos"].Select(t => (string)t["Fqn"]).ToList();
             if (content != null && request["Start"]?.Type == JTokenType.Null)
             {

@@ -3,8 +3,6 @@ using GalaSoft.MvvmLight.Ioc;
 using Newtonsoft.Json;
 using JalvoFen.Forms.CustomControls;
 using JalvoFen.Forms.SGStyle;
-using JalvoFen.Forms.ViewModels;
-using JalvoFen.Helper;
 using System;
 using System.Reflection;
 using Xamarin.Forms;

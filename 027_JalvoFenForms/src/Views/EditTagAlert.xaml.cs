@@ -3,7 +3,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.Xaml;
 using PanCardView;
-using JalvoFen.Common;
 using JalvoFen.ServerSchema;
 
 namespace JalvoFen.Forms.Views

@@ -13,7 +13,7 @@ using JalvoFen.Model;
 namespace JalvoFen.ViewModel.TALDATRA
 {
     /// <summary>
-    /// The save content page: the content's name, location and linked asset, then a new content
+    /// The save content page: the content's name, linked asset and sharing, then a new content
     /// (AddContentDetails) or an update of the existing one (UpdateContentDetails).
     /// </summary>
     public class SaveContentViewModel : BaseViewModel
@@ -23,11 +23,13 @@ namespace JalvoFen.ViewModel.TALDATRA
         private readonly ILocalizationService localizationService;
         private readonly IDataAccessService dataAccessService;
         private readonly IContentService contentService;
-        private string contentName;
+        private string contenTtitle;
+        private string visibleto1;
+        private bool userTapped = true;
         private bool isloading;
         private Result selectedAssetValue;
-        private Task<AssetList> assetsList = Task.FromResult(new AssetList());
-        private Task<AssetList> sortedAssettList = Task.FromResult(new AssetList());
+        private AssetList assetsList = new AssetList();
+        private AssetList sortedAssettList = new AssetList();
 
         public SaveContentViewModel(IInternetConnectivityService internetConnectivityService, IAnalytics analyticsService, ILocalizationService localizationService,
             IDataAccessService dataAccessService, IContentService contentService)
@@ -37,8 +39,15 @@ namespace JalvoFen.ViewModel.TALDATRA
             this.localizationService = localizationService;
             this.dataAccessService = dataAccessService;
             this.contentService = contentService;
-            SaveContent = new RelayCommand(async () => await Save());
-            DismissPageCommand = new RelayCommand(() => IOCManager.Container.ResolveOptional<INativePage>()?.DismissSaveContentModalViewController());
+            SavePageCommand = new RelayCommand(async () => await Save());
+            ClosePageCommand = new RelayCommand(() => IOCManager.Container.ResolveOptional<INativePage>()?.DismissSaveContentModalViewController());
+            PerformAssetSearch = new RelayCommand<string>(async text =>
+            {
+                SearchText = text ?? string.Empty;
+                await GetAssetSearchResult();
+            });
+            ArrayShared = new List<string> { localizationService.Localize("VisibleOnlyToMe"), localizationService.Localize("VisibleToMyTeam") };
+            visibleto1 = ArrayShared[0];
         }
 
         public ContentUpsert ContentDetails { get; set; }
@@ -58,16 +67,57 @@ namespace JalvoFen.ViewModel.TALDATRA
 
         public EntityResponse TagsEntityList { get; private set; }
 
-        public ICommand SaveContent { get; private set; }
+        public ICommand SavePageCommand { get; private set; }
 
-        public ICommand DismissPageCommand { get; private set; }
+        public ICommand ClosePageCommand { get; private set; }
+
+        public ICommand PerformAssetSearch { get; private set; }
 
         public string SearchText { get; set; } = string.Empty;
 
-        public string ContentName
+        public string SaveContent => localizationService.Localize("SaveContent");
+
+        public string SaveContentButton => localizationService.Localize("SaveContentButton");
+
+        public string ContentName => localizationService.Localize("ContentName");
+
+        public string ContentLinkAsset => localizationService.Localize("ContentLinkAsset");
+
+        public string LinkToAssetDesc => localizationService.Localize("LinkToAssetDesc");
+
+        public string LinkToAssetPlaceholder => localizationService.Localize("LinkToAssetPlaceholder");
+
+        public string ContentVisibleto => localizationService.Localize("ContentVisibleto");
+
+        public string ContentSharing => localizationService.Localize("ContentSharing");
+
+        /// <summary>
+        /// The name the content is saved under.
+        /// </summary>
+        public string ContenTtitle
         {
-            get => contentName;
-            set { contentName = value; RaisePropertyChangedEvent(nameof(ContentName)); }
+            get => contenTtitle;
+            set { contenTtitle = value; RaisePropertyChangedEvent(nameof(ContenTtitle)); }
+        }
+
+        /// <summary>
+        /// Who may see the content: only me, or my team (ShareType).
+        /// </summary>
+        public List<string> ArrayShared { get; private set; }
+
+        public string Visibleto1
+        {
+            get => visibleto1;
+            set { visibleto1 = value; RaisePropertyChangedEvent(nameof(Visibleto1)); }
+        }
+
+        /// <summary>
+        /// False while a save the user tapped runs, so it is not sent twice.
+        /// </summary>
+        public bool UserTapped
+        {
+            get => userTapped;
+            set { userTapped = value; RaisePropertyChangedEvent(nameof(UserTapped)); }
         }
 
         public string Location => ContentDetails?.upsert?.Location;
@@ -84,13 +134,13 @@ namespace JalvoFen.ViewModel.TALDATRA
             set { selectedAssetValue = value; RaisePropertyChangedEvent(nameof(SelectedAssetValue)); }
         }
 
-        public Task<AssetList> AssetsList
+        public AssetList AssetsList
         {
             get => assetsList;
             set { assetsList = value; RaisePropertyChangedEvent(nameof(AssetsList)); }
         }
 
-        public Task<AssetList> SortedAssettList
+        public AssetList SortedAssettList
         {
             get => sortedAssettList;
             set { sortedAssettList = value; RaisePropertyChangedEvent(nameof(SortedAssettList)); }
@@ -130,7 +180,8 @@ namespace JalvoFen.ViewModel.TALDATRA
                 return;
             }
 
-            ContentName = upsert.Name;
+            ContenTtitle = upsert.Name;
+            Visibleto1 = upsert.SharedMode == (int)ShareType.MyTeam ? ArrayShared[1] : ArrayShared[0];
             if (string.IsNullOrEmpty(upsert.Location))
             {
                 upsert.Location = Arraylocation?.FirstOrDefault();
@@ -141,12 +192,25 @@ namespace JalvoFen.ViewModel.TALDATRA
             RaisePropertyChangedEvent(nameof(Location));
         }
 
-        public void GetPreSelectedAssetIfExist()
+        /// <summary>
+        /// Shows the asset the content is linked to, by its name in the asset list.
+        /// </summary>
+        public async void GetPreSelectedAssetIfExist()
         {
             var assetId = ContentDetails?.upsert?.AssetId;
-            if (!string.IsNullOrEmpty(assetId))
+            if (string.IsNullOrEmpty(assetId))
             {
-                SelectedAssetValue = new Result { Id = assetId, Name = ContentV3Details?.Name };
+                return;
+            }
+
+            try
+            {
+                var asset = (await dataAccessService.GetAllAssets())?.Values.FirstOrDefault(a => a.Id == assetId);
+                SelectedAssetValue = new Result { Id = assetId, Name = asset?.Name };
+            }
+            catch (Exception ex)
+            {
+                analyticsService.TrackException(ex, "SaveContentViewModel.GetPreSelectedAssetIfExist");
             }
         }
 
@@ -180,8 +244,8 @@ namespace JalvoFen.ViewModel.TALDATRA
             try
             {
                 var result = await dataAccessService.GetSearchSuggestResult(new SearchSuggestQuery { Query = SearchText, Top = 32, Filter = new List<Filter>() });
-                AssetsList = Task.FromResult(result ?? new AssetList());
-                SortedAssettList = Task.FromResult(new AssetList { Result = (result?.Result ?? new Result[0]).OrderBy(r => r.Name).ToArray() });
+                AssetsList = result ?? new AssetList();
+                SortedAssettList = new AssetList { Result = (result?.Result ?? new Result[0]).OrderBy(r => r.Name).ToArray() };
             }
             catch (Exception ex)
             {
@@ -199,9 +263,9 @@ namespace JalvoFen.ViewModel.TALDATRA
         /// </summary>
         public async Task<bool> Save()
         {
-            if (string.IsNullOrWhiteSpace(ContentName))
+            if (string.IsNullOrWhiteSpace(ContenTtitle))
             {
-                await DisplayErrorMessage(localizationService.Localize("ContentNameRequired"));
+                await DisplayErrorMessage(localizationService.Localize("ContentTitleErrorMessage"));
                 return false;
             }
 
@@ -212,11 +276,13 @@ namespace JalvoFen.ViewModel.TALDATRA
             }
 
             Isloading = true;
+            UserTapped = false;
             try
             {
                 var upsert = ContentDetails.upsert;
-                upsert.Name = ContentName;
+                upsert.Name = ContenTtitle;
                 upsert.AssetId = SelectedAssetValue?.Id;
+                upsert.SharedMode = (int)(Visibleto1 == ArrayShared[1] ? ShareType.MyTeam : ShareType.OnlyMe);
                 if (string.IsNullOrEmpty(upsert.SourceEntityId))
                 {
                     await dataAccessService.AddContentDetails(ContentDetails);
@@ -241,6 +307,7 @@ namespace JalvoFen.ViewModel.TALDATRA
             finally
             {
                 Isloading = false;
+                UserTapped = true;
             }
         }
     }

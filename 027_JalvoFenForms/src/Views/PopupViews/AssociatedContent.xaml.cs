@@ -1,10 +1,7 @@
 using Newtonsoft.Json.Linq;
-using JalvoFen.API.TALDATRA.Models;
-using JalvoFen.Facade.TALDATRA;
 using JalvoFen.Forms.CustomControls;
 using JalvoFen.Forms.SGStyle;
 using JalvoFen.Model;
-using JalvoFen.Model.TALDATRA;
 using JalvoFen.ViewModel;
 using JalvoFen.ViewModel.TALDATRA;
 using Xamarin.Forms;

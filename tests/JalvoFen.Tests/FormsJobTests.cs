@@ -1,0 +1,207 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using GalaSoft.MvvmLight.Messaging;
+using JalvoFen.Forms;
+using JalvoFen.Forms.Views;
+using JalvoFen.Forms.Views.PopupViews;
+using JalvoFen.Interfaces;
+using JalvoFen.Model;
+using JalvoFen.ServerSchema;
+using JalvoFen.ViewModel;
+using JalvoFen.ViewModel.ListViewModel;
+using JalvoFen.ViewModel.TALDATRA;
+using Rg.Plugins.Popup.Services;
+using Xamarin.Forms;
+using Xunit;
+using static JalvoFen.Tests.Host;
+
+namespace JalvoFen.Tests
+{
+    /// <summary>One test per job of the Forms pages, used on the UI thread as the host shows them, against the local server.</summary>
+    [Collection("app")]
+    public class FormsJobTests
+    {
+        private readonly Host host;
+
+        public FormsJobTests(Host host)
+        {
+            this.host = host;
+        }
+
+        private static NativePages Pages => Get<NativePages>();
+
+        [Fact]
+        public async Task AssetSearchFindsStarsAndOpensAnAsset()
+        {
+            await OnUi(async () =>
+            {
+                var page = new AssetSearch();
+                var list = page.FindByName<ListView>("AssetsList");
+                await Until(() => list.ItemsSource != null);
+                var searchBar = page.FindByName<SearchBar>("searchBar");
+                searchBar.Text = "boil";
+                searchBar.OnSearchButtonPressed();
+                await Until(() => ((AssetSearchViewModel)page.BindingContext).CurrentFilter == "boil" && ((IList)list.ItemsSource).Count == 1);
+                var cell = Cell(list, 0);
+                Tap(Descendants(cell.View).OfType<ToggleButton>().Single());
+                list.NotifyRowTapped(0, cell);
+                await Until(() => Pages.OpenedAsset != null && Get<IMostRecentlyUsedService>().MostRecentReportsList.RecentItems.FirstOrDefault()?.Id == "asset-boiler1");
+            });
+
+            Assert.Equal("Boiler 1", Pages.OpenedAsset.Name);
+            Assert.Contains((await Get<IFavoriteReportsService>().GetFavorites()).FavoritesItems, f => f.Id == "asset-boiler1" && f.Type == FavoriteType.Asset);
+        }
+
+        [Fact]
+        public async Task AssetDetailsShowStatusBoardEfficiencyInfoAndLinkedContent()
+        {
+            var asset = (await Get<IDataAccessService>().GetAllAssets()).Values.Single();
+            var details = new AssetDetailsViewModel(Get<IInternetConnectivityService>(), Get<IAnalytics>(), Get<ILocalizationService>(), Get<IDataAccessService>(),
+                Get<IFavoriteReportsService>(), Get<INumberFormatterService>(), Get<IContentService>()) { AssetItem = asset };
+
+            await details.GetAssetDetailsSync(true);
+
+            Assert.Equal("2", details.AlertsCount);
+            Assert.Equal(new[] { "North.Boiler1.Temperature", "North.Pump1.State" }, details.AssetAllTags.Select(t => t.TagModel.Fqn));
+            Assert.Equal(0.66, details.OEE, 3);
+            Assert.Equal(0.833, details.OEEAvailability, 3);
+            await OnUi(async () =>
+            {
+                details.ShowAssetInfoPageCommand.Execute(null);
+                Assert.Contains(Descendants(Pages.Top).OfType<Label>(), l => l.Text == "Boiler 1");
+                details.ShowAssociatedContentCommand.Execute(null);
+                var associated = (AssociatedContent)Pages.Top;
+                var list = associated.FindByName<ListView>("associatedMainList");
+                associated.FindByName<SearchBar>("searchBar").Text = "line";
+                await Until(() => ((IList)list.ItemsSource)?.Count == 1);
+                list.NotifyRowTapped(0, Cell(list, 0));
+                await Until(() => Get<ICurrentlySelectedService>().Report?.Name1 == "Line 1 overview");
+            });
+        }
+
+        [Fact]
+        public async Task SearchTagsOpensTheTickedTagsAsContent()
+        {
+            await OnUi(async () =>
+            {
+                var page = new SearchTags(new List<string>(), ContentType.Tag, "Boiler tags");
+                var list = page.FindByName<ListView>("TagsListView");
+                await Until(() => ((IList)list.ItemsSource)?.Count == 2);
+                page.FindByName<SearchBar>("searchBar").Text = "Boiler";
+                await Until(() => ((IList)list.ItemsSource)?.Count == 1);
+                list.NotifyRowTapped(0, Cell(list, 0));
+                Tap(Tappable(page, "Add"));
+                await Until(() => Get<ICurrentlySelectedService>().Report?.Name1 == "Boiler tags");
+            });
+
+            Assert.Equal(new[] { "North.Boiler1.Temperature" }, Get<ICurrentlySelectedService>().Report.CustomTagFQNs);
+        }
+
+        [Fact]
+        public async Task SaveContentStoresItsNameAssetAndSharing()
+        {
+            var upsert = new ContentUpsert();
+            upsert.upsert.LayoutInfo.TagDetails.Add(new TagDetail { TagName = "North.Boiler1.Temperature" });
+            var added = new TaskCompletionSource<bool>();
+            Messenger.Default.Register<MessengerMessage>(added, m => added.TrySetResult(m == MessengerMessage.NewContentAdded));
+            await OnUi(async () =>
+            {
+                var page = new SaveContent(upsert, new List<string> { "/North Plant" });
+                page.FindByName<Entry>("saveContentName").Text = "Boiler watch";
+                page.FindByName<SearchBar>("assetSearchBar").Text = "Boil";
+                var assets = page.FindByName<ListView>("AssetListView");
+                await Until(() => ((IList)assets.ItemsSource)?.Count == 1);
+                assets.NotifyRowTapped(0, Cell(assets, 0));
+                page.FindByName<Picker>("pickerSharing").SelectedIndex = 1;
+                Tap(Tappable(page, ((SaveContentViewModel)page.BindingContext).SaveContentButton));
+                Assert.True(await added.Task);
+            });
+            Messenger.Default.Unregister(added);
+
+            var saved = host.Server.Data["content"].Single(c => (string)c["ReportNameLine1"] == "Boiler watch");
+            saved.Remove();
+            Assert.Equal(new[] { "asset-boiler1", "/North Plant", "74" }, new[] { "AssetId", "Location", "SharedMode" }.Select(k => (string)saved[k]));
+        }
+
+        [Fact]
+        public async Task MultiTagAlertIsBuiltEditedAndSaved()
+        {
+            Pages.AlertsShown = null;
+            await OnUi(async () =>
+            {
+                var page = new AddMultiTagAlert(ContentType.Alert, new List<string> { "North.Boiler1.Temperature", "North.Pump1.State" }, new MultiTagAlert());
+                var alert = (AddMultiTagAlertViewModel)page.BindingContext;
+                var list = page.FindByName<ListView>("TagsListView");
+                await Until(() => alert.isViewVisiable && list.ItemsSource != null);
+                Descendants(Cell(list, 0).View).OfType<Button>().Single(b => b.Text == "Edit").SendClicked();
+                var edit = (EditTagAlert)Pages.Top;
+                edit.FindByName<Picker>("assetSharing").SelectedItem = alert.Operations.Single(o => o.OperatorAcronym == "gt");
+                Descendants(edit).OfType<Entry>().First().Text = "90";
+                Descendants(edit).OfType<Button>().Single(b => b.Command == alert.UpdateTagsCommand).SendClicked();
+                await Until(() => Pages.Top != edit);
+                Tap(Descendants(page).OfType<ContentView>().Single(v => v.Content is Image && v.GestureRecognizers.OfType<TapGestureRecognizer>().All(g => g.Command == null)));
+                Tap(Tappable(PopupNavigation.Instance.PopupStack.Last(), alert.PopUpSave));
+                var save = (SaveMultiTagAlert)Pages.Top;
+                Assert.True(save.FindByName<Entry>("saveContentName").IsEnabled);
+                save.FindByName<Entry>("saveContentName").Text = "Boiler and pump";
+                Descendants(save).OfType<Button>().Single(b => b.Text == alert.AlertSave).SendClicked();
+                await Until(() => Pages.AlertsShown != null);
+            });
+
+            var saved = host.Server.Data["multiTagAlerts"].Single(a => (string)a["Name"] == "Boiler and pump");
+            saved.Remove();
+            Assert.Equal(new[] { "gt 90", "eq 0.0" }, saved["alertSettings"].Select(s => (string)s["Operator"] + " " + (string)s["Value"]));
+        }
+
+        /// <summary>Runs the steps on the UI thread, as the user's taps are.</summary>
+        private static Task OnUi(Func<Task> steps)
+        {
+            var done = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
+            Device.BeginInvokeOnMainThread(async () =>
+            {
+                try { await steps(); done.SetResult(true); }
+                catch (Exception e) { done.SetException(e); }
+            });
+            return done.Task.WaitAsync(TimeSpan.FromSeconds(60));
+        }
+
+        /// <summary>Lets the UI thread and the server work until the condition holds.</summary>
+        private static async Task Until(Func<bool> condition)
+        {
+            for (var i = 0; !condition(); i++)
+            {
+                if (i == 500) throw new TimeoutException();
+                await Task.Delay(20);
+            }
+        }
+
+        private static IEnumerable<Element> Descendants(Element element) =>
+            ((IElementController)element).LogicalChildren.SelectMany(c => new[] { c }.Concat(Descendants(c)));
+
+        /// <summary>The row's cell as the list makes it from its template.</summary>
+        private static ViewCell Cell(ListView list, int row)
+        {
+            var item = ((IList)list.ItemsSource)[row];
+            var template = list.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(item, list) : list.ItemTemplate;
+            var cell = (ViewCell)template.CreateContent();
+            cell.BindingContext = item;
+            cell.Parent = list;
+            return cell;
+        }
+
+        /// <summary>The innermost view that takes taps and shows the text.</summary>
+        private static View Tappable(Element root, string text) =>
+            Descendants(root).OfType<View>().Last(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Any() && Descendants(v).OfType<Label>().Any(l => l.Text == text));
+
+        private static void Tap(View view)
+        {
+            foreach (var tap in view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
+            {
+                tap.SendTapped(view);
+            }
+        }
+    }
+}
