@@ -1619,7 +1619,7 @@ namespace Infragistics
 						// properties pushes the values on to the current series.
 						if (this.DataChart != null)
 						{
-							DefaultPaletteInfo info = this.SeriesViewerViewManager.GetDefaultPalette();
+							DefaultPaletteInfo info = SeriesViewerViewManager.GetDefaultPalette();
 							this.NegativeBrushes = info.NegativeBrushes;
 							this.NegativeOutlines = info.NegativeOutlines;
 						}

@@ -26,6 +26,8 @@ namespace Infragistics
 		TopLeft,
 		TopRight,
 		BottomLeft,
-		BottomRight
+		BottomRight,
+		LeftRight,
+		Any
 	}
 }

@@ -84,6 +84,14 @@ namespace Infragistics.Portable
         }
         
         /// <summary>
+        /// The brush at the index wrapped around the collection's length (null when empty).
+        /// </summary>
+        public Brush GetModulus(int index)
+        {
+            return this.Count == 0 ? null : base[((index % this.Count) + this.Count) % this.Count];
+        }
+
+        /// <summary>
         /// An out-of-range read returns null instead of throwing. The setter has no such guard.
         /// </summary>
         public Brush this[int index]

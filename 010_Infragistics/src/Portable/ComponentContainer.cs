@@ -23,6 +23,14 @@ namespace Infragistics.Portable
 		public abstract RenderingContext GetRenderingContext(bool isHitContext);
 
 		/// <summary>
+		/// The main (not hit-test) rendering context.
+		/// </summary>
+		public RenderingContext GetRenderingContext()
+		{
+			return this.GetRenderingContext(false);
+		}
+
+		/// <summary>
 		/// The returned id is what ClearTimeout takes.
 		/// </summary>
 		public abstract int SetTimeout(Action action, int delay);

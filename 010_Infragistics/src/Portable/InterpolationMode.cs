@@ -18,6 +18,7 @@ namespace Infragistics.Portable
         /// <summary>
         /// Blends hue, saturation and value.
         /// </summary>
-        HSV
+        HSV,
+        Hueish = HSV
     }
 }

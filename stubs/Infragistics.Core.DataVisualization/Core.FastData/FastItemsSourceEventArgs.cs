@@ -5,5 +5,9 @@ namespace Infragistics.Core.FastData
 {
     public class FastItemsSourceEventArgs : EventArgs
     {
+        public Infragistics.Core.FastData.FastItemsSourceEventAction Action { get; set; }
+        public int Count { get; set; }
+        public int Position { get; set; }
+        public string PropertyName { get; set; }
     }
 }

@@ -11,7 +11,7 @@ namespace Infragistics.Portable.Graphics.Shapes
         public Brush Stroke { get; set; }
         public double StrokeThickness { get; set; }
         public DoubleCollection StrokeDashArray { get; set; }
-        public Infragistics.Portable.Graphics.Media.PenLineCap StrokeDashCap { get; set; }
+        public int StrokeDashCap { get; set; }
     }
 
     internal class Path : Shape

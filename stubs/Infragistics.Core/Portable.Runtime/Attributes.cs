@@ -136,4 +136,56 @@ namespace Infragistics.Portable.Runtime
     {
         public XamSuppressWidgetMemberAttribute() { }
     }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class DynamicDefaultValueAttribute : Attribute { }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class JSDontObfuscateAttribute : Attribute { }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class JsonAPIMainWidgetAttribute : Attribute { }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class MainWidgetAttribute : Attribute { public MainWidgetAttribute() { } public MainWidgetAttribute(string value) { } }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class MvcSuppressWidgetMemberAttribute : Attribute { }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class SuppressWidgetMemberCopyAttribute : Attribute { }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class TreatAsDPAttribute : Attribute { }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class TSSuppressSynthesizedInitializerAttribute : Attribute { }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class WFSuppressWidgetMemberAttribute : Attribute { }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class WfWidgetDescriptionAttribute : Attribute { public WfWidgetDescriptionAttribute() { } public WfWidgetDescriptionAttribute(bool value) { } }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class WFWidgetMemberNameAttribute : Attribute { public WFWidgetMemberNameAttribute() { } public WFWidgetMemberNameAttribute(string value) { } }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class WidgetCreatableNonLeafAttribute : Attribute { }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class WidgetDefaultBooleanAttribute : Attribute { public WidgetDefaultBooleanAttribute() { } public WidgetDefaultBooleanAttribute(bool value) { } }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class WidgetDefaultNumberAttribute : Attribute { public WidgetDefaultNumberAttribute() { } public WidgetDefaultNumberAttribute(int value) { } public WidgetDefaultNumberAttribute(double value) { } }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class WidgetDependencyPropertyAttribute : Attribute { }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class WidgetElementAttribute : Attribute { }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class WidgetFlattenedMemberInfoAttribute : Attribute { public WidgetFlattenedMemberInfoAttribute() { } public WidgetFlattenedMemberInfoAttribute(string value) { } }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class WidgetFontPropertyAttribute : Attribute { public WidgetFontPropertyAttribute(string groupName, string displayName, string defaultFontFamily, double defaultFontSize, bool defaultFontItalic, bool defaultFontBold) { } }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class WidgetModuleAttribute : Attribute { public WidgetModuleAttribute() { } public WidgetModuleAttribute(string value) { } }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class WidgetPropertyToFlattenAttribute : Attribute { public WidgetPropertyToFlattenAttribute() { } public WidgetPropertyToFlattenAttribute(string value1, string[] value2) { } }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class WpfSuppressWidgetMemberAttribute : Attribute { }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class WpfWidgetAttribute : Attribute { public WpfWidgetAttribute() { } public WpfWidgetAttribute(string value) { } }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class XamTwoWayPropertyAttribute : Attribute { public XamTwoWayPropertyAttribute() { } public XamTwoWayPropertyAttribute(bool value) { } }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class XamWPSuppressWidgetMemberAttribute : Attribute { }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class XamWrapperAttribute : Attribute { }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class XamWrapperCreateDefaultValueAttribute : Attribute { }
 }

@@ -99,8 +99,8 @@ namespace Infragistics.Portable
         public double Y { get { return _y; } set { _y = value; } }
         public double Width { get { return _width; } set { _width = value; } }
         public double Height { get { return _height; } set { _height = value; } }
-        public double Left { get { return _x; } }
-        public double Top { get { return _y; } }
+        public double Left { get { return _x; } set { _x = value; } }
+        public double Top { get { return _y; } set { _y = value; } }
         public double Right { get { return this.IsEmpty ? double.NegativeInfinity : _x + _width; } }
         public double Bottom { get { return this.IsEmpty ? double.NegativeInfinity : _y + _height; } }
 
@@ -149,5 +149,6 @@ namespace Infragistics.Portable
         {
             return this.IsEmpty ? "Empty" : string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3}", _x, _y, _width, _height);
         }
+        public bool IsPlottable() { return default; }
     }
 }

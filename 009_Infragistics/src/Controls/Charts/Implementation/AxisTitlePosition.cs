@@ -33,5 +33,6 @@ namespace Infragistics.Controls.Charts.Implementation
 		/// Position the title to the bottom of the of the axis.
 		/// </summary>
 		Bottom,
+		Automatic = Auto
 	}
 }

@@ -446,7 +446,7 @@ namespace Infragistics.Controls.Charts.Implementation
 			{
 				rectVisual.StrokeDashArray = null;
 			}
-			rectVisual.StrokeDashCap = (PenLineCap)this.DashCap;
+			rectVisual.StrokeDashCap = (int)this.DashCap;
 		}
 		#region PropertyUpdatedOverride
 		/// <summary>

@@ -257,11 +257,11 @@ namespace Infragistics.Controls.Charts.Implementation {
         /// <summary>
         /// Each shape export takes a name and a tags array; these label the exported shape.
         /// </summary>
-        void ExportRectangleData(object svd, Portable.Graphics.Shapes.Rectangle rectangle, string name, string[] tags);
+        void ExportRectangleData(object svd, Portable.Graphics.Shapes.Rectangle rectangle, string name, params string[] tags);
         void ExportMarkerVisualDataFromMarker(Series series, object svd, Portable.Components.UI.ContentControl contentControl);
-        void ExportPathData(object svd, Portable.Graphics.Shapes.Path path, string name, string[] tags);
-        void ExportPolylineData(object svd, Portable.Graphics.Shapes.Polyline polyline, string name, string[] tags);
-        void ExportPolygonData(object svd, Portable.Graphics.Shapes.Polygon polygon, string name, string[] tags);
+        void ExportPathData(object svd, Portable.Graphics.Shapes.Path path, string name, params string[] tags);
+        void ExportPolylineData(object svd, Portable.Graphics.Shapes.Polyline polyline, string name, params string[] tags);
+        void ExportPolygonData(object svd, Portable.Graphics.Shapes.Polygon polygon, string name, params string[] tags);
         /// <summary>
         /// pixels is a flat array of imageWidth times imageHeight entries, for example 4 by 3 gives
         /// 12 values.
@@ -591,7 +591,8 @@ namespace Infragistics.Controls.Charts.Implementation {
         /// depending on the distance between the slices, and whether or not other labels
         /// are introduced.
         /// </summary>
-        Spline
+        Spline,
+        Line = Straight
     }
     #endregion // LeaderLineType
 
@@ -956,7 +957,8 @@ namespace Infragistics.Controls.Charts.Implementation {
         /// <summary>
         /// Uses a rendered off-screen image to determine the hit item by reading the pixel color.
         /// </summary>
-        ColorEncoded
+        ColorEncoded,
+        Default = Auto
     }
     #endregion // SeriesHitTestMode
 

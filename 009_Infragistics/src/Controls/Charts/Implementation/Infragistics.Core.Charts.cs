@@ -65,7 +65,9 @@ namespace Infragistics.Controls.Charts.Implementation
     {
         Mode0,
         Mode1,
-        Mode2
+        Mode2,
+        Continuous = Mode0,
+        Index = Mode0
     }
 
     /// <summary>
@@ -173,7 +175,8 @@ namespace Infragistics.Controls.Charts.Implementation
         /// <summary>
         /// This mode will firstly invoke computation of closest data point (no transparency limitation), overcoming majority of scenarios. If this type of detection fails, it will fall back to color encoded hit detection.
         /// </summary>
-        MixedFavoringComputational
+        MixedFavoringComputational,
+        Unknown = Auto
     }
 
     [DontObfuscate]
@@ -371,6 +374,7 @@ namespace Infragistics.Controls.Charts.Implementation
         /// Gridlines will be rendered behind of the DataChart's series.
         /// </summary>
         BehindSeries,
+        BehindTicks = BehindSeries
     }
 
     [DontHide]

@@ -11,7 +11,6 @@ namespace Infragistics.Controls.Charts.Implementation
 	using Infragistics.Shared;
 	using Infragistics.Behaviors;
 	using Infragistics.Portable.Runtime;
-	using FormatLabelEventArgs = Infragistics.Controls.Charts.PieChartFormatLabelEventArgs;
 	using MS_ICommand = System.Windows.Input.ICommand;
 	using Infragistics.Portable.Drawing;
 	using Infragistics.Controls.Charts;

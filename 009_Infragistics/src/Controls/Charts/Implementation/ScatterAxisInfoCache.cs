@@ -1,5 +1,5 @@
 using Infragistics.Core.FastData;
-using IGC = Infragistics.Controls.Charts;
+using IGC = Infragistics.Controls.Charts.Implementation;
 
 namespace Infragistics.Controls.Charts.Implementation
 {

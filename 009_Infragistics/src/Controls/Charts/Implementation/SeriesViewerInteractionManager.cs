@@ -8,6 +8,7 @@ using Infragistics.Portable.Components.Rendering;
 using Infragistics.Core;
 using Infragistics.Portable;
 using Infragistics.Portable.Components.UI;
+using Visibility = Infragistics.Portable.Components.UI.Visibility;
 using Infragistics.Portable.Controls;
 using Infragistics.Portable.Api;
 using Infragistics.Portable.Layouts;
@@ -792,7 +793,7 @@ namespace Infragistics.Controls.Charts.Implementation
 
 		private bool ShouldAllowPan(SeriesViewer target)
 		{
-			return target.State == Controls.Implementation.InteractionState.Panning;
+			return target.State == InteractionState.Panning;
 		}
 
 		private bool ShouldImmediatePan(SeriesViewer target, bool isFinger)
@@ -802,7 +803,7 @@ namespace Infragistics.Controls.Charts.Implementation
 
 		private bool ShouldAllowDragZoom(SeriesViewer target)
 		{
-			return target.State == Controls.Implementation.InteractionState.DragZooming;
+			return target.State == InteractionState.DragZooming;
 		}
 
 

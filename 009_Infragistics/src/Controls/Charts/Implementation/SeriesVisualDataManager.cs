@@ -264,7 +264,7 @@ namespace Infragistics.Controls.Charts.Implementation
             svd.MarkerShapes.Add(mvd);
         }
 
-        public void ExportPathData(object visualData, Path path, string name, string[] tags)
+        public void ExportPathData(object visualData, Path path, string name, params string[] tags)
         {
             var svd = (SeriesVisualData)visualData;
             var sPath = new PathVisualData(name, path);
@@ -285,7 +285,7 @@ namespace Infragistics.Controls.Charts.Implementation
             object visualData,
             Portable.Graphics.Shapes.Polygon polygon,
             string name,
-            string[] tags)
+            params string[] tags)
         {
             var svd = (SeriesVisualData)visualData;
             var sPolygon = new PolygonVisualData(name, polygon);
@@ -300,7 +300,7 @@ namespace Infragistics.Controls.Charts.Implementation
             svd.Shapes.Add(sPolygon);
         }
 
-        public void ExportPolylineData(object visualData, Polyline polyline, string name, string[] tags)
+        public void ExportPolylineData(object visualData, Polyline polyline, string name, params string[] tags)
         {
             var svd = (SeriesVisualData)visualData;
             var sPolyline = new PolyLineVisualData(name, polyline);
@@ -319,7 +319,7 @@ namespace Infragistics.Controls.Charts.Implementation
             object visualData, 
             Rectangle rectangle, 
             string name, 
-            string[] tags)
+            params string[] tags)
         {
             var svd = (SeriesVisualData)visualData;
             var sRectangle = new RectangleVisualData(name, rectangle);

@@ -12,7 +12,7 @@ namespace Infragistics.Controls.Charts.Implementation
         /// Detaches only a ready chart whose channel still matches its settings; the channel name
         /// stays in the settings for EnsureSyncChannel to rejoin.
         /// </summary>
-        internal static void SuspendSyncChannel(Infragistics.Controls.Charts.SeriesViewer chart)
+        internal static void SuspendSyncChannel(SeriesViewer chart)
         {
             SyncSettings settings = GetSyncSettings(chart);
             if (settings == null) return;
@@ -24,7 +24,7 @@ namespace Infragistics.Controls.Charts.Implementation
             ChangeSyncChannel(chart, chart.SyncChannel, null);
         }
 
-        internal static void EnsureSyncChannel(Infragistics.Controls.Charts.SeriesViewer chart)
+        internal static void EnsureSyncChannel(SeriesViewer chart)
         {
             SyncSettings settings = GetSyncSettings(chart);
             if (settings == null) return;
@@ -41,7 +41,7 @@ namespace Infragistics.Controls.Charts.Implementation
             ChangeSyncChannel(chart, oldChannelName, settings.SyncChannel);
         }
 
-        internal static void ChangeSyncChannel(Infragistics.Controls.Charts.SeriesViewer chart, string oldSyncChannel, string newSyncChannel)
+        internal static void ChangeSyncChannel(SeriesViewer chart, string oldSyncChannel, string newSyncChannel)
         {
             if (chart != null)
             {

@@ -63,7 +63,7 @@ namespace Infragistics.Controls.Charts.Implementation
 			Brush cssAxisStroke, cssAxisMajorStroke;
 			double[] defaultMargins;
 			bool alignLinesToPixels;			
-			DefaultPaletteInfo palette = this.SeriesViewerViewManager.GetDefaultPalette();
+			DefaultPaletteInfo palette = SeriesViewerViewManager.GetDefaultPalette();
 
 			// Margins come in top, right, bottom, left order, so at least four entries are needed.
 			this.ViewManager.GetChartSpecificDefaults(out areaFillOpacity, out defaultMargins, 

@@ -47,7 +47,20 @@ namespace Infragistics.Controls.Charts.Implementation
 		ExponentialAverage,
 		ModifiedAverage,
 		CumulativeAverage,
-		WeightedAverage
+		WeightedAverage,
+		Linear = LinearFit,
+		Quadratic = QuadraticFit,
+		Cubic = CubicFit,
+		Quartic = QuarticFit,
+		Quintic = QuinticFit,
+		Logarithmic = LogarithmicFit,
+		Exponential = ExponentialFit,
+		PowerLaw = PowerLawFit,
+		SimpleMovingAverage = SimpleAverage,
+		ExponentialMovingAverage = ExponentialAverage,
+		ModifiedMovingAverage = ModifiedAverage,
+		CummulativeMovingAverage = CumulativeAverage,
+		WeightedMovingAverage = WeightedAverage
 	}
 
 	[DontHide]

@@ -215,13 +215,22 @@ namespace Infragistics.Core.Controls.Charts
 		PositiveNegative,
 		Financial,
 		FinancialIndicator,
-		ScatterPolygon
+		ScatterPolygon,
+		Square = Rect,
+		Rectangle = Rect,
+		Area = Rect,
+		Points = Point,
+		Markerless = MarkerlessRect,
+		LegendItemBadgeLine = Line,
+		Waterfall = PositiveNegative
 	}
 
 	internal enum StandardLegendItems
 	{
 		[SwiftClientName("standard")]
 		Default,
-		Discrete
+		Discrete,
+		ScatterLightning = Default,
+		HighlightItem = Discrete
 	}
 }

@@ -49,7 +49,10 @@ namespace Infragistics.Core.Controls.Charts.DataAdapters
 		SalesTotalCost,
 		SalesRevenue,
 		SalesMarginalProfit,
-		GenerationInput
+		GenerationInput,
+		Value = PrimarySeriesValue,
+		Category = AxisLabelValue,
+		CategoryX = AxisLabelValue
 	}
 
 	[DontHide]
@@ -106,7 +109,13 @@ namespace Infragistics.Core.Controls.Charts.DataAdapters
 		CalloutLayer,
 		FinalValueLayer,
 		CategoryHighlightLayer,
-		CategoryItemHighlightLayer
+		CategoryItemHighlightLayer,
+		StepLineSeries = StepLine,
+		StepAreaSeries = StepArea,
+		SplineSeries = Spline,
+		SplineAreaSeries = SplineArea,
+		PointSeries = Point,
+		WaterfallSeries = Waterfall
 	}
 
 	/// <summary>

@@ -1,0 +1,10 @@
+// Stand-in: BrushCollectionUtil of the chart engine, with the members its callers use.
+using System;
+
+namespace Infragistics.Controls.Charts.Implementation
+{
+    internal class BrushCollectionUtil
+    {
+        internal static Infragistics.Portable.BrushCollection From(System.Collections.ObjectModel.ObservableCollection<Infragistics.Portable.Graphics.Media.Color> p0) { return default; }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in: ChartMouseEventArgs of the chart engine, with the members its callers use.
+using System;
+
+namespace Infragistics.Controls.Charts.Implementation
+{
+    internal class ChartMouseEventArgs : EventArgs
+    {
+    }
+}

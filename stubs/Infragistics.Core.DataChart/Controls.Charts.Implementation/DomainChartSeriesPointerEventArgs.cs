@@ -1,0 +1,11 @@
+// Stand-in: DomainChartSeriesPointerEventArgs of the chart engine, with the members its callers use.
+using System;
+
+namespace Infragistics.Controls.Charts.Implementation
+{
+    internal class DomainChartSeriesPointerEventArgs : EventArgs
+    {
+        public DomainChartSeriesPointerEventArgs() { }
+        public DomainChartSeriesPointerEventArgs(object series, object item) { }
+    }
+}

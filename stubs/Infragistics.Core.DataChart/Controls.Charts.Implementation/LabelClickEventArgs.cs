@@ -1,0 +1,9 @@
+// Stand-in: LabelClickEventArgs of the chart engine, with the members its callers use.
+using System;
+
+namespace Infragistics.Controls.Charts.Implementation
+{
+    internal class LabelClickEventArgs : EventArgs
+    {
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in: PreparationParams of the chart engine, with the members its callers use.
+using System;
+
+namespace Infragistics.Controls.Charts.Implementation
+{
+    internal class PreparationParams
+    {
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in: BezierPoint of the chart engine, with the members its callers use.
+using System;
+
+namespace Infragistics.Controls.Charts.Util
+{
+    internal class BezierPoint
+    {
+    }
+}
