@@ -184,6 +184,14 @@ namespace Infragistics.Portable
         }
 
         /// <summary>
+        /// Blends two brushes in RGB.
+        /// </summary>
+        public static Brush GetInterpolation(Brush minimum, double interpolation, Brush maximum)
+        {
+            return GetInterpolation(minimum, interpolation, maximum, InterpolationMode.RGB);
+        }
+
+        /// <summary>
         /// Blends two brushes of either kind at interpolation p, from minimum (0) to maximum (1).
         /// When both are null the result is transparent.
         /// </summary>

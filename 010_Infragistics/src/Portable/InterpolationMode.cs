@@ -19,6 +19,7 @@ namespace Infragistics.Portable
         /// Blends hue, saturation and value.
         /// </summary>
         HSV,
-        Hueish = HSV
+        Hueish = HSV,
+        SRGB = RGB
     }
 }

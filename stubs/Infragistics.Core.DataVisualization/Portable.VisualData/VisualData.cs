@@ -36,6 +36,7 @@ namespace Infragistics.Portable.VisualData
         public double Width { get; set; }
         public double Height { get; set; }
         internal static SizeData FromSize(Size size) { return new SizeData(size.Width, size.Height); }
+        public string Serialize() { return "{ width: " + PointData.Num(this.Width) + ", height: " + PointData.Num(this.Height) + " }"; }
 
         public void ScaleFromDevicePixels(VisualDataPixelScalingOptions options)
         {

@@ -188,4 +188,6 @@ namespace Infragistics.Portable.Runtime
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class XamWrapperAttribute : Attribute { }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class XamWrapperCreateDefaultValueAttribute : Attribute { }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)] public sealed class XamiOSTreatAsDoubleAttribute : Attribute { }
 }
