@@ -295,11 +295,11 @@ namespace Infragistics.XamarinForms
         {
             get
             {
-                return this.Implementation.InterpolationMode;
+                return (Infragistics.XamarinForms.Controls.InterpolationMode)this.Implementation.InterpolationMode;
             }
             set
             {
-                this.Implementation.InterpolationMode = value;
+                this.Implementation.InterpolationMode = (Infragistics.Portable.InterpolationMode)value;
             }
         }
 

@@ -1,0 +1,108 @@
+// Stand-in: the public geometry, colour and brush types (Infragistics.Core, .Core.Graphics) that the wrappers hand to and take from the engine.
+using System.Collections.Generic;
+
+namespace Infragistics.Core
+{
+    public class Point
+    {
+        public Point() { }
+
+        public Point(double x, double y)
+        {
+            this.X = x;
+            this.Y = y;
+        }
+
+        public double X { get; set; }
+        public double Y { get; set; }
+    }
+
+    /// <summary>A rectangle by its left, top, width and height; Empty has no size.</summary>
+    public class Rect : System.IDisposable
+    {
+        public Rect() { }
+
+        public Rect(double left, double top, double width, double height)
+        {
+            this.Left = left;
+            this.Top = top;
+            this.Width = width;
+            this.Height = height;
+        }
+
+        public static Rect Empty { get { return new Rect(double.PositiveInfinity, double.PositiveInfinity, double.NegativeInfinity, double.NegativeInfinity); } }
+        public bool IsEmpty { get { return this.Width < 0; } }
+        public double Left { get; set; }
+        public double Top { get; set; }
+        public double Width { get; set; }
+        public double Height { get; set; }
+
+        public void Dispose() { }
+    }
+}
+
+namespace Infragistics.Core.Graphics
+{
+    public struct Color
+    {
+        public byte A { get; set; }
+        public byte R { get; set; }
+        public byte G { get; set; }
+        public byte B { get; set; }
+
+        public static Color FromArgb(byte a, byte r, byte g, byte b)
+        {
+            return new Color { A = a, R = r, G = g, B = b };
+        }
+    }
+
+    public abstract class Brush
+    {
+    }
+
+    public class SolidColorBrush : Brush
+    {
+        public SolidColorBrush() { }
+
+        public SolidColorBrush(Color color)
+        {
+            this.Color = color;
+        }
+
+        public Color Color { get; set; }
+    }
+
+    public class GradientStop
+    {
+        public Color Color { get; set; }
+        public double Offset { get; set; }
+    }
+
+    public class LinearGradientBrush : Brush
+    {
+        private readonly List<GradientStop> _gradientStops = new List<GradientStop>();
+
+
+        public double StartX { get; set; }
+        public double StartY { get; set; }
+        public double EndX { get; set; }
+        public double EndY { get; set; }
+        public IList<GradientStop> GradientStops { get { return _gradientStops; } }
+    }
+
+    public struct Thickness
+    {
+        public Thickness(double left, double top, double right, double bottom)
+        {
+            this.Left = left;
+            this.Top = top;
+            this.Right = right;
+            this.Bottom = bottom;
+        }
+
+        public double Left { get; set; }
+        public double Top { get; set; }
+        public double Right { get; set; }
+        public double Bottom { get; set; }
+    }
+}
