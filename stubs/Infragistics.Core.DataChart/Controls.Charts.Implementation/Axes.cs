@@ -406,14 +406,14 @@ namespace Infragistics.Controls.Charts.Implementation
             get { return _itemsSource; }
             set
             {
-                var old = _itemsSource;
                 _itemsSource = value;
-                if (this.FastItemsSource != null)
-                    this.FastItemsSource.Event -= this.FastItemsSourceEvent;
+                var old = this.FastItemsSource;
+                if (old != null)
+                    old.Event -= this.FastItemsSourceEvent;
                 this.FastItemsSource = value == null ? null : new FastItemsSource { ItemsSource = value };
                 if (this.FastItemsSource != null)
                     this.FastItemsSource.Event += this.FastItemsSourceEvent;
-                this.RaisePropertyChanged(FastItemsSourcePropertyName, old, value);
+                this.RaisePropertyChanged(FastItemsSourcePropertyName, old, this.FastItemsSource);
                 this.UpdateRange();
             }
         }
@@ -910,8 +910,11 @@ namespace Infragistics.Controls.Charts.Implementation
 
         internal override AxisView CreateView() { return new NumericAxisBaseView(this); }
 
-        public double MinimumValue { get; set; }
-        public double MaximumValue { get; set; }
+        private double _minimumValue, _maximumValue;
+
+        /// <summary>A lower limit that replaces the data's (NaN: none); setting it works the range out again.</summary>
+        public double MinimumValue { get { return _minimumValue; } set { _minimumValue = value; this.UpdateRange(); } }
+        public double MaximumValue { get { return _maximumValue; } set { _maximumValue = value; this.UpdateRange(); } }
         public bool HasUserMinimum { get { return !double.IsNaN(this.MinimumValue); } }
         public bool HasUserMaximum { get { return !double.IsNaN(this.MaximumValue); } }
         public double ActualMinimumValue { get; internal set; }

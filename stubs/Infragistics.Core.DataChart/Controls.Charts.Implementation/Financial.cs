@@ -213,7 +213,13 @@ namespace Infragistics.Controls.Charts.Implementation
     /// <summary>An indicator whose values come from a calculation strategy run over the series' columns.</summary>
     internal abstract class StrategyBasedIndicator : FinancialIndicator
     {
-        protected StrategyBasedIndicator() { this.DefaultStyleKey = this.StyleKeyType; }
+        /// <summary>Takes the kind's strategy once and lets the kind set it up.</summary>
+        protected StrategyBasedIndicator()
+        {
+            this.DefaultStyleKey = this.StyleKeyType;
+            this.ActualCalculationStrategy = this.CalculationStrategy;
+            this.InitializeIndicator();
+        }
 
         protected abstract IndicatorCalculationStrategy CalculationStrategy { get; }
         protected abstract Type StyleKeyType { get; }

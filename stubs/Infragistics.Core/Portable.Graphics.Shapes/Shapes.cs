@@ -1,5 +1,4 @@
 // Stand-in: the engine's shapes (what a view fills in and a renderer draws).
-using Infragistics.Core.Graphics;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics.Media;
 

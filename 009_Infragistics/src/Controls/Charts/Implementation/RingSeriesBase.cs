@@ -14,6 +14,7 @@ using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Components.UI;
 using Visibility = Infragistics.Portable.Components.UI.Visibility;
+using Point = Infragistics.Portable.Point;
 using Infragistics.Portable.Components.Data;
 using Infragistics.Portable.Components.UI.Controls;
 using Infragistics.Core;

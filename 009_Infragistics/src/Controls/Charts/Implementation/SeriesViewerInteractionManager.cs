@@ -9,6 +9,8 @@ using Infragistics.Core;
 using Infragistics.Portable;
 using Infragistics.Portable.Components.UI;
 using Visibility = Infragistics.Portable.Components.UI.Visibility;
+using Point = Infragistics.Portable.Point;
+using Rect = Infragistics.Portable.Rect;
 using Infragistics.Portable.Controls;
 using Infragistics.Portable.Api;
 using Infragistics.Portable.Layouts;

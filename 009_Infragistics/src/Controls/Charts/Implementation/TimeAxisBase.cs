@@ -14,6 +14,7 @@ using Infragistics.Controls.Charts.Interfaces;
 using Infragistics.Controls.Charts.Implementation;
 using Infragistics.Core;
 using Infragistics.Core.FastData;
+using Rect = Infragistics.Portable.Rect;
 
 
 namespace Infragistics.Controls.Charts.Implementation
