@@ -1,4 +1,5 @@
 using Xamarin.Forms;
+using Point = Xamarin.Forms.Point;
 using Infragistics.Controls.Gauges;
 using Infragistics.Portable.Themes;
 using Infragistics.Portable;

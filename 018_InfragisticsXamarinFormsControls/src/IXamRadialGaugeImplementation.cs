@@ -1,4 +1,5 @@
 using Xamarin.Forms;
+using Point = Xamarin.Forms.Point;
 using Infragistics.Portable.Themes;
 using Infragistics.Portable;
 using Infragistics.XamarinForms.Controls.Gauges;

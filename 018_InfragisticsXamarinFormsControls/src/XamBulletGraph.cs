@@ -523,7 +523,7 @@ namespace Infragistics.XamarinForms.Controls.Gauges {
         /// factory returns anything other than a BrushCollection.
         /// </summary>
         internal BrushCollection CreateDefaultRangeBrushes() {
-            System.Collections.Generic.IList<Infragistics.Controls.Primitives.Brush> internalObj = Infragistics.Controls.Gauges.Implementation.XamBulletGraphView.GetDefaultRangeBrushes();
+            System.Collections.Generic.IList<Infragistics.Portable.Graphics.Media.Brush> internalObj = Infragistics.Controls.Gauges.Implementation.XamBulletGraphView.GetDefaultRangeBrushes();
             return (BrushCollection)Infragistics.Portable.Runtime.ExternalObjectFactory.XfFromInternal(internalObj);
         }
 
@@ -532,7 +532,7 @@ namespace Infragistics.XamarinForms.Controls.Gauges {
         /// outlines.
         /// </summary>
         internal BrushCollection CreateDefaultRangeOutlines() {
-            System.Collections.Generic.IList<Infragistics.Controls.Primitives.Brush> internalObj = Infragistics.Controls.Gauges.Implementation.XamBulletGraphView.GetDefaultRangeOutlines();
+            System.Collections.Generic.IList<Infragistics.Portable.Graphics.Media.Brush> internalObj = Infragistics.Controls.Gauges.Implementation.XamBulletGraphView.GetDefaultRangeOutlines();
             return (BrushCollection)Infragistics.Portable.Runtime.ExternalObjectFactory.XfFromInternal(internalObj);
         }
 

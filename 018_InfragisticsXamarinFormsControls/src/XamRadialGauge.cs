@@ -7,6 +7,7 @@ using Infragistics.Portable.Runtime;
 using Infragistics.XamarinForms;
 using Infragistics.XamarinForms.Controls;
 using Xamarin.Forms;
+using Point = Xamarin.Forms.Point;
 
 namespace Infragistics.XamarinForms.Controls.Gauges
 {
