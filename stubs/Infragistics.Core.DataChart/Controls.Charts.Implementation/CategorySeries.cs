@@ -50,7 +50,10 @@ namespace Infragistics.Controls.Charts.Implementation
             if (axis == null || viewer == null || this.View == null || this.View.Viewport.IsEmpty)
                 return double.NaN;
             var p = new ScalerParams(NumericScaler.UnitRect, NumericScaler.UnitRect, axis.IsInverted);
-            return axis.GetUnscaledValue(axis.IsVertical ? world.Y : world.X, p);
+            double unscaled = axis.GetUnscaledValue(axis.IsVertical ? world.Y : world.X, p);
+            // a sorting (date) axis gives a date there; the item is the one nearest that date
+            var sorting = axis as ISortingAxis;
+            return sorting == null ? unscaled : sorting.GetExactUnsortedIndexClosestToUnscaledValue(unscaled);
         }
 
         public override object GetItem(Point world)
