@@ -56,9 +56,13 @@ namespace Infragistics.Controls.Charts.Implementation
             set
             {
                 var old = _seriesViewer;
+                var oldLegend = this.ActualLegend;
                 _seriesViewer = value;
                 if (old != value)
+                {
+                    this.AssertLegendItems(oldLegend, this.ActualLegend);
                     this.RaisePropertyChanged(SeriesViewerPropertyName, old, value);
+                }
             }
         }
         public XamDataChart Chart { get { return this.SeriesViewer as XamDataChart; } }
@@ -243,7 +247,8 @@ namespace Infragistics.Controls.Charts.Implementation
             return -1;
         }
 
-        public LegendBase Legend { get; set; }
+        private LegendBase _legend;
+        public LegendBase Legend { get { return _legend; } set { var old = this.ActualLegend; _legend = value; this.AssertLegendItems(old, this.ActualLegend); } }
         public LegendBase ActualLegend { get { return this.Legend ?? (this.SeriesViewer == null ? null : this.SeriesViewer.Legend); } }
         public UIElement LegendItem { get; set; }
         public DataTemplate LegendItemBadgeTemplate { get; set; }
@@ -257,8 +262,31 @@ namespace Infragistics.Controls.Charts.Implementation
         /// <summary>Made by the platform layer, which knows how legend content is shown there.</summary>
         internal CreateCustomRenderingContainerHandler CreateLegendBadgeContainer { get; set; }
         internal CreateCustomContentHandler CreateLegendItemContent { get; set; }
-        internal ContentControl ProvideLegendItem() { return new ContentControl { Content = this }; }
-        public void AssertLegendItems(LegendBase oldLegend, LegendBase newLegend) { }
+        internal Visibility LegendItemVisibility { get; set; }
+
+        /// <summary>The series' legend entry: a control whose content (a data context) names the series and its look.</summary>
+        internal ContentControl ProvideLegendItem()
+        {
+            if (this.LegendItem == null)
+                this.LegendItem = new ContentControl { Content = new DataContext { Series = this } };
+            var item = (ContentControl)this.LegendItem;
+            var context = (DataContext)item.Content;
+            context.ActualItemBrush = this.ActualBrush;
+            context.Outline = this.ActualOutline;
+            context.Thickness = this.Thickness;
+            context.LegendLabel = this.Title;
+            return item;
+        }
+
+        /// <summary>Moves the series' entry from the old legend to the new one (none when the series is not for legends or its entry is hidden).</summary>
+        public void AssertLegendItems(LegendBase oldLegend, LegendBase newLegend)
+        {
+            if (oldLegend != null && this.LegendItem != null && oldLegend.ContainsChild(this.LegendItem))
+                oldLegend.RemoveChild(this.LegendItem);
+            if (newLegend == null || !this.IsUsableInLegend || this.LegendItemVisibility != Visibility.Visible)
+                return;
+            newLegend.AddChildInOrder(this.ProvideLegendItem(), this);
+        }
         internal CustomContent GetDiscreteLegendItem(DataContext context) { return null; }
         internal DiscreteLegendBadgeInformation GetDiscreteLegendBadgeInfo(DataContext context) { return null; }
 

@@ -288,7 +288,21 @@ namespace Infragistics.Controls.Charts.Implementation
         internal HorizontalAlignment TitleHorizontalAlignment { get; set; }
         internal HorizontalAlignment SubtitleHorizontalAlignment { get; set; }
         internal Brush PlotAreaBackground { get; set; }
-        public LegendBase Legend { get; set; }
+        private LegendBase _legend;
+
+        /// <summary>The chart's legend; each series without a legend of its own shows its entry there.</summary>
+        public LegendBase Legend
+        {
+            get { return _legend; }
+            set
+            {
+                var old = _legend;
+                _legend = value;
+                foreach (var s in this.Series.Where(s => s.Legend == null))
+                    s.AssertLegendItems(old, value);
+            }
+        }
+
         private SyncLink _actualSyncLink;
 
         /// <summary>The link shared by the charts of the same sync channel; the chart is one of its charts while set.</summary>

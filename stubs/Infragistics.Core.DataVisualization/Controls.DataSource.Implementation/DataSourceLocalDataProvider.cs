@@ -117,7 +117,7 @@ namespace Infragistics.Controls.DataSource.Implementation
         public void Refresh()
         {
             _items = _itemsSource == null ? new object[0] : _itemsSource as IList ?? _itemsSource.Cast<object>().ToList();
-            var schema = BuildSchema(_items);
+            var schema = BuildSchema(_items, _itemsSource);
             bool changed = !SameSchema(_schema, schema);
             _schema = schema;
             if (changed)
@@ -136,6 +136,8 @@ namespace Infragistics.Controls.DataSource.Implementation
             switch (e.Action)
             {
                 case NotifyCollectionChangedAction.Add:
+                    if (_schema == null)
+                        this.Refresh();
                     for (int i = 0; i < e.NewItems.Count; i++)
                         this.NotifyInsertItem(e.NewStartingIndex + i, e.NewItems[i]);
                     break;
@@ -154,12 +156,14 @@ namespace Infragistics.Controls.DataSource.Implementation
             }
         }
 
-        private static IDataSourceSchema BuildSchema(IList items)
+        /// <summary>The properties of the items (of the first one, else of the collection's element type).</summary>
+        private static IDataSourceSchema BuildSchema(IList items, IEnumerable source)
         {
             var first = items.Cast<object>().FirstOrDefault(i => i != null);
-            if (first == null)
+            var itemType = first != null ? first.GetType() : source == null ? null : source.GetType().GetInterfaces().Where(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>)).Select(i => i.GetGenericArguments()[0]).FirstOrDefault(t => t != typeof(object));
+            if (itemType == null)
                 return null;
-            var properties = first.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.GetIndexParameters().Length == 0).ToArray();
+            var properties = itemType.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.GetIndexParameters().Length == 0).ToArray();
             return new LocalSchema
             {
                 PropertyNames = properties.Select(p => p.Name).ToArray(),
