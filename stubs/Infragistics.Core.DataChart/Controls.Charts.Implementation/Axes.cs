@@ -266,6 +266,21 @@ namespace Infragistics.Controls.Charts.Implementation
         }
 
         public abstract double GetScaledValue(double unscaledValue, ScalerParams p);
+
+        /// <summary>The viewport position of a value at the chart's current zoom.</summary>
+        public double ScaleValue(double unscaledValue)
+        {
+            var window = this.SeriesViewer == null ? NumericScaler.UnitRect : this.SeriesViewer.ActualWindowRect;
+            return this.GetScaledValue(unscaledValue, new ScalerParams(window, this.ViewportRect, this.IsInverted));
+        }
+
+        public void RegisterSeries(Series series) { this.UpdateRange(); }
+        public void DeregisterSeries(Series series) { this.UpdateRange(); }
+        public virtual bool IsAngular { get { return false; } }
+        public virtual bool IsRadial { get { return false; } }
+        public virtual bool IsContinuous { get { return this.IsNumeric; } }
+        public Brush ActualMajorStroke { get { return this.MajorStroke ?? this.Stroke; } }
+        public Brush ActualMinorStroke { get { return this.MinorStroke ?? this.ActualMajorStroke; } }
         public abstract double GetUnscaledValue(double scaledValue, ScalerParams p);
 
         public void HandleRectChanged(Rect oldRect, Rect newRect)
@@ -421,6 +436,23 @@ namespace Infragistics.Controls.Charts.Implementation
         internal const string FastItemsSourcePropertyName = "FastItemsSource";
 
         public IFastItemsSource FastItemsSource { get; protected set; }
+
+        /// <summary>Moves the chart's zoom window (keeping its size) so that the item's category is in its middle.</summary>
+        public void ScrollIntoView(object item)
+        {
+            int index = this.FastItemsSource == null ? -1 : this.FastItemsSource.IndexOf(item);
+            var viewer = this.SeriesViewer;
+            if (index < 0 || viewer == null || this.ItemsCount == 0)
+                return;
+            var window = viewer.WindowRect;
+            double center = (index + 0.5) / this.ItemsCount;
+            if (this.IsInverted)
+                center = 1 - center;
+            if (this.IsVertical)
+                viewer.WindowPositionVertical = Math.Max(0, Math.Min(1 - window.Height, center - window.Height / 2));
+            else
+                viewer.WindowPositionHorizontal = Math.Max(0, Math.Min(1 - window.Width, center - window.Width / 2));
+        }
         public int ItemsCount { get { return this.FastItemsSource == null ? 0 : this.FastItemsSource.Count; } }
         public int CachedItemsCount { get { return this.ItemsCount; } }
         public double Gap { get; set; }

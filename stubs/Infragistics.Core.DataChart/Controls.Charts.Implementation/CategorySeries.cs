@@ -355,6 +355,7 @@ namespace Infragistics.Controls.Charts.Implementation
     {
         public StackedSeriesBase ParentSeries { get; set; }
         internal CategoryLineRasterizer LineRasterizer { get; } = new CategoryLineRasterizer();
+        public override bool IsFragment { get { return true; } }
         public virtual bool IsAreaOrLine { get { return true; } }
     }
 

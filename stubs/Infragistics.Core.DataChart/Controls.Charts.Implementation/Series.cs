@@ -393,6 +393,32 @@ namespace Infragistics.Controls.Charts.Implementation
             return column[prev] + t * (column[next] - column[prev]);
         }
 
+        // the same read-backs from a position in the series' own pixels
+        public int GetItemIndex(Point world) { double i = this.GetExactItemIndex(world); return double.IsNaN(i) ? -1 : (int)Math.Round(i); }
+        public double GetExactItemIndexFromSeriesPixel(Point mouse) { return this.GetExactItemIndex(this.ToWorldPosition(mouse)); }
+        public int GetItemIndexFromSeriesPixel(Point mouse) { return this.GetItemIndex(this.ToWorldPosition(mouse)); }
+        public object GetItemFromSeriesPixel(Point mouse) { return this.GetItem(this.ToWorldPosition(mouse)); }
+        public double GetSeriesValueFromSeriesPixel(Point mouse, bool useInterpolation, bool skipUnknowns) { return this.GetSeriesValue(this.ToWorldPosition(mouse), useInterpolation, skipUnknowns); }
+        public Point GetSeriesValuePositionFromSeriesPixel(Point mouse, bool useInterpolation, bool skipUnknowns) { return this.GetSeriesValuePosition(this.ToWorldPosition(mouse), useInterpolation, skipUnknowns); }
+        public virtual bool IsFragment { get { return false; } }
+        public virtual bool IsIndexed { get { return this.IsCategory; } }
+        public virtual bool IsPolar { get { return false; } }
+        public virtual bool IsRadial { get { return false; } }
+        public virtual bool IsScatter { get { return false; } }
+        public virtual bool IsShape { get { return false; } }
+        public bool IsDefaultCrosshairBehaviorDisabled { get; set; }
+        public bool IsDefaultTooltipBehaviorDisabled { get; set; }
+
+        /// <summary>Scrolls the chart so that the item's category is in view.</summary>
+        public bool ScrollIntoView(object item)
+        {
+            var axis = this.GetXAxis() as CategoryAxisBase;
+            if (axis == null || this.FastItemsSource == null || this.FastItemsSource.IndexOf(item) < 0)
+                return false;
+            axis.ScrollIntoView(item);
+            return true;
+        }
+
         // hit testing
         protected bool TestOverPoly(Point position, PathGeometry geometry) { return this.SeriesInteractionManager.TestOverPoly(this, position, geometry); }
         protected bool TestNearStroke(Point position, bool isFinger, PathGeometry geometry) { return this.SeriesInteractionManager.TestNearStroke(this, position, isFinger, geometry); }

@@ -70,6 +70,22 @@ namespace Infragistics.Controls.Charts.Implementation
 
         internal abstract SeriesViewerView CreateView();
 
+        /// <summary>The zoom window by its parts: its left/top (position) and width/height (scale) in 0..1 units.</summary>
+        public double WindowPositionHorizontal { get { return this.WindowRect.Left; } set { var w = this.WindowRect; this.WindowRect = new Rect(value, w.Top, w.Width, w.Height); } }
+        public double WindowPositionVertical { get { return this.WindowRect.Top; } set { var w = this.WindowRect; this.WindowRect = new Rect(w.Left, value, w.Width, w.Height); } }
+        public double WindowScaleHorizontal { get { return this.WindowRect.Width; } set { var w = this.WindowRect; this.WindowRect = new Rect(w.Left, w.Top, value, w.Height); } }
+        public double WindowScaleVertical { get { return this.WindowRect.Height; } set { var w = this.WindowRect; this.WindowRect = new Rect(w.Left, w.Top, w.Width, value); } }
+        public double ActualWindowPositionHorizontal { get { return this.ActualWindowRect.Left; } }
+        public double ActualWindowPositionVertical { get { return this.ActualWindowRect.Top; } }
+        public double GetActualWindowScaleHorizontal() { return this.ActualWindowRect.Width; }
+        public double GetActualWindowScaleVertical() { return this.ActualWindowRect.Height; }
+        public double WindowRectMinWidth { get; set; }
+        public Rect PreviewRect { get; set; } = Rect.Empty;
+        public bool UseFixedAspectZoom { get; set; }
+        public int HighlightingTransitionDuration { get; set; }
+        public Rect ContentViewport { get { return this.ViewportRect; } }
+        public void ResetZoom() { this.WindowRect = UnitWindow; }
+
         /// <summary>The zoom window: the visible part of the whole plot, in 0..1 units.</summary>
         public Rect WindowRect
         {
@@ -421,6 +437,10 @@ namespace Infragistics.Controls.Charts.Implementation
         internal override SeriesViewerView CreateView() { return new XamDataChartView(this); }
         internal override IEnumerable<Axis> AllAxes() { return this.Axes; }
         internal override bool IsZoomingEnabled() { return this.IsHorizontalZoomEnabled || this.IsVerticalZoomEnabled; }
+        public bool IsZoomingHorizontallyEnabled { get { return this.IsHorizontalZoomEnabled; } }
+        public bool IsZoomingVerticallyEnabled { get { return this.IsVerticalZoomEnabled; } }
+        internal Brush GetMarkerBrushByIndex(int index) { return Implementation.Series.PaletteBrush(this.MarkerBrushes, index); }
+        internal Brush GetMarkerOutlineByIndex(int index) { return Implementation.Series.PaletteBrush(this.MarkerOutlines, index); }
 
         private void OnAxesChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
