@@ -3,17 +3,13 @@ using Android.Graphics;
 using Autofac;
 using Java.Lang;
 using GalaSoft.MvvmLight.Views;
-using JalvoFen.Core.Services.DownloadAllService;
-using JalvoFen.Droid.Activities.AssetList;
 using JalvoFen.Droid.Services;
 using JalvoFen.Droid.Services.DownloadAllService;
 using JalvoFen.Interfaces;
 using JalvoFen.Services;
-using JalvoFen.UserControls;
 using JalvoFen.ViewModel;
 using JalvoFen.ViewModel.TALDATRA;
 using Xamarin.Essentials;
-using static Android.Content.ClipData;
 
 namespace JalvoFen.Droid
 {
@@ -101,6 +97,17 @@ namespace JalvoFen.Droid
             builder.RegisterType<AssetDetailsViewModel>()
                              .SingleInstance();
             builder.RegisterType<Services.FileStorageService>().As<IFileStorageService>().SingleInstance();
+
+            // The tenant chooser, the consent screen (one shared answer per prompt, so a single
+            // instance), the migration of the old favourites and the view models the screens
+            // resolve.
+            builder.RegisterType<TenantPicker>().As<ITenantPicker>();
+            builder.RegisterType<ConsentDialogService>().As<IConsentDialogService>().SingleInstance();
+            builder.RegisterType<SqlMigration>().As<ISqlMigration>();
+            builder.RegisterType<ConsentViewModel>();
+            builder.RegisterType<DashboardDetailsViewmodel>();
+            builder.RegisterType<FrameworkContentViewModel>();
+            builder.RegisterType<TALDATRAGraphicChartViewModel>();
         }              
 
             

@@ -47,6 +47,8 @@ namespace AndroidHost
             if (a is FormsAppCompatActivity f && f.FormsApplication != null) return TapForms(f, target, kind);
             var (view, row) = Split(target);
             var v = FindView(view);
+            var tab = v == null ? TabNamed(view) : null;
+            if (tab != null) { tab.Select(); return null; }
             if (v == null) return "no view " + view;
             if (!v.Enabled) return view + " is disabled";
             if (row >= 0)
@@ -54,7 +56,9 @@ namespace AndroidHost
                 if (v is AdapterView list && list.RawAdapter != null && row < list.RawAdapter.Count)
                 {
                     var rowView = list.RawAdapter.GetView(row, null, list);
-                    if (kind == "longtap") list.PerformItemLongClick(rowView, row, list.RawAdapter.GetItemId(row)); else list.PerformItemClick(rowView, row, list.RawAdapter.GetItemId(row));
+                    // A row that listens for its own taps takes them, as on a device; else the list's item listeners get them.
+                    if (kind == "longtap") { if (!rowView.PerformLongClick()) list.PerformItemLongClick(rowView, row, list.RawAdapter.GetItemId(row)); }
+                    else if (rowView.HasOnClickListeners) rowView.PerformClick(); else list.PerformItemClick(rowView, row, list.RawAdapter.GetItemId(row));
                     return null;
                 }
                 if (v is RecyclerView rv && rv.GetAdapter() != null && row < rv.GetAdapter().ItemCount)
@@ -69,6 +73,14 @@ namespace AndroidHost
             if (kind == "longtap") return v.PerformLongClick() ? null : "nothing happens on a long tap of " + view;
             if (v is Spinner) return "choose with: type " + view + " ROW";
             return v.PerformClick() ? null : "nothing happens on a tap of " + view;
+        }
+
+        /// <summary>A tab of a tab layout on screen, by its text.</summary>
+        Google.Android.Material.Tabs.TabLayout.Tab TabNamed(string text)
+        {
+            var roots = ActivityThread.Dialogs.Select(d => d.ContentView).Append(Top?.ContentView).Where(r => r != null);
+            return roots.SelectMany(Views).OfType<Google.Android.Material.Tabs.TabLayout>().Where(t => t.IsShown)
+                .SelectMany(t => Enumerable.Range(0, t.TabCount).Select(t.GetTabAt)).FirstOrDefault(t => t.Text == text);
         }
 
         static (string, int) Split(string target)

@@ -265,7 +265,7 @@ namespace JalvoFen.Droid.Activities
 
             using (Intent launchBrowser = new Intent(Intent.ActionView, uriUrl))
             {
-                this.StartActivity(Intent.CreateChooser(launchBrowser, null));
+                this.StartActivity(Intent.CreateChooser(launchBrowser, (string)null));
             }
         }
 

@@ -18,6 +18,7 @@ using JalvoFen.ViewModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using String = System.String;
+using WebView = Android.Webkit.WebView;
 
 [assembly: ExportRenderer(typeof(AssetCardMapWebView), typeof(AssetMapWebViewRenderer))]
 

@@ -9,11 +9,11 @@ using JalvoFen.Droid.CustomRenderer;
 using JalvoFen.Forms.CustomControls;
 using JalvoFen.Interfaces;
 using JalvoFen.IOC;
-using JalvoFen.Utilities.SupportFunctions;
 using JalvoFen.ViewModel.TALDATRA;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using String = System.String;
+using WebView = Android.Webkit.WebView;
 
 [assembly: ExportRenderer(typeof(NewsWebView), typeof(NewsWebViewRenderer))]
 namespace JalvoFen.Droid.CustomRenderer

@@ -4,7 +4,6 @@ using Android.Content;
 using Android.Graphics;
 using JalvoFen.Forms.CustomControls;
 using Xamarin.Forms.Platform.Android;
-using LogManager = JalvoFen.Logger.LogManager;
 using ProgressRing = JalvoFen.Forms.CustomControls.ProgressRing;
 
 namespace JalvoFen.Droid.CustomRenderer

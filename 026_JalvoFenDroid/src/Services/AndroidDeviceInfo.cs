@@ -1,5 +1,4 @@
 using JalvoFen.Droid.Utilities;
-using JalvoFen.Infrastructure;
 
 namespace JalvoFen.Droid.Services
 {

@@ -21,7 +21,7 @@ namespace JalvoFen.Droid.Services
             Android.Net.Uri uri = Android.Net.Uri.Parse(link);
             using (Intent intent = new Intent(Intent.ActionView, uri))
             {
-                this.activityService.CurrentActivity.StartActivity(Intent.CreateChooser(intent, null));
+                this.activityService.CurrentActivity.StartActivity(Intent.CreateChooser(intent, (string)null));
             }
         }
     }

@@ -1,5 +1,4 @@
 using JalvoFen.Interfaces;
-using JalvoFen.Core.Interfaces;
 using JalvoFen.Services;
 using JalvoFen.Droid.Activities;
 using System.Threading.Tasks;

@@ -39,6 +39,16 @@ namespace JalvoFen.Droid.Services
             }
         }
 
+        public string FormatNumber(double numberToFormat, int numberOfDecimals)
+        {
+            using (var decimalsFormat = NumberFormat.Instance)
+            {
+                decimalsFormat.MinimumFractionDigits = numberOfDecimals;
+                decimalsFormat.MaximumFractionDigits = numberOfDecimals;
+                return decimalsFormat.Format(numberToFormat);
+            }
+        }
+
         protected virtual void Dispose(bool disposing)
         {
             if (disposing && numberFormat != null)

@@ -12,7 +12,6 @@ using GalaSoft.MvvmLight;
 using JalvoFen.Utilities;
 using JalvoFen.Droid.Utilities;
 using JalvoFen.Droid.Activities.ReportDetails;
-using JalvoFen.Constants;
 
 namespace JalvoFen.Droid.UserControls
 {

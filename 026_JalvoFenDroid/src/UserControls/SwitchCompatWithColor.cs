@@ -64,7 +64,7 @@ namespace JalvoFen.Droid.UserControls
             if (Checked)
             {
                 ThumbDrawable.SetColorFilter(checkedThumbColor, PorterDuff.Mode.Multiply);
-                TrackDrawable.SetColorFilter(new Color(checkedThumbColor.R, checkedThumbColor.G, checkedThumbColor.B, 125), PorterDuff.Mode.Multiply);
+                TrackDrawable.SetColorFilter(new Color(checkedThumbColor.R, checkedThumbColor.G, checkedThumbColor.B, (byte)125), PorterDuff.Mode.Multiply);
             }
             else
             {

@@ -42,7 +42,7 @@ namespace AndroidX.Core.Content
 
 namespace AndroidX.Fragment.App
 {
-    public class Fragment : Java.Lang.Object
+    public partial class Fragment : Java.Lang.Object
     {
         public Fragment() { }
         protected Fragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
@@ -58,14 +58,14 @@ namespace AndroidX.Fragment.App
         public string Tag { get; internal set; }
         public int Id { get; internal set; }
         public bool HasOptionsMenu { get; private set; }
-        public bool UserVisibleHint { get; set; } = true;
+        public virtual bool UserVisibleHint { get; set; } = true;
         public bool RetainInstance { get; set; }
         public Android.Content.Res.Resources Resources => Activity?.Resources ?? Android.App.Application.Context.Resources;
         public FragmentManager FragmentManager => Activity?.SupportFragmentManager;
         public FragmentManager ParentFragmentManager => FragmentManager;
-        public FragmentManager ChildFragmentManager => child ??= new FragmentManager(Activity);
+        public FragmentManager ChildFragmentManager => child ??= new FragmentManager(Activity) { Parent = this };
         FragmentManager child;
-        public Fragment ParentFragment => null;
+        public Fragment ParentFragment { get; internal set; }
         public FragmentActivity RequireActivity() => Activity ?? throw new Java.Lang.IllegalStateException("Fragment not attached to an activity.");
         public Context RequireContext() => RequireActivity();
         public View RequireView() => View ?? throw new Java.Lang.IllegalStateException("Fragment did not return a View.");
@@ -108,12 +108,12 @@ namespace AndroidX.Fragment.App
             OnActivityCreated(null);
             return View;
         }
-        internal void PerformResume() { if (IsResumed) return; OnStart(); OnResume(); IsResumed = true; }
-        internal void PerformPause() { if (!IsResumed) return; OnPause(); OnStop(); IsResumed = false; }
+        internal void PerformResume() { if (IsResumed) return; OnStart(); OnResume(); IsResumed = true; child?.Resume(); }
+        internal void PerformPause() { if (!IsResumed) return; child?.Pause(); OnPause(); OnStop(); IsResumed = false; }
         internal void PerformDestroy() { PerformPause(); if (View != null) OnDestroyView(); OnDestroy(); OnDetach(); View = null; Activity = null; }
     }
 
-    public class DialogFragment : Fragment
+    public partial class DialogFragment : Fragment
     {
         public Dialog Dialog { get; private set; }
         public bool Cancelable { get; set; } = true;
@@ -134,7 +134,7 @@ namespace AndroidX.Fragment.App
     }
 
     /// <summary>Adds fragments' views into their containers in the activity's view tree.</summary>
-    public class FragmentManager : Java.Lang.Object
+    public partial class FragmentManager : Java.Lang.Object
     {
         readonly List<Fragment> fragments = new List<Fragment>();
         readonly Stack<List<Action>> backStack = new Stack<List<Action>>();
@@ -151,9 +151,9 @@ namespace AndroidX.Fragment.App
 
         internal void Add(int containerId, Fragment f, string tag, List<Action> undo)
         {
-            f.Id = containerId; f.Tag = tag;
+            f.Id = containerId; f.Tag = tag; f.ParentFragment = Parent;
             fragments.Add(f);
-            var container = containerId == 0 ? null : Activity.FindViewById<ViewGroup>(containerId);
+            var container = containerId == 0 ? null : Parent?.View?.FindViewById<ViewGroup>(containerId) ?? Activity.FindViewById<ViewGroup>(containerId);
             var view = f.PerformCreate(Activity, container);
             if (container != null && view != null) container.AddView(view);
             if (Activity.State == Android.App.Activity.LifeState.Resumed) f.PerformResume();
@@ -220,7 +220,7 @@ namespace AndroidX.Fragment.App
         public override bool OnOptionsItemSelected(IMenuItem item) => SupportFragmentManager.Fragments.Where(f => f.HasOptionsMenu).Any(f => f.OnOptionsItemSelected(item));
     }
 
-    public abstract class FragmentPagerAdapter : AndroidX.ViewPager.Widget.PagerAdapter
+    public abstract partial class FragmentPagerAdapter : AndroidX.ViewPager.Widget.PagerAdapter
     {
         protected FragmentPagerAdapter(FragmentManager fm) { Manager = fm; }
         protected FragmentPagerAdapter(FragmentManager fm, int behavior) : this(fm) { }
@@ -228,8 +228,7 @@ namespace AndroidX.Fragment.App
         public abstract Fragment GetItem(int position);
         internal override View PageView(ViewGroup container, int position)
         {
-            var f = GetItem(position);
-            return f.PerformCreate(Manager.Activity, container);
+            return Page(position, container);
         }
     }
 
@@ -306,7 +305,7 @@ namespace AndroidX.AppCompat.Widget
         public AppCompatEditText(Context context, IAttributeSet attrs) : base(context, attrs) { }
     }
 
-    public class SwitchCompat : CompoundButton
+    public partial class SwitchCompat : CompoundButton
     {
         public SwitchCompat(Context context) : base(context) { }
         public SwitchCompat(Context context, IAttributeSet attrs) : base(context, attrs) { }

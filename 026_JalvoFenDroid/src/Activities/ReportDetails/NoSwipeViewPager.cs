@@ -4,7 +4,6 @@ using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using AndroidX.ViewPager.Widget;
-using Plugin.CurrentActivity;
 
 namespace JalvoFen.Droid.Activities.ReportDetails
 {

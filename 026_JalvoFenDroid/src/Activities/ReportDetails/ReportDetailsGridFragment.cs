@@ -25,7 +25,6 @@ using System.ComponentModel;
 using System.Collections;
 using Android.Content;
 using Android.App;
-using JalvoFen.Interfaces.Analytics;
 
 /*
  * Handle long press, navigation buttons, timerange button

@@ -12,7 +12,6 @@ using GalaSoft.MvvmLight.Helpers;
 using Java.Lang;
 using JalvoFen.Droid.UserControls;
 using JalvoFen.Droid.Utilities;
-using JalvoFen.Enum;
 using JalvoFen.IOC;
 using JalvoFen.Utilities;
 using JalvoFen.ViewModel;

@@ -3,7 +3,6 @@ using Android.App;
 using Android.Graphics;
 using JalvoFen.ViewModel;
 using EventHandler = System.EventHandler;
-using TALDATRAQuickView = JalvoFen.ViewService.TALDATRAQuickView;
 using TextUtils = Android.Text.TextUtils;
 
 namespace JalvoFen.Droid.Activities.ReportDetails

@@ -1,14 +1,12 @@
 using System;
 using Android.App;
 using Android.Graphics;
-using JalvoFen.UserControls;
 using JalvoFen.ViewModel;
 using EventHandler = System.EventHandler;
 using TextUtils = Android.Text.TextUtils;
 using ImageView = Android.Widget.ImageView;
 using TextView = Android.Widget.TextView;
 using View = Android.Views.View;
-using TALDATRAQuickView = JalvoFen.ViewService.TALDATRAQuickView;
 
 namespace JalvoFen.Droid.Activities.ReportDetails
 {

@@ -102,7 +102,7 @@ namespace JalvoFen.Droid.Activities.ReportDetails
 					this.applyTimeFilterAction(TimeframeType.ThisMonth);
 					break;
 				case 10:
-					this.applyTimeFilterAction(TimeframeType.DefaultTimeframe);
+					this.applyTimeFilterAction(TimeframeType.NotSet);
 					break;
 			}
 		}

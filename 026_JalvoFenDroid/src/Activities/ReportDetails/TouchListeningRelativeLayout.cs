@@ -4,7 +4,6 @@ using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using AndroidX.ViewPager.Widget;
-using Plugin.CurrentActivity;
 using Widget = Android.Widget;
 
 namespace JalvoFen.Droid.Activities.ReportDetails

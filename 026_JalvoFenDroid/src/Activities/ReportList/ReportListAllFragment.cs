@@ -5,7 +5,6 @@ using Android.Widget;
 using Android.Content;
 using GalaSoft.MvvmLight.Helpers;
 using JalvoFen.Model;
-using JalvoFen.Mapping;
 using JalvoFen.ViewModel;
 using JalvoFen.Droid.Services;
 using Autofac;

@@ -11,12 +11,13 @@ using Android.OS;
 
 namespace Android.App
 {
-    public static class ActivityThread
+    public static partial class ActivityThread
     {
         static readonly List<Activity> stack = new List<Activity>();
         static readonly Dictionary<Type, Service> services = new Dictionary<Type, Service>();
         static readonly List<(BroadcastReceiver Receiver, IntentFilter Filter)> receivers = new List<(BroadcastReceiver, IntentFilter)>();
         static string dataRoot;
+        static int pendingStarts;
 
         public static string PackageName { get; set; } = "app";
         public static string VersionName { get; set; } = "1.0";
@@ -43,6 +44,8 @@ namespace Android.App
             var designers = app.GetTypes().Where(t => t.Name == "Resource" && t.GetNestedTypes().Any()).ToList();
             Resources.App = new Resources(new ResourceTable(designers, resourceDirectories));
             AssetManager.App = new AssetManager(assetDirectories.Where(Directory.Exists).ToArray());
+            // As on a device, the app's documents folder (Environment.SpecialFolder.Personal) is its files folder.
+            System.Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", DataDirectory("files"));
         }
 
         public static string DataDirectory(string sub)
@@ -80,7 +83,8 @@ namespace Android.App
             var t = intent.ComponentType;
             if (t == null || !typeof(Activity).IsAssignableFrom(t)) { lock (ExternalIntents) ExternalIntents.Add(intent); return; }
             var caller = from as Activity;
-            Post(() => Start(new Intent(intent), caller, requestCode));
+            System.Threading.Interlocked.Increment(ref pendingStarts);
+            Post(() => { System.Threading.Interlocked.Decrement(ref pendingStarts); Start(new Intent(intent), caller, requestCode); });
         }
 
         static void Start(Intent intent, Activity caller, int requestCode)
@@ -125,7 +129,7 @@ namespace Android.App
             if (!resumeNext || !wasTop) return;
             var next = Current;
             if (next != null) Resume(next);
-            else Exit();
+            else if (pendingStarts == 0) Exit();
         }
 
         static void Resume(Activity a)
@@ -155,6 +159,7 @@ namespace Android.App
             Android.Views.WindowManager.Overlays.Clear();
             Application = null;
             Exited = false;
+            pendingStarts = 0;
         }
 
         public static void Exit()
@@ -230,7 +235,7 @@ namespace Android.App
             Context.WindowService => windowManager,
             Context.InputMethodService => new Android.Views.InputMethods.InputMethodManager(),
             Context.NotificationService => notificationManager,
-            _ => null,
+            _ => OtherSystemService(context, name),
         };
     }
 }

@@ -322,7 +322,7 @@ namespace Android.App
         }
     }
 
-    public abstract class BuilderBase<TBuilder, TDialog> : Java.Lang.Object where TBuilder : BuilderBase<TBuilder, TDialog> where TDialog : AlertDialog
+    public abstract partial class BuilderBase<TBuilder, TDialog> : Java.Lang.Object where TBuilder : BuilderBase<TBuilder, TDialog> where TDialog : AlertDialog
     {
         readonly Func<Context, TDialog> create;
         readonly List<Action<TDialog>> steps = new List<Action<TDialog>>();
@@ -379,10 +379,10 @@ namespace Android.App
 
     public enum ProgressDialogStyle { Spinner = 0, Horizontal = 1 }
 
-    public class Fragment : Java.Lang.Object { }
+    public partial class Fragment : Java.Lang.Object { }
     public class FragmentManager : Java.Lang.Object { }
 
-    public class PendingIntent : Java.Lang.Object
+    public partial class PendingIntent : Java.Lang.Object
     {
         PendingIntent(Context context, Intent intent, int kind) { this.context = context; Intent = intent; this.kind = kind; }
         readonly Context context;
@@ -445,7 +445,7 @@ namespace Android.App
     [Flags] public enum NotificationFlags { AutoCancel = 16, OngoingEvent = 2, NoClear = 32 }
     public enum NotificationImportance { None = 0, Min = 1, Low = 2, Default = 3, High = 4, Max = 5 }
 
-    public class NotificationChannel : Java.Lang.Object
+    public partial class NotificationChannel : Java.Lang.Object
     {
         public NotificationChannel(string id, string name, NotificationImportance importance) { Id = id; Name = name; }
         public string Id { get; }

@@ -50,7 +50,8 @@ namespace Android.Content
         public virtual Java.IO.File FilesDir => new Java.IO.File(ActivityThread.DataDirectory("files"));
         public virtual Java.IO.File CacheDir => new Java.IO.File(ActivityThread.DataDirectory("cache"));
         public virtual Java.IO.File GetExternalFilesDir(string type) => new Java.IO.File(ActivityThread.DataDirectory(Path.Combine("external", type ?? "")));
-        public virtual Stream OpenFileOutput(string name, FileCreationMode mode) => new FileStream(Path.Combine(FilesDir.Path, name), mode == FileCreationMode.Append ? FileMode.Append : FileMode.Create);
+        /// <summary>Like Java's FileOutputStream, unbuffered: what is written is in the file at once.</summary>
+        public virtual Stream OpenFileOutput(string name, FileCreationMode mode) => new FileStream(Path.Combine(FilesDir.Path, name), mode == FileCreationMode.Append ? FileMode.Append : FileMode.Create, FileAccess.Write, FileShare.ReadWrite, 0);
         public virtual Stream OpenFileInput(string name) => File.OpenRead(Path.Combine(FilesDir.Path, name));
         public virtual Java.IO.File GetDatabasePath(string name) => new Java.IO.File(Path.Combine(ActivityThread.DataDirectory("databases"), name));
         public virtual Android.Content.PM.PackageManager PackageManager => new Android.Content.PM.PackageManager();
@@ -93,7 +94,7 @@ namespace Android.Content
         public string ClassName { get; }
     }
 
-    public class Intent : Java.Lang.Object
+    public partial class Intent : Java.Lang.Object
     {
         public const string ActionMain = "android.intent.action.MAIN";
         public const string ActionView = "android.intent.action.VIEW";

@@ -139,7 +139,7 @@ namespace Android.OS
         LollipopMr1 = 22, M = 23, N = 24, NMr1 = 25, O = 26, OMr1 = 27, P = 28, Q = 29, R = 30, S = 31, SV2 = 32, Tiramisu = 33
     }
 
-    public static class Build
+    public static partial class Build
     {
         public static string Model => "AndroidHost";
         public static string Manufacturer => "dotnet";

@@ -13,7 +13,7 @@ namespace Android.Views
 {
     public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
 
-    public interface IViewParent : IJavaObject
+    public partial interface IViewParent : IJavaObject
     {
         IViewParent Parent { get; }
         void RequestLayout();
@@ -26,7 +26,7 @@ namespace Android.Views
         void UpdateViewLayout(View view, ViewGroup.LayoutParams @params);
     }
 
-    public class View : Java.Lang.Object, Drawable.ICallback
+    public partial class View : Java.Lang.Object, Drawable.ICallback
     {
         public const int NoId = -1;
         Context context;
@@ -230,7 +230,7 @@ namespace Android.Views
             else { OnDetachedFromWindow(); ViewDetachedFromWindow?.Invoke(this, new ViewDetachedFromWindowEventArgs(this)); }
         }
 
-        public void Invalidate() { }
+        public virtual void Invalidate() { }
         public void Invalidate(Rect dirty) { }
         public void PostInvalidate() { }
         public void PostInvalidateOnAnimation() { }

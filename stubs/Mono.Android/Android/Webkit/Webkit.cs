@@ -8,7 +8,7 @@ using Android.Util;
 
 namespace Android.Webkit
 {
-    public class WebView : Android.Widget.FrameLayout
+    public partial class WebView : Android.Widget.FrameLayout
     {
         readonly Dictionary<string, Java.Lang.Object> interfaces = new Dictionary<string, Java.Lang.Object>();
         WebViewClient client;
@@ -39,7 +39,7 @@ namespace Android.Webkit
         void Loaded() { client?.OnPageStarted(this, Url, null); client?.OnPageFinished(this, Url); }
     }
 
-    public class WebSettings : Java.Lang.Object
+    public partial class WebSettings : Java.Lang.Object
     {
         public bool JavaScriptEnabled { get; set; }
         public bool DomStorageEnabled { get; set; }
@@ -65,7 +65,7 @@ namespace Android.Webkit
     public interface IValueCallback : IJavaObject { void OnReceiveValue(Java.Lang.Object value); }
     public interface IWebResourceRequest : IJavaObject { Android.Net.Uri Url { get; } bool IsForMainFrame { get; } string Method { get; } }
 
-    public class WebViewClient : Java.Lang.Object
+    public partial class WebViewClient : Java.Lang.Object
     {
         public WebViewClient() { }
         protected WebViewClient(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
@@ -86,7 +86,7 @@ namespace Android.Webkit
 
     public class ConsoleMessage : Java.Lang.Object { public string Message() => ""; }
 
-    public class CookieManager : Java.Lang.Object
+    public partial class CookieManager : Java.Lang.Object
     {
         public static CookieManager Instance { get; } = new CookieManager();
         public void SetAcceptCookie(bool accept) { }

@@ -209,7 +209,7 @@ namespace Android.Widget
         public class ScrollEventArgs : EventArgs { }
     }
 
-    public class ListView : AbsListView
+    public partial class ListView : AbsListView
     {
         public ListView(Context context) : base(context) { }
         public ListView(Context context, IAttributeSet attrs) : base(context, attrs) { }

@@ -24,7 +24,7 @@ namespace Android.Widget
         void Toggle();
     }
 
-    public class TextView : View
+    public partial class TextView : View
     {
         string text = "";
         readonly List<ITextWatcher> watchers = new List<ITextWatcher>();
@@ -138,7 +138,7 @@ namespace Android.Widget
         }
     }
 
-    public class EditText : TextView
+    public partial class EditText : TextView
     {
         public EditText(Context context) : base(context) { Focusable = true; }
         public EditText(Context context, IAttributeSet attrs) : base(context, attrs) { Focusable = true; }
@@ -233,7 +233,7 @@ namespace Android.Widget
         public override void Toggle() { if (!Checked) Checked = true; }
     }
 
-    public class LinearLayout : ViewGroup
+    public partial class LinearLayout : ViewGroup
     {
         public LinearLayout(Context context) : base(context) { }
         public LinearLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
@@ -258,7 +258,7 @@ namespace Android.Widget
         }
     }
 
-    public class FrameLayout : ViewGroup
+    public partial class FrameLayout : ViewGroup
     {
         public FrameLayout(Context context) : base(context) { }
         public FrameLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
@@ -279,7 +279,7 @@ namespace Android.Widget
         }
     }
 
-    public class RelativeLayout : ViewGroup
+    public partial class RelativeLayout : ViewGroup
     {
         public RelativeLayout(Context context) : base(context) { }
         public RelativeLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
@@ -427,7 +427,7 @@ namespace Android.Widget
         public void Cancel() { }
     }
 
-    public class PopupWindow : Java.Lang.Object
+    public partial class PopupWindow : Java.Lang.Object
     {
         public PopupWindow() { }
         public PopupWindow(Context context) { }
@@ -534,7 +534,7 @@ namespace Android.Text
     {
         Null = 0, ClassText = 1, ClassNumber = 2, ClassPhone = 3, ClassDatetime = 4, TextVariationPassword = 128, TextVariationVisiblePassword = 144,
         TextVariationEmailAddress = 32, TextVariationUri = 16, TextFlagMultiLine = 131072, TextFlagCapSentences = 16384, TextFlagNoSuggestions = 524288,
-        NumberFlagDecimal = 8192, NumberFlagSigned = 4096, TextVariationNormal = 0
+        NumberFlagDecimal = 8192, TextFlagCapWords = 8192, NumberFlagSigned = 4096, TextVariationNormal = 0
     }
 
     public enum FromHtmlOptions { ModeLegacy = 0, ModeCompact = 63 }

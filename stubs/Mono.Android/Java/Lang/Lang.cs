@@ -33,7 +33,7 @@ namespace Java.Lang
         public static void Sleep(long millis) => System.Threading.Thread.Sleep((int)millis);
     }
 
-    public sealed class String : Object, ICharSequence
+    public sealed partial class String : Object, ICharSequence
     {
         readonly string value;
         public String(string value) { this.value = value ?? ""; }
@@ -60,7 +60,7 @@ namespace Java.Lang
         public override string ToString() => value.ToString();
     }
 
-    public class Throwable : System.Exception, IJavaObject, IJavaPeerable
+    public partial class Throwable : System.Exception, IJavaObject, IJavaPeerable
     {
         public Throwable() { }
         public Throwable(string message) : base(message) { }

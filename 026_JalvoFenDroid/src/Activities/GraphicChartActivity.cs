@@ -1,0 +1,34 @@
+using Android.App;
+using Android.OS;
+using Autofac;
+using JalvoFen.IOC;
+using JalvoFen.ViewModel;
+using JalvoFen.ViewModel.TALDATRA;
+
+namespace JalvoFen.Droid.Activities
+{
+    /// <summary>
+    /// The graphic chart page of the portal, for the selected content.
+    /// </summary>
+    [Activity(Label = "")]
+    public class GraphicChartActivity : WebContentActivity
+    {
+        private TALDATRAGraphicChartViewModel viewModel;
+
+        protected override BaseViewModel ContentViewModel => viewModel;
+        protected override string ContentTitle => viewModel.Title;
+        protected override string ContentUrl => viewModel.Url;
+        protected override string AccessToken => viewModel.AccessToken;
+        protected override bool IsRefreshing => viewModel.IsRefreshing;
+        protected override bool OfflineData => viewModel.OfflineData;
+        protected override string DisplayMessage => viewModel.DisplayMessage;
+
+        protected override void RefreshAccessToken() => viewModel.RefreshAccessToken();
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            viewModel = IOCManager.Container.Resolve<TALDATRAGraphicChartViewModel>();
+            base.OnCreate(savedInstanceState);
+        }
+    }
+}

@@ -1,0 +1,72 @@
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Widget;
+using Autofac;
+using JalvoFen.Droid.Activities;
+using JalvoFen.Droid.Activities.ReportDetails.TALDATRA;
+using JalvoFen.Droid.Activities.ReportList;
+using JalvoFen.Droid.Services;
+using JalvoFen.IOC;
+
+namespace JalvoFen.Droid
+{
+    /// <summary>
+    /// The home screen: the content list, the alerts and the settings, one at a time, chosen in the
+    /// bottom bar. Started from a launcher shortcut, it opens the shortcut's content.
+    /// </summary>
+    [Activity(Label = "@string/app_name")]
+    public class MainActivity : BaseActivity
+    {
+        /// <summary>
+        /// Opens the alerts of a location (an asset's) instead of the content list.
+        /// </summary>
+        public const string AlertLocationExtra = "AlertLocation";
+
+        protected override async void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            SetContentView(Resource.Layout.Main);
+
+            var contentTabButton = FindViewById<Button>(Resource.Id.contentTabButton);
+            contentTabButton.Text = LocalizationService.Localize("ContentListScreenTitle");
+            contentTabButton.Click += (s, e) => Show(new ReportListFragment());
+
+            var alertsTabButton = FindViewById<Button>(Resource.Id.alertsTabButton);
+            alertsTabButton.Text = LocalizationService.Localize("AlertsScreenTabBarTitle");
+            alertsTabButton.Click += (s, e) => Show(new AlertListFragment());
+
+            var settingsTabButton = FindViewById<Button>(Resource.Id.settingsTabButton);
+            settingsTabButton.Text = LocalizationService.Localize("SettingsMenuTitle");
+            settingsTabButton.Click += (s, e) => Show(new SettingsFragment());
+
+            ShowFor(Intent);
+
+            if (Intent?.Action == LauncherShortcutManager.ShortcutAction && Intent.HasExtra(LauncherShortcutManager.ContentIdExtra))
+            {
+                var intent = new Intent(this, typeof(TALDATRAReportDetailsActivity));
+                intent.PutExtra(LauncherShortcutManager.ContentIdExtra, Intent.GetStringExtra(LauncherShortcutManager.ContentIdExtra));
+                StartActivity(intent);
+            }
+
+            await IOCManager.Container.Resolve<UpdateService>().HandleUpdate();
+        }
+
+        protected override void OnNewIntent(Intent intent)
+        {
+            base.OnNewIntent(intent);
+            ShowFor(intent);
+        }
+
+        private void ShowFor(Intent intent)
+        {
+            var alertLocation = intent?.GetStringExtra(AlertLocationExtra);
+            Show(alertLocation == null ? new ReportListFragment() : (AndroidX.Fragment.App.Fragment)new AlertListFragment { Location = alertLocation });
+        }
+
+        private void Show(AndroidX.Fragment.App.Fragment fragment)
+        {
+            SupportFragmentManager.BeginTransaction().Replace(Resource.Id.mainContent, fragment).Commit();
+        }
+    }
+}
