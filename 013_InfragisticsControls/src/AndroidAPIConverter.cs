@@ -76,9 +76,9 @@ namespace Infragistics.Controls
 		public static double FromPixelUnits(ComplexUnitType unit, double size)
 		{
 			var val = TypedValue.ApplyDimension(
-				type: unit,
-				value: 2.0f,
-				metrics: Resources.System.DisplayMetrics);
+				unit,
+				2.0f,
+				Resources.System.DisplayMetrics);
 
 			var scale = 2d / val;
 

@@ -10,7 +10,6 @@ using Path = Infragistics.Portable.Graphics.Shapes.Path;
 using Rect = Infragistics.Portable.Rect;
 using Point = Infragistics.Portable.Point;
 using Android.Graphics;
-using Font = Infragistics.Portable.Graphics.Media.Font;
 using Color = Infragistics.Portable.Graphics.Media.Color;
 using System.IO;
 
@@ -51,12 +50,7 @@ namespace Infragistics.Controls
         {
             Color color = igBrush.Color;
 
-            Android.Graphics.Color androidColor = new Android.Graphics.Color();
-
-            androidColor.A = (byte)(color.A * opacity * globalOpacity);
-            androidColor.R = color.R;
-            androidColor.G = color.G;
-            androidColor.B = color.B;
+            Android.Graphics.Color androidColor = new Android.Graphics.Color(color.R, color.G, color.B, (byte)(color.A * opacity * globalOpacity));
 
             return androidColor;
         }
@@ -255,7 +249,7 @@ namespace Infragistics.Controls
 
         private void RenderFigure(PathFigure figure, Android.Graphics.Path p)
         {
-            Point firstPoint = figure == null ? null : figure.StartPoint;
+            Point firstPoint = figure == null ? default(Point) : figure.StartPoint;
             if (p == null)
             {
                 return;

@@ -71,14 +71,14 @@ namespace Infragistics.Controls
 
         private void _gestureRecognizer_ManipulationChanging(object sender, TouchGestureEventArgs args)
         {
-            if (_gestureRecognizer.CurrentState == TouchGestureState.TwoContactZoom)
+            if (_gestureRecognizer.CurrentState == TouchGestureState.Zoom)
             {
                 this.RaiseOnPinchDelta(new Portable.Point(args.CentroidX, args.CentroidY), args.ScaleDeltaX);
                 this.RaiseOnZoomDelta(new Portable.Point(args.CentroidX, args.CentroidY), args.ScaleDeltaX, args.ScaleDeltaY, args.IsoScaleDelta);
             }
             // A single-finger drag is reported both as contact movement and as a drag delta, in
             // that order.
-            if (_gestureRecognizer.CurrentState == TouchGestureState.OneContactDrag || _gestureRecognizer.CurrentState == TouchGestureState.DraggingStarted)
+            if (_gestureRecognizer.CurrentState == TouchGestureState.PendingPan || _gestureRecognizer.CurrentState == TouchGestureState.Pan)
             {
                 this.RaiseOnContactMoved(new Portable.Point(args.CentroidX, args.CentroidY), true);
                 this.RaiseOnDragDelta(new Portable.Point(args.CentroidX, args.CentroidY));
@@ -261,7 +261,7 @@ namespace Infragistics.Controls
                         }
                         // These events are raised in both modes, so the chart always sees the
                         // press even while the start is deferred.
-                        this.RaiseOnMouseOver(gridPoint, expectOnlySimulated: false, dispatchToArea: true);
+                        this.RaiseOnMouseOver(gridPoint, false, true);
                         this.RaiseOnMouseDown(gridPoint);
                         this.RaiseOnContactStarted(relativePoint, true);
                         this._gestureRecognizer.ProcessTouches(_currentPoints);
@@ -276,7 +276,7 @@ namespace Infragistics.Controls
                         // once a hold has already captured the drag, or once a pinch is running.
                         if ((ShouldInteract(gridPoint) && this.ShouldAllowTouchDrag(relativePoint))
                             || _dragCaptured ||
-                            _gestureRecognizer.CurrentState == TouchGestureState.TwoContactZoom)
+                            _gestureRecognizer.CurrentState == TouchGestureState.Zoom)
                         {
                             this.TouchStartDeferred = false;
                         }
@@ -284,7 +284,7 @@ namespace Infragistics.Controls
                         _gestureRecognizer.UpdateDisplacement(_currentPoints);
                     }
                     // Receive regular touch events:
-                    if (_dragCaptured || _gestureRecognizer.CurrentState == TouchGestureState.TwoContactZoom || ShouldInteract(gridPoint))
+                    if (_dragCaptured || _gestureRecognizer.CurrentState == TouchGestureState.Zoom || ShouldInteract(gridPoint))
                     {
                         if (this.TouchStartDeferred == false)
                         {
@@ -309,7 +309,7 @@ namespace Infragistics.Controls
                     isHandled = true;
                     // When a pinch or an active drag ends, no mouse-up is sent, so lifting a
                     // finger does not read as a click.
-                    if (_gestureRecognizer.CurrentState != TouchGestureState.TwoContactZoom && _gestureRecognizer.CurrentState != TouchGestureState.DraggingStarted)
+                    if (_gestureRecognizer.CurrentState != TouchGestureState.Zoom && _gestureRecognizer.CurrentState != TouchGestureState.Pan)
                     {
                         this.RaiseOnMouseOver(gridPoint, false, true);
                         this.RaiseOnMouseUp(gridPoint);
@@ -317,7 +317,7 @@ namespace Infragistics.Controls
                     // During a pinch, contact completion is raised before the recognizer leaves
                     // the zoom state. In every other state it is raised only after the recognizer
                     // has returned to None, and never twice for one release.
-                    bool firedCompleted = _gestureRecognizer.CurrentState == TouchGestureState.TwoContactZoom;
+                    bool firedCompleted = _gestureRecognizer.CurrentState == TouchGestureState.Zoom;
                     if (firedCompleted)
                     {
                         this.RaiseOnContactCompleted(new Infragistics.Portable.Point(this._gestureRecognizer.CentroidX, this._gestureRecognizer.CentroidY), true);

@@ -38,8 +38,8 @@ namespace Infragistics.Controls
 
         public InterpolationMode InterpolationMode
         {
-            get { return Implementation.InterpolationMode; }
-            set { Implementation.InterpolationMode = value; }
+            get { return (InterpolationMode)Implementation.InterpolationMode; }
+            set { Implementation.InterpolationMode = (Infragistics.Portable.InterpolationMode)value; }
         }
 
         public Brush this[int index]

@@ -18,6 +18,7 @@ using System.ComponentModel;
 using EventArgs = System.EventArgs;
 using Infragistics.Core.Graphics;
 using Infragistics.Portable.Graphics.Media;
+using DataSourceLocalDataProvider = Infragistics.Controls.DataSource.Implementation.DataSourceLocalDataProvider;
 
 namespace Infragistics.Controls
 {

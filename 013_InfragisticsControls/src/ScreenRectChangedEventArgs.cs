@@ -6,6 +6,7 @@ namespace Infragistics.Controls
 {
 	using Infragistics.Core;
 	using Infragistics.Portable;
+	using Rect = Infragistics.Core.Rect;
 
 	/// <summary>
 	/// Represents the data necessary for a screen rect updated event.

@@ -3,7 +3,7 @@ using System;
 
 namespace Infragistics.Core
 {
-    public class DoubleAnimator
+    public partial class DoubleAnimator
     {
         public bool AnimationActive() { return default; }
         public void Start() { }
