@@ -68,7 +68,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 		/// The collection is handed over by reference, so changes made to it after setting act on
 		/// the same instance.
 		/// </summary>
-		public Infragistics.Portable.Graphics.Media.DoubleCollection StrokeDashArray
+		internal Infragistics.Portable.Graphics.Media.DoubleCollection StrokeDashArray
 		{
 			get
 			{
@@ -84,11 +84,11 @@ namespace Infragistics.XamarinForms.Controls.Charts
 		{
 			get
 			{
-				return this.Implementation.StrokeDashCap;
+				return (Infragistics.Core.Graphics.PenLineCap)this.Implementation.StrokeDashCap;
 			}
 			set
 			{
-				this.Implementation.StrokeDashCap = value;
+				this.Implementation.StrokeDashCap = (Infragistics.Portable.Graphics.Media.PenLineCap)value;
 			}
 		}
 

@@ -161,7 +161,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
                     nativeInstance = ExternalObjectFactory.NativeFromXf(this, null);
                 }
 
-                IXFWidgetExternalObject externalObject = ExternalObjectFactory.CreateXfMediator(nativeInstance);
+                IXFMediator externalObject = ExternalObjectFactory.CreateXfMediator(nativeInstance);
                 // SetSource binds the mediator to this wrapper. The concrete object and the
                 // implementation are expected to be assigned through that binding, since this
                 // method assigns neither.

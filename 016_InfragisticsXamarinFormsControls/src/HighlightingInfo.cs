@@ -129,12 +129,11 @@ namespace Infragistics.XamarinForms.Controls.Charts
 		{
 			get
 			{
-				// Passed straight through with no mapping.
-				return this.Implementation.State;
+				return (global::Infragistics.XamarinForms.Controls.Charts.HighlightingState)this.Implementation.State;
 			}
 			set
 			{
-				this.Implementation.State = value;
+				this.Implementation.State = (global::Infragistics.Controls.Charts.Implementation.HighlightingState)value;
 			}
 		}
 	}

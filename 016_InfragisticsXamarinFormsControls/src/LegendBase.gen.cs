@@ -334,14 +334,13 @@ namespace Infragistics.XamarinForms.Controls.Charts
 
         private static MarkerType ConvertFrom(Infragistics.Controls.Charts.Implementation.MarkerType x)
         {
-            // The conversion is written as a direct return. This relies on implicit conversions
-            // between the two MarkerType types, which C# applies here.
-            return x;
+            // The two MarkerType enums list the same names in the same order.
+            return (MarkerType)x;
         } 
         
         private static Infragistics.Controls.Charts.Implementation.MarkerType ConvertTo(MarkerType x)
         {
-            return x;
+            return (Infragistics.Controls.Charts.Implementation.MarkerType)x;
         }
     }
 }

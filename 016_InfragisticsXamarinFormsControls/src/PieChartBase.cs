@@ -93,7 +93,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
         /// Identifies the <see cref="Brushes" /> dependency property. 
         /// </summary>
         /// <seealso cref="Brushes" />
-        public static readonly Xamarin.Forms.BindableProperty BrushesProperty = Xamarin.Forms.BindableProperty.Create("Brushes", typeof(Infragistics.XamarinForms.BrushCollection), typeof(PieChartBase), null, Xamarin.Forms.BindingMode.TwoWay, (o, v) => { (o as PieChartBase).MarkHasValue("Brushes"); return true;}, null, null, o => {return (o as PieChartBase).CreateDefaultBrushes(); }, null);
+        public static readonly Xamarin.Forms.BindableProperty BrushesProperty = Xamarin.Forms.BindableProperty.Create("Brushes", typeof(Infragistics.XamarinForms.BrushCollection), typeof(PieChartBase), null, Xamarin.Forms.BindingMode.TwoWay, (o, v) => { (o as PieChartBase).MarkHasValue("Brushes"); return true;}, null, null, null, o => {return (o as PieChartBase).CreateDefaultBrushes(); });
 
         /// <summary>
         /// Default-value creator for BrushesProperty. Xamarin.Forms calls it lazily, the first time
@@ -118,7 +118,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
         /// Identifies the <see cref="ExplodedSlices" /> dependency property. 
         /// </summary>
         /// <seealso cref="ExplodedSlices" />
-        public static readonly Xamarin.Forms.BindableProperty ExplodedSlicesProperty = Xamarin.Forms.BindableProperty.Create("ExplodedSlices", typeof(IndexCollection), typeof(PieChartBase), null, Xamarin.Forms.BindingMode.TwoWay, (o, v) => { (o as PieChartBase).MarkHasValue("ExplodedSlices"); return true;}, null, null, o => { return new IndexCollection(); }, null);
+        public static readonly Xamarin.Forms.BindableProperty ExplodedSlicesProperty = Xamarin.Forms.BindableProperty.Create("ExplodedSlices", typeof(IndexCollection), typeof(PieChartBase), null, Xamarin.Forms.BindingMode.TwoWay, (o, v) => { (o as PieChartBase).MarkHasValue("ExplodedSlices"); return true;}, null, null, null, o => { return new IndexCollection(); });
 
         /// <summary>
         /// Identifies the <see cref="FontAttributes" /> dependency property. 
@@ -280,7 +280,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
         /// Identifies the <see cref="Outlines" /> dependency property. 
         /// </summary>
         /// <seealso cref="Outlines" />
-        public static readonly Xamarin.Forms.BindableProperty OutlinesProperty = Xamarin.Forms.BindableProperty.Create("Outlines", typeof(Infragistics.XamarinForms.BrushCollection), typeof(PieChartBase), null, Xamarin.Forms.BindingMode.TwoWay, (o, v) => { (o as PieChartBase).MarkHasValue("Outlines"); return true;}, null, null, o => {return (o as PieChartBase).CreateDefaultOutlines(); }, null);
+        public static readonly Xamarin.Forms.BindableProperty OutlinesProperty = Xamarin.Forms.BindableProperty.Create("Outlines", typeof(Infragistics.XamarinForms.BrushCollection), typeof(PieChartBase), null, Xamarin.Forms.BindingMode.TwoWay, (o, v) => { (o as PieChartBase).MarkHasValue("Outlines"); return true;}, null, null, null, o => {return (o as PieChartBase).CreateDefaultOutlines(); });
 
         /// <summary>
         /// Outlines counterpart of CreateDefaultBrushes: created lazily and per instance from this
@@ -338,7 +338,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
         /// Identifies the <see cref="SelectedSlices" /> dependency property. 
         /// </summary>
         /// <seealso cref="SelectedSlices" />
-        public static readonly Xamarin.Forms.BindableProperty SelectedSlicesProperty = Xamarin.Forms.BindableProperty.Create("SelectedSlices", typeof(IndexCollection), typeof(PieChartBase), null, Xamarin.Forms.BindingMode.TwoWay, (o, v) => { (o as PieChartBase).MarkHasValue("SelectedSlices"); return true;}, null, null, o => { return new IndexCollection(); }, null);
+        public static readonly Xamarin.Forms.BindableProperty SelectedSlicesProperty = Xamarin.Forms.BindableProperty.Create("SelectedSlices", typeof(IndexCollection), typeof(PieChartBase), null, Xamarin.Forms.BindingMode.TwoWay, (o, v) => { (o as PieChartBase).MarkHasValue("SelectedSlices"); return true;}, null, null, null, o => { return new IndexCollection(); });
 
         /// <summary>
         /// Identifies the <see cref="SelectedSliceStroke" /> dependency property. 

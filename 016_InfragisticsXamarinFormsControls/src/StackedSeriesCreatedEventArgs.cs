@@ -112,10 +112,10 @@ namespace Infragistics.XamarinForms.Controls.Charts {
 
 		public MarkerType MarkerType {
 			get {
-				return this.Implementation.MarkerType;
+				return (MarkerType)this.Implementation.MarkerType;
 			}
 			set {
-				this.Implementation.MarkerType = value;
+				this.Implementation.MarkerType = (Infragistics.Controls.Charts.Implementation.MarkerType)value;
 			}
 		}
 

@@ -7,7 +7,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
     /// exposed through Implementation.
     /// </summary>
     [RenderWith(typeof(XamDataChartRenderer))]
-    public class XamDataChart :
+    public partial class XamDataChart :
         SeriesViewer
     {
 		#region Constructor

@@ -1,4 +1,5 @@
 // Stand-in: the public geometry, colour and brush types (Infragistics.Core, .Core.Graphics) that the wrappers hand to and take from the engine.
+using System;
 using System.Collections.Generic;
 
 namespace Infragistics.Core
@@ -90,6 +91,15 @@ namespace Infragistics.Core.Graphics
         public IList<GradientStop> GradientStops { get { return _gradientStops; } }
     }
 
+    /// <summary>The look of a shape: fill, outline and its thickness, opacity.</summary>
+    public class Style
+    {
+        public Brush Fill { get; set; }
+        public Brush Stroke { get; set; }
+        public double StrokeThickness { get; set; }
+        public double Opacity { get; set; }
+    }
+
     public struct Thickness
     {
         public Thickness(double left, double top, double right, double bottom)
@@ -104,5 +114,14 @@ namespace Infragistics.Core.Graphics
         public double Top { get; set; }
         public double Right { get; set; }
         public double Bottom { get; set; }
+    }
+}
+
+namespace Infragistics.Portable.Runtime
+{
+    /// <summary>Code-generation marker: the member is not checked for an external (wrapper) type. No runtime effect.</summary>
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
+    public sealed class WidgetSkipExternalCheckAttribute : Attribute
+    {
     }
 }

@@ -3,7 +3,7 @@ using System;
 
 namespace Infragistics.Controls.Charts.Implementation
 {
-    internal class CalloutContentUpdatingEventArgs : EventArgs
+    internal partial class CalloutContentUpdatingEventArgs : EventArgs
     {
         public object Content { get; set; }
         public object Item { get; set; }

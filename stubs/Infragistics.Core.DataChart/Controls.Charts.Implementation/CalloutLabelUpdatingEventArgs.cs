@@ -3,7 +3,7 @@ using System;
 
 namespace Infragistics.Controls.Charts.Implementation
 {
-    internal class CalloutLabelUpdatingEventArgs : EventArgs
+    internal partial class CalloutLabelUpdatingEventArgs : EventArgs
     {
         public object Item { get; set; }
         public object Label { get; set; }

@@ -3,7 +3,7 @@ using System;
 
 namespace Infragistics.Controls.Charts.Implementation
 {
-    internal class CalloutSeriesSelectingEventArgs : EventArgs
+    internal partial class CalloutSeriesSelectingEventArgs : EventArgs
     {
         public object Item { get; set; }
         public Infragistics.Controls.Charts.Implementation.Series Series { get; set; }

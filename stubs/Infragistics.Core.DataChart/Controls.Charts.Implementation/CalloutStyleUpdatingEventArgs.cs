@@ -3,7 +3,7 @@ using System;
 
 namespace Infragistics.Controls.Charts.Implementation
 {
-    internal class CalloutStyleUpdatingEventArgs : EventArgs
+    internal partial class CalloutStyleUpdatingEventArgs : EventArgs
     {
         internal Infragistics.Portable.Graphics.Media.Brush Background { get; set; }
         public object Item { get; set; }

@@ -3,7 +3,7 @@ using System;
 
 namespace Infragistics.Controls.Charts.Implementation
 {
-    internal class ChartCursorEventArgs : EventArgs
+    internal partial class ChartCursorEventArgs : EventArgs
     {
     }
 }

@@ -3,7 +3,7 @@ using System;
 
 namespace Infragistics.Controls.Charts.Implementation
 {
-    internal class ChartMouseEventArgs : EventArgs
+    internal partial class ChartMouseEventArgs : EventArgs
     {
     }
 }

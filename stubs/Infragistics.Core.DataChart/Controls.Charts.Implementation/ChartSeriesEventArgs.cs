@@ -3,9 +3,9 @@ using System;
 
 namespace Infragistics.Controls.Charts.Implementation
 {
-    internal class ChartSeriesEventArgs : EventArgs
+    internal partial class ChartSeriesEventArgs : EventArgs
     {
         public ChartSeriesEventArgs() { }
-        public ChartSeriesEventArgs(object series) { }
+        public ChartSeriesEventArgs(object series) { this.Series = (Series)series; }
     }
 }

@@ -3,7 +3,7 @@ using System;
 
 namespace Infragistics.Controls.Charts.Implementation
 {
-    internal class DataChartPointerEventArgs : EventArgs
+    internal partial class DataChartPointerEventArgs : EventArgs
     {
         public object Item { get; set; }
         public Infragistics.Controls.Charts.Implementation.Series Series { get; set; }

@@ -3,9 +3,9 @@ using System;
 
 namespace Infragistics.Controls.Charts.Implementation
 {
-    internal class DomainChartSeriesPointerEventArgs : EventArgs
+    internal partial class DomainChartSeriesPointerEventArgs : EventArgs
     {
         public DomainChartSeriesPointerEventArgs() { }
-        public DomainChartSeriesPointerEventArgs(object series, object item) { }
+        public DomainChartSeriesPointerEventArgs(object series, object item) { this.Series = (Series)series; this.Item = item; }
     }
 }

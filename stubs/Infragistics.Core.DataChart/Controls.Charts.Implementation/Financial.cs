@@ -273,7 +273,7 @@ namespace Infragistics.Controls.Charts.Implementation
         }
     }
 
-    internal class FinancialEventArgs : EventArgs
+    internal partial class FinancialEventArgs : EventArgs
     {
         public FinancialEventArgs(int position, int count, FinancialCalculationDataSource dataSource, FinancialCalculationSupportingCalculations supportingCalculations)
         {

@@ -3,7 +3,7 @@ using System;
 
 namespace Infragistics.Controls.Charts.Implementation
 {
-    internal class FunnelSliceClickedEventArgs : EventArgs
+    internal partial class FunnelSliceClickedEventArgs : EventArgs
     {
     }
 }

@@ -3,7 +3,7 @@ using System;
 
 namespace Infragistics.Controls.Charts.Implementation
 {
-    internal class HighlightingInfo
+    internal partial class HighlightingInfo
     {
         public int EndIndex { get; set; }
         public bool IsMarker { get; set; }

@@ -3,7 +3,7 @@ using System;
 
 namespace Infragistics.Controls.Charts.Implementation
 {
-    internal class HoleDimensionsChangedEventArgs : EventArgs
+    internal partial class HoleDimensionsChangedEventArgs : EventArgs
     {
     }
 }

@@ -3,7 +3,7 @@ using System;
 
 namespace Infragistics.Controls.Charts.Implementation
 {
-    internal class LabelClickEventArgs : EventArgs
+    internal partial class LabelClickEventArgs : EventArgs
     {
     }
 }

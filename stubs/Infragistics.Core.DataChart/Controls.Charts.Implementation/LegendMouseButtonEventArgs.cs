@@ -3,7 +3,7 @@ using System;
 
 namespace Infragistics.Controls.Charts.Implementation
 {
-    internal class LegendMouseButtonEventArgs : EventArgs
+    internal partial class LegendMouseButtonEventArgs : EventArgs
     {
     }
 }

@@ -3,7 +3,7 @@ using System;
 
 namespace Infragistics.Controls.Charts.Implementation
 {
-    internal class LegendMouseEventArgs : EventArgs
+    internal partial class LegendMouseEventArgs : EventArgs
     {
     }
 }

@@ -4,7 +4,7 @@ using System.Collections.ObjectModel;
 
 namespace Infragistics.Controls.Charts.Implementation
 {
-    internal class MarkerTypeCollection : ObservableCollection<MarkerType>
+    internal partial class MarkerTypeCollection : ObservableCollection<MarkerType>
     {
     }
 }

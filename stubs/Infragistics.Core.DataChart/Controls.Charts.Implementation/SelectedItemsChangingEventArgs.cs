@@ -3,7 +3,7 @@ using System;
 
 namespace Infragistics.Controls.Charts.Implementation
 {
-    internal class SelectedItemsChangingEventArgs : EventArgs
+    internal partial class SelectedItemsChangingEventArgs
     {
     }
 }

@@ -76,7 +76,7 @@ namespace Infragistics.Controls.Charts.Implementation
         }
     }
 
-    internal class StackedSeriesCreatedEventArgs : EventArgs
+    internal partial class StackedSeriesCreatedEventArgs : EventArgs
     {
         internal StackedSeriesCreatedEventArgs(StackedFragmentSeries series) { this.Series = series; }
         internal StackedFragmentSeries Series { get; private set; }
