@@ -1,0 +1,184 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Autofac;
+using GalaSoft.MvvmLight.Views;
+using JalvoFen.Droid;
+using JalvoFen.Interfaces;
+using JalvoFen.IOC;
+using JalvoFen.ViewModel;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace JalvoFen.Tests
+{
+    /// <summary>One test per job of the Android head, from the app's launcher through the host's test API, against the local server.</summary>
+    [Collection("app")]
+    public class DroidJobTests
+    {
+        private readonly Host host;
+
+        public DroidJobTests(Host host)
+        {
+            this.host = host;
+        }
+
+        [Fact]
+        public void StartSignsInAcceptsTheTermsAndUsesTheChosenTenant()
+        {
+            using var app = new DroidApp(host, signIn: false);
+            Assert.Contains("== LoginActivity", app.Screen);
+            app.SignIn(tenant: "1");
+
+            Assert.Contains("Line 1 overview | North Plant", app.Screen);
+            Assert.Contains(host.Server.Data["termsAnswers"], a => (string)a["Answer"] == "AcceptTermsAndConditions");
+            Assert.Contains("TextView #tenantTextView \"South Plant\"", app.Send("tap settingsTabButton"));
+        }
+
+        [Fact]
+        public void ContentOpensAndItsTimeFrameChanges()
+        {
+            using var app = new DroidApp(host);
+            app.Send("tap reportListView:1");
+            Assert.Contains("TextView #title1 \"Line 1 overview\"", app.WaitFor("TALDATRAReportDetailsActivity"));
+
+            app.Send("menu TimeFilterMenuItem");
+            app.Send("tap 3");
+            app.WaitFor("#title2 \"Last3 days\"");
+            var details = app.Get<ICurrentlySelectedService>().TALDATRADataService.CurrentContentDetails;
+            Assert.Equal(TimeframeType.Last3Days, details.TimeFrame);
+            Assert.Equal(2, details.Tags.Count);
+        }
+
+        [Fact]
+        public void AlertListOpensAnAlertsTagsAndTheTagSearchForANewOne()
+        {
+            using var app = new DroidApp(host);
+            Assert.Contains("[0] Boiler overheat | /North Plant", app.Send("tap alertsTabButton") + app.WaitFor("Boiler overheat"));
+            Assert.Contains("TextView #title1 \"Boiler overheat\"", app.Send("tap alertListView:0") + app.WaitFor("TALDATRAReportDetailsActivity"));
+
+            app.Send("back");
+            Assert.Contains("SearchTags", app.Send("tap addAlertButton") + app.WaitFor("FormsPageActivity"));
+        }
+
+        [Fact]
+        public void CommentIsWrittenOnItsScreen()
+        {
+            using var app = new DroidApp(host);
+            var comment = new CommentViewModel { FQN = "North.Boiler1.Temperature", TimeStampUTC = DateTime.UtcNow.AddMinutes(-2), IsPrivate = true };
+            app.OnUi(() => app.Get<INavigationService>().NavigateTo(NavigationKeys.CommentKey, comment));
+            app.WaitFor("CommentActivity");
+
+            app.Send("type commentEditText Pump noise checked");
+            app.Send("tap saveButton");
+            app.WaitFor("== MainActivity");
+            Assert.Contains(host.Server.Data["comments"], c => (string)c["Text"] == "Pump noise checked" && (string)c["SharedMode"] == "Private");
+        }
+
+        [Fact]
+        public void QuietHoursAreSetForADay()
+        {
+            using var app = new DroidApp(host);
+            app.Send("tap settingsTabButton");
+            app.Send("tap notificationsButton");
+            app.WaitFor("[5] SATURDAY");
+            app.Send("tap dayListView:5");
+            app.WaitFor("NotificationDaySettingActivity");
+            app.Send("tap neverSwitch");
+            app.Send("tap saveButton");
+
+            Assert.Contains("[5] SATURDAY: " + app.Get<ILocalizationService>().Localize("Never"), app.WaitFor("NotificationSettingActivity"));
+            Assert.True((bool)host.Server.Data["userSettings"]["AcceptNotificationsPeriods"].Single(p => (int)p["DayOfWeek"] == 6)["Never"]);
+        }
+
+        [Fact]
+        public void LogOffGoesBackToTheLogOnPage()
+        {
+            using var app = new DroidApp(host);
+            app.Send("tap settingsTabButton");
+            app.Send("tap logOffButton");
+
+            app.WaitFor("== LoginActivity");
+            Assert.False(app.Get<ILogOnService>().IsUserLoggedIn());
+        }
+    }
+
+    /// <summary>
+    /// The Android app run by the host on its own UI thread, with its own container and data; the
+    /// fixture's are put back when it ends. Its stored region points at the fixture's server.
+    /// </summary>
+    public sealed class DroidApp : IDisposable
+    {
+        private static readonly string PartFolder = FindPart();
+        private readonly IContainer fixtureContainer = IOCManager.Container;
+        private readonly Xamarin.Forms.Application fixtureApplication = Xamarin.Forms.Application.Current;
+        private readonly AndroidHost.Host device;
+
+        public DroidApp(Host host, bool signIn = true)
+        {
+            var folder = Path.Combine(Host.Folder, "droid-" + Guid.NewGuid().ToString("N"));
+            Android.OS.Looper.MainLooper.Quit();
+            Environment.SetEnvironmentVariable("XAMARIN_ESSENTIALS_APPDATA", Path.Combine(folder, "essentials"));
+            Environment.SetEnvironmentVariable("ANDROID_PREFERENCES", "CurrentRegionInformation=" + JsonConvert.SerializeObject(new { ServerBaseUrl = host.Server.BaseAddress + "/api" }));
+            device = AndroidHost.Host.Start(typeof(SplashActivity).Assembly, PartFolder, folder);
+            if (signIn)
+            {
+                SignIn(tenant: "0");
+            }
+        }
+
+        public string Screen => device.Screen();
+
+        public T Get<T>() => IOCManager.Container.Resolve<T>();
+
+        public string Send(string line) => device.Send(line);
+
+        public void OnUi(Action action) => device.OnUi(() => { action(); return 0; });
+
+        /// <summary>The screen once it shows the text (at most 20 s).</summary>
+        public string WaitFor(string text)
+        {
+            for (var until = DateTime.UtcNow.AddSeconds(20); ; Thread.Sleep(50))
+            {
+                device.Settle(50);
+                var screen = device.Screen();
+                if (screen.Contains(text)) return screen;
+                if (DateTime.UtcNow > until) throw new TimeoutException("no \"" + text + "\" on\n" + screen);
+            }
+        }
+
+        public void SignIn(string tenant)
+        {
+            Send("type emailEditText ana.operator@plant.example");
+            Send("type passwordEditText Operator#1");
+            Send("tap loginButton");
+            WaitFor("#AcceptLayout");
+            Send("tap AcceptLayout");
+            WaitFor("dialog:");
+            Send("tap " + tenant);
+            WaitFor("[1] Line 1 overview");
+        }
+
+        public void Dispose()
+        {
+            device.Dispose();
+            IOCManager.Container = fixtureContainer;
+            Xamarin.Forms.Application.Current = fixtureApplication;
+            Xamarin.Forms.DependencyService.RegisterSingleton(fixtureContainer.Resolve<INativePage>());
+            Environment.SetEnvironmentVariable("XAMARIN_ESSENTIALS_APPDATA", Host.Folder);
+            new Thread(Android.OS.Looper.Loop) { IsBackground = true, Name = "ui" }.Start();
+        }
+
+        private static string FindPart()
+        {
+            for (var dir = new DirectoryInfo(AppContext.BaseDirectory); dir != null; dir = dir.Parent)
+            {
+                if (Directory.Exists(Path.Combine(dir.FullName, "026_JalvoFenDroid"))) return Path.Combine(dir.FullName, "026_JalvoFenDroid");
+            }
+
+            throw new DirectoryNotFoundException("026_JalvoFenDroid");
+        }
+    }
+}
