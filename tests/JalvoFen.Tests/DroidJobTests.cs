@@ -38,6 +38,18 @@ namespace JalvoFen.Tests
         }
 
         [Fact]
+        public void WrongPasswordKeepsTheLogOnPageWithItsMessage()
+        {
+            using var app = new DroidApp(host, signIn: false);
+            app.Send("type emailEditText ana.operator@plant.example");
+            app.Send("type passwordEditText wrong");
+            app.Send("tap loginButton");
+
+            Assert.Contains("#errorTextView \"" + app.Get<ILocalizationService>().Localize("WrongEmailOrPassword") + "\"", app.WaitFor("#errorTextView"));
+            Assert.Contains("== LoginActivity", app.Screen);
+        }
+
+        [Fact]
         public void ContentOpensAndItsTimeFrameChanges()
         {
             using var app = new DroidApp(host);

@@ -106,7 +106,7 @@ namespace JalvoFen.ViewModel
             ErrorMessage = null;
             if (string.IsNullOrWhiteSpace(userName) || string.IsNullOrEmpty(password))
             {
-                ErrorMessage = localizationService.Localize("InvalidCredentials");
+                ErrorMessage = localizationService.Localize("WrongEmailOrPassword");
                 return false;
             }
 
@@ -125,7 +125,7 @@ namespace JalvoFen.ViewModel
                 authenticationInfos = await logOnService.Authenticate(userName, password, connections);
                 if (authenticationInfos.Any(a => a.AuthenticationResult == AuthenticationResult.EmailNotVerified))
                 {
-                    ErrorMessage = localizationService.Localize("EmailNotVerified");
+                    ErrorMessage = localizationService.Localize("AccountNotVerified");
                     return false;
                 }
 
@@ -133,7 +133,7 @@ namespace JalvoFen.ViewModel
                 RaisePropertyChangedEvent(nameof(Regions));
                 if (!Regions.Any())
                 {
-                    ErrorMessage = localizationService.Localize("InvalidCredentials");
+                    ErrorMessage = localizationService.Localize("WrongEmailOrPassword");
                     return false;
                 }
 

@@ -38,7 +38,7 @@ namespace JalvoFen.ViewModel
         {
             if (string.IsNullOrWhiteSpace(UserName))
             {
-                await DisplayErrorMessage(localizationService.Localize("InvalidEmail"));
+                await DisplayErrorMessage(localizationService.Localize("InvalidEmailAddressMessage"));
                 return false;
             }
 

@@ -105,7 +105,7 @@ namespace Android.App
         public Activity Parent => null;
         public ScreenOrientation RequestedOrientation { get; set; }
         public View CurrentFocus => null;
-        public string Title { get => title ?? ((GetType().GetCustomAttributes(typeof(ActivityAttribute), true).FirstOrDefault() as ActivityAttribute)?.Label); set { title = value; OnTitleChanged(new Java.Lang.String(value), Android.Graphics.Color.Black); } }
+        public string Title { get => title ?? Resources.Table.Resolve((GetType().GetCustomAttributes(typeof(ActivityAttribute), true).FirstOrDefault() as ActivityAttribute)?.Label); set { title = value; OnTitleChanged(new Java.Lang.String(value), Android.Graphics.Color.Black); } }
         public Java.Lang.ICharSequence TitleFormatted { get => new Java.Lang.String(Title); set => Title = value?.ToString(); }
         public void SetTitle(int titleId) => Title = GetString(titleId);
         protected virtual void OnTitleChanged(Java.Lang.ICharSequence title, Android.Graphics.Color color) { }
