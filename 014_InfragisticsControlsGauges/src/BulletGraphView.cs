@@ -681,11 +681,11 @@ namespace Infragistics.Controls.Gauges
 		{
 			get
 			{
-				return this.Implementation.Orientation;
+				return (LinearScaleOrientation)this.Implementation.Orientation;
 			}
 			set
 			{
-				this.Implementation.Orientation = value;
+				this.Implementation.Orientation = (Infragistics.Controls.Gauges.Implementation.LinearScaleOrientation)value;
 			}
 		}
 		/// <summary>

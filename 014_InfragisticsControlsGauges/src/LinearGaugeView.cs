@@ -593,8 +593,8 @@ namespace Infragistics.Controls.Gauges
 
 		public LinearGraphNeedleShape NeedleShape
 		{
-			get { return this.Implementation.NeedleShape; }
-			set { this.Implementation.NeedleShape = value; }
+			get { return (LinearGraphNeedleShape)this.Implementation.NeedleShape; }
+			set { this.Implementation.NeedleShape = (Infragistics.Controls.Gauges.Implementation.LinearGraphNeedleShape)value; }
 		}
 
 
@@ -618,8 +618,8 @@ namespace Infragistics.Controls.Gauges
 
 		public LinearScaleOrientation Orientation
 		{
-			get { return this.Implementation.Orientation; }
-			set { this.Implementation.Orientation = value; }
+			get { return (LinearScaleOrientation)this.Implementation.Orientation; }
+			set { this.Implementation.Orientation = (Infragistics.Controls.Gauges.Implementation.LinearScaleOrientation)value; }
 		}
 
 

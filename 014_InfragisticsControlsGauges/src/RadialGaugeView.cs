@@ -328,11 +328,11 @@ be arcing in or out when BackingShape is set to any of the OverSweep shapes..")]
         {
             get
             {
-                return this.Implementation.BackingShape;
+                return (RadialGaugeBackingShape)this.Implementation.BackingShape;
             }
             set
             {
-                this.Implementation.BackingShape = value;
+                this.Implementation.BackingShape = (Infragistics.Controls.Gauges.Implementation.RadialGaugeBackingShape)value;
             }
         }
         /// <summary>
@@ -415,11 +415,11 @@ a percentage of the height of the control.")]
         {
             get
             {
-                return this.Implementation.DuplicateLabelOmissionStrategy;
+                return (RadialGaugeDuplicateLabelOmissionStrategy)this.Implementation.DuplicateLabelOmissionStrategy;
             }
             set
             {
-                this.Implementation.DuplicateLabelOmissionStrategy = value;
+                this.Implementation.DuplicateLabelOmissionStrategy = (Infragistics.Controls.Gauges.Implementation.RadialGaugeDuplicateLabelOmissionStrategy)value;
             }
         }
         /// <summary>
@@ -921,11 +921,11 @@ NeedlePivotWidthRatio.")]
         {
             get
             {
-                return this.Implementation.NeedlePivotShape;
+                return (RadialGaugePivotShape)this.Implementation.NeedlePivotShape;
             }
             set
             {
-                this.Implementation.NeedlePivotShape = value;
+                this.Implementation.NeedlePivotShape = (Infragistics.Controls.Gauges.Implementation.RadialGaugePivotShape)value;
             }
         }
         /// <summary>
@@ -1016,11 +1016,11 @@ needle's overall width.")]
         {
             get
             {
-                return this.Implementation.NeedleShape;
+                return (RadialGaugeNeedleShape)this.Implementation.NeedleShape;
             }
             set
             {
-                this.Implementation.NeedleShape = value;
+                this.Implementation.NeedleShape = (Infragistics.Controls.Gauges.Implementation.RadialGaugeNeedleShape)value;
             }
         }
         /// <summary>
@@ -1139,14 +1139,14 @@ in a default multiplier of 1.15.
         [System.ComponentModel.Description(@"Gets or sets a collection of brushes, each of which is
 used to fill the corresponding RadialGaugeRange.")]
         [System.ComponentModel.Category(@"Appearance")]
-        public Infragistics.Controls.Gauges.BrushCollection RangeBrushes
+        public Infragistics.Controls.BrushCollection RangeBrushes
         {
             get
             {
                 // Each get maps the implementation collection to its public wrapper through
                 // WidgetUtilities. The setter maps back and casts, so a value whose mapped object
                 // is not a Portable BrushCollection throws InvalidCastException.
-                return ((Infragistics.Controls.Gauges.BrushCollection)(global::Infragistics.Portable.Runtime.WidgetUtilities.ToExternalObject(this.Implementation.RangeBrushes)));
+                return ((Infragistics.Controls.BrushCollection)(global::Infragistics.Portable.Runtime.WidgetUtilities.ToExternalObject(this.Implementation.RangeBrushes)));
             }
             set
             {
@@ -1166,12 +1166,12 @@ used to fill the corresponding RadialGaugeRange.")]
         [System.ComponentModel.Description(@"Gets or sets a collection of brushes, each of which is
 used to stroke the corresponding RadialGaugeRange.")]
         [System.ComponentModel.Category(@"Appearance")]
-        public Infragistics.Controls.Gauges.BrushCollection RangeOutlines
+        public Infragistics.Controls.BrushCollection RangeOutlines
         {
             get
             {
                 // Same mapping and cast rule as RangeBrushes, applied to the outline brushes.
-                return ((Infragistics.Controls.Gauges.BrushCollection)(global::Infragistics.Portable.Runtime.WidgetUtilities.ToExternalObject(this.Implementation.RangeOutlines)));
+                return ((Infragistics.Controls.BrushCollection)(global::Infragistics.Portable.Runtime.WidgetUtilities.ToExternalObject(this.Implementation.RangeOutlines)));
             }
             set
             {
@@ -1280,11 +1280,11 @@ be arcing in or out when ScaleOversweepShape is set to OversweepNormal .")]
         {
             get
             {
-                return this.Implementation.ScaleOversweepShape;
+                return (RadialGaugeScaleOversweepShape)this.Implementation.ScaleOversweepShape;
             }
             set
             {
-                this.Implementation.ScaleOversweepShape = value;
+                this.Implementation.ScaleOversweepShape = (Infragistics.Controls.Gauges.Implementation.RadialGaugeScaleOversweepShape)value;
             }
         }
         /// <summary>
@@ -1660,11 +1660,11 @@ animate such changes.")]
         {
             // Created first because the component proxy below takes the event proxy in its
             // constructor. OnTouchEvent also sends input through this object.
-            this.EventProxy = new Infragistics.Controls.Gauges.AndroidEventProxy(this);
+            this.EventProxy = new Infragistics.Controls.AndroidEventProxy(this);
             Infragistics.Portable.NoTrialComponentSettings settings = new Infragistics.Portable.NoTrialComponentSettings();
             // The proxy must exist before ProvideContainer, which is handed this instance. OnDraw
             // and OnSizeChanged also reach the gauge through it.
-            this.Proxy = new Infragistics.Controls.Gauges.SkiaSharpAndroidComponentProxy(this.EventProxy, this, settings);
+            this.Proxy = new Infragistics.Controls.SkiaSharpAndroidComponentProxy(this.EventProxy, this, settings);
             // This runs after the base constructor has applied layout attributes, so it replaces
             // any android:background given in XML. To use another background, set it after
             // construction.
@@ -1949,15 +1949,15 @@ provide formatting for the labels that will be rendered along the gauge's ranges
         {
             // Maps the Portable argument type to the public DoubleValueChangedEventArgs before
             // handlers see it.
-            this.OnValueChanged(((Infragistics.Controls.Gauges.DoubleValueChangedEventArgs)(global::Infragistics.Portable.Runtime.WidgetUtilities.ToExternalObject(e))));
+            this.OnValueChanged(((Infragistics.Controls.DoubleValueChangedEventArgs)(global::Infragistics.Portable.Runtime.WidgetUtilities.ToExternalObject(e))));
         }
         /// <summary>
         /// Raises the ValueChanged event.
         /// </summary>
         /// <param name = "e">The event arguments.</param>
-        protected virtual void OnValueChanged(Infragistics.Controls.Gauges.DoubleValueChangedEventArgs e)
+        protected virtual void OnValueChanged(Infragistics.Controls.DoubleValueChangedEventArgs e)
         {
-            Infragistics.Controls.Gauges.DoubleValueChangedEventHandler handler = this._valueChanged;
+            Infragistics.Controls.DoubleValueChangedEventHandler handler = this._valueChanged;
             if (null != handler)
             {
                 handler(this, e);
@@ -1973,13 +1973,13 @@ property is changed and also any time when the
 RadialGaugeView needle has been dragged to a new location.")]
         [System.ComponentModel.Browsable(false)]
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        public event Infragistics.Controls.Gauges.DoubleValueChangedEventHandler ValueChanged
+        public event Infragistics.Controls.DoubleValueChangedEventHandler ValueChanged
         {
             add
             {
                 // Same first-add and last-remove rule as AlignLabel, applied to the
                 // implementation's ValueChanged.
-                Infragistics.Controls.Gauges.DoubleValueChangedEventHandler onFirstAdd = this._valueChanged;
+                Infragistics.Controls.DoubleValueChangedEventHandler onFirstAdd = this._valueChanged;
                 this._valueChanged += value;
                 if ((null != this._valueChanged) && (null == onFirstAdd))
                 {
@@ -1993,7 +1993,7 @@ RadialGaugeView needle has been dragged to a new location.")]
             {
                 // Unhooks only when the last subscriber leaves; removing an unknown handler
                 // changes nothing.
-                Infragistics.Controls.Gauges.DoubleValueChangedEventHandler onLastRemove = this._valueChanged;
+                Infragistics.Controls.DoubleValueChangedEventHandler onLastRemove = this._valueChanged;
                 this._valueChanged -= value;
                 if ((null == this._valueChanged) && (null != onLastRemove))
                 {
@@ -2017,8 +2017,8 @@ RadialGaugeView needle has been dragged to a new location.")]
             // hit-testing and dragging happen.
             return this.EventProxy.OnTouchEvent(e);
         }
-        internal Infragistics.Controls.Gauges.AndroidEventProxy EventProxy { get; private set; }
-        private Infragistics.Controls.Gauges.SkiaSharpAndroidComponentProxy Proxy { get; set; }
+        internal Infragistics.Controls.AndroidEventProxy EventProxy { get; private set; }
+        private Infragistics.Controls.SkiaSharpAndroidComponentProxy Proxy { get; set; }
         /// <summary>
         /// Called when drawing.
         /// </summary>

@@ -1,5 +1,5 @@
 // Stand-in: what the Android wrappers (012-015) use of the engine's core: the converter between the public
-// (Infragistics.Core) geometry, colour and brush types and the engine's own, and the animators' frame ticker.
+// (Infragistics.Core) geometry, colour and brush types and the engine's own, the animators' frame ticker, a designer marker.
 using System.Linq;
 using PV = Infragistics.Portable;
 using PVG = Infragistics.Portable.Graphics.Media;
@@ -88,5 +88,18 @@ namespace Infragistics.Core
                 result.GradientStops.Add(new Graphics.GradientStop { Color = Convert(stop.Color), Offset = stop.Offset });
             return result;
         }
+    }
+}
+
+namespace System.ComponentModel
+{
+    internal enum DesignerBrowsableState { Never, Advanced }
+
+    /// <summary>Designer marker: how a member shows in a design surface. No runtime effect.</summary>
+    [AttributeUsage(AttributeTargets.All)]
+    internal sealed class DesignerBrowsableAttribute : Attribute
+    {
+        public DesignerBrowsableAttribute(DesignerBrowsableState state) { this.State = state; }
+        public DesignerBrowsableState State { get; private set; }
     }
 }

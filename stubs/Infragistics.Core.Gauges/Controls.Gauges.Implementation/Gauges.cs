@@ -55,7 +55,7 @@ namespace Infragistics.Controls.Gauges.Implementation
         public double ActualMaximumValue { get { return Math.Max(this.MinimumValue, this.MaximumValue); } }
         public double Interval { get { return this.Get(double.NaN); } set { this.Set(value, double.NaN); } }
         public double LabelInterval { get { return this.Get(double.NaN); } set { this.Set(value, double.NaN); } }
-        public int MinorTickCount { get { return this.Get(3); } set { this.Set(value, 3); } }
+        public double MinorTickCount { get { return this.Get(3.0); } set { this.Set(value, 3.0); } }
 
         /// <summary>The needle's (or bar's) value; a change raises ValueChanged with the old and new value.</summary>
         public double Value
@@ -150,7 +150,7 @@ namespace Infragistics.Controls.Gauges.Implementation
         }
 
         internal XamRadialGaugeView View { get; private set; }
-        public RadialGaugeRangeCollection Ranges { get; private set; }
+        public RadialGaugeRangeCollection Ranges { get; set; }
         public event FormatRadialGaugeLabelHandler FormatLabel;
         public event AlignRadialGaugeLabelHandler AlignLabel;
 
@@ -329,17 +329,17 @@ namespace Infragistics.Controls.Gauges.Implementation
             this.Ranges = new LinearGraphRangeCollection();
         }
 
-        public LinearGraphRangeCollection Ranges { get; private set; }
+        public LinearGraphRangeCollection Ranges { get; set; }
         public event FormatLinearGraphLabelHandler FormatLabel;
         public event AlignLinearGraphLabelHandler AlignLabel;
         internal LinearScaleOrientation Orientation { get { return this.Get(LinearScaleOrientation.Horizontal); } set { this.Set(value); } }
         public bool IsScaleInverted { get { return this.Get(false); } set { this.Set(value); } }
         public double RangeInnerExtent { get { return this.Get(double.NaN); } set { this.Set(value, double.NaN); } }
         public double RangeOuterExtent { get { return this.Get(double.NaN); } set { this.Set(value, double.NaN); } }
-        public int LabelsPostInitial { get { return this.Get(0); } set { this.Set(value); } }
-        public int LabelsPreTerminal { get { return this.Get(0); } set { this.Set(value); } }
-        public int TicksPostInitial { get { return this.Get(0); } set { this.Set(value); } }
-        public int TicksPreTerminal { get { return this.Get(0); } set { this.Set(value); } }
+        public double LabelsPostInitial { get { return this.Get(0.0); } set { this.Set(value); } }
+        public double LabelsPreTerminal { get { return this.Get(0.0); } set { this.Set(value); } }
+        public double TicksPostInitial { get { return this.Get(0.0); } set { this.Set(value); } }
+        public double TicksPreTerminal { get { return this.Get(0.0); } set { this.Set(value); } }
         public int ShowToolTipTimeout { get { return this.Get(0); } set { this.Set(value); } }
         public Rect BackingViewport { get { return this.Get(Rect.Empty); } set { this.Set(value, Rect.Empty); } }
 

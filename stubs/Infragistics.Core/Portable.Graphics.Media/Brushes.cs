@@ -17,7 +17,7 @@ namespace Infragistics.Portable.Graphics.Media
             return new Color { A = a, R = r, G = g, B = b };
         }
 
-        /// <summary>The colour as CSS text, rgba(r,g,b,alpha); set it with that form or #rrggbb / #aarrggbb.</summary>
+        /// <summary>The colour as CSS text, rgba(r,g,b,alpha); set it with that form, #rrggbb / #aarrggbb or a colour name.</summary>
         public string ColorString
         {
             get { return string.Format(CultureInfo.InvariantCulture, "rgba({0},{1},{2},{3})", this.R, this.G, this.B, Math.Round(this.A / 255.0, 3)); }
@@ -46,6 +46,9 @@ namespace Infragistics.Portable.Graphics.Media
                 double a = parts.Length > 3 ? parts[3] : 1.0;
                 return FromArgb((byte)Math.Round(a * 255), (byte)parts[0], (byte)parts[1], (byte)parts[2]);
             }
+            var named = System.Drawing.Color.FromName(text);
+            if (named.IsKnownColor)
+                return FromArgb(named.A, named.R, named.G, named.B);
             throw new FormatException("Bad colour: " + text);
         }
 

@@ -1,0 +1,65 @@
+using Android.Views;
+using Infragistics.Controls;
+using Infragistics.Controls.Gauges;
+using Infragistics.Core.Graphics;
+using Xunit;
+
+namespace Infragistics.Tests
+{
+    /// <summary>The Android widgets (013, 014, 015) over the engine, on the stand-in Android host.</summary>
+    public class AndroidWidgetTests
+    {
+        [Fact]
+        public void RadialGaugeViewHandsValueAndBrushToTheGauge()
+        {
+            var view = new RadialGaugeView(Android.App.Application.Context);
+            view.MaximumValue = 100;
+            view.Value = 42;
+            view.NeedleBrush = new SolidColorBrush(Color.FromArgb(255, 10, 20, 30));
+
+            Assert.Equal(42, view.Implementation.Value);
+            var engine = view.Implementation.NeedleBrush.Color;
+            Assert.Equal((10, 20, 30), (engine.R, engine.G, engine.B));
+            Assert.Equal(30, ((SolidColorBrush)view.NeedleBrush).Color.B);
+        }
+
+        [Fact]
+        public void DraggingTheNeedleByTouchSetsTheValue()
+        {
+            var view = new RadialGaugeView(Android.App.Application.Context);
+            view.Layout(0, 0, 300, 300);
+            view.IsNeedleDraggingEnabled = true;
+            var onNeedle = view.Implementation.GetPointForValue(0, 0.4);
+            var target = view.Implementation.GetPointForValue(6, 0.4);
+
+            view.OnTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Down, (float)onNeedle.X, (float)onNeedle.Y, 0));
+            view.OnTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Move, (float)target.X, (float)target.Y, 0));
+            view.OnTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Up, (float)target.X, (float)target.Y, 0));
+
+            Assert.Equal(6, view.Value, 3);
+        }
+
+        [Fact]
+        public void BulletGraphRangesAddedToTheViewReachTheGauge()
+        {
+            var view = new BulletGraphView(Android.App.Application.Context);
+            view.Ranges.Add(new LinearGraphRange { StartValue = 2, EndValue = 5 });
+
+            Assert.Equal(5, view.Implementation.Ranges[0].EndValue);
+            Assert.Equal(2, view.Ranges[0].StartValue);
+        }
+
+        [Fact]
+        public void AndroidConverterScalesUnitsByDisplayDensityAndKeepsBrushColour()
+        {
+            // The stand-in display has density 2.625.
+            Assert.Equal(26.25, AndroidAPIConverter.ToPixelUnits(Android.Util.ComplexUnitType.Dip, 10.0), 3);
+            Assert.Equal(27, AndroidAPIConverter.ToPixelUnits(Android.Util.ComplexUnitType.Dip, 10));
+            Assert.Equal(10, AndroidAPIConverter.FromPixelUnits(Android.Util.ComplexUnitType.Dip, 26.25), 3);
+            Assert.Equal(Android.Graphics.TypefaceStyle.BoldItalic, AndroidAPIConverter.GetFontStyle(AndroidAPIConverter.GetFontInfo("serif", 12, Android.Graphics.TypefaceStyle.BoldItalic)));
+
+            var droid = AndroidAPIConverter.GetDroidColor(Infragistics.Core.APIConverter.Convert(new SolidColorBrush(Color.FromArgb(128, 1, 2, 3))));
+            Assert.Equal(new Android.Graphics.Color(1, 2, 3, 128), droid);
+        }
+    }
+}
