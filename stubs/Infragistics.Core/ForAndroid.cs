@@ -13,7 +13,7 @@ namespace Infragistics.Core
     }
 
     /// <summary>Converts the public types the wrappers expose into the engine's and back.</summary>
-    internal static class APIConverter
+    internal static partial class APIConverter
     {
         public static PV.Point Convert(Point point)
         {

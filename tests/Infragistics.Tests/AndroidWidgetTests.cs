@@ -1,5 +1,8 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using Android.Views;
 using Infragistics.Controls;
+using Infragistics.Controls.Charts;
 using Infragistics.Controls.Gauges;
 using Infragistics.Core.Graphics;
 using Xunit;
@@ -9,6 +12,13 @@ namespace Infragistics.Tests
     /// <summary>The Android widgets (013, 014, 015) over the engine, on the stand-in Android host.</summary>
     public class AndroidWidgetTests
     {
+        /// <summary>The Android wrappers fill the wrapper table first, as in an app; the engine tests' stand-in adapter wrapper then replaces theirs.</summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void RegisterWrappers()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DVExternalObjectRegistration).TypeHandle);
+        }
+
         [Fact]
         public void RadialGaugeViewHandsValueAndBrushToTheGauge()
         {
@@ -60,6 +70,23 @@ namespace Infragistics.Tests
 
             var droid = AndroidAPIConverter.GetDroidColor(Infragistics.Core.APIConverter.Convert(new SolidColorBrush(Color.FromArgb(128, 1, 2, 3))));
             Assert.Equal(new Android.Graphics.Color(1, 2, 3, 128), droid);
+        }
+
+        [Fact]
+        public void SparklineLabelsTheEndsOfItsDataRangeAndFollowsItsSource()
+        {
+            var data = new ObservableCollection<Reading> { new Reading { Value = 4 }, new Reading { Value = -2 }, new Reading { Value = double.NaN }, new Reading { Value = 9 } };
+            var view = new SparklineView(Android.App.Application.Context) { ItemsSource = data, ValueMemberPath = "Value", VerticalAxisVisibility = Infragistics.Core.Visibility.Visible };
+            var labels = new List<object>();
+            view.FormatLabel += (s, e) => labels.Add(e.Value);
+
+            view.Draw(new Android.Graphics.Canvas());
+            Assert.Equal(new object[] { 9.0, -2.0 }, labels);
+
+            labels.Clear();
+            data.Add(new Reading { Value = 12 });
+            view.Draw(new Android.Graphics.Canvas());
+            Assert.Equal(new object[] { 12.0, -2.0 }, labels);
         }
     }
 }
