@@ -42,6 +42,20 @@ namespace Infragistics.Core
     }
 }
 
+namespace Infragistics.Core
+{
+    /// <summary>
+    /// The converter's calls in extension form, as the Forms renderers write them (brush.Convert()).
+    /// </summary>
+    internal static class APIConverterExtensions
+    {
+        public static Infragistics.Portable.Point Convert(this Point point) { return APIConverter.Convert(point); }
+        public static Point Convert(this Infragistics.Portable.Point point) { return APIConverter.Convert(point); }
+        public static Infragistics.Portable.Graphics.Media.Brush Convert(this Graphics.Brush brush) { return APIConverter.Convert(brush); }
+        public static Graphics.Brush Convert(this Infragistics.Portable.Graphics.Media.Brush brush) { return APIConverter.Convert(brush); }
+    }
+}
+
 namespace Infragistics.Core.Graphics
 {
     public struct Color
@@ -119,6 +133,16 @@ namespace Infragistics.Core.Graphics
 
 namespace Infragistics.Portable.Runtime
 {
+    /// <summary>
+    /// The wrapper lookups of WidgetUtilities in extension form, as the Forms renderers write them (legend.FromXfToNativeObject()).
+    /// </summary>
+    internal static class WidgetUtilitiesExtensions
+    {
+        public static object FromXfToNativeObject(this object xfObject) { return WidgetUtilities.FromXfToNativeObject(xfObject); }
+        public static object FromNativeToXfObject(this object nativeObject) { return WidgetUtilities.FromNativeToXfObject(nativeObject); }
+        public static object ToXFExternalObject(this object internalObject) { return WidgetUtilities.ToXFExternalObject(internalObject); }
+    }
+
     /// <summary>Code-generation marker: the member is not checked for an external (wrapper) type. No runtime effect.</summary>
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
     public sealed class WidgetSkipExternalCheckAttribute : Attribute

@@ -84,10 +84,10 @@ namespace Infragistics.XamarinForms.Controls.Gauges
             ((IDictionary<Type, Func<object, object>>)Infragistics.Portable.Runtime.ExternalObjectFactory.NativeToXfTable).Add(typeof(Infragistics.Controls.Gauges.BulletGraphView), (ctx) =>
             {
                 
-                return new Infragistics.XamarinForms.Controls.XamBulletGraph();
+                return new Infragistics.XamarinForms.Controls.Gauges.XamBulletGraph();
                 
             });
-            ((IDictionary<Type, Func<object, object>>)Infragistics.Portable.Runtime.ExternalObjectFactory.XFToNativeTable).Add(typeof(Infragistics.XamarinForms.Controls.XamBulletGraph), (c) =>
+            ((IDictionary<Type, Func<object, object>>)Infragistics.Portable.Runtime.ExternalObjectFactory.XFToNativeTable).Add(typeof(Infragistics.XamarinForms.Controls.Gauges.XamBulletGraph), (c) =>
             {
                 
                 // Native gauge views are Android views and need a Context. The argument must be an
@@ -97,15 +97,15 @@ namespace Infragistics.XamarinForms.Controls.Gauges
             });
             ((IDictionary<Type, Func<object, Infragistics.Portable.Runtime.IXFMediator>>)Infragistics.Portable.Runtime.ExternalObjectFactory.XfMediatorTable).Add(typeof(Infragistics.Controls.Gauges.BulletGraphView), (o) =>
             {
-                return new XamBulletGraphMediator<Infragistics.XamarinForms.Controls.XamBulletGraph, Infragistics.Controls.Gauges.BulletGraphView>((Infragistics.Controls.Gauges.BulletGraphView)o);
+                return new XamBulletGraphMediator<Infragistics.XamarinForms.Controls.Gauges.XamBulletGraph, Infragistics.Controls.Gauges.BulletGraphView>((Infragistics.Controls.Gauges.BulletGraphView)o);
             });
             ((IDictionary<Type, Func<object, object>>)Infragistics.Portable.Runtime.ExternalObjectFactory.NativeToXfTable).Add(typeof(Infragistics.Controls.Gauges.LinearGaugeView), (ctx) =>
             {
                 
-                return new Infragistics.XamarinForms.Controls.XamLinearGauge();
+                return new Infragistics.XamarinForms.Controls.Gauges.XamLinearGauge();
                 
             });
-            ((IDictionary<Type, Func<object, object>>)Infragistics.Portable.Runtime.ExternalObjectFactory.XFToNativeTable).Add(typeof(Infragistics.XamarinForms.Controls.XamLinearGauge), (c) =>
+            ((IDictionary<Type, Func<object, object>>)Infragistics.Portable.Runtime.ExternalObjectFactory.XFToNativeTable).Add(typeof(Infragistics.XamarinForms.Controls.Gauges.XamLinearGauge), (c) =>
             {
                 
                 return new Infragistics.Controls.Gauges.LinearGaugeView((Android.Content.Context)c);
@@ -113,15 +113,15 @@ namespace Infragistics.XamarinForms.Controls.Gauges
             });
             ((IDictionary<Type, Func<object, Infragistics.Portable.Runtime.IXFMediator>>)Infragistics.Portable.Runtime.ExternalObjectFactory.XfMediatorTable).Add(typeof(Infragistics.Controls.Gauges.LinearGaugeView), (o) =>
             {
-                return new XamLinearGaugeMediator<Infragistics.XamarinForms.Controls.XamLinearGauge, Infragistics.Controls.Gauges.LinearGaugeView>((Infragistics.Controls.Gauges.LinearGaugeView)o);
+                return new XamLinearGaugeMediator<Infragistics.XamarinForms.Controls.Gauges.XamLinearGauge, Infragistics.Controls.Gauges.LinearGaugeView>((Infragistics.Controls.Gauges.LinearGaugeView)o);
             });
             ((IDictionary<Type, Func<object, object>>)Infragistics.Portable.Runtime.ExternalObjectFactory.NativeToXfTable).Add(typeof(Infragistics.Controls.Gauges.RadialGaugeView), (ctx) =>
             {
                 
-                return new Infragistics.XamarinForms.Controls.XamRadialGauge();
+                return new Infragistics.XamarinForms.Controls.Gauges.XamRadialGauge();
                 
             });
-            ((IDictionary<Type, Func<object, object>>)Infragistics.Portable.Runtime.ExternalObjectFactory.XFToNativeTable).Add(typeof(Infragistics.XamarinForms.Controls.XamRadialGauge), (c) =>
+            ((IDictionary<Type, Func<object, object>>)Infragistics.Portable.Runtime.ExternalObjectFactory.XFToNativeTable).Add(typeof(Infragistics.XamarinForms.Controls.Gauges.XamRadialGauge), (c) =>
             {
                 
                 return new Infragistics.Controls.Gauges.RadialGaugeView((Android.Content.Context)c);
@@ -129,7 +129,7 @@ namespace Infragistics.XamarinForms.Controls.Gauges
             });
             ((IDictionary<Type, Func<object, Infragistics.Portable.Runtime.IXFMediator>>)Infragistics.Portable.Runtime.ExternalObjectFactory.XfMediatorTable).Add(typeof(Infragistics.Controls.Gauges.RadialGaugeView), (o) =>
             {
-                return new XamRadialGaugeMediator<Infragistics.XamarinForms.Controls.XamRadialGauge, Infragistics.Controls.Gauges.RadialGaugeView>((Infragistics.Controls.Gauges.RadialGaugeView)o);
+                return new XamRadialGaugeMediator<Infragistics.XamarinForms.Controls.Gauges.XamRadialGauge, Infragistics.Controls.Gauges.RadialGaugeView>((Infragistics.Controls.Gauges.RadialGaugeView)o);
             });
         }
 

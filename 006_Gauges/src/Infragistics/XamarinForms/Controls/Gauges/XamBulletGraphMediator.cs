@@ -517,7 +517,7 @@ namespace Infragistics.XamarinForms.Controls.Gauges
 
 				case "Orientation":
 					{
-						this.NativeElement.Orientation = this.XamarinFormElement.Orientation;
+						this.NativeElement.Orientation = (Infragistics.Controls.Gauges.LinearScaleOrientation)this.XamarinFormElement.Orientation;
 						break;
 					}
 

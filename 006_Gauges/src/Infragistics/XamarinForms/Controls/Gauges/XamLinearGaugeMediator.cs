@@ -450,13 +450,13 @@ namespace Infragistics.XamarinForms.Controls.Gauges {
                     this.NativeElement.NeedleOutline = Infragistics.Core.APIConverter.Convert(Infragistics.XamarinForms.Controls.XFAPIConverter.ConvertInternal((this.XamarinFormElement.NeedleOutline)));
                     break;
                 case "NeedleShape":
-                    this.NativeElement.NeedleShape = (this.XamarinFormElement.NeedleShape);
+                    this.NativeElement.NeedleShape = (Infragistics.Controls.Gauges.LinearGraphNeedleShape)(this.XamarinFormElement.NeedleShape);
                     break;
                 case "NeedleStrokeThickness":
                     this.NativeElement.NeedleStrokeThickness = (this.XamarinFormElement.NeedleStrokeThickness);
                     break;
                 case "Orientation":
-                    this.NativeElement.Orientation = (this.XamarinFormElement.Orientation);
+                    this.NativeElement.Orientation = (Infragistics.Controls.Gauges.LinearScaleOrientation)(this.XamarinFormElement.Orientation);
                     break;
                 case "PixelScalingRatio":
                     this.NativeElement.PixelScalingRatio = (this.XamarinFormElement.PixelScalingRatio);

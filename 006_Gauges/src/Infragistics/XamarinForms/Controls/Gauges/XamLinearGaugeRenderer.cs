@@ -1,5 +1,4 @@
 using Infragistics.Controls.Gauges;
-using Infragistics.XamarinForms.Controls.Gauges.Core;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 

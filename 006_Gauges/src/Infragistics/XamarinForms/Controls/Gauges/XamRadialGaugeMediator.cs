@@ -393,7 +393,7 @@ namespace Infragistics.XamarinForms.Controls.Gauges
                     this.NativeElement.BackingOversweep = XamarinFormElement.BackingOversweep;
                     break;
 	            case "BackingShape":
-                    this.NativeElement.BackingShape = XamarinFormElement.BackingShape;
+                    this.NativeElement.BackingShape = (Infragistics.Controls.Gauges.RadialGaugeBackingShape)XamarinFormElement.BackingShape;
                     break;
 	            case "BackingStrokeThickness":
                     this.NativeElement.BackingStrokeThickness = XamarinFormElement.BackingStrokeThickness;
@@ -405,7 +405,7 @@ namespace Infragistics.XamarinForms.Controls.Gauges
                     this.NativeElement.CenterY = XamarinFormElement.CenterY;
                     break;
 	            case "DuplicateLabelOmissionStrategy":
-                    this.NativeElement.DuplicateLabelOmissionStrategy = XamarinFormElement.DuplicateLabelOmissionStrategy;
+                    this.NativeElement.DuplicateLabelOmissionStrategy = (Infragistics.Controls.Gauges.RadialGaugeDuplicateLabelOmissionStrategy)XamarinFormElement.DuplicateLabelOmissionStrategy;
                     break;
 	            case "FontFamily":
                     this.NativeElement.FontFamily = XamarinFormElement.FontFamily;
@@ -485,7 +485,7 @@ namespace Infragistics.XamarinForms.Controls.Gauges
                     this.NativeElement.NeedlePivotOutline = XamarinFormElement.NeedlePivotOutline.ConvertInternal().Convert();
                     break;
 	            case "NeedlePivotShape":
-                    this.NativeElement.NeedlePivotShape = XamarinFormElement.NeedlePivotShape;
+                    this.NativeElement.NeedlePivotShape = (Infragistics.Controls.Gauges.RadialGaugePivotShape)XamarinFormElement.NeedlePivotShape;
                     break;
 	            case "NeedlePivotStrokeThickness":
                     this.NativeElement.NeedlePivotStrokeThickness = XamarinFormElement.NeedlePivotStrokeThickness;
@@ -500,7 +500,7 @@ namespace Infragistics.XamarinForms.Controls.Gauges
                     this.NativeElement.NeedlePointFeatureWidthRatio = XamarinFormElement.NeedlePointFeatureWidthRatio;
                     break;
 	            case "NeedleShape":
-                    this.NativeElement.NeedleShape = XamarinFormElement.NeedleShape;
+                    this.NativeElement.NeedleShape = (Infragistics.Controls.Gauges.RadialGaugeNeedleShape)XamarinFormElement.NeedleShape;
                     break;
 	            case "NeedleStartExtent":
                     this.NativeElement.NeedleStartExtent = XamarinFormElement.NeedleStartExtent;
@@ -542,7 +542,7 @@ namespace Infragistics.XamarinForms.Controls.Gauges
                     this.NativeElement.ScaleOversweep = XamarinFormElement.ScaleOversweep;
                     break;
 	            case "ScaleOversweepShape":
-                    this.NativeElement.ScaleOversweepShape = XamarinFormElement.ScaleOversweepShape;
+                    this.NativeElement.ScaleOversweepShape = (Infragistics.Controls.Gauges.RadialGaugeScaleOversweepShape)XamarinFormElement.ScaleOversweepShape;
                     break;
 	            case "ScaleStartAngle":
                     this.NativeElement.ScaleStartAngle = XamarinFormElement.ScaleStartAngle;
