@@ -1006,7 +1006,7 @@ namespace Infragistics.Controls.Charts
     /// <summary>
     /// Represents the data context for a slice in a pie chart.
     /// </summary>
-    public class PieSliceDataContext : Infragistics.Controls.Charts.DataContext
+    public class PieSliceDataContext : Infragistics.Controls.DataContext
     {
         
         public PieSliceDataContext() : 
@@ -1192,15 +1192,15 @@ namespace Infragistics.Controls.Charts
         /// <summary>
         /// Gets or sets the UnknownValuePlotting for the series.
         /// </summary>
-        public Infragistics.Controls.Charts.UnknownValuePlotting UnknownValuePlotting
+        public Infragistics.Controls.UnknownValuePlotting UnknownValuePlotting
         {
             get
             {
-                return this.Implementation.UnknownValuePlotting;
+                return (Infragistics.Controls.UnknownValuePlotting)this.Implementation.UnknownValuePlotting;
             }
             set
             {
-                this.Implementation.UnknownValuePlotting = value;
+                this.Implementation.UnknownValuePlotting = (Infragistics.Controls.Charts.Implementation.UnknownValuePlotting)value;
             }
         }
         
@@ -1400,15 +1400,15 @@ namespace Infragistics.Controls.Charts
         /// <summary>
         /// Type of trend-line to add.
         /// </summary>
-        public Infragistics.Controls.Charts.TrendLineType TrendLineType
+        public Infragistics.Controls.TrendLineType TrendLineType
         {
             get
             {
-                return this.Implementation.TrendLineType;
+                return (Infragistics.Controls.TrendLineType)this.Implementation.TrendLineType;
             }
             set
             {
-                this.Implementation.TrendLineType = value;
+                this.Implementation.TrendLineType = (Infragistics.Controls.Charts.Implementation.TrendLineType)value;
             }
         }
         
@@ -1480,15 +1480,15 @@ namespace Infragistics.Controls.Charts
         /// <summary>
         /// Gets or sets the UnknownValuePlotting for the series.
         /// </summary>
-        public Infragistics.Controls.Charts.UnknownValuePlotting UnknownValuePlotting
+        public Infragistics.Controls.UnknownValuePlotting UnknownValuePlotting
         {
             get
             {
-                return this.Implementation.UnknownValuePlotting;
+                return (Infragistics.Controls.UnknownValuePlotting)this.Implementation.UnknownValuePlotting;
             }
             set
             {
-                this.Implementation.UnknownValuePlotting = value;
+                this.Implementation.UnknownValuePlotting = (Infragistics.Controls.Charts.Implementation.UnknownValuePlotting)value;
             }
         }
         

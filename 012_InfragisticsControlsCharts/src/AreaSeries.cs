@@ -36,15 +36,15 @@ namespace Infragistics.Controls.Charts
 		/// <summary>
 		/// Gets or sets the area series unknown value plotting.
 		/// </summary>
-		public  Infragistics.Controls.Charts.UnknownValuePlotting UnknownValuePlotting
+		public  Infragistics.Controls.UnknownValuePlotting UnknownValuePlotting
 		{
 			get
 			{
-				return this.Implementation.UnknownValuePlotting;
+				return (Infragistics.Controls.UnknownValuePlotting)this.Implementation.UnknownValuePlotting;
 			}
 			set
 			{
-				this.Implementation.UnknownValuePlotting = value;
+				this.Implementation.UnknownValuePlotting = (Infragistics.Controls.Charts.Implementation.UnknownValuePlotting)value;
 			}
 		}
 

@@ -89,11 +89,11 @@ namespace Infragistics.Controls.Charts
 		{
 			get
 			{
-				return this.Implementation.StrokeDashCap;
+				return (Infragistics.Core.Graphics.PenLineCap)this.Implementation.StrokeDashCap;
 			}
 			set
 			{
-				this.Implementation.StrokeDashCap = value;
+				this.Implementation.StrokeDashCap = (Infragistics.Portable.Graphics.Media.PenLineCap)value;
 			}
 		}
 

@@ -546,11 +546,11 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return (Core.HorizontalAlignment?)this.Implementation.LabelSettings?.HorizontalAlignment ?? this.Implementation.GetDefaultLabelSettingsHorizontalAlignment();
+                return (Core.HorizontalAlignment?)this.Implementation.LabelSettings?.HorizontalAlignment ?? (Core.HorizontalAlignment)this.Implementation.GetDefaultLabelSettingsHorizontalAlignment();
             }
             set
             {
-                this.Implementation.LazyLabelSettings.HorizontalAlignment = value;
+                this.Implementation.LazyLabelSettings.HorizontalAlignment = (Infragistics.Portable.Components.UI.HorizontalAlignment)value;
             }
         }
 
@@ -575,11 +575,11 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return (AxisLabelsLocation?)this.Implementation.LabelSettings?.Location ?? this.Implementation.GetDefaultLabelSettingsLocation();
+                return (AxisLabelsLocation?)this.Implementation.LabelSettings?.Location ?? (AxisLabelsLocation)this.Implementation.GetDefaultLabelSettingsLocation();
             }
             set
             {
-                this.Implementation.LazyLabelSettings.Location = value;
+                this.Implementation.LazyLabelSettings.Location = (Infragistics.Controls.Charts.Implementation.AxisLabelsLocation)value;
             }
         }
 
@@ -647,11 +647,11 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return (Core.VerticalAlignment?)this.Implementation.LabelSettings?.VerticalAlignment ?? this.Implementation.GetDefaultLabelSettingsVerticalAlignment();
+                return (Core.VerticalAlignment?)this.Implementation.LabelSettings?.VerticalAlignment ?? (Core.VerticalAlignment)this.Implementation.GetDefaultLabelSettingsVerticalAlignment();
             }
             set
             {
-                this.Implementation.LazyLabelSettings.VerticalAlignment = value;
+                this.Implementation.LazyLabelSettings.VerticalAlignment = (Infragistics.Portable.Components.UI.VerticalAlignment)value;
             }
         }
 
@@ -663,7 +663,7 @@ namespace Infragistics.Controls.Charts
             }
             set
             {
-                this.Implementation.LazyLabelSettings.Visibility = value;
+                this.Implementation.LazyLabelSettings.Visibility = (Infragistics.Portable.Components.UI.Visibility)value;
             }
         }
 
@@ -919,11 +919,11 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return (Core.HorizontalAlignment?)((AxisLabelSettings)this.Implementation.TitleSettings)?.HorizontalAlignment ?? this.Implementation.GetDefaultTitleSettingsHorizontalAlignment();
+                return (Core.HorizontalAlignment?)((AxisLabelSettings)this.Implementation.TitleSettings)?.HorizontalAlignment ?? (Core.HorizontalAlignment)this.Implementation.GetDefaultTitleSettingsHorizontalAlignment();
             }
             set
             {
-                ((AxisLabelSettings)this.Implementation.LazyTitleSettings).HorizontalAlignment = value;
+                ((AxisLabelSettings)this.Implementation.LazyTitleSettings).HorizontalAlignment = (Infragistics.Portable.Components.UI.HorizontalAlignment)value;
             }
         }
 
@@ -948,11 +948,11 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return (AxisLabelsLocation?)((AxisLabelSettings)this.Implementation.TitleSettings)?.Location ?? this.Implementation.GetDefaultTitleSettingsLocation();
+                return (AxisLabelsLocation?)((AxisLabelSettings)this.Implementation.TitleSettings)?.Location ?? (AxisLabelsLocation)this.Implementation.GetDefaultTitleSettingsLocation();
             }
             set
             {
-                ((AxisLabelSettings)this.Implementation.LazyTitleSettings).Location = value;
+                ((AxisLabelSettings)this.Implementation.LazyTitleSettings).Location = (Infragistics.Controls.Charts.Implementation.AxisLabelsLocation)value;
             }
         }
 
@@ -966,7 +966,7 @@ namespace Infragistics.Controls.Charts
             }
             set
             {
-                this.Implementation.LazyTitleSettings.Position = value;
+                this.Implementation.LazyTitleSettings.Position = (Infragistics.Controls.Charts.Implementation.AxisTitlePosition)value;
             }
         }
 
@@ -1032,11 +1032,11 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return (Core.VerticalAlignment?)((AxisLabelSettings)this.Implementation.TitleSettings)?.VerticalAlignment ?? this.Implementation.GetDefaultTitleSettingsVerticalAlignment();
+                return (Core.VerticalAlignment?)((AxisLabelSettings)this.Implementation.TitleSettings)?.VerticalAlignment ?? (Core.VerticalAlignment)this.Implementation.GetDefaultTitleSettingsVerticalAlignment();
             }
             set
             {
-                ((AxisLabelSettings)this.Implementation.LazyTitleSettings).VerticalAlignment = value;
+                ((AxisLabelSettings)this.Implementation.LazyTitleSettings).VerticalAlignment = (Infragistics.Portable.Components.UI.VerticalAlignment)value;
             }
         }
 
@@ -1048,7 +1048,7 @@ namespace Infragistics.Controls.Charts
             }
             set
             {
-                ((AxisLabelSettings)this.Implementation.LazyTitleSettings).Visibility = value;
+                ((AxisLabelSettings)this.Implementation.LazyTitleSettings).Visibility = (Infragistics.Portable.Components.UI.Visibility)value;
             }
         }
 

@@ -178,7 +178,7 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return  this.Implementation.ActualContentHitTestMode;
+                return  (Infragistics.Controls.Charts.ChartHitTestMode)this.Implementation.ActualContentHitTestMode;
             }
         }
 
@@ -312,11 +312,11 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return  this.Implementation.ContentHitTestMode;
+                return  (Infragistics.Controls.Charts.ChartHitTestMode)this.Implementation.ContentHitTestMode;
             }
             set
             {
-                this.Implementation.ContentHitTestMode = value;
+                this.Implementation.ContentHitTestMode = (Infragistics.Controls.Charts.Implementation.ChartHitTestMode)value;
             }
         }
 
@@ -345,23 +345,23 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return this.Implementation.CrosshairVisibility;
+                return (Infragistics.Core.Visibility)this.Implementation.CrosshairVisibility;
             }
             set
             {
-                this.Implementation.CrosshairVisibility = value;
+                this.Implementation.CrosshairVisibility = (Infragistics.Portable.Components.UI.Visibility)value;
             }
         }
 
-        public Infragistics.Controls.Charts.InteractionState DefaultInteraction
+        public Infragistics.Controls.InteractionState DefaultInteraction
         {
             get
             {
-                return  this.Implementation.DefaultInteraction;
+                return  (Infragistics.Controls.InteractionState)this.Implementation.DefaultInteraction;
             }
             set
             {
-                this.Implementation.DefaultInteraction = value;
+                this.Implementation.DefaultInteraction = (Infragistics.Controls.Implementation.InteractionState)value;
             }
         }
 
@@ -532,15 +532,15 @@ namespace Infragistics.Controls.Charts
             }
         }
 
-        public Infragistics.Controls.Charts.InteractionState RightButtonDefaultInteraction
+        public Infragistics.Controls.InteractionState RightButtonDefaultInteraction
         {
             get
             {
-                return  this.Implementation.RightButtonDefaultInteraction;
+                return  (Infragistics.Controls.InteractionState)this.Implementation.RightButtonDefaultInteraction;
             }
             set
             {
-                this.Implementation.RightButtonDefaultInteraction = value;
+                this.Implementation.RightButtonDefaultInteraction = (Infragistics.Controls.Implementation.InteractionState)value;
             }
         }
 
@@ -672,11 +672,11 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return this.Implementation.SubtitleHorizontalAlignment;
+                return (Infragistics.Core.HorizontalAlignment)this.Implementation.SubtitleHorizontalAlignment;
             }
             set
             {
-                this.Implementation.SubtitleHorizontalAlignment = value;
+                this.Implementation.SubtitleHorizontalAlignment = (Infragistics.Portable.Components.UI.HorizontalAlignment)value;
             }
         }
 
@@ -750,11 +750,11 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return  this.Implementation.SurfaceUsage;
+                return  (Infragistics.Controls.Charts.ViewerSurfaceUsage)this.Implementation.SurfaceUsage;
             }
             set
             {
-                this.Implementation.SurfaceUsage = value;
+                this.Implementation.SurfaceUsage = (Infragistics.Controls.ViewerSurfaceUsage)value;
             }
         }
 
@@ -899,11 +899,11 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return this.Implementation.TitleHorizontalAlignment;
+                return (Infragistics.Core.HorizontalAlignment)this.Implementation.TitleHorizontalAlignment;
             }
             set
             {
-                this.Implementation.TitleHorizontalAlignment = value;
+                this.Implementation.TitleHorizontalAlignment = (Infragistics.Portable.Components.UI.HorizontalAlignment)value;
             }
         }
 
@@ -1096,11 +1096,11 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return  this.Implementation.WindowResponse;
+                return  (Infragistics.Controls.Charts.WindowResponse)this.Implementation.WindowResponse;
             }
             set
             {
-                this.Implementation.WindowResponse = value;
+                this.Implementation.WindowResponse = (Infragistics.Controls.Charts.Implementation.WindowResponse)value;
             }
         }
         #endregion // Properties

@@ -4,10 +4,6 @@ using Infragistics.Collections;
 using Infragistics.Portable.Components;
 using Infragistics.Core;
 using INotifyCollectionChanged = System.Collections.Specialized.INotifyCollectionChanged;
-using CollectionIndexChangedArgs = Infragistics.Collections.CollectionIndexChangedArgs<object>;
-using ComponentModelNotifyCollectionChangedAction = Infragistics.Portable.Components.NotifyCollectionChangedAction;
-using ComponentModelNotifyCollectionChangedEventArgs = Infragistics.Portable.Components.NotifyCollectionChangedEventArgs;
-using AnimationCurve = Infragistics.Controls.Charts.AnimationCurve;
 using NotifyCollectionChangedAction = System.Collections.Specialized.NotifyCollectionChangedAction;
 using NotifyCollectionChangedEventArgs = System.Collections.Specialized.NotifyCollectionChangedEventArgs;
 using Brush = Infragistics.Core.Graphics.Brush;
@@ -17,7 +13,7 @@ using INotifyPropertyChanged = System.ComponentModel.INotifyPropertyChanged;
 using INotifyPropertyChangedImplementation = System.ComponentModel.INotifyPropertyChanged;
 using PropertyChangedEventHandler = System.ComponentModel.PropertyChangedEventHandler;
 using PropertyChangedEventArgs = System.ComponentModel.PropertyChangedEventArgs;
-using BrushCollection = Infragistics.Controls.Charts.BrushCollection;
+using BrushCollection = Infragistics.Controls.BrushCollection;
 using Inf = Infragistics.Controls.Charts.Implementation;
 
 namespace Infragistics.Controls.Charts

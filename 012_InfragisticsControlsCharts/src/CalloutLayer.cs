@@ -96,12 +96,12 @@ using Windows = System.Windows; using Media = Infragistics.Controls; namespace I
         {
             get
             {
-                return this.Implementation.CalloutCollisionMode;
+                return (Infragistics.Controls.Charts.CalloutCollisionMode)this.Implementation.CalloutCollisionMode;
             }
 
             set
             {
-                this.Implementation.CalloutCollisionMode = value;
+                this.Implementation.CalloutCollisionMode = (Infragistics.Controls.Charts.Implementation.CalloutCollisionMode)value;
             }
         }
 

@@ -37,7 +37,7 @@ namespace Infragistics.Controls.Charts
             return this.EventProxy.OnTouchEvent(e);
         }
 
-        internal Infragistics.Controls.Charts.AndroidEventProxy EventProxy{ get; private set;}
+        internal Infragistics.Controls.AndroidEventProxy EventProxy{ get; private set;}
         #endregion
 
 		#region Members
@@ -108,8 +108,8 @@ namespace Infragistics.Controls.Charts
 
         public CategoryChartType ChartType
         {
-            get { return this.Implementation.ChartType; }
-            set { this.Implementation.ChartType = value; }
+            get { return (Infragistics.Controls.Charts.CategoryChartType)this.Implementation.ChartType; }
+            set { this.Implementation.ChartType = (Infragistics.Controls.Charts.Implementation.CategoryChartType)value; }
         }
 
         /// <summary>
@@ -141,8 +141,8 @@ namespace Infragistics.Controls.Charts
 
         public CategorySeriesMarkerCollisionAvoidance MarkerCollisionAvoidance
         {
-            get { return this.Implementation.MarkerCollisionAvoidance; }
-            set { this.Implementation.MarkerCollisionAvoidance = value; }
+            get { return (Infragistics.Controls.Charts.CategorySeriesMarkerCollisionAvoidance)this.Implementation.MarkerCollisionAvoidance; }
+            set { this.Implementation.MarkerCollisionAvoidance = (Infragistics.Controls.Charts.Implementation.CategorySeriesMarkerCollisionAvoidance)value; }
         }
 
         /// <summary>
@@ -197,14 +197,14 @@ namespace Infragistics.Controls.Charts
 
         public CategoryTransitionInMode TransitionInMode
         {
-            get { return this.Implementation.TransitionInMode; }
-            set { this.Implementation.TransitionInMode = value; }
+            get { return (Infragistics.Controls.Charts.CategoryTransitionInMode)this.Implementation.TransitionInMode; }
+            set { this.Implementation.TransitionInMode = (Infragistics.Controls.Charts.Implementation.CategoryTransitionInMode)value; }
         }
 
         public TransitionInSpeedType TransitionInSpeedType
         {
-            get { return this.Implementation.TransitionInSpeedType; }
-            set { this.Implementation.TransitionInSpeedType = value; }
+            get { return (Infragistics.Controls.Charts.TransitionInSpeedType)this.Implementation.TransitionInSpeedType; }
+            set { this.Implementation.TransitionInSpeedType = (Infragistics.Controls.Charts.Implementation.TransitionInSpeedType)value; }
         }
 
         /// <summary>

@@ -64,12 +64,12 @@ using Windows = System.Windows; using Media = Infragistics.Controls; namespace I
         {
             get
             {
-                return this.Implementation.DisplayType;
+                return (Infragistics.Controls.Charts.TimeAxisDisplayType)this.Implementation.DisplayType;
             }
 
             set
             {
-                this.Implementation.DisplayType = value;
+                this.Implementation.DisplayType = (Infragistics.Controls.Charts.Implementation.TimeAxisDisplayType)value;
             }
         }
         /// <summary>

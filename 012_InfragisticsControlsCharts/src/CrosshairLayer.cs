@@ -65,11 +65,11 @@ namespace Infragistics.Controls.Charts
             {
                 // Visibility is passed through without conversion, since the public and engine
                 // properties share the type.
-                return this.Implementation.HorizontalLineVisibility;
+                return (Infragistics.Core.Visibility)this.Implementation.HorizontalLineVisibility;
             }
             set
             {
-                this.Implementation.HorizontalLineVisibility = value;
+                this.Implementation.HorizontalLineVisibility = (Infragistics.Portable.Components.UI.Visibility)value;
             }
         }
 
@@ -204,11 +204,11 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return this.Implementation.VerticalLineVisibility;
+                return (Infragistics.Core.Visibility)this.Implementation.VerticalLineVisibility;
             }
             set
             {
-                this.Implementation.VerticalLineVisibility = value;
+                this.Implementation.VerticalLineVisibility = (Infragistics.Portable.Components.UI.Visibility)value;
             }
         }
 

@@ -36,11 +36,11 @@ namespace Infragistics.Controls.Charts
             get
             {
                 // Which brush an index gets depends on this mode, interpreted by the engine.
-                return this.Implementation.BrushSelectionMode;
+                return (Infragistics.Controls.Charts.BrushSelectionMode)this.Implementation.BrushSelectionMode;
             }
             set
             {
-                this.Implementation.BrushSelectionMode = value;
+                this.Implementation.BrushSelectionMode = (Infragistics.Controls.Charts.Implementation.BrushSelectionMode)value;
             }
         }
 

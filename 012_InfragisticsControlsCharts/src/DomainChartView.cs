@@ -133,7 +133,7 @@ namespace Infragistics.Controls.Charts
 		/// <para class="body">The information provided can be used to create an equivalent chart on a different fixed target without using any binding framework. It does however expect the underlying data to be immutable since it does not create a copy of each collection.</para>
 		/// </remarks>
 		/// <returns>An object that has a naive representation of the associated chart's visual items.</returns>
-		public VisualData.ChartVisualData ExportVisualData()
+		public Infragistics.Portable.Charts.VisualData.ChartVisualData ExportVisualData()
 		{
 			return this.Implementation.ExportVisualData();
 		}
@@ -1158,11 +1158,11 @@ namespace Infragistics.Controls.Charts
 		{
             get
             {
-                return this.Implementation.CrosshairsDisplayMode;
+                return (Infragistics.Controls.Charts.CrosshairsDisplayMode)this.Implementation.CrosshairsDisplayMode;
             }
             set
             {
-                this.Implementation.CrosshairsDisplayMode = value;
+                this.Implementation.CrosshairsDisplayMode = (Infragistics.Controls.Charts.Implementation.CrosshairsDisplayMode)value;
             }
 		}
 		#endregion  //CrosshairsDisplayMode
@@ -1720,11 +1720,11 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return this.Implementation.SubtitleAlignment;
+                return (Infragistics.Core.HorizontalAlignment)this.Implementation.SubtitleAlignment;
             }
             set
             {
-                this.Implementation.SubtitleAlignment = value;
+                this.Implementation.SubtitleAlignment = (Infragistics.Portable.Components.UI.HorizontalAlignment)value;
             }
         }
 
@@ -2052,11 +2052,11 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return this.Implementation.TitleAlignment;
+                return (Infragistics.Core.HorizontalAlignment)this.Implementation.TitleAlignment;
             }
             set
             {
-                this.Implementation.TitleAlignment = value;
+                this.Implementation.TitleAlignment = (Infragistics.Portable.Components.UI.HorizontalAlignment)value;
             }
         }
 
@@ -2361,11 +2361,11 @@ namespace Infragistics.Controls.Charts
 		{
             get
             {
-                return this.Implementation.ToolTipType;
+                return (Infragistics.Controls.Charts.ToolTipType)this.Implementation.ToolTipType;
             }
             set
             {
-                this.Implementation.ToolTipType = value;
+                this.Implementation.ToolTipType = (Infragistics.Controls.Charts.Implementation.ToolTipType)value;
             }
 		}
 
@@ -2542,7 +2542,7 @@ namespace Infragistics.Controls.Charts
 		/// Gets/sets the TrendLineType.
 		/// </summary>
 		/// <value>
-		/// The <see cref="Infragistics.Controls.Charts.TrendLineType"/> that should be used for moving average calculations.
+		/// The <see cref="Infragistics.Controls.TrendLineType"/> that should be used for moving average calculations.
 		/// </value>
 		/// <seealso cref="TrendLinePeriod"/>
 		/// <seealso cref="TrendLineThickness"/>
@@ -2552,11 +2552,11 @@ namespace Infragistics.Controls.Charts
 		{
             get
             {
-                return this.Implementation.TrendLineType;
+                return (Infragistics.Controls.TrendLineType)this.Implementation.TrendLineType;
             }
             set
             {
-                this.Implementation.TrendLineType = value;
+                this.Implementation.TrendLineType = (Infragistics.Controls.Charts.Implementation.TrendLineType)value;
             }
 		}
 		#endregion  // TrendLineType
@@ -2576,11 +2576,11 @@ namespace Infragistics.Controls.Charts
 		{
             get
             {
-                return this.Implementation.UnknownValuePlotting;
+                return (Infragistics.Controls.UnknownValuePlotting)this.Implementation.UnknownValuePlotting;
             }
             set
             {
-                this.Implementation.UnknownValuePlotting = value;
+                this.Implementation.UnknownValuePlotting = (Infragistics.Controls.Charts.Implementation.UnknownValuePlotting)value;
             }
 		}
 		#endregion  // UnknownValuePlotting

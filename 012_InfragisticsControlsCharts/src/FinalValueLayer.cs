@@ -260,12 +260,12 @@ namespace Infragistics.Controls.Charts
 			{
 				// The enum value is shared by the public and implementation sides, so no
 				// conversion is needed.
-				return this.Implementation.FinalValueSelectionMode;
+				return (Infragistics.Controls.Charts.FinalValueSelectionMode)this.Implementation.FinalValueSelectionMode;
 			}
 
 			set
 			{
-				this.Implementation.FinalValueSelectionMode = value;
+				this.Implementation.FinalValueSelectionMode = (Infragistics.Controls.Charts.Implementation.FinalValueSelectionMode)value;
 			}
 		}
 		#endregion // FinalValueSelectionMode

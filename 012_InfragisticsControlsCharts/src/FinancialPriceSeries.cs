@@ -41,11 +41,11 @@ namespace Infragistics.Controls.Charts
 		public Infragistics.Controls.Charts.PriceDisplayType DisplayType { 
 			get
 			{
-				return this.Implementation.DisplayType;
+				return (Infragistics.Controls.Charts.PriceDisplayType)this.Implementation.DisplayType;
 			}
 			set
 			{
-				this.Implementation.DisplayType = value;
+				this.Implementation.DisplayType = (Infragistics.Controls.Charts.Implementation.PriceDisplayType)value;
 			}
 		}
 		
@@ -113,14 +113,14 @@ namespace Infragistics.Controls.Charts
 			this.Implementation.TrendLineThickness = AndroidAPIConverter.ToPixelUnits(unit, value);
 		}
 
-		public Infragistics.Controls.Charts.TrendLineType TrendLineType { 
+		public Infragistics.Controls.TrendLineType TrendLineType { 
 			get
 			{
-				return this.Implementation.TrendLineType;
+				return (Infragistics.Controls.TrendLineType)this.Implementation.TrendLineType;
 			}
 			set
 			{
-				this.Implementation.TrendLineType = value;
+				this.Implementation.TrendLineType = (Infragistics.Controls.Charts.Implementation.TrendLineType)value;
 			}
 		}
 

@@ -128,11 +128,11 @@ namespace Infragistics.Controls.Charts
 		public Infragistics.Controls.Charts.CategoryTransitionInMode TransitionInMode { 
 			get
 			{
-				return this.Implementation.TransitionInMode;
+				return (Infragistics.Controls.Charts.CategoryTransitionInMode)this.Implementation.TransitionInMode;
 			}
 			set
 			{
-				this.Implementation.TransitionInMode = value;
+				this.Implementation.TransitionInMode = (Infragistics.Controls.Charts.Implementation.CategoryTransitionInMode)value;
 			}
 		}
 		

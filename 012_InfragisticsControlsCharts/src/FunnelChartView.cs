@@ -431,11 +431,11 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return this.Implementation.FunnelSliceDisplay;
+                return (Infragistics.Controls.Charts.FunnelSliceDisplay)this.Implementation.FunnelSliceDisplay;
             }
             set
             {
-                this.Implementation.FunnelSliceDisplay = value;
+                this.Implementation.FunnelSliceDisplay = (Infragistics.Controls.Charts.Implementation.FunnelSliceDisplay)value;
             }
         }
         #endregion // FunnelSliceDisplay
@@ -540,11 +540,11 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return this.Implementation.InnerLabelVisibility;
+                return (Infragistics.Core.Visibility)this.Implementation.InnerLabelVisibility;
             }
             set
             {
-                this.Implementation.InnerLabelVisibility = value;
+                this.Implementation.InnerLabelVisibility = (Infragistics.Portable.Components.UI.Visibility)value;
             }
         }
         #endregion // InnerLabelVisibility
@@ -687,11 +687,11 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return this.Implementation.OuterLabelAlignment;
+                return (Infragistics.Controls.Charts.OuterLabelAlignment)this.Implementation.OuterLabelAlignment;
             }
             set
             {
-                this.Implementation.OuterLabelAlignment = value;
+                this.Implementation.OuterLabelAlignment = (Infragistics.Controls.Charts.Implementation.OuterLabelAlignment)value;
             }
         }
         #endregion // OuterLabelAlignment
@@ -833,11 +833,11 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return this.Implementation.OuterLabelVisibility;
+                return (Infragistics.Core.Visibility)this.Implementation.OuterLabelVisibility;
             }
             set
             {
-                this.Implementation.OuterLabelVisibility = value;
+                this.Implementation.OuterLabelVisibility = (Infragistics.Portable.Components.UI.Visibility)value;
             }
         }
         #endregion // OuterLabelVisibility

@@ -7,7 +7,7 @@ using Infragistics.Portable.Component;
 
 namespace Infragistics.Controls.Charts
 {
-	public partial class FunnelSliceDataContext : Infragistics.Controls.Charts.DataContext
+	public partial class FunnelSliceDataContext : Infragistics.Controls.DataContext
 	{
 
 

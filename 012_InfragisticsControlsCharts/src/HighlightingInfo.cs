@@ -104,11 +104,11 @@ namespace Infragistics.Controls.Charts
 		{
 			get
 			{
-				return this.Implementation.State;
+				return (Infragistics.Controls.Charts.HighlightingState)this.Implementation.State;
 			}
 			set
 			{
-				this.Implementation.State = value;
+				this.Implementation.State = (Infragistics.Controls.Charts.Implementation.HighlightingState)value;
 			}
 		}
 

@@ -36,12 +36,12 @@ namespace Infragistics.Controls.Charts
 		{
 			get
 			{
-				CategoryItemHighlightType __ret = this.Implementation.HighlightType;
+				CategoryItemHighlightType __ret = (Infragistics.Controls.Charts.CategoryItemHighlightType)this.Implementation.HighlightType;
 				return __ret;
 			}
 			set
 			{
-				this.Implementation.HighlightType = value;
+				this.Implementation.HighlightType = (Infragistics.Controls.Charts.Implementation.CategoryItemHighlightType)value;
 			}
 		}
 

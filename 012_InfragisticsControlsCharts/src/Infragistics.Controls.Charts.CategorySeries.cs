@@ -66,12 +66,12 @@ namespace Infragistics.Controls.Charts
 		{
 			get
 			{
-				CategoryTransitionInMode __ret = this.Implementation.TransitionInMode;
+				CategoryTransitionInMode __ret = (Infragistics.Controls.Charts.CategoryTransitionInMode)this.Implementation.TransitionInMode;
 				return __ret;
 			}
 			set
 			{
-				this.Implementation.TransitionInMode = value;
+				this.Implementation.TransitionInMode = (Infragistics.Controls.Charts.Implementation.CategoryTransitionInMode)value;
 			}
 		}
 

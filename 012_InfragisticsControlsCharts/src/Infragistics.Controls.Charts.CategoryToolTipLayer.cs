@@ -49,12 +49,12 @@ namespace Infragistics.Controls.Charts
 		{
 			get
 			{
-				CategoryTooltipLayerPosition __ret = this.Implementation.ToolTipPosition;
+				CategoryTooltipLayerPosition __ret = (Infragistics.Controls.Charts.CategoryTooltipLayerPosition)this.Implementation.ToolTipPosition;
 				return __ret;
 			}
 			set
 			{
-				this.Implementation.ToolTipPosition = value;
+				this.Implementation.ToolTipPosition = (Infragistics.Controls.Charts.Implementation.CategoryTooltipLayerPosition)value;
 			}
 		}
 

@@ -23,12 +23,12 @@ namespace Infragistics.Controls.Charts
 		{
 			get
 			{
-				ConsolidatedItemsPosition __ret = this.Implementation.ConsolidatedColumnVerticalPosition;
+				ConsolidatedItemsPosition __ret = (Infragistics.Controls.Charts.ConsolidatedItemsPosition)this.Implementation.ConsolidatedColumnVerticalPosition;
 				return __ret;
 			}
 			set
 			{
-				this.Implementation.ConsolidatedColumnVerticalPosition = value;
+				this.Implementation.ConsolidatedColumnVerticalPosition = (Infragistics.Controls.Charts.Implementation.ConsolidatedItemsPosition)value;
 			}
 		}
 

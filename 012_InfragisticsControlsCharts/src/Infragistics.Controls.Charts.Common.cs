@@ -744,11 +744,11 @@ namespace Infragistics.Controls.Charts
 		{
 			get
 			{
-				return this.Implementation.SplineType;
+				return (Infragistics.Controls.Charts.SplineType)this.Implementation.SplineType;
 			}
 			set
 			{
-				this.Implementation.SplineType = value;
+				this.Implementation.SplineType = (Infragistics.Controls.Charts.Implementation.SplineType)value;
 			}
 		}
 

@@ -143,8 +143,8 @@ namespace Infragistics.Controls.Charts
 		}
 		public global::Infragistics.Core.HorizontalAlignment XAxisLabelHorizontalAlignment
 		{
-			get { return this.Implementation.XAxisLabelHorizontalAlignment; }
-			set { this.Implementation.XAxisLabelHorizontalAlignment = value; }
+			get { return (Infragistics.Core.HorizontalAlignment)this.Implementation.XAxisLabelHorizontalAlignment; }
+			set { this.Implementation.XAxisLabelHorizontalAlignment = (Infragistics.Portable.Components.UI.HorizontalAlignment)value; }
 		}
 
 		/// <summary>
@@ -186,13 +186,13 @@ namespace Infragistics.Controls.Charts
 		}
 		public global::Infragistics.Core.VerticalAlignment XAxisLabelVerticalAlignment
 		{
-			get { return this.Implementation.XAxisLabelVerticalAlignment; }
-			set { this.Implementation.XAxisLabelVerticalAlignment = value; }
+			get { return (Infragistics.Core.VerticalAlignment)this.Implementation.XAxisLabelVerticalAlignment; }
+			set { this.Implementation.XAxisLabelVerticalAlignment = (Infragistics.Portable.Components.UI.VerticalAlignment)value; }
 		}
 		public global::Infragistics.Core.Visibility XAxisLabelVisibility
 		{
-			get { return this.Implementation.XAxisLabelVisibility; }
-			set { this.Implementation.XAxisLabelVisibility = value; }
+			get { return (Infragistics.Core.Visibility)this.Implementation.XAxisLabelVisibility; }
+			set { this.Implementation.XAxisLabelVisibility = (Infragistics.Portable.Components.UI.Visibility)value; }
 		}
 		public global::Infragistics.Core.Graphics.Brush XAxisMajorStroke
 		{
@@ -275,8 +275,8 @@ namespace Infragistics.Controls.Charts
 		}
 		public global::Infragistics.Core.HorizontalAlignment XAxisTitleAlignment
 		{
-			get { return this.Implementation.XAxisTitleAlignment; }
-			set { this.Implementation.XAxisTitleAlignment = value; }
+			get { return (Infragistics.Core.HorizontalAlignment)this.Implementation.XAxisTitleAlignment; }
+			set { this.Implementation.XAxisTitleAlignment = (Infragistics.Portable.Components.UI.HorizontalAlignment)value; }
 		}
 
 		/// <summary>
@@ -457,8 +457,8 @@ namespace Infragistics.Controls.Charts
 		}
 		public global::Infragistics.Core.HorizontalAlignment YAxisLabelHorizontalAlignment
 		{
-			get { return this.Implementation.YAxisLabelHorizontalAlignment; }
-			set { this.Implementation.YAxisLabelHorizontalAlignment = value; }
+			get { return (Infragistics.Core.HorizontalAlignment)this.Implementation.YAxisLabelHorizontalAlignment; }
+			set { this.Implementation.YAxisLabelHorizontalAlignment = (Infragistics.Portable.Components.UI.HorizontalAlignment)value; }
 		}
 
 		/// <summary>
@@ -478,8 +478,8 @@ namespace Infragistics.Controls.Charts
 		/// </summary>
 		public AxisLabelsLocation YAxisLabelLocation
 		{
-			get { return this.Implementation.YAxisLabelLocation; }
-			set { this.Implementation.YAxisLabelLocation = value; }
+			get { return (Infragistics.Controls.Charts.AxisLabelsLocation)this.Implementation.YAxisLabelLocation; }
+			set { this.Implementation.YAxisLabelLocation = (Infragistics.Controls.Charts.Implementation.AxisLabelsLocation)value; }
 		}
 		public double YAxisLabelRightMargin
 		{
@@ -506,13 +506,13 @@ namespace Infragistics.Controls.Charts
 		}
 		public global::Infragistics.Core.VerticalAlignment YAxisLabelVerticalAlignment
 		{
-			get { return this.Implementation.YAxisLabelVerticalAlignment; }
-			set { this.Implementation.YAxisLabelVerticalAlignment = value; }
+			get { return (Infragistics.Core.VerticalAlignment)this.Implementation.YAxisLabelVerticalAlignment; }
+			set { this.Implementation.YAxisLabelVerticalAlignment = (Infragistics.Portable.Components.UI.VerticalAlignment)value; }
 		}
 		public global::Infragistics.Core.Visibility YAxisLabelVisibility
 		{
-			get { return this.Implementation.YAxisLabelVisibility; }
-			set { this.Implementation.YAxisLabelVisibility = value; }
+			get { return (Infragistics.Core.Visibility)this.Implementation.YAxisLabelVisibility; }
+			set { this.Implementation.YAxisLabelVisibility = (Infragistics.Portable.Components.UI.Visibility)value; }
 		}
 		public global::Infragistics.Core.Graphics.Brush YAxisMajorStroke
 		{
@@ -595,8 +595,8 @@ namespace Infragistics.Controls.Charts
 		/// </summary>
 		public global::Infragistics.Core.VerticalAlignment YAxisTitleAlignment
 		{
-			get { return this.Implementation.YAxisTitleAlignment; }
-			set { this.Implementation.YAxisTitleAlignment = value; }
+			get { return (Infragistics.Core.VerticalAlignment)this.Implementation.YAxisTitleAlignment; }
+			set { this.Implementation.YAxisTitleAlignment = (Infragistics.Portable.Components.UI.VerticalAlignment)value; }
 		}
 
 		/// <summary>

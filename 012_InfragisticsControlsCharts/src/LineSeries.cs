@@ -41,17 +41,17 @@ namespace Infragistics.Controls.Charts
 		/// <summary>
 		/// Gets or sets how unknown values within the data source will be plotted. If set to 'LeaveGaps', unknown values will not be plotted. If set to 'PlotAsZero', unknown values will be plotted as zero.
 		/// </summary>
-		public Infragistics.Controls.Charts.UnknownValuePlotting UnknownValuePlotting
+		public Infragistics.Controls.UnknownValuePlotting UnknownValuePlotting
 		{
 			get
 			{
-				return this.Implementation.UnknownValuePlotting;
+				return (Infragistics.Controls.UnknownValuePlotting)this.Implementation.UnknownValuePlotting;
 			}
 			set
 			{
 				// Passed straight to the engine; the enum needs no conversion between the two
 				// layers.
-				this.Implementation.UnknownValuePlotting = value;
+				this.Implementation.UnknownValuePlotting = (Infragistics.Controls.Charts.Implementation.UnknownValuePlotting)value;
 			}
 		}
 		#endregion //UnknownValuePlotting

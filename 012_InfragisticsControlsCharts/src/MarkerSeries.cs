@@ -123,12 +123,12 @@ namespace Infragistics.Controls.Charts
 		{
 			get
 			{
-				return this.Implementation.MarkerType;
+				return (Infragistics.Controls.Charts.MarkerType)this.Implementation.MarkerType;
 			}
 			set
 			{
 				// The enum is passed through without conversion.
-				this.Implementation.MarkerType = value;
+				this.Implementation.MarkerType = (Infragistics.Controls.Charts.Implementation.MarkerType)value;
 			}
 		}
 		#endregion //MarkerType

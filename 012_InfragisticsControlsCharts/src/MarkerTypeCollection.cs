@@ -72,11 +72,11 @@ namespace Infragistics.Controls.Charts
 		{
 			// Returned unconverted; this builds only while the two MarkerType names resolve to the
 			// same type.
-			return x;
+			return (Infragistics.Controls.Charts.MarkerType)x;
 		}
 		private static Infragistics.Controls.Charts.Implementation.MarkerType ConvertTo (Infragistics.Controls.Charts.MarkerType x)
 		{
-			return x;
+			return (Infragistics.Controls.Charts.Implementation.MarkerType)x;
 		}
 	}
 }

@@ -123,7 +123,7 @@ namespace Infragistics.Controls.Charts
         /// </summary>
         static PieChartViewBase()
         {
-            Infragistics.DataChartExternalObjectRegistration.Init();
+            Infragistics.Controls.Charts.DataChartExternalObjectRegistration.Init();
         }
         /// <summary>
         /// The pixel to unit ratio based upon the applied PixelScalingRatio and the computed ratio based upon height/width and unit properties.
@@ -282,7 +282,7 @@ namespace Infragistics.Controls.Charts
         /// <summary>
         /// Gets or sets the position of the text labels.
         /// </summary>
-        public LabelsPosition LabelsPosition { get { return this.Implementation.LabelsPosition; } set { this.Implementation.LabelsPosition = value; } }
+        public LabelsPosition LabelsPosition { get { return (Infragistics.Controls.Charts.LabelsPosition)this.Implementation.LabelsPosition; } set { this.Implementation.LabelsPosition = (Infragistics.Controls.Charts.Implementation.LabelsPosition)value; } }
         /// <summary>
         /// Gets or sets the margin between the slice and the top/bottom of the leader line.
         /// </summary>
@@ -319,11 +319,11 @@ namespace Infragistics.Controls.Charts
         /// <summary>
         /// Gets or sets the type of leader line to draw between the slice and its label.
         /// </summary>
-        public LeaderLineType LeaderLineType { get { return this.Implementation.LeaderLineType; } set { this.Implementation.LeaderLineType = value; } }
+        public LeaderLineType LeaderLineType { get { return (Infragistics.Controls.Charts.LeaderLineType)this.Implementation.LeaderLineType; } set { this.Implementation.LeaderLineType = (Infragistics.Controls.Charts.Implementation.LeaderLineType)value; } }
         /// <summary>
         /// Gets or sets a LeaderLineVisibility value which determines when leader lines between slices and their labels should be drawn.
         /// </summary>
-        public Infragistics.Core.Visibility LeaderLineVisibility { get { return this.Implementation.LeaderLineVisibility; } set { this.Implementation.LeaderLineVisibility = value; } }
+        public Infragistics.Core.Visibility LeaderLineVisibility { get { return (Infragistics.Core.Visibility)this.Implementation.LeaderLineVisibility; } set { this.Implementation.LeaderLineVisibility = (Infragistics.Portable.Components.UI.Visibility)value; } }
         /// <summary>
         /// Contains the legend associated with a series, set by the Legend.
         /// </summary>
@@ -368,7 +368,7 @@ namespace Infragistics.Controls.Charts
         /// <summary>
         /// Defines the type of percentages by which the OthersCategoryThreshold property will test the data items to determine whether they should be collected into the &quot;Others&quot; category, when applicable.
         /// </summary>
-        public OthersCategoryType OthersCategoryType { get { return this.Implementation.OthersCategoryType; } set { this.Implementation.OthersCategoryType = value; } }
+        public OthersCategoryType OthersCategoryType { get { return (Infragistics.Controls.Charts.OthersCategoryType)this.Implementation.OthersCategoryType; } set { this.Implementation.OthersCategoryType = (Infragistics.Controls.Charts.Implementation.OthersCategoryType)value; } }
         /// <summary>
         /// Gets or sets the outline brushes to apply to the slices.
         /// </summary>
@@ -420,7 +420,7 @@ namespace Infragistics.Controls.Charts
         /// <summary>
         /// Gets or sets the slice selection mode.
         /// </summary>
-        public SliceSelectionMode SelectionMode { get { return this.Implementation.SelectionMode; } set { this.Implementation.SelectionMode = value; } }
+        public SliceSelectionMode SelectionMode { get { return (Infragistics.Controls.Charts.SliceSelectionMode)this.Implementation.SelectionMode; } set { this.Implementation.SelectionMode = (Infragistics.Controls.Charts.Implementation.SliceSelectionMode)value; } }
         /// <summary>
         /// Gets or sets the rotation angle of the first slice.
         /// </summary>

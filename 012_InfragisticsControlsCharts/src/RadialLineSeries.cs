@@ -39,15 +39,15 @@ namespace Infragistics.Controls.Charts
 		/// <summary>
 		/// Retrieves or sets how an unknown value in the series’ items is to be plotted.
 		/// </summary>
-		public Infragistics.Controls.Charts.UnknownValuePlotting UnknownValuePlotting 
+		public Infragistics.Controls.UnknownValuePlotting UnknownValuePlotting 
 		{ 
 			get
 			{
-				return this.Implementation.UnknownValuePlotting;
+				return (Infragistics.Controls.UnknownValuePlotting)this.Implementation.UnknownValuePlotting;
 			}
 			set
 			{
-				this.Implementation.UnknownValuePlotting = value;
+				this.Implementation.UnknownValuePlotting = (Infragistics.Controls.Charts.Implementation.UnknownValuePlotting)value;
 			}
 		}
 

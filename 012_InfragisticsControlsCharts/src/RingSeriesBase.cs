@@ -8,13 +8,12 @@ using Infragistics.StyleTracking;
 using Android.Graphics;
 using IG_Brush = Infragistics.Core.Graphics.Brush;
 using UnderlyingBrush = Infragistics.Portable.Graphics.Media.Brush;
+using Style = Infragistics.Portable.Components.UI.Style;
 using Infragistics.Controls.Charts.Util;
 using Android.Util;
 using Android.Graphics.Drawables;
 using Android.Views;
-using IG_Font = Infragistics.Core.Graphics.Font;
 using Infragistics.Core.Graphics;
-using XmlAttribute = Infragistics.Microsoft.XMLTools.XmlAttribute;
 using Infragistics.Controls.Charts.Activity;
 using Infragistics.Controls.Charts.Util.Activity;
 using Infragistics.Portable.Components.UI;
@@ -267,11 +266,11 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return Implementation.LabelsPosition;
+                return (Infragistics.Controls.Charts.LabelsPosition)Implementation.LabelsPosition;
             }
             set
             {
-                Implementation.LabelsPosition = value;
+                Implementation.LabelsPosition = (Infragistics.Controls.Charts.Implementation.LabelsPosition)value;
             }
         }
 
@@ -395,11 +394,11 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return this.Implementation.LeaderLineType;
+                return (Infragistics.Controls.Charts.LeaderLineType)this.Implementation.LeaderLineType;
             }
             set
             {
-                this.Implementation.LeaderLineType = value;
+                this.Implementation.LeaderLineType = (Infragistics.Controls.Charts.Implementation.LeaderLineType)value;
             }
         }
 
@@ -411,12 +410,12 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return Implementation.LeaderLineVisibility;
+                return (Infragistics.Core.Visibility)Implementation.LeaderLineVisibility;
             }
             set
             {
 
-                Implementation.LeaderLineVisibility = value;
+                Implementation.LeaderLineVisibility = (Infragistics.Portable.Components.UI.Visibility)value;
             }
         }
 
@@ -626,11 +625,11 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return Implementation.OthersCategoryType;
+                return (Infragistics.Controls.Charts.OthersCategoryType)Implementation.OthersCategoryType;
             }
             set
             {
-                Implementation.OthersCategoryType = value;
+                Implementation.OthersCategoryType = (Infragistics.Controls.Charts.Implementation.OthersCategoryType)value;
             }
         }
 

@@ -45,7 +45,7 @@ using Infragistics.Core.Graphics;
 		}
 		set
 		{
-			this.Implementation.MarkerCollisionAvoidance = value;
+			this.Implementation.MarkerCollisionAvoidance = (Infragistics.Controls.Charts.Implementation.CollisionAvoidanceType)value;
 		}
 	}
 
@@ -109,15 +109,15 @@ using Infragistics.Core.Graphics;
 		this.Implementation.TrendLineThickness = ((double)(AndroidAPIConverter.ToPixelUnits(unit, value)));
 	}
 
-	public Infragistics.Controls.Charts.TrendLineType TrendLineType
+	public Infragistics.Controls.TrendLineType TrendLineType
 	{
 		get
 		{
-			return ((Infragistics.Controls.Charts.TrendLineType)(this.Implementation.TrendLineType));
+			return ((Infragistics.Controls.TrendLineType)(this.Implementation.TrendLineType));
 		}
 		set
 		{
-			this.Implementation.TrendLineType = value;
+			this.Implementation.TrendLineType = (Infragistics.Controls.Charts.Implementation.TrendLineType)value;
 		}
 	}
 	/// <summary>

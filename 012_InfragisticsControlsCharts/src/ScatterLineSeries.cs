@@ -37,15 +37,15 @@ using Android.Util;
 	/// <summary>
 	/// Sets how points with unknown values are handled when the line is drawn.
 	/// </summary>
-	public Infragistics.Controls.Charts.UnknownValuePlotting UnknownValuePlotting
+	public Infragistics.Controls.UnknownValuePlotting UnknownValuePlotting
 	{
 		get
 		{
-			return ((Infragistics.Controls.Charts.UnknownValuePlotting)(this.Implementation.UnknownValuePlotting));
+			return ((Infragistics.Controls.UnknownValuePlotting)(this.Implementation.UnknownValuePlotting));
 		}
 		set
 		{
-			this.Implementation.UnknownValuePlotting = value;
+			this.Implementation.UnknownValuePlotting = (Infragistics.Controls.Charts.Implementation.UnknownValuePlotting)value;
 		}
 	}
 

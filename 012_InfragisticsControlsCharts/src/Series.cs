@@ -524,7 +524,7 @@ namespace Infragistics.Controls.Charts
 		/// </remarks>
 		public Infragistics.Controls.Charts.SeriesHitTestMode ActualHitTestMode
 		{
-			get { return this.Implementation.ActualHitTestMode; }
+			get { return (Infragistics.Controls.Charts.SeriesHitTestMode)this.Implementation.ActualHitTestMode; }
 		}
 		#endregion
 
@@ -606,8 +606,8 @@ namespace Infragistics.Controls.Charts
 		/// </summary>
 		public Infragistics.Controls.Charts.SeriesHitTestMode HitTestMode
 		{
-			get { return this.Implementation.HitTestMode; }
-			set { this.Implementation.HitTestMode = value; }
+			get { return (Infragistics.Controls.Charts.SeriesHitTestMode)this.Implementation.HitTestMode; }
+			set { this.Implementation.HitTestMode = (Infragistics.Controls.Charts.Implementation.SeriesHitTestMode)value; }
 		}
 		#endregion
 
@@ -837,8 +837,8 @@ namespace Infragistics.Controls.Charts
 		/// </summary>
 		public Infragistics.Core.Visibility LegendItemVisibility
 		{
-			get { return this.Implementation.LegendItemVisibility; }
-			set { this.Implementation.LegendItemVisibility = value; }
+			get { return (Infragistics.Core.Visibility)this.Implementation.LegendItemVisibility; }
+			set { this.Implementation.LegendItemVisibility = (Infragistics.Portable.Components.UI.Visibility)value; }
 		}
 		#endregion
 
@@ -979,8 +979,8 @@ namespace Infragistics.Controls.Charts
 		/// </summary>
 		public Infragistics.Controls.Charts.TransitionInSpeedType TransitionInSpeedType
 		{
-			get { return this.Implementation.TransitionInSpeedType; }
-			set { this.Implementation.TransitionInSpeedType = value; }
+			get { return (Infragistics.Controls.Charts.TransitionInSpeedType)this.Implementation.TransitionInSpeedType; }
+			set { this.Implementation.TransitionInSpeedType = (Infragistics.Controls.Charts.Implementation.TransitionInSpeedType)value; }
 		}
 		#endregion
 
@@ -1099,11 +1099,11 @@ namespace Infragistics.Controls.Charts
 		/// Tests a position to get the DataContext of an item that would be hit at that location.
 		/// </summary>
 		/// <param name="position">An x-y position to test in series space</param>
-		public Infragistics.Controls.Charts.DataContext GetHitDataContext(InfragisticsRt.Point position, bool isFinger)
+		public Infragistics.Controls.DataContext GetHitDataContext(InfragisticsRt.Point position, bool isFinger)
 		{
 			// The engine's data context is returned as its external wrapper. isFinger is passed
 			// through unchanged.
-			return (Infragistics.Controls.Charts.DataContext) Infragistics.Portable.Runtime.WidgetUtilities.ToExternalObject(this.Implementation.GetHitDataContext(Infragistics.Core.APIConverter.Convert(position), isFinger));
+			return (Infragistics.Controls.DataContext) Infragistics.Portable.Runtime.WidgetUtilities.ToExternalObject(this.Implementation.GetHitDataContext(Infragistics.Core.APIConverter.Convert(position), isFinger));
 		}
 		#endregion
 

@@ -19,7 +19,7 @@ namespace Infragistics.Controls.Charts
         /// therefore stay attached to the same object this wrapper reports on.
         /// </summary>
         internal readonly Infragistics.Controls.Charts.Implementation.StackedFragmentSeries _implementation;
-        private Infragistics.Controls.Charts.PropertyUpdatedEventHandler _propertyUpdated;
+        private Infragistics.Controls.PropertyUpdatedEventHandler _propertyUpdated;
 
 
         #endregion //Members
@@ -106,7 +106,7 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return this.Implementation.ActualLegendItemVisibility;
+                return (Infragistics.Core.Visibility)this.Implementation.ActualLegendItemVisibility;
             }
         }
 
@@ -148,7 +148,7 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return this.Implementation.ActualMarkerType;
+                return (Infragistics.Controls.Charts.MarkerType)this.Implementation.ActualMarkerType;
             }
         }
 
@@ -248,7 +248,7 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return this.Implementation.ActualVisibility;
+                return (Infragistics.Core.Visibility)this.Implementation.ActualVisibility;
             }
         }
 
@@ -324,12 +324,12 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return this.Implementation.LegendItemVisibility;
+                return (Infragistics.Core.Visibility)this.Implementation.LegendItemVisibility;
             }
 
             set
             {
-                this.Implementation.LegendItemVisibility = value;
+                this.Implementation.LegendItemVisibility = (Infragistics.Portable.Components.UI.Visibility)value;
             }
         }
 
@@ -390,12 +390,12 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return this.Implementation.MarkerType;
+                return (Infragistics.Controls.Charts.MarkerType)this.Implementation.MarkerType;
             }
 
             set
             {
-                this.Implementation.MarkerType = value;
+                this.Implementation.MarkerType = (Infragistics.Controls.Charts.Implementation.MarkerType)value;
             }
         }
 
@@ -540,11 +540,11 @@ namespace Infragistics.Controls.Charts
                 // The engine holds thickness in pixel units, and this property speaks Dip. With a
                 // display density of 2, setting 3 stores 6 pixels, and reading converts the 6 back
                 // to 3.
-                return Infragistics.Controls.Charts.AndroidAPIConverter.FromPixelUnits(Android.Util.ComplexUnitType.Dip, this.Implementation.Thickness);
+                return Infragistics.Controls.AndroidAPIConverter.FromPixelUnits(Android.Util.ComplexUnitType.Dip, this.Implementation.Thickness);
             }
             set
             {
-                this.Implementation.Thickness = Infragistics.Controls.Charts.AndroidAPIConverter.ToPixelUnits(Android.Util.ComplexUnitType.Dip, value);
+                this.Implementation.Thickness = Infragistics.Controls.AndroidAPIConverter.ToPixelUnits(Android.Util.ComplexUnitType.Dip, value);
             }
         }
 
@@ -554,7 +554,7 @@ namespace Infragistics.Controls.Charts
         /// </summary>
         public void SetThickness(Android.Util.ComplexUnitType unit, double value)
         {
-            this.Implementation.Thickness = Infragistics.Controls.Charts.AndroidAPIConverter.ToPixelUnits(unit, value);
+            this.Implementation.Thickness = Infragistics.Controls.AndroidAPIConverter.ToPixelUnits(unit, value);
         }
 
 
@@ -615,12 +615,12 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return this.Implementation.Visibility;
+                return (Infragistics.Core.Visibility)this.Implementation.Visibility;
             }
 
             set
             {
-                this.Implementation.Visibility = value;
+                this.Implementation.Visibility = (Infragistics.Portable.Components.UI.Visibility)value;
             }
         }
 
@@ -724,7 +724,7 @@ namespace Infragistics.Controls.Charts
         /// <summary>
         /// Gets notified when any property is changed.
         /// </summary>
-        public event Infragistics.Controls.Charts.PropertyUpdatedEventHandler PropertyUpdated
+        public event Infragistics.Controls.PropertyUpdatedEventHandler PropertyUpdated
         {
             // Subscribes to the engine only when the first handler arrives, and unsubscribes when
             // the last one leaves. The engine event thus carries at most one forwarding handler,
@@ -762,14 +762,14 @@ namespace Infragistics.Controls.Charts
         private void OnPropertyUpdated(object sender, Infragistics.Controls.Charts.Implementation.PropertyUpdatedEventArgs e)
         {
             OnPropertyUpdated(
-                    (Infragistics.Controls.Charts.PropertyUpdatedEventArgs)Infragistics.Portable.Runtime.WidgetUtilities.ToExternalObject(e)
+                    (Infragistics.Controls.PropertyUpdatedEventArgs)Infragistics.Portable.Runtime.WidgetUtilities.ToExternalObject(e)
                 );
         }
 
         /// <summary>
         /// Called when a property value has been updated.
         /// </summary>
-        protected virtual void OnPropertyUpdated(Infragistics.Controls.Charts.PropertyUpdatedEventArgs e)
+        protected virtual void OnPropertyUpdated(Infragistics.Controls.PropertyUpdatedEventArgs e)
         {
             var handler = _propertyUpdated;
             if (handler != null)

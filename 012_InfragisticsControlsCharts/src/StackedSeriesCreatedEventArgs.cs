@@ -184,12 +184,12 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return this.Implementation.MarkerType;
+                return (Infragistics.Controls.Charts.MarkerType)this.Implementation.MarkerType;
             }
 
             set
             {
-                this.Implementation.MarkerType = value;
+                this.Implementation.MarkerType = (Infragistics.Controls.Charts.Implementation.MarkerType)value;
             }
         }
 

@@ -48,14 +48,14 @@ namespace Infragistics.Controls.Charts
         {
             get
             {
-                return this.Implementation.ScaleMode;
+                return (Infragistics.Controls.Charts.NumericScaleMode)this.Implementation.ScaleMode;
             }
 
             set
             {
                 // Forwarded without validation; switching between linear and logarithmic scale is
                 // handled wholly by the engine.
-                this.Implementation.ScaleMode = value;
+                this.Implementation.ScaleMode = (Infragistics.Controls.Charts.Implementation.NumericScaleMode)value;
             }
         }
 

@@ -82,11 +82,11 @@ namespace Infragistics.Controls.Charts
 		{
 			get
 			{ 
-				return this.Implementation.IntervalType; 
+				return (Infragistics.Controls.Charts.TimeAxisIntervalType)this.Implementation.IntervalType; 
 			}
 			set
 			{
-				this.Implementation.IntervalType = value; 
+				this.Implementation.IntervalType = (Infragistics.Controls.Charts.Implementation.TimeAxisIntervalType)value; 
 			}
 		}
 

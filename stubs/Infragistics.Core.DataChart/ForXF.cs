@@ -216,7 +216,7 @@ namespace Infragistics.Controls.Charts.Implementation
     }
 
     /// <summary>The callouts a user adds to a callout layer; a clear is announced first.</summary>
-    internal class CalloutAnnotationCollection : ObservableCollection<CalloutAnnotation>, IWidgetInternalObject, IXFWidgetInternalObject
+    internal partial class CalloutAnnotationCollection : ObservableCollection<CalloutAnnotation>, IWidgetInternalObject, IXFWidgetInternalObject
     {
         private WeakReference _xfExternalObject;
         internal object ExternalObject;

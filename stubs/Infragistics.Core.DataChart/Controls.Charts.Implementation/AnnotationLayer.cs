@@ -15,7 +15,7 @@ namespace Infragistics.Controls.Charts.Implementation
         public bool IsDirty { get; set; } = true;
     }
 
-    internal abstract class AnnotationLayer : Series
+    internal abstract partial class AnnotationLayer : Series
     {
 
         protected AnnotationLayer()
@@ -94,7 +94,7 @@ namespace Infragistics.Controls.Charts.Implementation
         public override DataContext GetHitDataContext(Point position, bool isFinger) { return null; }
     }
 
-    internal class ItemToolTipLayer : AnnotationLayer { }
-    internal class CategoryToolTipLayer : AnnotationLayer { }
-    internal class FinalValueLayer : AnnotationLayer { }
+    internal partial class ItemToolTipLayer : AnnotationLayer { }
+    internal partial class CategoryToolTipLayer : AnnotationLayer { }
+    internal partial class FinalValueLayer : AnnotationLayer { }
 }

@@ -121,7 +121,7 @@ namespace Infragistics.Controls.Charts.Implementation
         protected NumericAxisBase NumericModel { get; set; }
     }
 
-    internal abstract class Axis : Control, INotifyPropertyChanged
+    internal abstract partial class Axis : Control, INotifyPropertyChanged
     {
         private AxisView _view;
 
@@ -274,8 +274,8 @@ namespace Infragistics.Controls.Charts.Implementation
             return this.GetScaledValue(unscaledValue, new ScalerParams(window, this.ViewportRect, this.IsInverted));
         }
 
-        public void RegisterSeries(Series series) { this.UpdateRange(); }
-        public void DeregisterSeries(Series series) { this.UpdateRange(); }
+        public bool RegisterSeries(Series series) { this.UpdateRange(); return series != null; }
+        public bool DeregisterSeries(Series series) { this.UpdateRange(); return series != null; }
         public virtual bool IsAngular { get { return false; } }
         public virtual bool IsRadial { get { return false; } }
         public virtual bool IsContinuous { get { return this.IsNumeric; } }
@@ -405,7 +405,7 @@ namespace Infragistics.Controls.Charts.Implementation
     /// An axis of categories: the items of its ItemsSource, one category each. Category i sits at i (Mode0: on the
     /// item's line) or at the centre of its band (Mode1/Mode2, the mode columns ask for).
     /// </summary>
-    internal abstract class CategoryAxisBase : Axis
+    internal abstract partial class CategoryAxisBase : Axis
     {
         private IEnumerable _itemsSource;
 
@@ -602,7 +602,7 @@ namespace Infragistics.Controls.Charts.Implementation
         public double ResolveHeuristicHorizontalResolution() { return default; }
     }
 
-    internal class CategoryXAxis : CategoryAxisBase
+    internal partial class CategoryXAxis : CategoryAxisBase
     {
         private int _lastCount = -1;
 
@@ -722,7 +722,7 @@ namespace Infragistics.Controls.Charts.Implementation
         }
     }
 
-    internal class CategoryYAxis : CategoryXAxis
+    internal partial class CategoryYAxis : CategoryXAxis
     {
         protected internal override AxisOrientation Orientation { get { return AxisOrientation.Vertical; } }
 
@@ -737,7 +737,7 @@ namespace Infragistics.Controls.Charts.Implementation
         }
     }
 
-    internal class CategoryAngleAxis : CategoryAxisBase
+    internal partial class CategoryAngleAxis : CategoryAxisBase
     {
         public double StartAngleOffset { get; set; }
 
@@ -926,7 +926,7 @@ namespace Infragistics.Controls.Charts.Implementation
     /// A numeric axis: its range is the union of its series' data ranges (or the MinimumValue/MaximumValue given),
     /// rounded by the scaler's range rule; values map through the scaler.
     /// </summary>
-    internal abstract class NumericAxisBase : Axis
+    internal abstract partial class NumericAxisBase : Axis
     {
         private NumericScaler _scaler;
 
@@ -1075,22 +1075,22 @@ namespace Infragistics.Controls.Charts.Implementation
         }
     }
 
-    internal class NumericYAxis : NumericAxisBase
+    internal partial class NumericYAxis : StraightNumericAxisBase
     {
         protected internal override AxisOrientation Orientation { get { return AxisOrientation.Vertical; } }
     }
 
-    internal class NumericXAxis : NumericAxisBase
+    internal partial class NumericXAxis : StraightNumericAxisBase
     {
         public void ScrollRangeIntoView(double minimum, double maximum) { }
     }
 
-    internal class NumericRadiusAxis : NumericAxisBase
+    internal partial class NumericRadiusAxis : NumericAxisBase
     {
         public double ActualRadiusExtentScale { get; set; } = 0.7;
     }
 
-    internal class NumericAngleAxis : NumericAxisBase
+    internal partial class NumericAngleAxis : NumericAxisBase
     {
         public double StartAngleOffset { get; set; }
     }
@@ -1099,7 +1099,7 @@ namespace Infragistics.Controls.Charts.Implementation
     /// A category axis on dates: the items' dates (DateTimeMemberPath) place them in time; the range and the labels
     /// come from the date-time axis base.
     /// </summary>
-    internal class CategoryDateTimeXAxis : TimeAxisBase
+    internal partial class CategoryDateTimeXAxis : TimeAxisBase
     {
         internal override AxisView CreateView() { return new CategoryDateTimeXAxisView(this); }
         public override bool IsCategoryDateTime { get { return true; } }
@@ -1148,17 +1148,17 @@ namespace Infragistics.Controls.Charts.Implementation
         }
     }
 
-    internal class TimeAxisBreak
+    internal partial class TimeAxisBreak
     {
         public DateTime Start { get; set; }
         public DateTime End { get; set; }
         public TimeSpan Interval { get; set; }
     }
 
-    internal class TimeAxisBreakCollection : ObservableCollection<TimeAxisBreak> { }
+    internal partial class TimeAxisBreakCollection : ObservableCollection<TimeAxisBreak> { }
 
     /// <summary>A label interval of a time axis: a number of units of a type, used while the visible range is at least Range.</summary>
-    internal class TimeAxisInterval
+    internal partial class TimeAxisInterval
     {
         public TimeSpan Range { get; set; }
         public double Interval { get; set; }
@@ -1185,14 +1185,14 @@ namespace Infragistics.Controls.Charts.Implementation
         public DateTime NextTime(DateTime date) { return this.AddTo(date); }
     }
 
-    internal class TimeAxisIntervalCollection : ObservableCollection<TimeAxisInterval> { }
+    internal partial class TimeAxisIntervalCollection : ObservableCollection<TimeAxisInterval> { }
 
     /// <summary>A label format of a time axis, used while the visible range is at least Range.</summary>
-    internal class TimeAxisLabelFormat
+    internal partial class TimeAxisLabelFormat
     {
         public TimeSpan Range { get; set; }
         public string Format { get; set; }
     }
 
-    internal class TimeAxisLabelFormatCollection : ObservableCollection<TimeAxisLabelFormat> { }
+    internal partial class TimeAxisLabelFormatCollection : ObservableCollection<TimeAxisLabelFormat> { }
 }

@@ -22,7 +22,7 @@ namespace Infragistics.Controls.Charts.Implementation
         }
     }
 
-    internal abstract class CategorySeries : MarkerSeries
+    internal abstract partial class CategorySeries : MarkerSeries
     {
         protected CategorySeries()
         {
@@ -177,7 +177,7 @@ namespace Infragistics.Controls.Charts.Implementation
     }
 
     /// <summary>A series with one value per item (its ValueMemberPath), on a category X axis and a numeric Y axis.</summary>
-    internal abstract class HorizontalAnchoredCategorySeries : CategorySeries
+    internal abstract partial class HorizontalAnchoredCategorySeries : CategorySeries
     {
         private CategoryAxisBase _xAxis;
         private NumericYAxis _yAxis;
@@ -195,9 +195,6 @@ namespace Infragistics.Controls.Charts.Implementation
         public IFastItemColumn<double> ValueColumn { get; private set; }
 
         internal CategorySeriesMarkerCollisionAvoidance MarkerCollisionAvoidance { get; set; }
-        internal CategoryTransitionInMode TransitionInMode { get; set; }
-        internal TransitionInSpeedType TransitionInSpeedType { get; set; }
-        public bool IsTransitionInEnabled { get; set; }
         internal TrendLineType TrendLineType { get; set; }
         public Brush TrendLineBrush { get; set; }
         public double TrendLineThickness { get; set; } = 1.5;
@@ -288,20 +285,19 @@ namespace Infragistics.Controls.Charts.Implementation
         public Point GetSeriesValuePosition(Point world) { return this.GetSeriesValuePosition(world, false, false); }
     }
 
-    internal class LineSeries : HorizontalAnchoredCategorySeries
+    internal partial class LineSeries : HorizontalAnchoredCategorySeries
     {
         public override bool IsMarkerlessDisplayPreferred { get { return false; } }
     }
 
-    internal class AreaSeries : HorizontalAnchoredCategorySeries
+    internal partial class AreaSeries : HorizontalAnchoredCategorySeries
     {
-        public double AreaFillOpacity { get; set; } = 1;
         internal CategoryLineRasterizer LineRasterizer { get; } = new CategoryLineRasterizer();
         protected override SeriesView CreateView() { return new AreaSeriesView(this); }
         public override bool IsMarkerlessDisplayPreferred { get { return true; } }
     }
 
-    internal class ColumnSeries : HorizontalAnchoredCategorySeries
+    internal partial class ColumnSeries : HorizontalAnchoredCategorySeries
     {
         public double RadiusX { get; set; }
         public double RadiusY { get; set; }
@@ -342,7 +338,7 @@ namespace Infragistics.Controls.Charts.Implementation
         public override bool IsMarkerlessDisplayPreferred { get { return true; } }
     }
 
-    internal class WaterfallSeries : HorizontalAnchoredCategorySeries
+    internal partial class WaterfallSeries : HorizontalAnchoredCategorySeries
     {
         protected override SeriesView CreateView() { return new WaterfallSeriesView(this); }
         internal override CategoryMode PreferredCategoryMode(CategoryAxisBase axis) { return CategoryMode.Mode2; }
@@ -356,7 +352,7 @@ namespace Infragistics.Controls.Charts.Implementation
         public StackedSeriesBase ParentSeries { get; set; }
         internal CategoryLineRasterizer LineRasterizer { get; } = new CategoryLineRasterizer();
         public override bool IsFragment { get { return true; } }
-        public virtual bool IsAreaOrLine { get { return true; } }
+        public override bool IsAreaOrLine { get { return true; } }
     }
 
     /// <summary>A series with a low and a high value per item (LowMemberPath, HighMemberPath).</summary>
@@ -371,7 +367,7 @@ namespace Infragistics.Controls.Charts.Implementation
         public string HighMemberPath { get { return _highMemberPath; } set { var o = _highMemberPath; _highMemberPath = value; this.RaisePropertyChanged(HighMemberPathPropertyName, o, value); } }
         public IFastItemColumn<double> LowColumn { get; private set; }
         public IFastItemColumn<double> HighColumn { get; private set; }
-        public virtual bool IsRange { get { return true; } }
+        public override bool IsRange { get { return true; } }
 
         protected override void PropertyUpdatedOverride(object sender, string propertyName, object oldValue, object newValue)
         {
@@ -399,10 +395,10 @@ namespace Infragistics.Controls.Charts.Implementation
             return new AxisRange(min, max);
         }
 
-        public virtual double GetSeriesHighValue(Point world, bool useInterpolation, bool skipUnknowns) { return double.NaN; }
-        public virtual double GetSeriesLowValue(Point world, bool useInterpolation, bool skipUnknowns) { return double.NaN; }
-        public virtual Point GetSeriesHighValuePosition(Point world, bool useInterpolation, bool skipUnknowns) { return new Point(double.NaN, double.NaN); }
-        public virtual Point GetSeriesLowValuePosition(Point world, bool useInterpolation, bool skipUnknowns) { return new Point(double.NaN, double.NaN); }
+        public override double GetSeriesHighValue(Point world, bool useInterpolation, bool skipUnknowns) { return double.NaN; }
+        public override double GetSeriesLowValue(Point world, bool useInterpolation, bool skipUnknowns) { return double.NaN; }
+        public override Point GetSeriesHighValuePosition(Point world, bool useInterpolation, bool skipUnknowns) { return new Point(double.NaN, double.NaN); }
+        public override Point GetSeriesLowValuePosition(Point world, bool useInterpolation, bool skipUnknowns) { return new Point(double.NaN, double.NaN); }
     }
 
     internal class RangeAreaSeries : HorizontalRangeCategorySeries
@@ -410,7 +406,7 @@ namespace Infragistics.Controls.Charts.Implementation
         protected override SeriesView CreateView() { return new RangeAreaSeriesView(this); }
     }
 
-    internal class RangeColumnSeries : HorizontalRangeCategorySeries
+    internal partial class RangeColumnSeries : HorizontalRangeCategorySeries
     {
         internal override CategoryMode PreferredCategoryMode(CategoryAxisBase axis) { return CategoryMode.Mode2; }
     }

@@ -11,7 +11,7 @@ using Infragistics.Portable.Graphics.Media;
 
 namespace Infragistics.Controls.Charts.Implementation
 {
-    internal class FinancialSeries : CategorySeries
+    internal partial class FinancialSeries : CategorySeries
     {
         private string _open, _high, _low, _close, _volume;
         private CategoryAxisBase _xAxis;
@@ -27,7 +27,6 @@ namespace Infragistics.Controls.Charts.Implementation
         internal CategoryMode CategoryMode { get; set; }
         internal Brush NegativeBrush { get; set; }
         internal Brush NegativeOutline { get; set; }
-        public bool IsTransitionInEnabled { get; set; }
         public override bool IsFinancial { get { return true; } }
 
         public IFastItemColumn<double> OpenColumn { get; private set; }
@@ -101,12 +100,12 @@ namespace Infragistics.Controls.Charts.Implementation
         /// <summary>Typical price ((high + low + close) / 3), true low (the low or the previous close, whichever is lower) and true range (from the true low to the high or previous close).</summary>
         internal static void AddCalculatedColumns(FinancialCalculationDataSource ds)
         {
-            ds.TypicalColumn = new CalculatedColumn(Typical(ds), "HighColumn", "LowColumn", "CloseColumn");
+            ds.TypicalColumn = new CalculatedColumn(TypicalValues(ds), "HighColumn", "LowColumn", "CloseColumn");
             ds.TrueLow = new CalculatedColumn(TrueLowValues(ds), "LowColumn", "CloseColumn");
             ds.TrueRange = new CalculatedColumn(TrueRangeValues(ds), "HighColumn", "LowColumn", "CloseColumn");
         }
 
-        private static IEnumerable<double> Typical(FinancialCalculationDataSource ds)
+        private static IEnumerable<double> TypicalValues(FinancialCalculationDataSource ds)
         {
             int n = Count(ds.HighColumn, ds.LowColumn, ds.CloseColumn);
             for (int i = 0; i < n; i++)
@@ -173,7 +172,7 @@ namespace Infragistics.Controls.Charts.Implementation
 
     internal abstract class FinancialOverlay : FinancialSeries
     {
-        public bool IgnoreFirst { get; set; }
+        public int IgnoreFirst { get; set; }
     }
 
     internal class BollingerBandsOverlay : FinancialOverlay
@@ -190,7 +189,7 @@ namespace Infragistics.Controls.Charts.Implementation
     internal abstract class FinancialIndicator : FinancialSeries
     {
         internal IndicatorDisplayType DisplayType { get; set; }
-        public bool IgnoreFirst { get; set; }
+        public int IgnoreFirst { get; set; }
         internal TrendLineType TrendLineType { get; set; }
         public Brush TrendLineBrush { get; set; }
         public Brush ActualTrendLineBrush { get { return this.TrendLineBrush ?? this.ActualBrush; } }

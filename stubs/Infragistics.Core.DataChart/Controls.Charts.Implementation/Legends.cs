@@ -10,7 +10,7 @@ using Infragistics.Portable.VisualData;
 
 namespace Infragistics.Controls.Charts.Implementation
 {
-    internal abstract class LegendBase : Control
+    internal abstract partial class LegendBase : Control
     {
         private LegendBaseView _view;
 
@@ -22,8 +22,8 @@ namespace Infragistics.Controls.Charts.Implementation
         public ObservableCollection<UIElement> Children { get; private set; }
         public Type DefaultStyleKey { get; set; }
         public object ExternalObject { get; set; }
-        public SeriesViewer ChartOwner { get; set; }
-        public object SeriesOwner { get; set; }
+        public Infragistics.Core.Controls.Charts.ILegendOwner ChartOwner { get; set; }
+        public Infragistics.Core.Controls.Charts.ILegendOwner SeriesOwner { get; set; }
         public virtual bool IsFinancial { get { return false; } }
         public virtual bool IsItemwise { get { return false; } }
         public virtual bool IsScale { get { return false; } }

@@ -3,9 +3,10 @@ using System;
 
 namespace Infragistics.Controls.Charts.Implementation
 {
-    internal class PieChartBase : Infragistics.Portable.Components.UI.Control
+    internal partial class PieChartBase : Infragistics.Portable.Components.UI.Control
     {
-        public Infragistics.Portable.CustomContent CreateLegendItemContent() { return default; }
+        /// <summary>Made by the platform layer, which knows how legend content is shown there.</summary>
+        internal Infragistics.Portable.CreateCustomContentHandler CreateLegendItemContent { get; set; }
         public Infragistics.Portable.Point GetContainerOffsets() { return default; }
         internal Infragistics.Controls.Charts.Implementation.DiscreteLegendBadgeInformation GetDiscreteLegendBadgeInfo(Infragistics.Controls.Charts.Implementation.PieSliceDataContext context) { return default; }
         internal Infragistics.Portable.CustomContent GetDiscreteLegendItem(Infragistics.Controls.Charts.Implementation.DataContext context) { return default; }
@@ -25,7 +26,7 @@ namespace Infragistics.Controls.Charts.Implementation
         public Type DefaultStyleKey { get; set; }
         internal Infragistics.Portable.Graphics.Media.Brush FontBrush { get; set; }
         public bool IsSurfaceInteractionDisabled { get; set; }
-        public object LabelMemberPath { get; set; }
+        public string LabelMemberPath { get; set; }
         internal Infragistics.Portable.Components.UI.Style LeaderLineStyle { get; set; }
         internal LeaderLineType LeaderLineType { get; set; }
         public LegendBase Legend { get; set; }
@@ -34,7 +35,7 @@ namespace Infragistics.Controls.Charts.Implementation
         public Infragistics.Portable.Components.UI.Style OthersCategoryStyle { get; set; }
         internal Infragistics.Portable.BrushCollection Outlines { get; set; }
         internal Infragistics.Portable.Components.UI.Style SelectedStyle { get; set; }
-        public object TextStyle { get; set; }
+        internal Infragistics.Portable.FontInfo TextStyle { get; set; }
         public void SelectSlice(Infragistics.Controls.Charts.Implementation.Slice slice, bool p1) { }
     }
 }

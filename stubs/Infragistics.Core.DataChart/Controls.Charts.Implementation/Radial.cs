@@ -4,7 +4,7 @@ using Infragistics.Core.FastData;
 
 namespace Infragistics.Controls.Charts.Implementation
 {
-    internal abstract class RadialBase : MarkerSeries
+    internal abstract partial class RadialBase : MarkerSeries
     {
         public CategoryAngleAxis AngleAxis { get; set; }
         public NumericRadiusAxis ValueAxis { get; set; }
@@ -13,7 +13,7 @@ namespace Infragistics.Controls.Charts.Implementation
         internal override Axis GetYAxis() { return this.ValueAxis; }
     }
 
-    internal abstract class AnchoredRadialSeries : RadialBase
+    internal abstract partial class AnchoredRadialSeries : RadialBase
     {
         private string _valueMemberPath;
 

@@ -17,8 +17,7 @@ namespace Infragistics.Controls.Charts.Implementation
         public void ClearView() { }
         public void ProvideContainer(object container) { this.Container = container; }
         /// <summary>Made by the platform layer, which knows how a badge is drawn there.</summary>
-        internal CreateCustomRenderingContainerHandler CreateBadgeContainer { get; set; }
-        internal CustomRenderingContainer CreateLegendBadgeContainer() { return this.CreateBadgeContainer == null ? null : this.CreateBadgeContainer(); }
+        internal CreateCustomRenderingContainerHandler CreateLegendBadgeContainer { get; set; }
 
         /// <summary>The chart's default palette.</summary>
         public void GetDefaultStyle(object target, out BrushCollection brushes, out BrushCollection outlines, out Brush fontBrush, out FontInfo font)

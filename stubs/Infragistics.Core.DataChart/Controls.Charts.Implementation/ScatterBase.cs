@@ -3,7 +3,7 @@ using System;
 
 namespace Infragistics.Controls.Charts.Implementation
 {
-    internal class ScatterBase : MarkerSeries
+    internal partial class ScatterBase : MarkerSeries
     {
         protected virtual Infragistics.Controls.Charts.Implementation.SeriesView CreateView() { return default; }
         public virtual bool IsMarkerlessDisplayPreferred { get { return default; } }

@@ -16,7 +16,7 @@ using Infragistics.Portable.Graphics.Media;
 
 namespace Infragistics.Controls.Charts.Implementation
 {
-    internal abstract class Series : Control, INotifyPropertyChanged, ILegendSeries
+    internal abstract partial class Series : Control, INotifyPropertyChanged, ILegendSeries
     {
         private IEnumerable _itemsSource;
         private SeriesView _view;
@@ -68,7 +68,7 @@ namespace Infragistics.Controls.Charts.Implementation
         public XamDataChart Chart { get { return this.SeriesViewer as XamDataChart; } }
         public int Index { get; set; }
         public int UniqueIndex { get; set; }
-        public string Title { get; set; }
+        public object Title { get; set; }
 
         /// <summary>The items the series plots; setting them makes a new fast item source, whose changes re-render the series.</summary>
         public IEnumerable ItemsSource

@@ -16,7 +16,7 @@ using Infragistics.Portable.Input;
 
 namespace Infragistics.Controls.Charts.Implementation
 {
-    internal abstract class SeriesViewer : Control, ILegendOwner
+    internal abstract partial class SeriesViewer : Control, ILegendOwner
     {
         private static readonly Rect UnitWindow = new Rect(0, 0, 1, 1);
         private Rect _windowRect = UnitWindow;
@@ -51,7 +51,7 @@ namespace Infragistics.Controls.Charts.Implementation
         public event RectChangedEventHandler ActualWindowRectChanged;
         public event ScreenRectChangedEventHandler GridAreaRectChanged;
         public event SeriesAnimatingEventHandler SeriesAnimating;
-        public event EventHandler RefreshCompleted;
+        public event RefreshCompletedEventHandler RefreshCompleted;
 
         public SeriesCollection Series { get; private set; }
 
@@ -81,7 +81,7 @@ namespace Infragistics.Controls.Charts.Implementation
         public double GetActualWindowScaleVertical() { return this.ActualWindowRect.Height; }
         public double WindowRectMinWidth { get; set; }
         public Rect PreviewRect { get; set; } = Rect.Empty;
-        public bool UseFixedAspectZoom { get; set; }
+        public bool UseFixedAspectZoom() { return this.EffectiveIsSquare(); }
         public int HighlightingTransitionDuration { get; set; }
         public Rect ContentViewport { get { return this.ViewportRect; } }
         public void ResetZoom() { this.WindowRect = UnitWindow; }
@@ -394,7 +394,7 @@ namespace Infragistics.Controls.Charts.Implementation
     }
 
     /// <summary>The data chart: a series viewer with its own axes and the palettes its series take their colours from.</summary>
-    internal class XamDataChart : SeriesViewer
+    internal partial class XamDataChart : SeriesViewer
     {
         public XamDataChart()
         {
@@ -409,12 +409,6 @@ namespace Infragistics.Controls.Charts.Implementation
             this.AlignsGridLinesToPixels = true;
         }
 
-        public event EventHandler<DataChartPointerEventArgs> SeriesPointerEntered;
-        public event EventHandler<DataChartPointerEventArgs> SeriesPointerExited;
-        public event EventHandler<DataChartPointerEventArgs> SeriesPointerMoved;
-        public event EventHandler<DataChartPointerEventArgs> SeriesPointerPressed;
-        public event EventHandler<DataChartPointerEventArgs> SeriesPointerReleased;
-
         public AxisCollection Axes { get; private set; }
         internal BrushCollection Brushes { get; set; }
         internal BrushCollection Outlines { get; set; }
@@ -423,13 +417,9 @@ namespace Infragistics.Controls.Charts.Implementation
         internal Brush DefaultAxisStroke { get; set; }
         internal Brush DefaultAxisMajorStroke { get; set; }
         internal Brush DefaultAxisMinorStroke { get; set; }
-        internal Color ToolTipBackgroundColor { get; set; }
-        internal Color ToolTipBorderColor { get; set; }
-        public int ToolTipBorderThickness { get; set; }
         public bool IsHorizontalZoomEnabled { get; set; }
         public bool IsVerticalZoomEnabled { get; set; }
         public bool AlignsGridLinesToPixels { get; set; }
-        public bool AnimateSeriesWhenAxisRangeChanges { get; set; }
         public bool IsHosted { get; set; }
         internal GridMode GridMode { get; set; }
         internal XamDataChartView ChartView { get { return (XamDataChartView)this.View; } }
@@ -437,10 +427,10 @@ namespace Infragistics.Controls.Charts.Implementation
         internal override SeriesViewerView CreateView() { return new XamDataChartView(this); }
         internal override IEnumerable<Axis> AllAxes() { return this.Axes; }
         internal override bool IsZoomingEnabled() { return this.IsHorizontalZoomEnabled || this.IsVerticalZoomEnabled; }
-        public bool IsZoomingHorizontallyEnabled { get { return this.IsHorizontalZoomEnabled; } }
-        public bool IsZoomingVerticallyEnabled { get { return this.IsVerticalZoomEnabled; } }
-        internal Brush GetMarkerBrushByIndex(int index) { return Implementation.Series.PaletteBrush(this.MarkerBrushes, index); }
-        internal Brush GetMarkerOutlineByIndex(int index) { return Implementation.Series.PaletteBrush(this.MarkerOutlines, index); }
+        public override bool IsZoomingHorizontallyEnabled() { return this.IsHorizontalZoomEnabled; }
+        public override bool IsZoomingVerticallyEnabled() { return this.IsVerticalZoomEnabled; }
+        internal override Brush GetMarkerBrushByIndex(int index) { return Implementation.Series.PaletteBrush(this.MarkerBrushes, index); }
+        internal override Brush GetMarkerOutlineByIndex(int index) { return Implementation.Series.PaletteBrush(this.MarkerOutlines, index); }
 
         private void OnAxesChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
@@ -457,10 +447,10 @@ namespace Infragistics.Controls.Charts.Implementation
         }
 
         /// <summary>Tells the chart that an item of an items source changed; the series and axes on that source read it again.</summary>
-        public void NotifySetItem(object source, int index, object oldItem, object newItem) { this.Notify(source, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Replace, newItem, oldItem, index)); }
-        public void NotifyInsertItem(object source, int index, object newItem) { this.Notify(source, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, newItem, index)); }
-        public void NotifyRemoveItem(object source, int index, object oldItem) { this.Notify(source, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Remove, oldItem, index)); }
-        public void NotifyClearItems(object source) { this.Notify(source, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset)); }
+        public override void NotifySetItem(object source, int index, object oldItem, object newItem) { this.Notify(source, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Replace, newItem, oldItem, index)); }
+        public override void NotifyInsertItem(object source, int index, object newItem) { this.Notify(source, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, newItem, index)); }
+        public override void NotifyRemoveItem(object source, int index, object oldItem) { this.Notify(source, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Remove, oldItem, index)); }
+        public override void NotifyClearItems(object source) { this.Notify(source, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset)); }
 
         private void Notify(object source, NotifyCollectionChangedEventArgs e)
         {
@@ -492,8 +482,6 @@ namespace Infragistics.Controls.Charts.Implementation
         public void ProvideContainer(object container) { this.View.ViewManager.OnContainerProvided(container); }
         public void OnAttachedToUI() { }
         public void OnDetachedFromUI() { }
-        public void Flush() { }
-        public void HideToolTip() { }
 
         /// <summary>What the chart shows, as data: its plot area and, per series, what the series' visual-data manager exports.</summary>
         public Infragistics.Portable.Charts.VisualData.ChartVisualData ExportVisualData()

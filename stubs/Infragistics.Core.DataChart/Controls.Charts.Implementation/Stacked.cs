@@ -11,7 +11,7 @@ using Infragistics.Portable.Graphics.Media;
 namespace Infragistics.Controls.Charts.Implementation
 {
     /// <summary>One layer of a stacked series.</summary>
-    internal class StackedFragmentSeries
+    internal partial class StackedFragmentSeries
     {
         public event PropertyUpdatedEventHandler PropertyUpdated;
 
@@ -65,7 +65,7 @@ namespace Infragistics.Controls.Charts.Implementation
         }
     }
 
-    internal class StackedSeriesCollection : ObservableCollection<StackedFragmentSeries>
+    internal partial class StackedSeriesCollection : ObservableCollection<StackedFragmentSeries>
     {
         public event EventHandler CollectionResetting;
 
@@ -100,8 +100,6 @@ namespace Infragistics.Controls.Charts.Implementation
         public bool AutoGenerateSeries { get; set; }
         public bool ReverseLegendOrder { get; set; }
         public event StackedSeriesCreatedEventHandler SeriesCreated;
-        public double AreaFillOpacity { get; set; }
-        public double ActualAreaFillOpacity { get; set; }
         public double Minimum { get; protected set; }
         public double Maximum { get; protected set; }
         public override bool IsStacked { get { return true; } }

@@ -3,7 +3,7 @@ using System;
 
 namespace Infragistics.Controls.Charts.Implementation
 {
-    internal class XamDoughnutChart : Infragistics.Portable.Components.UI.Control, Infragistics.Core.Controls.Charts.ILegendOwner
+    internal partial class XamDoughnutChart : Infragistics.Portable.Components.UI.Control, Infragistics.Core.Controls.Charts.ILegendOwner
     {
         public bool IsSurfaceInteractionDisabled { get; set; }
         internal Infragistics.Portable.Components.UI.Style SelectedStyle { get; set; }

@@ -3,9 +3,10 @@ using System;
 
 namespace Infragistics.Controls.Charts.Implementation
 {
-    internal class XamFunnelChart : Infragistics.Portable.Components.UI.Control
+    internal partial class XamFunnelChart : Infragistics.Portable.Components.UI.Control
     {
-        public Infragistics.Portable.CustomContent CreateLegendItemContent() { return default; }
+        /// <summary>Made by the platform layer, which knows how legend content is shown there.</summary>
+        internal Infragistics.Portable.CreateCustomContentHandler CreateLegendItemContent { get; set; }
         internal Infragistics.Portable.CustomContent GetDiscreteLegendItem(Infragistics.Controls.Charts.Implementation.DataContext context) { return default; }
         public double ActualPixelScalingRatio { get; set; }
         internal Infragistics.Portable.CustomContent CurrentLegendItemContent { get; set; }

@@ -129,7 +129,7 @@ namespace Infragistics.Portable.Graphics.Media
         public override int GetHashCode() { return GradientStops.Length; }
     }
 
-    internal class DoubleCollection : System.Collections.Generic.List<double>
+    public class DoubleCollection : System.Collections.Generic.List<double>
     {
     }
 }

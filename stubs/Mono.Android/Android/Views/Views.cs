@@ -23,7 +23,7 @@ namespace Android.Views
     {
         KeepScreenOn = 128, Fullscreen = 1024, Secure = 8192, NotFocusable = 8, NotTouchable = 16, DrawsSystemBarBackgrounds = unchecked((int)0x80000000),
         TranslucentStatus = 67108864, TranslucentNavigation = 134217728, LayoutNoLimits = 512, ForceNotFullscreen = 2048, DimBehind = 2,
-        NotTouchModal = 32, LayoutInScreen = 256, ShowWhenLocked = 524288, TurnScreenOn = 2097152
+        NotTouchModal = 32, LayoutInScreen = 256, ShowWhenLocked = 524288, TurnScreenOn = 2097152, HardwareAccelerated = 16777216
     }
 
     [Flags]

@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using Infragistics.Controls.Charts;
+using Xunit;
+
+namespace Infragistics.Tests
+{
+    /// <summary>The Android data chart view (012) over the engine chart.</summary>
+    public class AndroidChartTests
+    {
+        public class Point { public string Label { get; set; } public double Value { get; set; } }
+
+        [Fact]
+        public void SeriesAndAxesAddedToTheViewReachTheEngineChartWithTheirData()
+        {
+            var data = new List<Point> { new Point { Label = "a", Value = 3 }, new Point { Label = "b", Value = 40 }, new Point { Label = "c", Value = 12 } };
+            var view = new DataChartView(Android.App.Application.Context);
+            var x = new CategoryXAxis { ItemsSource = data, Label = "Label" };
+            var y = new NumericYAxis();
+            var series = new LineSeries { ItemsSource = data, ValueMemberPath = "Value", XAxis = x, YAxis = y };
+            view.Axes.Add(x);
+            view.Axes.Add(y);
+            view.Series.Add(series);
+
+            var engine = view.Implementation.Series[0];
+            Assert.Same(series.Implementation, engine);
+            Assert.Same(view.Implementation, engine.SeriesViewer);
+            Assert.Same(series, view.Series[0]);
+            Assert.Same(y, series.YAxis);
+            Assert.Equal(3, ((Infragistics.Controls.Charts.Implementation.LineSeries)engine).ValueColumn.Count);
+            Assert.True(y.ActualMinimumValue <= 3 && y.ActualMaximumValue >= 40);
+        }
+    }
+}
