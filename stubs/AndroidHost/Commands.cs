@@ -1,5 +1,6 @@
 // The host's commands: what a finger, the keyboard and the back and menu keys do to the app on screen.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Threading;
@@ -21,6 +22,8 @@ namespace AndroidHost
             var target = words.Length > 1 ? words[1] : null;
             string rest = words.Length > 2 ? words[2] : "";
             if (verb == "type" && target != null) rest = line.Substring(line.IndexOf(target, line.IndexOf(' ')) + target.Length).TrimStart();
+            // A tap or menu target is the rest of the line: texts may hold spaces.
+            else if (target != null) target = line.Substring(line.IndexOf(' ')).Trim();
             switch (verb)
             {
                 case "screen": return null;
@@ -49,30 +52,43 @@ namespace AndroidHost
             var v = FindView(view);
             var tab = v == null ? TabNamed(view) : null;
             if (tab != null) { tab.Select(); return null; }
+            if (v == null && row < 0)
+            {
+                // A list row shown with this text (or one of its parts).
+                var lists = ActivityThread.Dialogs.Select(d => d.ContentView).Append(Top?.ContentView).Where(r => r != null).SelectMany(Views).Where(x => x.IsShown);
+                foreach (var list in lists)
+                    for (int i = 0; i < RowCount(list); i++)
+                    {
+                        var text = RowText(RowView(list, i));
+                        if (text == target || text.Split(" | ").Contains(target)) return TapRow(list, i, kind);
+                    }
+            }
             if (v == null) return "no view " + view;
             if (!v.Enabled) return view + " is disabled";
-            if (row >= 0)
-            {
-                if (v is AdapterView list && list.RawAdapter != null && row < list.RawAdapter.Count)
-                {
-                    var rowView = list.RawAdapter.GetView(row, null, list);
-                    // A row that listens for its own taps takes them, as on a device; else the list's item listeners get them.
-                    if (kind == "longtap") { if (!rowView.PerformLongClick()) list.PerformItemLongClick(rowView, row, list.RawAdapter.GetItemId(row)); }
-                    else if (rowView.HasOnClickListeners) rowView.PerformClick(); else list.PerformItemClick(rowView, row, list.RawAdapter.GetItemId(row));
-                    return null;
-                }
-                if (v is RecyclerView rv && rv.GetAdapter() != null && row < rv.GetAdapter().ItemCount)
-                {
-                    var item = rv.BindRow(row).ItemView;
-                    if (kind == "longtap") item.PerformLongClick(); else item.PerformClick();
-                    return null;
-                }
-                return "no row " + row + " in " + view;
-            }
+            if (row >= 0) return row < RowCount(v) ? TapRow(v, row, kind) : "no row " + row + " in " + view;
             if (v is Google.Android.Material.Tabs.TabLayout) return "tap a tab by its text: tap TABTEXT";
-            if (kind == "longtap") return v.PerformLongClick() ? null : "nothing happens on a long tap of " + view;
             if (v is Spinner) return "choose with: type " + view + " ROW";
-            return v.PerformClick() ? null : "nothing happens on a tap of " + view;
+            // A view that takes no taps passes them on to the views around it, as a touch does.
+            for (var x = v; x != null; x = x.Parent as View)
+                if (kind == "longtap" ? x.PerformLongClick() : x.PerformClick()) return null;
+            return "nothing happens on a " + (kind == "longtap" ? "long tap" : "tap") + " of " + view;
+        }
+
+        static int RowCount(View v) => v is AdapterView list && list.RawAdapter != null ? list.RawAdapter.Count : v is RecyclerView rv && rv.GetAdapter() != null ? rv.GetAdapter().ItemCount : 0;
+
+        static View RowView(View v, int row) => v is AdapterView list ? list.RawAdapter.GetView(row, null, list) : ((RecyclerView)v).BindRow(row).ItemView;
+
+        static string TapRow(View v, int row, string kind)
+        {
+            var rowView = RowView(v, row);
+            if (v is AdapterView list)
+            {
+                // A row that listens for its own taps takes them, as on a device; else the list's item listeners get them.
+                if (kind == "longtap") { if (!rowView.PerformLongClick()) list.PerformItemLongClick(rowView, row, list.RawAdapter.GetItemId(row)); }
+                else if (rowView.HasOnClickListeners) rowView.PerformClick(); else list.PerformItemClick(rowView, row, list.RawAdapter.GetItemId(row));
+            }
+            else if (kind == "longtap") rowView.PerformLongClick(); else rowView.PerformClick();
+            return null;
         }
 
         /// <summary>A tab of a tab layout on screen, by its text.</summary>
@@ -98,7 +114,17 @@ namespace AndroidHost
                 foreach (var list in FormsElements(f).OfType<XF.ListView>())
                 {
                     int i = 0;
-                    foreach (var r in Rows(list)) { if (r.Text == target || r.Text.Split(" | ").Contains(target)) return TapRow(list, i, r); i++; }
+                    foreach (var r in Rows(list))
+                    {
+                        if (r.Text == target || r.Text.Split(" | ").Contains(target))
+                        {
+                            // A control of the row with this text (a button in it) takes the tap; else the row does.
+                            var control = (r.Cell as XF.ViewCell)?.View is XF.View cellView ? Descendants(cellView).FirstOrDefault(x => Prop(x, "Text") as string == target) : null;
+                            var result = control == null ? "nothing happens" : TapElement(control, target, kind);
+                            return result != null && result.StartsWith("nothing happens") ? TapRow(list, i, r) : result;
+                        }
+                        i++;
+                    }
                 }
                 var tab = FormsElements(f).OfType<XF.TabbedPage>().SelectMany(t => t.Children.Select(c => (t, c))).FirstOrDefault(x => x.c.Title == target);
                 if (tab.t != null) { tab.t.CurrentPage = tab.c; return null; }
@@ -112,6 +138,14 @@ namespace AndroidHost
                 if (e is XF.SelectableItemsView sv && sv.ItemsSource != null) { sv.SelectedItem = sv.ItemsSource.Cast<object>().ElementAtOrDefault(row); return null; }
                 return name + " has no rows";
             }
+            return TapElement(e, name, kind);
+        }
+
+        static IEnumerable<XF.Element> Descendants(XF.Element e) => ((XF.IElementController)e).LogicalChildren.SelectMany(c => Descendants(c).Prepend(c));
+
+        string TapElement(XF.Element e, string name, string kind)
+        {
+            if (e is XF.VisualElement ve && !ve.IsEnabled) return name + " is disabled";
             if (kind == "longtap") return "Xamarin.Forms has no long tap on " + name;
             int taps = kind == "doubletap" ? 2 : 1;
             if (e is XF.View v)
@@ -136,13 +170,20 @@ namespace AndroidHost
             }
             var clicked = e.GetType().GetMethod("SendClicked", System.Type.EmptyTypes) ?? e.GetType().GetMethod("OnClicked", System.Type.EmptyTypes);
             if (clicked != null) { clicked.Invoke(e, null); return null; }
+            // What the element itself doesn't take goes to the recognizers of the views around it, as a touch does.
+            for (var p = e.Parent as XF.View; p != null; p = p.Parent as XF.View)
+            {
+                var around = p.GestureRecognizers.OfType<XF.TapGestureRecognizer>().Where(g => g.NumberOfTapsRequired == taps).ToList();
+                foreach (var g in around) g.SendTapped(p);
+                if (around.Count > 0) return null;
+            }
             return "nothing happens on a tap of " + name;
         }
 
-        static string TapRow(XF.ListView list, int index, (XF.Cell Cell, object Item, string Text) row)
+        static string TapRow(XF.ListView list, int index, (XF.Cell Cell, object Item, string Text, int Group, int InGroup) row)
         {
             list.SelectedItem = row.Item;
-            list.NotifyRowTapped(index, row.Cell);
+            if (row.Group >= 0) list.NotifyRowTapped(row.Group, row.InGroup, row.Cell); else list.NotifyRowTapped(index, row.Cell);
             return null;
         }
 

@@ -82,6 +82,9 @@ namespace AndroidHost
             ActivityThread.Load(app, roots.Select(r => Path.Combine(r, "Resources")), roots.Select(r => Path.Combine(r, "Assets")),
                 dataDirectory ?? Path.Combine(Path.GetTempPath(), "AndroidHost", ActivityThread.PackageName));
             Android.Views.LayoutInflater.ResolveViewType = n => ViewType(app, n);
+            // As on a device, the app's home (Environment.SpecialFolder.Personal) is its files folder, and LocalApplicationData is .local/share in it.
+            System.Environment.SetEnvironmentVariable("HOME", ActivityThread.DataDirectory("files"));
+            System.Environment.SetEnvironmentVariable("XDG_DATA_HOME", ActivityThread.DataDirectory(Path.Combine("files", ".local", "share")));
 
             var types = app.GetTypes();
             var launcher = Launcher(xml, types) ?? throw new InvalidOperationException("no launcher activity: neither the manifest nor [Activity(MainLauncher = true)] names one");

@@ -175,7 +175,7 @@ namespace AndroidHost
             var n = NameOf(e);
             if (n != null) parts.Add("#" + n);
             if (e is XF.Page p && !string.IsNullOrEmpty(p.Title)) parts.Add(Quote(p.Title));
-            foreach (var prop in new[] { "Text", "Value", "IsToggled", "IsChecked", "Date", "Source" })
+            foreach (var prop in new[] { "Text", "Value", "IsToggled", "IsChecked", "Date", "Source", "Progress" })
             {
                 var v = Value(Prop(e, prop));
                 if (v != null && v != "\"\"") { parts.Add(v); break; }
@@ -210,29 +210,69 @@ namespace AndroidHost
             if (!plainLayout) sb.AppendLine(pad + Describe(e)); else depth--;
             if (e is XF.TabbedPage tabs) sb.AppendLine(pad + "  tabs: " + string.Join(" ", tabs.Children.Select(c => c == tabs.CurrentPage ? $"[*{c.Title}]" : $"[{c.Title}]")));
             if (e is XF.Page pg) foreach (var item in pg.ToolbarItems) sb.AppendLine(pad + "  toolbar: [" + item.Text + "]");
-            if (e is XF.ListView list) { int i = 0; foreach (var row in Rows(list)) sb.AppendLine(pad + $"  [{i++}] " + row.Text); }
+            if (e is XF.ListView list)
+            {
+                var headers = GroupHeaders(list);
+                int i = 0, group = -1;
+                foreach (var row in Rows(list))
+                {
+                    if (row.Group != group && row.Group < headers.Count) sb.AppendLine(pad + "  -- " + headers[group = row.Group]);
+                    sb.AppendLine(pad + $"  [{i++}] " + row.Text);
+                }
+            }
             else if (e is XF.ItemsView items && items.ItemsSource != null) { int i = 0; foreach (var item in items.ItemsSource) sb.AppendLine(pad + $"  [{i++}] " + item); }
             foreach (var c in Children(e)) Print(sb, c, depth + 1);
         }
 
-        /// <summary>The rows of a ListView as its ItemTemplate builds them, with the cell and the item.</summary>
-        static IEnumerable<(XF.Cell Cell, object Item, string Text)> Rows(XF.ListView list)
+        /// <summary>The rows of a ListView as its ItemTemplate builds them, with the cell, the item and, in a grouped list, the group's
+        /// index and the row's index in it (Group -1 in a plain list).</summary>
+        static IEnumerable<(XF.Cell Cell, object Item, string Text, int Group, int InGroup)> Rows(XF.ListView list)
         {
             if (list.ItemsSource == null) yield break;
-            foreach (var item in list.ItemsSource)
+            if (!list.IsGroupingEnabled)
             {
-                XF.Cell cell = null;
-                var template = list.ItemTemplate is XF.DataTemplateSelector sel ? sel.SelectTemplate(item, list) : list.ItemTemplate;
-                if (template != null) { cell = template.CreateContent() as XF.Cell; if (cell != null) { cell.BindingContext = item; cell.Parent = list; } }
-                string text = cell switch
-                {
-                    XF.TextCell tc => string.Join(" | ", new[] { tc.Text, tc.Detail }.Where(s => !string.IsNullOrEmpty(s))),
-                    XF.SwitchCell sc => sc.Text + " " + (sc.On ? "[x]" : "[ ]"),
-                    XF.ViewCell vc => string.Join(" | ", Texts(vc.View)),
-                    _ => item?.ToString(),
-                };
-                yield return (cell, item, text);
+                int i = 0;
+                foreach (var item in list.ItemsSource) { var (cell, text) = Row(list, list.ItemTemplate, item); yield return (cell, item, text, -1, i++); }
+                yield break;
             }
+            int g = 0;
+            foreach (var group in list.ItemsSource)
+            {
+                int i = 0;
+                foreach (var item in group as IEnumerable ?? new object[0]) { var (cell, text) = Row(list, list.ItemTemplate, item); yield return (cell, item, text, g, i++); }
+                g++;
+            }
+        }
+
+        /// <summary>The header line of each group of a grouped ListView: its GroupHeaderTemplate, else its GroupDisplayBinding.</summary>
+        static List<string> GroupHeaders(XF.ListView list)
+        {
+            var headers = new List<string>();
+            if (!list.IsGroupingEnabled || list.ItemsSource == null) return headers;
+            foreach (var group in list.ItemsSource)
+            {
+                if (list.GroupHeaderTemplate != null) { headers.Add(Row(list, list.GroupHeaderTemplate, group).Text); continue; }
+                var cell = new XF.TextCell();
+                if (list.GroupDisplayBinding != null) cell.SetBinding(XF.TextCell.TextProperty, list.GroupDisplayBinding);
+                cell.BindingContext = group;
+                headers.Add(list.GroupDisplayBinding != null ? cell.Text : group?.ToString());
+            }
+            return headers;
+        }
+
+        static (XF.Cell Cell, string Text) Row(XF.ListView list, XF.DataTemplate template, object item)
+        {
+            XF.Cell cell = null;
+            if (template is XF.DataTemplateSelector sel) template = sel.SelectTemplate(item, list);
+            if (template != null) { cell = template.CreateContent() as XF.Cell; if (cell != null) { cell.BindingContext = item; cell.Parent = list; } }
+            string text = cell switch
+            {
+                XF.TextCell tc => string.Join(" | ", new[] { tc.Text, tc.Detail }.Where(s => !string.IsNullOrEmpty(s))),
+                XF.SwitchCell sc => sc.Text + " " + (sc.On ? "[x]" : "[ ]"),
+                XF.ViewCell vc => string.Join(" | ", Texts(vc.View)),
+                _ => item?.ToString(),
+            };
+            return (cell, text);
         }
 
         static IEnumerable<string> Texts(XF.Element e)
@@ -259,7 +299,8 @@ namespace AndroidHost
         {
             var all = FormsElements(f).ToList();
             return all.FirstOrDefault(e => e.AutomationId == name) ?? all.FirstOrDefault(e => names.TryGetValue(e, out var n) && n == name)
-                ?? all.FirstOrDefault(e => Prop(e, "Text") as string == name) ?? all.OfType<XF.Page>().FirstOrDefault(p => p.Title == name);
+                ?? all.FirstOrDefault(e => Prop(e, "Text") as string == name) ?? (XF.Element)all.OfType<XF.Page>().FirstOrDefault(p => p.Title == name)
+                ?? all.OfType<XF.Image>().FirstOrDefault(i => Value(i.Source) == name);
         }
     }
 }

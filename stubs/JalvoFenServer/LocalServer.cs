@@ -262,6 +262,9 @@ namespace JalvoFenServer
                     return ok;
                 case "CreateMultiTagAlert":
                     var alert = (JObject)Body();
+                    // The alert is placed where its asset is (the asset's location without its closing '/').
+                    var alertAsset = data["assets"]?.FirstOrDefault(a => (string)a["Id"] == (string)alert["AssetID"]);
+                    if (string.IsNullOrEmpty((string)alert["Location"]) && alertAsset != null) alert["Location"] = ((string)alertAsset["Location"]).TrimEnd('/');
                     List("multiTagAlerts").Where(a => (string)a["Name"] == (string)alert["Name"]).ToList().ForEach(a => a.Remove());
                     List("multiTagAlerts").Add(alert);
                     return (200, new JValue((string)alert["Name"]));

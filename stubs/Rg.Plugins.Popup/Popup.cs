@@ -68,6 +68,8 @@ namespace Rg.Plugins.Popup.Services
         {
             if (page.Parent == null) page.Parent = Application.Current;
             stack.Add(page);
+            // On screen, the popup has its platform (its alerts show).
+            page.IsPlatformEnabled = true;
             page.SendAppearing();
             return Task.CompletedTask;
         }

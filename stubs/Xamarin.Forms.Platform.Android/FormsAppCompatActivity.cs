@@ -1,11 +1,13 @@
 // Stand-in for Xamarin.Forms' Android activity (FormsAppCompatActivity): LoadApplication shows the App's MainPage;
-// the activity's lifecycle and back key reach the Forms Application and its pages as on a device.
+// the activity's lifecycle and back key reach the Forms Application and its pages as on a device, and the pages'
+// DisplayAlert / DisplayActionSheet show as Android alert dialogs.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Android.App;
 using Android.OS;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using FormsApplication = Xamarin.Forms.Application;
 
 namespace Xamarin.Forms.Platform.Android
@@ -30,6 +32,45 @@ namespace Xamarin.Forms.Platform.Android
             application.ModalPushed += (s, e) => ActivityThread.Post(UpdateVisiblePages);
             application.ModalPopped += (s, e) => ActivityThread.Post(UpdateVisiblePages);
             application.PropertyChanged += (s, e) => { if (e.PropertyName == nameof(FormsApplication.MainPage)) ActivityThread.Post(UpdateVisiblePages); };
+            MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, args) => { if (Shows(page)) ShowAlert(args); });
+            MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (page, args) => { if (Shows(page)) ShowActionSheet(args); });
+        }
+
+        /// <summary>A page of this activity's app (its pages, modals and popups have the app as their last parent); a page
+        /// that has just left the screen (a closed popup) asks the activity on top.</summary>
+        bool Shows(Element page)
+        {
+            while (page.Parent != null) page = page.Parent;
+            return page == application || !(page is FormsApplication) && ActivityThread.Current == this;
+        }
+
+        void ShowAlert(AlertArguments args)
+        {
+            var builder = new global::Android.App.AlertDialog.Builder(this).SetTitle(args.Title).SetMessage(args.Message);
+            if (args.Accept != null) builder.SetPositiveButton(args.Accept, (s, e) => args.Result.TrySetResult(true));
+            builder.SetNegativeButton(args.Cancel, (s, e) => args.Result.TrySetResult(false));
+            var dialog = builder.Create();
+            dialog.CancelEvent += (s, e) => args.Result.TrySetResult(false);
+            dialog.Show();
+        }
+
+        void ShowActionSheet(ActionSheetArguments args)
+        {
+            var builder = new global::Android.App.AlertDialog.Builder(this).SetTitle(args.Title);
+            var items = args.Buttons?.ToArray() ?? new string[0];
+            builder.SetItems(items, (s, e) => args.Result.TrySetResult(items[e.Which]));
+            if (args.Cancel != null) builder.SetNegativeButton(args.Cancel, (s, e) => args.Result.TrySetResult(args.Cancel));
+            if (args.Destruction != null) builder.SetPositiveButton(args.Destruction, (s, e) => args.Result.TrySetResult(args.Destruction));
+            var dialog = builder.Create();
+            dialog.CancelEvent += (s, e) => args.Result.TrySetResult(args.Cancel);
+            dialog.Show();
+        }
+
+        protected override void OnDestroy()
+        {
+            MessagingCenter.Unsubscribe<Page, AlertArguments>(this, Page.AlertSignalName);
+            MessagingCenter.Unsubscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName);
+            base.OnDestroy();
         }
 
         protected override void OnStart()
@@ -102,8 +143,12 @@ namespace Xamarin.Forms.Platform.Android
             if (application == null || State != LifeState.Resumed && State != LifeState.Created && State != LifeState.Started) return;
             var now = VisiblePages().ToList();
             foreach (var p in visible.Where(p => !now.Contains(p)).Reverse()) p.SendDisappearing();
-            foreach (var p in now.Where(p => !visible.Contains(p))) p.SendAppearing();
+            // A page on screen has its platform: what it asked for before (an alert) is shown now.
+            foreach (var p in now.Where(p => !visible.Contains(p))) { p.IsPlatformEnabled = true; p.SendAppearing(); }
             visible = now;
+            // The pages fill the screen, as the platform's layout gives them (pages that pick a portrait or landscape layout by their size).
+            var screen = new Rectangle(Point.Zero, Device.Info.ScaledScreenSize);
+            if (now.Count > 0 && now[0].Bounds != screen) now[0].Layout(screen);
             foreach (var nav in now.OfType<NavigationPage>()) Watch(nav);
             foreach (var tabs in now.OfType<TabbedPage>()) Watch(tabs);
         }

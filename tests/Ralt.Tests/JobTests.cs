@@ -71,7 +71,7 @@ public class JobTests
         Thread.Sleep(600);
         phone.Send("tap btnConnect");
         phone.WaitFor("StartLogging1_off.png");
-        var log = Directory.GetFiles(Path.Combine(phone.Dir, ".local", "share", "log")).Single();
+        var log = Directory.GetFiles(Path.Combine(phone.Dir, "data", "files", ".local", "share", "log")).Single();
         var lines = File.ReadAllLines(log);
         Assert.Equal("E/SPEED", lines[1].Split(',')[8]);
         Assert.Equal("rpm", lines[2].Split(',')[1]);
@@ -85,17 +85,15 @@ public class JobTests
         using var phone = new Phone();
         phone.Connect();
         phone.WaitFor("Sysalia_on.png");
-        phone.Tab("Fault Codes");
-        // The page shows its portrait or its landscape layout, whichever its size gives.
-        var o = phone.Send("screen").Contains("#btnReadCodes_h") ? "_h" : "_v";
-        phone.Send("tap btnReadCodes" + o);
+        phone.Send("tap Fault Codes");
+        phone.Send("tap btnReadCodes_v");
         var screen = phone.WaitFor("P0300 | Random/Multiple Cylinder Misfire Detected");
         Assert.Contains("U0100 | Lost Communication With ECM/PCM A", screen);
         Assert.Contains("P0171 | System Too Lean (Bank 1)", screen);
-        Assert.Contains("toast: Requesting to clear the fault codes", phone.Send("tap btnDeleteCodes" + o));
+        Assert.Contains("toast: Requesting to clear the fault codes", phone.Send("tap btnDeleteCodes_v"));
         Assert.Contains("toast: Fault codes cleared", phone.Send("wait 1500"));
         Assert.Empty(phone.Module.Dtcs);
-        phone.Send("tap btnReadCodes" + o);
+        phone.Send("tap btnReadCodes_v");
         Thread.Sleep(1500);
         Assert.DoesNotContain("P0300", phone.Send("screen"));
     }
@@ -129,8 +127,8 @@ public class JobTests
         Environment.SetEnvironmentVariable("RALTEVO_FIRMWARE_LIST", "file://" + Path.Combine(phone.Dir, "firmware.lst"));
         phone.Connect();
         phone.WaitFor("Sysalia_on.png");
-        phone.Tab("Setting");
-        phone.TapLine("Firmware Update");
+        phone.Send("tap Setting");
+        phone.Send("tap Firmware Update");
         phone.WaitFor("RALTEVO 2.0");
         phone.Send("tap Firmware_ListView:0");
         phone.Send("tap btnUpdate");

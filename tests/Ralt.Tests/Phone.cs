@@ -19,11 +19,6 @@ sealed class Phone : IDisposable
 
     public Phone()
     {
-        // The app's folders as on the phone: LocalApplicationData (logs, config, firmware) and Personal (dtc.db).
-        Directory.CreateDirectory(Path.Combine(Dir, ".local", "share"));
-        Directory.CreateDirectory(Path.Combine(Dir, "Documents"));
-        Environment.SetEnvironmentVariable("HOME", Dir);
-        Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
         server = ModuleServer.Start(Module);
         Environment.SetEnvironmentVariable("ANDROID_BLUETOOTH_DEVICES", "RALTEVO-12345678=127.0.0.1:" + server.Port);
         var part = new DirectoryInfo(AppContext.BaseDirectory);
@@ -52,27 +47,6 @@ sealed class Phone : IDisposable
         Send("tap OK");
         Send("tap btnConnect");
     }
-
-    /// <summary>A finger on a menu line of a page: the tap reaches the line's recognizer as on the device.</summary>
-    public void TapLine(string text) => Host.OnUi(() =>
-    {
-        var app = Application.Current;
-        Element e = All(app.MainPage).OfType<Label>().First(l => l.Text == text);
-        while (!(e is View v && v.GestureRecognizers.OfType<TapGestureRecognizer>().Any())) e = e.Parent;
-        foreach (var g in ((View)e).GestureRecognizers.OfType<TapGestureRecognizer>()) g.SendTapped((View)e);
-        return 0;
-    });
-
-    static System.Collections.Generic.IEnumerable<Element> All(Element e) =>
-        new[] { e }.Concat(((IElementController)e).LogicalChildren.SelectMany(All));
-
-    /// <summary>A finger on a tab.</summary>
-    public void Tab(string title) => Host.OnUi(() =>
-    {
-        var tabs = (TabbedPage)((NavigationPage)Application.Current.MainPage).RootPage;
-        tabs.CurrentPage = tabs.Children.First(p => p.Title == title);
-        return 0;
-    });
 
     /// <summary>A field of the page on top (a control or list the page keeps).</summary>
     public T Field<T>(string name) => Host.OnUi(() =>
