@@ -25,6 +25,9 @@ namespace Infragistics.XamarinForms.Controls.Charts
         internal static readonly BindablePropertyKey ActualStrokePropertyKey = BindableProperty.CreateReadOnly("ActualStroke", typeof(Brush), typeof(Axis), null, BindingMode.OneWayToSource);
         public static readonly BindableProperty ActualStrokeProperty = ActualStrokePropertyKey.BindableProperty;
 
+        internal static readonly BindablePropertyKey AnnotationsPropertyKey = BindableProperty.CreateReadOnly("Annotations", typeof(AxisAnnotationCollection), typeof(Axis), null, BindingMode.OneWayToSource, defaultValueCreator: o => new AxisAnnotationCollection());
+        public static readonly BindableProperty AnnotationsProperty = AnnotationsPropertyKey.BindableProperty;
+
         public static readonly BindableProperty CrossingAxisProperty = BindableProperty.Create("CrossingAxis", typeof(Axis), typeof(Axis), null, BindingMode.OneWay, (o, v) =>
         {
             ((Axis)o).MarkHasValue("CrossingAxis");
@@ -375,7 +378,31 @@ namespace Infragistics.XamarinForms.Controls.Charts
 
         object IXFWidgetExternalObject.XFInternalObject
         {
-            get { return WidgetUtilities.FromExternalObject(this.ConcreteObject); }
+            get
+            {
+                // Asking for the native object makes it, with the mediator that keeps it in step.
+                if (this.ConcreteObject == null)
+                {
+                    this.CreateXfMediator();
+                }
+                return WidgetUtilities.FromExternalObject(this.ConcreteObject);
+            }
+        }
+
+        /// <summary>
+        /// Makes the native object for this element and binds a mediator to it; the mediator sets ConcreteObject.
+        /// </summary>
+        private void CreateXfMediator()
+        {
+            if (this.ConcreteObject == null)
+            {
+                object nativeInstance = ExternalObjectFactory.NativeFromXf(this, null);
+                IXFMediator mediator = ExternalObjectFactory.CreateXfMediator(nativeInstance);
+                if (mediator != null)
+                {
+                    mediator.SetSource(this);
+                }
+            }
         }
 
         internal virtual void InitializeImplementation(IAxisImplementation newImpl)
@@ -399,6 +426,12 @@ namespace Infragistics.XamarinForms.Controls.Charts
         {
             get { return (Brush)GetValue(ActualStrokeProperty); }
             internal set { SetValue(ActualStrokePropertyKey, value); }
+        }
+
+        public AxisAnnotationCollection Annotations
+        {
+            get { return (AxisAnnotationCollection)GetValue(AnnotationsProperty); }
+            internal set { SetValue(AnnotationsPropertyKey, value); }
         }
 
         public Axis CrossingAxis

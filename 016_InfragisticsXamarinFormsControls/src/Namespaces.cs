@@ -24,12 +24,10 @@ namespace Infragistics.XamarinForms.Prism { }
 namespace Infragistics.XamarinForms.Prism.Native { }
 namespace Infragistics.XamarinForms.Prism.FlatUI { }
 namespace Infragistics.XamarinForms.Prism.Events { }
-namespace Infragistics.XamarinForms.Platform.Primitives { }
 namespace Infragistics.XamarinForms.Native { }
 namespace Infragistics.XamarinForms.Controls.Layouts { }
 namespace Infragistics.Portable.Helpers { }
 namespace Infragistics.Portable.DataSources { }
-namespace Infragistics.Platform.Charts { }
 namespace Infragistics.Controls.Layouts { }
 namespace Infragistics.Controls.Charts.Util.Interpolation { }
 namespace Infragistics.XamarinForms.Charts { }

@@ -159,7 +159,31 @@ namespace Infragistics.XamarinForms.Controls.Charts
 
         object IXFWidgetExternalObject.XFInternalObject
         {
-            get { return WidgetUtilities.FromExternalObject(this.ConcreteObject); }
+            get
+            {
+                // Asking for the native object makes it, with the mediator that keeps it in step.
+                if (this.ConcreteObject == null)
+                {
+                    this.CreateXfMediator();
+                }
+                return WidgetUtilities.FromExternalObject(this.ConcreteObject);
+            }
+        }
+
+        /// <summary>
+        /// Makes the native object for this element and binds a mediator to it; the mediator sets ConcreteObject.
+        /// </summary>
+        private void CreateXfMediator()
+        {
+            if (this.ConcreteObject == null)
+            {
+                object nativeInstance = ExternalObjectFactory.NativeFromXf(this, null);
+                IXFMediator mediator = ExternalObjectFactory.CreateXfMediator(nativeInstance);
+                if (mediator != null)
+                {
+                    mediator.SetSource(this);
+                }
+            }
         }
 
         internal virtual void InitializeImplementation(ISeriesImplementation newImpl)

@@ -1,7 +1,6 @@
 using Infragistics.Controls.Charts;
 using Infragistics.Controls.Charts.Util;
 using Infragistics.Controls.Charts.Util.Interpolation;
-using Infragistics.Platform.Charts;
 
 namespace Infragistics.XamarinForms.Controls.Charts
 {

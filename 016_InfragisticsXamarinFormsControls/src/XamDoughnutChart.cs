@@ -1,7 +1,6 @@
 using Infragistics.Controls.Layouts;
 using Infragistics.Portable.Charts.VisualData;
 using Infragistics.XamarinForms.Controls.Layouts;
-using Infragistics.XamarinForms.Platform.Primitives;
 using Xamarin.Forms;
 using Infragistics.Portable.DataSources;
 

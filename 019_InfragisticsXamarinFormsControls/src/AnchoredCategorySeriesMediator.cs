@@ -34,12 +34,12 @@ namespace Infragistics.XamarinForms.Controls.Charts
             {
                 case "ConsolidatedItemHitTestBehavior":
                     { 
-                        ((Infragistics.Controls.Charts.AnchoredCategorySeries)NativeElement).ConsolidatedItemHitTestBehavior = ((AnchoredCategorySeries)XamarinFormElement).ConsolidatedItemHitTestBehavior;
+                        ((Infragistics.Controls.Charts.AnchoredCategorySeries)NativeElement).ConsolidatedItemHitTestBehavior = (global::Infragistics.Controls.Charts.ConsolidatedItemHitTestBehavior)((AnchoredCategorySeries)XamarinFormElement).ConsolidatedItemHitTestBehavior;
                     }
                     break;
                 case "MarkerCollisionAvoidance":
                     { 
-                        ((Infragistics.Controls.Charts.AnchoredCategorySeries)NativeElement).MarkerCollisionAvoidance = ((AnchoredCategorySeries)XamarinFormElement).MarkerCollisionAvoidance;
+                        ((Infragistics.Controls.Charts.AnchoredCategorySeries)NativeElement).MarkerCollisionAvoidance = (global::Infragistics.Controls.Charts.CategorySeriesMarkerCollisionAvoidance)((AnchoredCategorySeries)XamarinFormElement).MarkerCollisionAvoidance;
                     }
                     break;
                 // Brushes cross two converters: from the Forms type to the internal form, then to
@@ -62,7 +62,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
                     break;
                 case "TrendLineType":
                     { 
-                        ((Infragistics.Controls.Charts.AnchoredCategorySeries)NativeElement).TrendLineType = ((AnchoredCategorySeries)XamarinFormElement).TrendLineType;
+                        ((Infragistics.Controls.Charts.AnchoredCategorySeries)NativeElement).TrendLineType = (global::Infragistics.Controls.TrendLineType)((AnchoredCategorySeries)XamarinFormElement).TrendLineType;
                     }
                     break;
                 case "ValueMemberPath":

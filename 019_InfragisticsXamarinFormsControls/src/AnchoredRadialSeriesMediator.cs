@@ -46,7 +46,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
                     break;
                 case "TrendLineType":
                     { 
-                        ((Infragistics.Controls.Charts.AnchoredRadialSeries)NativeElement).TrendLineType = ((AnchoredRadialSeries)XamarinFormElement).TrendLineType;
+                        ((Infragistics.Controls.Charts.AnchoredRadialSeries)NativeElement).TrendLineType = (global::Infragistics.Controls.TrendLineType)((AnchoredRadialSeries)XamarinFormElement).TrendLineType;
                     }
                     break;
                 case "ValueMemberPath":

@@ -23,7 +23,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
             // inherited handling for the same change runs.
             if (propertyName == "UnknownValuePlotting")
             { 
-                NativeElement.UnknownValuePlotting = XamarinFormElement.UnknownValuePlotting;
+                NativeElement.UnknownValuePlotting = (global::Infragistics.Controls.UnknownValuePlotting)XamarinFormElement.UnknownValuePlotting;
             }
 
             base.OnElementPropertyChanged(propertyName);

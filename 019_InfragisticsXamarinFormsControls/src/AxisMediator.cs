@@ -183,6 +183,12 @@ namespace Infragistics.XamarinForms.Controls.Charts
 
 
 		#region IAxisImplementation
+		/// <summary>
+		/// Item values and value labels come from the category axes, which read their items; other axes have none.
+		/// </summary>
+		object IAxisImplementation.GetItemValue(object item, string memberPathName) => (NativeElement.Implementation as Infragistics.Controls.Charts.Implementation.CategoryAxisBase)?.GetItemValue(item, memberPathName);
+		string IAxisImplementation.GetValueLabel(double value) => (NativeElement.Implementation as Infragistics.Controls.Charts.Implementation.CategoryAxisBase)?.GetValueLabel(value);
+
 		bool IAxisImplementation.DeregisterSeries(Series series)
 		{
 			return NativeElement.DeregisterSeries((Infragistics.Controls.Charts.Series)WidgetUtilities.FromXfToNativeObject(series));
@@ -408,7 +414,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 					NativeElement.LabelTextColor = Infragistics.Core.APIConverter.Convert(XFAPIConverter.ConvertInternal(XamarinFormElement.LabelTextColor));
 					break;
 				case "LabelLocation":
-					NativeElement.LabelLocation = XamarinFormElement.LabelLocation;
+					NativeElement.LabelLocation = (global::Infragistics.Controls.Charts.AxisLabelsLocation)XamarinFormElement.LabelLocation;
 					break;
 				case "LabelVisibility":
 					NativeElement.LabelVisibility = XamarinFormElement.LabelVisibility;
@@ -477,7 +483,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 					NativeElement.Title = XamarinFormElement.Title;
 					break;
 				case "TitlePosition":
-					NativeElement.TitlePosition = XamarinFormElement.TitlePosition;
+					NativeElement.TitlePosition = (global::Infragistics.Controls.Charts.AxisTitlePosition)XamarinFormElement.TitlePosition;
 					break;
 				case "TitleFontFamily":
 					NativeElement.TitleFontFamily = XamarinFormElement.TitleFontFamily;
@@ -492,7 +498,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 					NativeElement.TitleTextColor = Infragistics.Core.APIConverter.Convert(XFAPIConverter.ConvertInternal(XamarinFormElement.TitleTextColor));
 					break;
 				case "TitleLocation":
-					NativeElement.TitleLocation = XamarinFormElement.TitleLocation;
+					NativeElement.TitleLocation = (global::Infragistics.Controls.Charts.AxisLabelsLocation)XamarinFormElement.TitleLocation;
 					break;
 				case "TitleVisibility":
 					NativeElement.TitleVisibility = XamarinFormElement.TitleVisibility;

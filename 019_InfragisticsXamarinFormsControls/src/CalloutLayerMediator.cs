@@ -63,7 +63,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 				}
 				case "CalloutCollisionMode":
 				{
-					NativeElement.CalloutCollisionMode = XamarinFormElement.CalloutCollisionMode;
+					NativeElement.CalloutCollisionMode = (global::Infragistics.Controls.Charts.CalloutCollisionMode)XamarinFormElement.CalloutCollisionMode;
 					break;
 				}
 				case "CalloutInterpolatedValuePrecision":

@@ -29,7 +29,7 @@ namespace Infragistics.XamarinForms.Controls.Charts {
         internal override void OnElementPropertyChanged(string propertyName) {
             switch (propertyName) {
                 case "DisplayType":
-                    NativeElement.DisplayType = XamarinFormElement.DisplayType;
+                    NativeElement.DisplayType = (global::Infragistics.Controls.Charts.TimeAxisDisplayType)XamarinFormElement.DisplayType;
                     break;
                 case "Interval":
                     NativeElement.Interval = XamarinFormElement.Interval;

@@ -24,7 +24,7 @@ namespace Infragistics.XamarinForms.Controls.Charts {
                     NativeElement.BandHighlightWidth = XamarinFormElement.BandHighlightWidth;
                     break;
                 case "HighlightType":
-                    NativeElement.HighlightType = XamarinFormElement.HighlightType;
+                    NativeElement.HighlightType = (global::Infragistics.Controls.Charts.CategoryItemHighlightType)XamarinFormElement.HighlightType;
                     break;
                 case "SkipUnknownValues":
                     NativeElement.SkipUnknownValues = XamarinFormElement.SkipUnknownValues;

@@ -43,7 +43,7 @@ namespace Infragistics.XamarinForms.Controls.Charts {
                     NativeElement.IsTransitionInEnabled = XamarinFormElement.IsTransitionInEnabled;
                     break;
                 case "TransitionInMode":
-                    NativeElement.TransitionInMode = XamarinFormElement.TransitionInMode;
+                    NativeElement.TransitionInMode = (global::Infragistics.Controls.Charts.CategoryTransitionInMode)XamarinFormElement.TransitionInMode;
                     break;
                 case "UseHighMarkerFidelity":
                     NativeElement.UseHighMarkerFidelity = XamarinFormElement.UseHighMarkerFidelity;

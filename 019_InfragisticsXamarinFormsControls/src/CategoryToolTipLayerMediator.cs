@@ -26,7 +26,7 @@ namespace Infragistics.XamarinForms.Controls.Charts {
                     NativeElement.TargetAxis = (Infragistics.Controls.Charts.Axis)WidgetUtilities.FromXfToNativeObject(XamarinFormElement.TargetAxis);
                     break;
                 case "ToolTipPosition":
-                    NativeElement.ToolTipPosition = XamarinFormElement.ToolTipPosition;
+                    NativeElement.ToolTipPosition = (global::Infragistics.Controls.Charts.CategoryTooltipLayerPosition)XamarinFormElement.ToolTipPosition;
                     break;
                 case "UseInterpolation":
                     NativeElement.UseInterpolation = XamarinFormElement.UseInterpolation;

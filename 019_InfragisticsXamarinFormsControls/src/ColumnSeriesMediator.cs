@@ -22,7 +22,7 @@ namespace Infragistics.XamarinForms.Controls.Charts {
         internal override void OnElementPropertyChanged(string propertyName) {
             switch (propertyName) {
                 case "ConsolidatedColumnVerticalPosition":
-                    NativeElement.ConsolidatedColumnVerticalPosition = XamarinFormElement.ConsolidatedColumnVerticalPosition;
+                    NativeElement.ConsolidatedColumnVerticalPosition = (global::Infragistics.Controls.Charts.ConsolidatedItemsPosition)XamarinFormElement.ConsolidatedColumnVerticalPosition;
                     break;
                 case "RadiusX":
                     NativeElement.RadiusX = XamarinFormElement.RadiusX;

@@ -35,7 +35,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 				case "HorizontalLineVisibility":
 					// The enum is cast by numeric value, so the shared and native Visibility
 					// members must keep the same underlying numbers.
-					this.NativeElement.HorizontalLineVisibility = (NativeTypes.Visibility)this.XamarinFormElement.HorizontalLineVisibility;
+					this.NativeElement.HorizontalLineVisibility = (Infragistics.Core.Visibility)this.XamarinFormElement.HorizontalLineVisibility;
 					break;
 				case "IsAxisAnnotationEnabled":
 					this.NativeElement.IsAxisAnnotationEnabled = this.XamarinFormElement.IsAxisAnnotationEnabled;
@@ -55,7 +55,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 					this.NativeElement.VerticalLineStroke = APIConverter.Convert(XFAPIConverter.ConvertInternal(this.XamarinFormElement.VerticalLineStroke));
 					break;
 				case "VerticalLineVisibility":
-					this.NativeElement.VerticalLineVisibility = (NativeTypes.Visibility)this.XamarinFormElement.VerticalLineVisibility;
+					this.NativeElement.VerticalLineVisibility = (Infragistics.Core.Visibility)this.XamarinFormElement.VerticalLineVisibility;
 					break;
 				case "XAxisAnnotationBackground":
 					this.NativeElement.XAxisAnnotationBackground = APIConverter.Convert(XFAPIConverter.ConvertInternal(this.XamarinFormElement.XAxisAnnotationBackground));

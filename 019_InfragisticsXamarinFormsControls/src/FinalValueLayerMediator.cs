@@ -91,7 +91,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
                     break;
                 case "FinalValueSelectionMode":                    
                     {
-                        this.NativeElement.FinalValueSelectionMode = this.XamarinFormElement.FinalValueSelectionMode;
+                        this.NativeElement.FinalValueSelectionMode = (global::Infragistics.Controls.Charts.FinalValueSelectionMode)this.XamarinFormElement.FinalValueSelectionMode;
                     }
                     break;
                 // The shared series is looked up as its native object and cast to the native

@@ -40,7 +40,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
             {
                 case "DisplayType":                    
                     {
-                        ((global::Infragistics.Controls.Charts.FinancialIndicator)this.NativeElement).DisplayType = ((global::Infragistics.XamarinForms.Controls.Charts.FinancialIndicator)this.XamarinFormElement).DisplayType;
+                        ((global::Infragistics.Controls.Charts.FinancialIndicator)this.NativeElement).DisplayType = (global::Infragistics.Controls.Charts.IndicatorDisplayType)((global::Infragistics.XamarinForms.Controls.Charts.FinancialIndicator)this.XamarinFormElement).DisplayType;
                     }
                     break;
                 case "IgnoreFirst":                    
@@ -67,7 +67,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
                     break;
                 case "TrendLineType":                    
                     {
-                        ((global::Infragistics.Controls.Charts.FinancialIndicator)this.NativeElement).TrendLineType = ((global::Infragistics.XamarinForms.Controls.Charts.FinancialIndicator)this.XamarinFormElement).TrendLineType;
+                        ((global::Infragistics.Controls.Charts.FinancialIndicator)this.NativeElement).TrendLineType = (global::Infragistics.Controls.TrendLineType)((global::Infragistics.XamarinForms.Controls.Charts.FinancialIndicator)this.XamarinFormElement).TrendLineType;
                     }
                     break;
             }

@@ -22,16 +22,6 @@ namespace Infragistics.XamarinForms.Controls.Charts
 	using global::Android.Views;
 	using global::Android.Widget;
 	using global::Android.Graphics;
-	using ApiComplexOfDouble = Infragistics.Core.Primitives.ApiComplex<System.Double>;
-	using ApiComplexOfDouble_ApiComplexOfDouble = Infragistics.Core.Primitives.ApiComplex<Infragistics.Core.Primitives.ApiComplex<System.Double>>;
-	using ApiComplexOfDouble_ApiSizeOfDouble = Infragistics.Core.Primitives.ApiComplex<Infragistics.Core.Primitives.ApiSize<System.Double>>;
-	using ApiPlatformPathCommand = Infragistics.Core.PlatformPathCommand;
-	using ApiPlatformPathCommand_double = Infragistics.Core.PlatformPathCommand<double>;
-	using ApiRectOfDouble = Infragistics.Core.Primitives.ApiRect<System.Double>;
-	using ApiSizeOfDouble = Infragistics.Core.Primitives.ApiSize<System.Double>;
-	using ApiSize_ApiComplexOfDouble = Infragistics.Core.Primitives.ApiSize<Infragistics.Core.Primitives.ApiComplex<System.Double>>;
-	using ApiSize_ApiSizeOfDouble = Infragistics.Core.Primitives.ApiSize<Infragistics.Core.Primitives.ApiSize<System.Double>>;
-	using ApiThicknessOfDouble = Infragistics.Core.Primitives.ApiThickness<System.Double>;
 
     // This is the Android counterpart for Infragistics.Controls.Charts.FinancialLegend
     /// <summary>

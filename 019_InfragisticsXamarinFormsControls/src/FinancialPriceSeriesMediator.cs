@@ -36,7 +36,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
             {
                 case "DisplayType":                    
                     {
-                        this.NativeElement.DisplayType = this.XamarinFormElement.DisplayType;
+                        this.NativeElement.DisplayType = (global::Infragistics.Controls.Charts.PriceDisplayType)this.XamarinFormElement.DisplayType;
                     }
                     break;
                 // Outline and trend line brushes are converted to the internal form and then to
@@ -63,7 +63,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
                     break;
                 case "TrendLineType":                    
                     {
-                        this.NativeElement.TrendLineType = this.XamarinFormElement.TrendLineType;
+                        this.NativeElement.TrendLineType = (global::Infragistics.Controls.TrendLineType)this.XamarinFormElement.TrendLineType;
                     }
                     break;
             }

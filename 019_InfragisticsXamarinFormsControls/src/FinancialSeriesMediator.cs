@@ -154,7 +154,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
                     break;
                 case "TransitionInMode":                    
                     {
-                        ((global::Infragistics.Controls.Charts.FinancialSeries)this.NativeElement).TransitionInMode = ((global::Infragistics.XamarinForms.Controls.Charts.FinancialSeries)this.XamarinFormElement).TransitionInMode;
+                        ((global::Infragistics.Controls.Charts.FinancialSeries)this.NativeElement).TransitionInMode = (global::Infragistics.Controls.Charts.CategoryTransitionInMode)((global::Infragistics.XamarinForms.Controls.Charts.FinancialSeries)this.XamarinFormElement).TransitionInMode;
                     }
                     break;
                 case "VolumeMemberPath":                    

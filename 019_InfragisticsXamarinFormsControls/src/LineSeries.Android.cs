@@ -29,7 +29,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
                 case "UnknownValuePlotting":
                     // The enum is cast straight across, so this depends on both enums keeping the
                     // same numeric values.
-                    this.NativeElement.UnknownValuePlotting = (Infragistics.Controls.Charts.UnknownValuePlotting)this.XamarinFormElement.UnknownValuePlotting;
+                    this.NativeElement.UnknownValuePlotting = (Infragistics.Controls.UnknownValuePlotting)this.XamarinFormElement.UnknownValuePlotting;
                     break;
                 default:
                     break;

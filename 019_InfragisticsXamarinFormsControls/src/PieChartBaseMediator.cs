@@ -581,7 +581,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
                     this.NativeElement.LabelOuterColor = Infragistics.Core.APIConverter.Convert(Infragistics.XamarinForms.Controls.XFAPIConverter.ConvertInternal(this.XamarinFormElement.LabelOuterColor));
                     break;
                 case "LabelsPosition":
-                    this.NativeElement.LabelsPosition = this.XamarinFormElement.LabelsPosition;
+                    this.NativeElement.LabelsPosition = (global::Infragistics.Controls.Charts.LabelsPosition)this.XamarinFormElement.LabelsPosition;
                     break;
                 case "LeaderLineMargin":
                     this.NativeElement.LeaderLineMargin = this.XamarinFormElement.LeaderLineMargin;
@@ -596,7 +596,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
                     this.NativeElement.LeaderLineOpacity = this.XamarinFormElement.LeaderLineOpacity;
                     break;
                 case "LeaderLineType":
-                    this.NativeElement.LeaderLineType = this.XamarinFormElement.LeaderLineType;
+                    this.NativeElement.LeaderLineType = (global::Infragistics.Controls.Charts.LeaderLineType)this.XamarinFormElement.LeaderLineType;
                     break;
                 case "LeaderLineVisibility":
                     this.NativeElement.LeaderLineVisibility = this.XamarinFormElement.LeaderLineVisibility;
@@ -628,7 +628,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
                     this.NativeElement.OthersCategoryThreshold = this.XamarinFormElement.OthersCategoryThreshold;
                     break;
                 case "OthersCategoryType":
-                    this.NativeElement.OthersCategoryType = this.XamarinFormElement.OthersCategoryType;
+                    this.NativeElement.OthersCategoryType = (global::Infragistics.Controls.Charts.OthersCategoryType)this.XamarinFormElement.OthersCategoryType;
                     break;
                 case "Outlines":
                     this.NativeElement.Outlines = (InfragisticsWP.BrushCollection)(object)XFRuntime.ExternalObjectFactory.OnXfCollectionPropertyChanged<CollectionMediator<Infragistics.XamarinForms.Brush, Infragistics.Core.Graphics.Brush>, Infragistics.XamarinForms.Brush, Infragistics.Core.Graphics.Brush>(ref this._outlinesMediator, this.XamarinFormElement.Outlines, this.NativeElement.Outlines, true, CreateOutlinesMediator, this.NativeElement.Context);
@@ -660,7 +660,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
                     this.NativeElement.SelectedSliceOpacity = this.XamarinFormElement.SelectedSliceOpacity;
                     break;
                 case "SelectionMode":
-                    this.NativeElement.SelectionMode = this.XamarinFormElement.SelectionMode;
+                    this.NativeElement.SelectionMode = (global::Infragistics.Controls.Charts.SliceSelectionMode)this.XamarinFormElement.SelectionMode;
                     break;
                 case "StartAngle":
                     this.NativeElement.StartAngle = this.XamarinFormElement.StartAngle;

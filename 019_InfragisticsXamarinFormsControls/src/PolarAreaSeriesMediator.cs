@@ -5,7 +5,6 @@ using Infragistics;
 using Infragistics.Analytics;
 using Infragistics.Extensibility;
 using Infragistics.Collections;
-using Infragistics.ComponentModel;
 using External = Infragistics;
 using Infragistics.Portable.Licensing;
 using Xamarin.Forms;
@@ -30,7 +29,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 			switch ( propertyName )
 			{
 				case "UnknownValuePlotting":
-					this.NativeElement.UnknownValuePlotting = this.XamarinFormElement.UnknownValuePlotting;
+					this.NativeElement.UnknownValuePlotting = (global::Infragistics.Controls.UnknownValuePlotting)this.XamarinFormElement.UnknownValuePlotting;
 				break;
 			}
 			base.OnElementPropertyChanged( propertyName );

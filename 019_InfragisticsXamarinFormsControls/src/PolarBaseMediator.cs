@@ -6,7 +6,6 @@ using Infragistics;
 using Infragistics.Analytics;
 using Infragistics.Extensibility;
 using Infragistics.Collections;
-using Infragistics.ComponentModel;
 using External = Infragistics;
 using Infragistics.Portable.Licensing;
 using Xamarin.Forms;
@@ -61,7 +60,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 					((Infragistics.Controls.Charts.PolarBase)this.NativeElement).TrendLineThickness = ((Infragistics.XamarinForms.Controls.Charts.PolarBase)this.XamarinFormElement).TrendLineThickness;
 					break;
 				case "TrendLineType":
-					((Infragistics.Controls.Charts.PolarBase)this.NativeElement).TrendLineType = ((Infragistics.XamarinForms.Controls.Charts.PolarBase)this.XamarinFormElement).TrendLineType;
+					((Infragistics.Controls.Charts.PolarBase)this.NativeElement).TrendLineType = (global::Infragistics.Controls.TrendLineType)((Infragistics.XamarinForms.Controls.Charts.PolarBase)this.XamarinFormElement).TrendLineType;
 					break;
 				case "UseCartesianInterpolation":
 					((Infragistics.Controls.Charts.PolarBase)this.NativeElement).UseCartesianInterpolation = ((Infragistics.XamarinForms.Controls.Charts.PolarBase)this.XamarinFormElement).UseCartesianInterpolation;

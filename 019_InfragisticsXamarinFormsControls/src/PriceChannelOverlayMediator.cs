@@ -5,7 +5,6 @@ using Infragistics;
 using Infragistics.Analytics;
 using Infragistics.Extensibility;
 using Infragistics.Collections;
-using Infragistics.ComponentModel;
 using External = Infragistics;
 using Infragistics.Portable.Licensing;
 using Xamarin.Forms;

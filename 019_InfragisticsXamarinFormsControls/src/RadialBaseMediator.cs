@@ -2,6 +2,7 @@ using Infragistics.XamarinForms.Controls;
 using Infragistics.XamarinForms.Controls.Charts;
 using Infragistics.Core;
 using Xamarin.Forms;
+using Point = Xamarin.Forms.Point;
 using Infragistics.Portable.Runtime;
 using Infragistics.Controls.Charts;
 

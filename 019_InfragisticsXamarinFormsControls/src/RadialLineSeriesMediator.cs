@@ -3,7 +3,6 @@ using Infragistics.XamarinForms.Controls.Charts;
 using Xamarin.Forms;
 using Infragistics.Portable.Runtime;
 using Infragistics.Controls.Charts;
-using Infragistics.XamarinForms.Controls.Collections;
 
 namespace Infragistics.XamarinForms.Controls.Charts
 {
@@ -41,7 +40,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 				case "UnknownValuePlotting":
 				    // The enum value is assigned directly, so the shared and native types must
 				    // agree on this property.
-				    NativeElement.UnknownValuePlotting = XamarinFormElement.UnknownValuePlotting;
+				    NativeElement.UnknownValuePlotting = (global::Infragistics.Controls.UnknownValuePlotting)XamarinFormElement.UnknownValuePlotting;
 				break;
 
 			}

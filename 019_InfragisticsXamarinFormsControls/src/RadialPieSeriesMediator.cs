@@ -3,7 +3,6 @@ using Infragistics.XamarinForms.Controls.Charts;
 using Xamarin.Forms;
 using Infragistics.Portable.Runtime;
 using Infragistics.Controls.Charts;
-using Infragistics.XamarinForms.Controls.Collections;
 
 namespace Infragistics.XamarinForms.Controls.Charts
 {

@@ -385,7 +385,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 					this.NativeElement.LabelMemberPath = this.XamarinFormElement.LabelMemberPath;
                     break;
 				case "LabelsPosition":
-					this.NativeElement.LabelsPosition = this.XamarinFormElement.LabelsPosition;
+					this.NativeElement.LabelsPosition = (global::Infragistics.Controls.Charts.LabelsPosition)this.XamarinFormElement.LabelsPosition;
                     break;
 				case "LeaderLineMargin":
 					this.NativeElement.LeaderLineMargin = this.XamarinFormElement.LeaderLineMargin;
@@ -403,7 +403,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 					this.NativeElement.LeaderLineOpacity = this.XamarinFormElement.LeaderLineOpacity;
                     break;
 				case "LeaderLineType":
-					this.NativeElement.LeaderLineType = this.XamarinFormElement.LeaderLineType;
+					this.NativeElement.LeaderLineType = (global::Infragistics.Controls.Charts.LeaderLineType)this.XamarinFormElement.LeaderLineType;
                     break;
 				case "LeaderLineVisibility":
 					this.NativeElement.LeaderLineVisibility = this.XamarinFormElement.LeaderLineVisibility;
@@ -433,7 +433,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 					this.NativeElement.OthersCategoryThreshold = this.XamarinFormElement.OthersCategoryThreshold;
                     break;
 				case "OthersCategoryType":
-					this.NativeElement.OthersCategoryType = this.XamarinFormElement.OthersCategoryType;
+					this.NativeElement.OthersCategoryType = (global::Infragistics.Controls.Charts.OthersCategoryType)this.XamarinFormElement.OthersCategoryType;
                     break;
 				case "Outlines":
 					this.NativeElement.Outlines = (Infragistics.Controls.BrushCollection)ExternalObjectFactory.OnXfCollectionPropertyChanged<Infragistics.Collections.CollectionMediator<Infragistics.XamarinForms.Brush, Infragistics.Core.Graphics.Brush>, Infragistics.XamarinForms.Brush, Infragistics.Core.Graphics.Brush>( ref this._outlinesMediator, this.XamarinFormElement.Outlines, this.NativeElement.Outlines, true, this.CreateOutlinesMediator, null);

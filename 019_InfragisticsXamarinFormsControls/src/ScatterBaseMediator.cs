@@ -33,7 +33,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 			switch (propertyName)
 			{
 				case "MarkerCollisionAvoidance":
-					this.NativeElement.MarkerCollisionAvoidance = this.XamarinFormElement.MarkerCollisionAvoidance;
+					this.NativeElement.MarkerCollisionAvoidance = (global::Infragistics.Controls.Charts.CollisionAvoidanceType)this.XamarinFormElement.MarkerCollisionAvoidance;
 					break;
 				case "MaximumMarkers":
 					this.NativeElement.MaximumMarkers = this.XamarinFormElement.MaximumMarkers;
@@ -45,7 +45,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 					this.NativeElement.TrendLinePeriod = this.XamarinFormElement.TrendLinePeriod;
 					break;
 				case "TrendLineType":
-					this.NativeElement.TrendLineType = this.XamarinFormElement.TrendLineType;
+					this.NativeElement.TrendLineType = (global::Infragistics.Controls.TrendLineType)this.XamarinFormElement.TrendLineType;
 					break;
 				case "TrendLineBrush":
 					// The brush is converted twice, first to the internal brush type and then to

@@ -29,7 +29,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 			switch (propertyName)
 			{
 				case "UnknownValuePlotting":
-					this.NativeElement.UnknownValuePlotting = this.XamarinFormElement.UnknownValuePlotting;
+					this.NativeElement.UnknownValuePlotting = (global::Infragistics.Controls.UnknownValuePlotting)this.XamarinFormElement.UnknownValuePlotting;
 					break;
 			}
 			base.OnElementPropertyChanged(propertyName);

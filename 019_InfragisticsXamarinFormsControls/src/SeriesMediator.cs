@@ -141,6 +141,13 @@ namespace Infragistics.XamarinForms.Controls.Charts
 		void ISeriesImplementation.RenderSeries(bool animate) => NativeElement.RenderSeries(animate);
 		void ISeriesImplementation.ReplayTransitionIn() => NativeElement.ReplayTransitionIn();
 		int ISeriesImplementation.ResolveLegendIndex() => NativeElement.ResolveLegendIndex();
+		/// <summary>
+		/// The item's value at the member path that the series property memberPathName holds (ValueMemberPath), or at
+		/// memberPathName itself when the series has no such property.
+		/// </summary>
+		object ISeriesImplementation.GetItemValue(object item, string memberPathName) => Infragistics.Controls.Charts.Implementation.FastItemsSource.ReadPath(item, (NativeElement.Implementation.GetType().GetProperty(memberPathName)?.GetValue(NativeElement.Implementation) as string) ?? memberPathName);
+		void ISeriesImplementation.HideToolTips() => NativeElement.Implementation.SeriesViewer?.HideToolTip();
+		void ISeriesImplementation.RemoveAxes() => NativeElement.Implementation.ClearAxes();
 		bool ISeriesImplementation.ScrollIntoView(object item) => NativeElement.ScrollIntoView(item);
 		void ISeriesImplementation.SetNegativeColors(Brush negativeBrush, Brush negativeOutline) => NativeElement.SetNegativeColors(APIConverter.Convert(XFAPIConverter.ConvertInternal(negativeBrush)), APIConverter.Convert(XFAPIConverter.ConvertInternal(negativeOutline)));
 		void ISeriesImplementation.SimulateHover(Point point) => NativeElement.SimulateHover(APIConverter.Convert(XFAPIConverter.ConvertInternal(point)));
@@ -285,7 +292,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 					NativeElement.Brush = APIConverter.Convert(XFAPIConverter.ConvertInternal(((Series)(object)XamarinFormElement).Brush));
 					break;
 				case ("HitTestMode"):
-					NativeElement.HitTestMode = ((Series)(object)XamarinFormElement).HitTestMode;
+					NativeElement.HitTestMode = (global::Infragistics.Controls.Charts.SeriesHitTestMode)((Series)(object)XamarinFormElement).HitTestMode;
 					break;
 				case ("Index"):
 					NativeElement.Index = ((Series)(object)XamarinFormElement).Index;
@@ -332,13 +339,20 @@ namespace Infragistics.XamarinForms.Controls.Charts
 					NativeElement.TransitionInEasingFunction = ((Series)(object)XamarinFormElement).TransitionInEasingFunction;
 					break;
 				case ("TransitionInSpeedType"):
-					NativeElement.TransitionInSpeedType = ((Series)(object)XamarinFormElement).TransitionInSpeedType;
+					NativeElement.TransitionInSpeedType = (global::Infragistics.Controls.Charts.TransitionInSpeedType)((Series)(object)XamarinFormElement).TransitionInSpeedType;
 					break;
 			}
 
 			// Runs after the plain property copy so that tooltip and legend wiring see the value
 			// that has just been applied.
 			this.OnElementPropertyChangedImpl(propertyName);
+		}
+
+		/// <summary>
+		/// Copies a native change back to the Forms element; the series base has no output property, its kinds do.
+		/// </summary>
+		internal virtual void OnNativePropertyChanged(string propertyName)
+		{
 		}
 
 		private void OnNativePropertyChanged(object sender, PropertyChangedEventArgs e)

@@ -12,6 +12,7 @@ using Infragistics.XamarinForms.Controls;
 using Infragistics.XamarinForms.Controls.Charts;
 
 using Xamarin.Forms;
+using APIConverter = Infragistics.Core.APIConverter;
 
 namespace Infragistics.XamarinForms.Controls.Charts
 {
@@ -528,7 +529,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
                     this.NativeElement.BottomMargin = this.XamarinFormElement.BottomMargin; 
                     break;
                 case "ContentHitTestMode":
-                    this.NativeElement.ContentHitTestMode = this.XamarinFormElement.ContentHitTestMode; 
+                    this.NativeElement.ContentHitTestMode = (global::Infragistics.Controls.Charts.ChartHitTestMode)this.XamarinFormElement.ContentHitTestMode; 
                     break;
                 case "CrosshairPoint":
                     this.NativeElement.CrosshairPoint = APIConverter.Convert(XFAPIConverter.ConvertInternal(this.XamarinFormElement.CrosshairPoint)); 
@@ -537,7 +538,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
                     this.NativeElement.CrosshairVisibility = this.XamarinFormElement.CrosshairVisibility; 
                     break;
                 case "DefaultInteraction":
-                    this.NativeElement.DefaultInteraction = this.XamarinFormElement.DefaultInteraction; 
+                    this.NativeElement.DefaultInteraction = (global::Infragistics.Controls.InteractionState)this.XamarinFormElement.DefaultInteraction; 
                     break;
                 case "HighlightingTransitionDuration":
                     this.NativeElement.HighlightingTransitionDuration = this.XamarinFormElement.HighlightingTransitionDuration; 
@@ -568,7 +569,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
                     this.NativeElement.PreviewRect = APIConverter.Convert(XFAPIConverter.ConvertInternal(this.XamarinFormElement.PreviewRect)); 
                     break;
                 case "RightButtonDefaultInteraction":
-                    this.NativeElement.RightButtonDefaultInteraction = this.XamarinFormElement.RightButtonDefaultInteraction; 
+                    this.NativeElement.RightButtonDefaultInteraction = (global::Infragistics.Controls.InteractionState)this.XamarinFormElement.RightButtonDefaultInteraction; 
                     break;
                 case "RightMargin":
                     this.NativeElement.RightMargin = this.XamarinFormElement.RightMargin; 
@@ -606,7 +607,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
                     this.NativeElement.SubtitleTopMargin = this.XamarinFormElement.SubtitleTopMargin; 
                     break;
                 case "SurfaceUsage":
-                    this.NativeElement.SurfaceUsage = this.XamarinFormElement.SurfaceUsage; 
+                    this.NativeElement.SurfaceUsage = (global::Infragistics.Controls.Charts.ViewerSurfaceUsage)this.XamarinFormElement.SurfaceUsage; 
                     break;
                 case "SyncChannel":
                     this.NativeElement.SyncChannel = this.XamarinFormElement.SyncChannel; 
@@ -672,13 +673,20 @@ namespace Infragistics.XamarinForms.Controls.Charts
                     this.NativeElement.WindowRectMinWidth = this.XamarinFormElement.WindowRectMinWidth; 
                     break;
                 case "WindowResponse":
-                    this.NativeElement.WindowResponse = this.XamarinFormElement.WindowResponse; 
+                    this.NativeElement.WindowResponse = (global::Infragistics.Controls.Charts.WindowResponse)this.XamarinFormElement.WindowResponse; 
                     break;
             }
 
             // This runs after the switch so that the native legend is already set before legend
             // handlers are moved.
             OnElementPropertyChangedImpl(propertyName);
+        }
+
+        /// <summary>
+        /// Copies a native change back to the Forms element; the viewer base has no output property, the data chart does.
+        /// </summary>
+        internal virtual void OnNativePropertyChanged(string propertyName)
+        {
         }
 
         void OnNativePropertyChanged(object sender, PropertyChangedEventArgs e)

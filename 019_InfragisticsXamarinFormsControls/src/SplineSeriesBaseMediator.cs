@@ -40,7 +40,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 			if (propertyName == "SplineType")
 			{
 
-				this.NativeElement.SplineType = this.XamarinFormElement.SplineType;
+				this.NativeElement.SplineType = (global::Infragistics.Controls.Charts.SplineType)this.XamarinFormElement.SplineType;
 
 			}
 

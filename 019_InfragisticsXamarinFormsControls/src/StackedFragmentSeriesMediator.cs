@@ -242,7 +242,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 			}
 			else if (propertyName == "MarkerType")
 			{
-				this.NativeElement.MarkerType = this.XamarinFormElement.MarkerType;
+				this.NativeElement.MarkerType = (global::Infragistics.Controls.Charts.MarkerType)this.XamarinFormElement.MarkerType;
 			}
 			else if (propertyName == "Name")
 			{

@@ -28,7 +28,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 			// ScaleMode is pushed one way, from Forms to native, before the base mappings run.
 			if (propertyName == "ScaleMode")
 			{
-				NativeElement.ScaleMode = XamarinFormElement.ScaleMode;
+				NativeElement.ScaleMode = (global::Infragistics.Controls.Charts.NumericScaleMode)XamarinFormElement.ScaleMode;
 			}
 			base.OnElementPropertyChanged(propertyName);
 		}

@@ -215,7 +215,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 					NativeElement.Interval = XamarinFormElement.Interval;
 					break;
 				case "IntervalType":
-					NativeElement.IntervalType = XamarinFormElement.IntervalType;
+					NativeElement.IntervalType = (global::Infragistics.Controls.Charts.TimeAxisIntervalType)XamarinFormElement.IntervalType;
 					break;
 				case "Range":
 					NativeElement.Range = XamarinFormElement.Range;

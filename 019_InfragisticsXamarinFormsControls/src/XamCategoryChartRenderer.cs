@@ -13,7 +13,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 
 		static XamCategoryChartRenderer()
 		{
-			Infragistics.XamarinForms.Controls.DataChartXfRendererExternalObjectRegistration.Init();
+			Infragistics.XamarinForms.Controls.Charts.DataChartXfRendererExternalObjectRegistration.Init();
 		}
 
 		public XamCategoryChartRenderer(Context context) : base(context)

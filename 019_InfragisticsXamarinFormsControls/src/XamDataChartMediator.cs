@@ -250,7 +250,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 				}
 				case ("GridMode"):
 				{
-					this.NativeElement.GridMode = this.XamarinFormElement.GridMode;
+					this.NativeElement.GridMode = (global::Infragistics.Controls.Charts.GridMode)this.XamarinFormElement.GridMode;
 					break;
 				}
 				case ("IsHorizontalZoomEnabled"):

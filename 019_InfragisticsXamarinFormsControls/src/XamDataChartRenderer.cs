@@ -26,7 +26,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 		/// </summary>
 		static XamDataChartRenderer()
 		{
-			Infragistics.XamarinForms.Controls.DataChartXfRendererExternalObjectRegistration.Init();
+			Infragistics.XamarinForms.Controls.Charts.DataChartXfRendererExternalObjectRegistration.Init();
 		}
 
 

@@ -539,7 +539,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
                     View.NativeElement.CrosshairsAnnotationEnabled = this.XamarinFormElement.CrosshairsAnnotationEnabled;
                     break;
                 case "CrosshairsDisplayMode":
-                    View.NativeElement.CrosshairsDisplayMode = this.XamarinFormElement.CrosshairsDisplayMode;
+                    View.NativeElement.CrosshairsDisplayMode = (global::Infragistics.Controls.Charts.CrosshairsDisplayMode)this.XamarinFormElement.CrosshairsDisplayMode;
                     break;
                 case "CrosshairsSnapToData":
                     View.NativeElement.CrosshairsSnapToData = this.XamarinFormElement.CrosshairsSnapToData;
@@ -684,7 +684,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
                     View.NativeElement.TooltipTemplates = this.XamarinFormElement.TooltipTemplates;
                     break;
                 case "ToolTipType":
-                    View.NativeElement.ToolTipType = this.XamarinFormElement.ToolTipType;
+                    View.NativeElement.ToolTipType = (global::Infragistics.Controls.Charts.ToolTipType)this.XamarinFormElement.ToolTipType;
                     break;
                 case "TopMargin":
                     View.NativeElement.TopMargin = this.XamarinFormElement.TopMargin;
@@ -708,10 +708,10 @@ namespace Infragistics.XamarinForms.Controls.Charts
                     View.NativeElement.TrendLineThickness = this.XamarinFormElement.TrendLineThickness;
                     break;
                 case "TrendLineType":
-                    View.NativeElement.TrendLineType = this.XamarinFormElement.TrendLineType;
+                    View.NativeElement.TrendLineType = (global::Infragistics.Controls.TrendLineType)this.XamarinFormElement.TrendLineType;
                     break;
                 case "UnknownValuePlotting":
-                    View.NativeElement.UnknownValuePlotting = this.XamarinFormElement.UnknownValuePlotting;
+                    View.NativeElement.UnknownValuePlotting = (global::Infragistics.Controls.UnknownValuePlotting)this.XamarinFormElement.UnknownValuePlotting;
                     break;
                 case "WindowRect":
                     // WindowRect is converted Forms to internal to native. The reverse direction

@@ -394,7 +394,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 			switch (propertyName)
 			{
 				case "Legend":
-					Infragistics.XamarinForms.Controls.ItemLegend previousLegend;
+					Infragistics.XamarinForms.Controls.Charts.ItemLegend previousLegend;
 					// The old legend is unhooked only when a native legend was set and the weak
 					// reference still resolves. A legend already collected needs no unhooking.
 					if (NativeElement.Legend != null && _xamarinFormElement.PreviousLegend != null &&
@@ -408,7 +408,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 						// The reference is kept weak so the chart does not keep a removed legend
 						// alive just to unhook it later.
 						_xamarinFormElement.PreviousLegend =
-							new WeakReference<Infragistics.XamarinForms.Controls.ItemLegend>(_xamarinFormElement.Legend);
+							new WeakReference<Infragistics.XamarinForms.Controls.Charts.ItemLegend>(_xamarinFormElement.Legend);
 						_xamarinFormElement.Legend.NativeLegendProvided += Legend_NativeLegendProvided;
 					}
 					break;
@@ -443,7 +443,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 							NativeElement.FormatOuterLabel = XamarinFormElement.FormatOuterLabel;
 							break;
 						case "FunnelSliceDisplay":
-							NativeElement.FunnelSliceDisplay = XamarinFormElement.FunnelSliceDisplay;
+							NativeElement.FunnelSliceDisplay = (global::Infragistics.Controls.Charts.FunnelSliceDisplay)XamarinFormElement.FunnelSliceDisplay;
 							break;
 						case "InnerLabelMemberPath":
 							NativeElement.InnerLabelMemberPath = XamarinFormElement.InnerLabelMemberPath;
@@ -466,7 +466,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 							NativeElement.LowerBezierControlPoint = XamarinFormElement.LowerBezierControlPoint.ConvertInternal().Convert();
 							break;
 						case "OuterLabelAlignment":
-							NativeElement.OuterLabelAlignment = XamarinFormElement.OuterLabelAlignment;
+							NativeElement.OuterLabelAlignment = (global::Infragistics.Controls.Charts.OuterLabelAlignment)XamarinFormElement.OuterLabelAlignment;
 							break;
 						case "OuterLabelMemberPath":
 							NativeElement.OuterLabelMemberPath = XamarinFormElement.OuterLabelMemberPath;

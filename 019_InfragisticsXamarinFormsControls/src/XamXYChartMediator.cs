@@ -251,7 +251,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
                 this.NativeElement.YAxisLabelLeftMargin = ((global::Infragistics.XamarinForms.Controls.Charts.XamXYChart)this.XamarinFormElement).YAxisLabelLeftMargin;
                 break;
                 case "YAxisLabelLocation":
-                this.NativeElement.YAxisLabelLocation = ((global::Infragistics.XamarinForms.Controls.Charts.XamXYChart)this.XamarinFormElement).YAxisLabelLocation;
+                this.NativeElement.YAxisLabelLocation = (global::Infragistics.Controls.Charts.AxisLabelsLocation)((global::Infragistics.XamarinForms.Controls.Charts.XamXYChart)this.XamarinFormElement).YAxisLabelLocation;
                 break;
                 case "YAxisLabelRightMargin":
                 this.NativeElement.YAxisLabelRightMargin = ((global::Infragistics.XamarinForms.Controls.Charts.XamXYChart)this.XamarinFormElement).YAxisLabelRightMargin;

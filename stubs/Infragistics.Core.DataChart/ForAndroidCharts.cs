@@ -1272,7 +1272,7 @@ namespace Infragistics.Controls.Charts.Implementation
 
     // --- scales: a bubble's size and fill from its values
 
-    internal class SizeScale : INotifyPropertyChanged
+    internal partial class SizeScale : INotifyPropertyChanged
     {
         private double _minimumValue = 10, _maximumValue = 50;
         private bool _isLogarithmic;
@@ -1299,7 +1299,7 @@ namespace Infragistics.Controls.Charts.Implementation
         }
     }
 
-    internal class BrushScale : INotifyPropertyChanged
+    internal partial class BrushScale : INotifyPropertyChanged
     {
         private BrushCollection _brushes;
 

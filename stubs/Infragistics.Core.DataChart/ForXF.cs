@@ -205,6 +205,102 @@ namespace Infragistics.Controls.Charts.Implementation
         public Infragistics.Portable.Components.UI.Style MarkerStyle { get; set; }
     }
 
+    // --- links from engine objects to their Xamarin.Forms wrappers (set by the renderers' mediators)
+
+    internal abstract partial class Series : IXFWidgetInternalObject
+    {
+        private WeakReference _xfExternalObject;
+        internal object XfExternalObject { get { return WrapperRefs.Get(_xfExternalObject); } set { _xfExternalObject = WrapperRefs.Make(value); } }
+        object IXFWidgetInternalObject.XFExternalObject { get { return this.XfExternalObject ?? ExternalObjectFactory.XfFromInternal(this); } }
+    }
+
+    internal abstract partial class SeriesViewer : IXFWidgetInternalObject
+    {
+        private WeakReference _xfExternalObject;
+        internal object XfExternalObject { get { return WrapperRefs.Get(_xfExternalObject); } set { _xfExternalObject = WrapperRefs.Make(value); } }
+        object IXFWidgetInternalObject.XFExternalObject { get { return this.XfExternalObject ?? ExternalObjectFactory.XfFromInternal(this); } }
+    }
+
+    internal abstract partial class Axis : IXFWidgetInternalObject
+    {
+        private WeakReference _xfExternalObject;
+        internal object XfExternalObject { get { return WrapperRefs.Get(_xfExternalObject); } set { _xfExternalObject = WrapperRefs.Make(value); } }
+        object IXFWidgetInternalObject.XFExternalObject { get { return this.XfExternalObject ?? ExternalObjectFactory.XfFromInternal(this); } }
+    }
+
+    internal abstract partial class LegendBase : IXFWidgetInternalObject
+    {
+        private WeakReference _xfExternalObject;
+        internal object XfExternalObject { get { return WrapperRefs.Get(_xfExternalObject); } set { _xfExternalObject = WrapperRefs.Make(value); } }
+        object IXFWidgetInternalObject.XFExternalObject { get { return this.XfExternalObject ?? ExternalObjectFactory.XfFromInternal(this); } }
+    }
+
+    internal partial class PieChartBase : IXFWidgetInternalObject
+    {
+        private WeakReference _xfExternalObject;
+        internal object XfExternalObject { get { return WrapperRefs.Get(_xfExternalObject); } set { _xfExternalObject = WrapperRefs.Make(value); } }
+        object IXFWidgetInternalObject.XFExternalObject { get { return this.XfExternalObject ?? ExternalObjectFactory.XfFromInternal(this); } }
+    }
+
+    internal partial class XamDoughnutChart : IXFWidgetInternalObject
+    {
+        private WeakReference _xfExternalObject;
+        internal object XfExternalObject { get { return WrapperRefs.Get(_xfExternalObject); } set { _xfExternalObject = WrapperRefs.Make(value); } }
+        object IXFWidgetInternalObject.XFExternalObject { get { return this.XfExternalObject ?? ExternalObjectFactory.XfFromInternal(this); } }
+    }
+
+    internal partial class StackedFragmentSeries : IXFWidgetInternalObject
+    {
+        private WeakReference _xfExternalObject;
+        internal object XfExternalObject { get { return WrapperRefs.Get(_xfExternalObject); } set { _xfExternalObject = WrapperRefs.Make(value); } }
+        object IXFWidgetInternalObject.XFExternalObject { get { return this.XfExternalObject ?? ExternalObjectFactory.XfFromInternal(this); } }
+    }
+
+    internal partial class TimeAxisBreak : IXFWidgetInternalObject
+    {
+        private WeakReference _xfExternalObject;
+        internal object XfExternalObject { get { return WrapperRefs.Get(_xfExternalObject); } set { _xfExternalObject = WrapperRefs.Make(value); } }
+        object IXFWidgetInternalObject.XFExternalObject { get { return this.XfExternalObject ?? ExternalObjectFactory.XfFromInternal(this); } }
+    }
+
+    internal partial class TimeAxisInterval : IXFWidgetInternalObject
+    {
+        private WeakReference _xfExternalObject;
+        internal object XfExternalObject { get { return WrapperRefs.Get(_xfExternalObject); } set { _xfExternalObject = WrapperRefs.Make(value); } }
+        object IXFWidgetInternalObject.XFExternalObject { get { return this.XfExternalObject ?? ExternalObjectFactory.XfFromInternal(this); } }
+    }
+
+    internal partial class TimeAxisLabelFormat : IXFWidgetInternalObject
+    {
+        private WeakReference _xfExternalObject;
+        internal object XfExternalObject { get { return WrapperRefs.Get(_xfExternalObject); } set { _xfExternalObject = WrapperRefs.Make(value); } }
+        object IXFWidgetInternalObject.XFExternalObject { get { return this.XfExternalObject ?? ExternalObjectFactory.XfFromInternal(this); } }
+    }
+
+    internal partial class SizeScale : IXFWidgetInternalObject
+    {
+        private WeakReference _xfExternalObject;
+        internal object XfExternalObject { get { return WrapperRefs.Get(_xfExternalObject); } set { _xfExternalObject = WrapperRefs.Make(value); } }
+        object IXFWidgetInternalObject.XFExternalObject { get { return this.XfExternalObject ?? ExternalObjectFactory.XfFromInternal(this); } }
+    }
+
+    internal partial class BrushScale : IXFWidgetInternalObject
+    {
+        private WeakReference _xfExternalObject;
+        internal object XfExternalObject { get { return WrapperRefs.Get(_xfExternalObject); } set { _xfExternalObject = WrapperRefs.Make(value); } }
+        object IXFWidgetInternalObject.XFExternalObject { get { return this.XfExternalObject ?? ExternalObjectFactory.XfFromInternal(this); } }
+    }
+
+    /// <summary>A ring of a doughnut chart (the doughnut renderer's ring collections hold them).</summary>
+    internal class Ring
+    {
+    }
+
+    /// <summary>A slice of a doughnut ring (the doughnut renderer's selected and exploded slice collections hold them).</summary>
+    internal class SliceItem
+    {
+    }
+
     /// <summary>A list of item indexes (selected or exploded slices).</summary>
     internal class IndexCollection : ObservableCollection<int>, IWidgetInternalObject, IXFWidgetInternalObject
     {

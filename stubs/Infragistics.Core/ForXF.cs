@@ -19,7 +19,7 @@ namespace Infragistics.Core
     }
 
     /// <summary>A rectangle by its left, top, width and height; Empty has no size.</summary>
-    public class Rect : System.IDisposable
+    public partial class Rect : System.IDisposable
     {
         public Rect() { }
 
@@ -39,20 +39,6 @@ namespace Infragistics.Core
         public double Height { get; set; }
 
         public void Dispose() { }
-    }
-}
-
-namespace Infragistics.Core
-{
-    /// <summary>
-    /// The converter's calls in extension form, as the Forms renderers write them (brush.Convert()).
-    /// </summary>
-    internal static class APIConverterExtensions
-    {
-        public static Infragistics.Portable.Point Convert(this Point point) { return APIConverter.Convert(point); }
-        public static Point Convert(this Infragistics.Portable.Point point) { return APIConverter.Convert(point); }
-        public static Infragistics.Portable.Graphics.Media.Brush Convert(this Graphics.Brush brush) { return APIConverter.Convert(brush); }
-        public static Graphics.Brush Convert(this Infragistics.Portable.Graphics.Media.Brush brush) { return APIConverter.Convert(brush); }
     }
 }
 
@@ -133,19 +119,33 @@ namespace Infragistics.Core.Graphics
 
 namespace Infragistics.Portable.Runtime
 {
+    /// <summary>Code-generation marker: the member is not checked for an external (wrapper) type. No runtime effect.</summary>
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
+    public sealed class WidgetSkipExternalCheckAttribute : Attribute
+    {
+    }
+}
+
+namespace Infragistics
+{
+    /// <summary>
+    /// The converter's calls in extension form, as the Forms renderers write them (brush.Convert()).
+    /// </summary>
+    internal static class APIConverterExtensions
+    {
+        public static Infragistics.Portable.Point Convert(this Infragistics.Core.Point point) { return Infragistics.Core.APIConverter.Convert(point); }
+        public static Infragistics.Core.Point Convert(this Infragistics.Portable.Point point) { return Infragistics.Core.APIConverter.Convert(point); }
+        public static Infragistics.Portable.Graphics.Media.Brush Convert(this Infragistics.Core.Graphics.Brush brush) { return Infragistics.Core.APIConverter.Convert(brush); }
+        public static Infragistics.Core.Graphics.Brush Convert(this Infragistics.Portable.Graphics.Media.Brush brush) { return Infragistics.Core.APIConverter.Convert(brush); }
+    }
+
     /// <summary>
     /// The wrapper lookups of WidgetUtilities in extension form, as the Forms renderers write them (legend.FromXfToNativeObject()).
     /// </summary>
     internal static class WidgetUtilitiesExtensions
     {
-        public static object FromXfToNativeObject(this object xfObject) { return WidgetUtilities.FromXfToNativeObject(xfObject); }
-        public static object FromNativeToXfObject(this object nativeObject) { return WidgetUtilities.FromNativeToXfObject(nativeObject); }
-        public static object ToXFExternalObject(this object internalObject) { return WidgetUtilities.ToXFExternalObject(internalObject); }
-    }
-
-    /// <summary>Code-generation marker: the member is not checked for an external (wrapper) type. No runtime effect.</summary>
-    [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
-    public sealed class WidgetSkipExternalCheckAttribute : Attribute
-    {
+        public static object FromXfToNativeObject(this object xfObject) { return Infragistics.Portable.Runtime.WidgetUtilities.FromXfToNativeObject(xfObject); }
+        public static object FromNativeToXfObject(this object nativeObject) { return Infragistics.Portable.Runtime.WidgetUtilities.FromNativeToXfObject(nativeObject); }
+        public static object ToXFExternalObject(this object internalObject) { return Infragistics.Portable.Runtime.WidgetUtilities.ToXFExternalObject(internalObject); }
     }
 }

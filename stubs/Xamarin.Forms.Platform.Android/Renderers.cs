@@ -22,7 +22,7 @@ namespace Xamarin.Forms.Platform.Android
         public VisualElementChangedEventArgs(VisualElement oldElement, VisualElement newElement) : base(oldElement, newElement) { }
     }
 
-    public interface IVisualElementRenderer : IRegisterable, IDisposable
+    public partial interface IVisualElementRenderer : IRegisterable, IDisposable
     {
         VisualElement Element { get; }
         VisualElementTracker Tracker { get; }

@@ -16,6 +16,7 @@ namespace Infragistics.XamarinForms.Controls
         public static PV.Point ConvertInternal(this Xamarin.Forms.Point point) { return XFAPIConverter.ConvertInternal(point); }
         public static Xamarin.Forms.Point ConvertInternal(this PV.Point point) { return XFAPIConverter.ConvertInternal(point); }
         public static Xamarin.Forms.Point FromPixelUnits(this Xamarin.Forms.Point point) { return XFAPIConverter.FromPixelUnits(point); }
+        public static double FromPixelUnits(this double value) { return XFAPIConverter.FromPixelUnits(value); }
         public static PK.Point ToPixelUnits(this PK.Point point) { return XFAPIConverter.ToPixelUnits(point); }
         public static TypefaceStyle ToTypefaceStyle(this FontAttributes attributes) { return PlatformAPIConverter.ToTypefaceStyle(attributes); }
     }
