@@ -61,7 +61,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Log_StartsOnTheButtonAndStopsOnDisconnect()
+    public void Log_StartsOnTheButtonStopsOnDisconnectAndCharts()
     {
         using var phone = new Phone();
         phone.Connect();
@@ -77,6 +77,17 @@ public class JobTests
         Assert.Equal("rpm", lines[2].Split(',')[1]);
         Assert.True(lines.Length > 5, string.Join("\n", lines));
         Assert.All(lines.Skip(3), l => Assert.Equal(47, l.Split(',').Select(double.Parse).Count()));
+
+        // The Log tab lists it; VIEW charts the LOGn channels (1 = module rpm, on the right-hand axis first).
+        phone.Send("tap Log");
+        phone.Send("tap Log_ListView:0");
+        phone.Send("tap VIEW");
+        phone.WaitFor("LogChart");
+        var series = phone.Field<Syncfusion.SfChart.XForms.SfChart>("Chart_Graph").Series.Cast<Syncfusion.SfChart.XForms.LineSeries>().ToList();
+        Assert.Equal(new[] { 1, 12, 6, 7, 17, 9 }.Select(i => phone.Vm.m_BtDataList[i].m_strShortTitle), series.Select(s => s.Label));
+        Assert.Equal(lines.Skip(3).Select(l => double.Parse(l.Split(',')[1])), series[0].Points.Select(p => (double)p.Y));
+        Assert.True(series[0].YAxis.OpposedPosition);
+        Assert.Null(series[1].YAxis);
     }
 
     [Fact]
