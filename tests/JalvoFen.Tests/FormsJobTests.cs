@@ -1,9 +1,11 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Messaging;
+using Infragistics.XamarinForms.Controls.Charts;
 using JalvoFen.Forms;
 using JalvoFen.Forms.Views;
 using JalvoFen.Forms.Views.PopupViews;
@@ -59,26 +61,40 @@ namespace JalvoFen.Tests
         public async Task AssetDetailsShowStatusBoardEfficiencyInfoAndLinkedContent()
         {
             var asset = (await Get<IDataAccessService>().GetAllAssets()).Values.Single();
-            var details = new AssetDetailsViewModel(Get<IInternetConnectivityService>(), Get<IAnalytics>(), Get<ILocalizationService>(), Get<IDataAccessService>(),
-                Get<IFavoriteReportsService>(), Get<INumberFormatterService>(), Get<IContentService>()) { AssetItem = asset };
-
-            await details.GetAssetDetailsSync(true);
-
-            Assert.Equal("2", details.AlertsCount);
-            Assert.Equal(new[] { "North.Boiler1.Temperature", "North.Pump1.State" }, details.AssetAllTags.Select(t => t.TagModel.Fqn));
-            Assert.Equal(0.66, details.OEE, 3);
-            Assert.Equal(0.833, details.OEEAvailability, 3);
+            var logged = host.Server.Data["tags"].Single(t => (string)t["Fqn"] == "North.Boiler1.Temperature")["values"].Select(v => (double)v["value"]);
             await OnUi(async () =>
             {
-                details.ShowAssetInfoPageCommand.Execute(null);
-                Assert.Contains(Descendants(Pages.Top).OfType<Label>(), l => l.Text == "Boiler 1");
+                Pages.XamarinFormPageNativeNavigation(asset, new ObservableCollection<AssetValue>());
+                var page = (AssetDetailsPage)Pages.Top;
+                var details = (AssetDetailsViewModel)page.BindingContext;
+                await Until(() => Descendants(page).OfType<XamDataChart>().Any() && details.OEEAvailability > 0 && details.AlertsCount == "2");
+
+                // The status board: the analog tag's trend drawn from its values, the state tag as its last value only.
+                var area = (AreaSeries)Descendants(page).OfType<XamDataChart>().Single().Series.Single();
+                Assert.Equal(logged, ((IEnumerable<TALDATRATagValue>)area.ItemsSource).Select(v => v.Value));
+                Assert.Contains(Descendants(page).OfType<Label>(), l => l.Text == "Running");
+                Assert.Equal(0.66, details.OEE, 3);
+
+                Tap(Descendants(page).OfType<ContentView>().Single(v => v.AutomationId == "TopInfoIcon"));
+                Assert.Contains(Descendants(Assert.IsType<AssetInfoPage>(Pages.Top)).OfType<Label>(), l => l.Text == "Boiler 1");
+                Pages.DissmissCurrentViewController();
+
+                // Linked content opens from the card's list, and from the full list (searched) behind it.
+                var list = Descendants(page).OfType<ListView>().Single();
+                await Until(() => ((IList)list.ItemsSource)?.Count > 0);
+                var row = ((IList)list.ItemsSource).Cast<AssociatedEntityResponse>().ToList().FindIndex(c => c.Name == "Line 1 overview");
+                list.NotifyRowTapped(row, Cell(list, row));
+                await Until(() => Get<ICurrentlySelectedService>().Report?.Name1 == "Line 1 overview");
+                Get<ICurrentlySelectedService>().Report = null;
                 details.ShowAssociatedContentCommand.Execute(null);
                 var associated = (AssociatedContent)Pages.Top;
-                var list = associated.FindByName<ListView>("associatedMainList");
+                var all = associated.FindByName<ListView>("associatedMainList");
                 associated.FindByName<SearchBar>("searchBar").Text = "line";
-                await Until(() => ((IList)list.ItemsSource)?.Count == 1);
-                list.NotifyRowTapped(0, Cell(list, 0));
+                await Until(() => ((IList)all.ItemsSource)?.Count == 1);
+                all.NotifyRowTapped(0, Cell(all, 0));
                 await Until(() => Get<ICurrentlySelectedService>().Report?.Name1 == "Line 1 overview");
+                Pages.DissmissCurrentViewController();
+                Pages.DissmissCurrentViewController();
             });
         }
 

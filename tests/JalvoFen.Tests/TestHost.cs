@@ -114,7 +114,7 @@ namespace JalvoFen.Tests
         public string AlertsShown { get; set; }
         private void Show(Page page) { Pages.Add(page); page.SendAppearing(); }
         private void Close() { Top?.SendDisappearing(); if (Pages.Count > 0) Pages.RemoveAt(Pages.Count - 1); }
-        public void XamarinFormPageNativeNavigation(AssetValue assetItem, ObservableCollection<AssetValue> childLocations) => OpenedAsset = assetItem;
+        public void XamarinFormPageNativeNavigation(AssetValue assetItem, ObservableCollection<AssetValue> childLocations) { OpenedAsset = assetItem; Show(new AssetDetailsPage(assetItem, childLocations)); }
         public void XamarinFormAlertsNavigation(string searchValue) => AlertsShown = searchValue;
         public void XamarinFormAssetInfoPageNavigation(AssetDetailsViewModel assetDetailsViewModel) => Show(new AssetInfoPage(assetDetailsViewModel));
         public void XamarinFormAssetAssociatedContentPageNavigation(AssetDetailsViewModel assetDetailsViewModel) => Show(new AssociatedContent(assetDetailsViewModel));
