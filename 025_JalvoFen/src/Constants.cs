@@ -44,7 +44,15 @@ namespace JalvoFen
         Column,
         Pareto,
         TimingDiagram,
-        AnalogAndStateTransitions
+        AnalogAndStateTransitions,
+        // The chart screens' names (Droid fragments, classic and current) for the same styles.
+        Trend = Line,
+        History = Line,
+        Histogram = Column,
+        ParetoCoAnalysis = Pareto,
+        GanttChart = TimingDiagram,
+        Timing = TimingDiagram,
+        TimingAndAnalogOverlay = AnalogAndStateTransitions
     }
 
     public enum AuthenticationResult

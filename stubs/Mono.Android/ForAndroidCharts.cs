@@ -1,4 +1,10 @@
-// Stand-in: what the Infragistics Android chart widgets (012) use of Mono.Android beyond the shared stand-in.
+// Stand-in: what the Infragistics Android chart widgets (012) and JalvoFen's chart screens (026) use of Mono.Android
+// beyond the shared stand-in.
+using System;
+using Android.Content;
+using Android.Runtime;
+using Android.Util;
+
 namespace Android.Views
 {
     /// <summary>The window settings of a view added through the window manager (the charts' tooltip windows).</summary>
@@ -7,5 +13,100 @@ namespace Android.Views
         public Android.Graphics.Format Format { get; set; }
         public string Title { get; set; }
         public int WindowAnimations { get; set; }
+    }
+
+    [Flags]
+    public enum MetaKeyStates { None = 0, ShiftOn = 1, AltOn = 2, CtrlOn = 4096 }
+
+    /// <summary>The system bars' state flags, as a view's SystemUiVisibility takes them (the SystemUiFlags values).</summary>
+    [Flags]
+    public enum StatusBarVisibility { Visible = 0, Hidden = 1 }
+
+    public sealed partial class MotionEvent
+    {
+        /// <summary>A pointer's position.</summary>
+        public class PointerCoords : Java.Lang.Object
+        {
+            public float X;
+            public float Y;
+            public float Pressure = 1;
+            public float Size;
+        }
+
+        public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, MetaKeyStates metaState) => Obtain(downTime, eventTime, action, x, y, (int)metaState);
+
+        /// <summary>Copies the position of the pointer at pointerIndex.</summary>
+        public void GetPointerCoords(int pointerIndex, PointerCoords outPointerCoords)
+        {
+            outPointerCoords.X = GetX(pointerIndex);
+            outPointerCoords.Y = GetY(pointerIndex);
+        }
+    }
+
+    public partial class View
+    {
+        /// <summary>The system bars' state the view asks for (kept; the host has no system bars).</summary>
+        public StatusBarVisibility SystemUiVisibility { get; set; }
+    }
+}
+
+namespace Android.OS
+{
+    public static class SystemClock
+    {
+        /// <summary>Milliseconds since the system started.</summary>
+        public static long UptimeMillis() => System.Environment.TickCount64;
+        public static long ElapsedRealtime() => System.Environment.TickCount64;
+    }
+}
+
+namespace Java.Lang
+{
+    public partial class Object
+    {
+        // Xamarin's conversions between .NET strings and Java objects (a view's Tag, say)
+        public static implicit operator Object(string value) => value == null ? null : new String(value);
+        public static explicit operator string(Object value) => value?.ToString();
+    }
+}
+
+namespace AndroidX.Core.View
+{
+    public static class ViewCompat
+    {
+        public static void SetElevation(Android.Views.View view, float elevation) => view.Elevation = elevation;
+        public static float GetElevation(Android.Views.View view) => view.Elevation;
+    }
+}
+
+namespace AndroidX.Fragment.App
+{
+    public abstract partial class FragmentPagerAdapter
+    {
+        protected FragmentPagerAdapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+}
+
+namespace Google.Android.Material.Tabs
+{
+    public partial class TabLayout
+    {
+        public const int ModeScrollable = 0;
+        public const int ModeFixed = 1;
+        public const int GravityFill = 0;
+        public const int GravityCenter = 1;
+    }
+}
+
+namespace Google.Android.Material.FloatingActionButton
+{
+    /// <summary>A round button over the content; it is an image button that can be shown and hidden.</summary>
+    [global::Android.Runtime.Register("com/google/android/material/floatingactionbutton/FloatingActionButton")]
+    public class FloatingActionButton : global::Android.Widget.ImageButton
+    {
+        public FloatingActionButton(Context context) : base(context) { }
+        public FloatingActionButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public void Show() => Visibility = global::Android.Views.ViewStates.Visible;
+        public void Hide() => Visibility = global::Android.Views.ViewStates.Gone;
     }
 }

@@ -21,7 +21,10 @@ namespace JalvoFen.ViewModel
         public enum ChartType
         {
             OneScaleChart,
-            MultiScaleChart
+            MultiScaleChart,
+            // the chart screens' names for the same kinds
+            SingleScale = OneScaleChart,
+            MultiScale = MultiScaleChart
         }
 
         public const int LegendTimingSerieId = 999;

@@ -26,7 +26,10 @@ namespace JalvoFen.ViewModel
         public enum ChartType
         {
             OneScaleChart,
-            MultiScaleChart
+            MultiScaleChart,
+            // the chart screens' names for the same kinds
+            SingleScale = OneScaleChart,
+            MultiScale = MultiScaleChart
         }
 
         #region  Constants

@@ -27,6 +27,18 @@ namespace JalvoFen.Droid.Activities
 
         protected IAnalytics AnalyticsService { get; private set; }
 
+        /// <summary>
+        /// Whether the fragment has been destroyed; work that finishes late (after a delay or a
+        /// download) checks it before touching the fragment's views.
+        /// </summary>
+        protected bool Destroyed { get; private set; }
+
+        public override void OnDestroy()
+        {
+            Destroyed = true;
+            base.OnDestroy();
+        }
+
         public override void OnConfigurationChanged(Configuration newConfig)
         {
             base.OnConfigurationChanged(newConfig);

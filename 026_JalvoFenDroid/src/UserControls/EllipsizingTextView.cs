@@ -28,6 +28,21 @@ namespace JalvoFen.Droid.UserControls
 
         public RequestSplitTextDelegate RequestSplitText { get; set; }
 
+        /// <summary>
+        /// The space left of and right of the text (pixels), which the split keeps clear.
+        /// </summary>
+        public int MarginLeft
+        {
+            get { return PaddingLeft; }
+            set { SetPadding(value, PaddingTop, PaddingRight, PaddingBottom); }
+        }
+
+        public int MarginRight
+        {
+            get { return PaddingRight; }
+            set { SetPadding(PaddingLeft, PaddingTop, value, PaddingBottom); }
+        }
+
         protected override void OnDraw(Canvas canvas)
         {
             if (RequestSplitText == null || string.IsNullOrEmpty(Text))

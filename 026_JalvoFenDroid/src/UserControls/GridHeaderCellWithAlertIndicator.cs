@@ -43,14 +43,14 @@ namespace JalvoFen.Droid.UserControls
 			circleCentreVertical = Utilities.DisplayUtil.ConvertFromDipToPixels (this.context, 10);
 
 			circlePaint = new Paint (PaintFlags.AntiAlias | PaintFlags.DevKernText);
-			circlePaint.SetStyle (Paint.Style.FillAndStroke);
+			circlePaint.SetStyle (Android.Graphics.Paint.Style.FillAndStroke);
 			circlePaint.AntiAlias = true;
-			circlePaint.StrokeJoin = Paint.Join.Miter;
+			circlePaint.StrokeJoin = Android.Graphics.Paint.Join.Miter;
 
 			textPaint = new Paint ();
 			textPaint.Color = blackColor;
 			textPaint.AntiAlias = true;
-			textPaint.StrokeJoin = Paint.Join.Miter;
+			textPaint.StrokeJoin = Android.Graphics.Paint.Join.Miter;
 			textPaint.SetTypeface (Typeface.Default);
 			textPaint.TextSize = Utilities.DisplayUtil.ConvertFromDipToPixels (context, 16);
 

@@ -12,5 +12,10 @@ namespace JalvoFen.Droid.Utilities
         {
             return (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, dip, context.Resources.DisplayMetrics);
         }
+
+        public static float ConvertFromPixelsToDip(this Context context, float pixels)
+        {
+            return pixels / context.Resources.DisplayMetrics.Density;
+        }
     }
 }

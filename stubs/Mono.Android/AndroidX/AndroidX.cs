@@ -310,8 +310,9 @@ namespace AndroidX.AppCompat.Widget
         public SwitchCompat(Context context) : base(context) { }
         public SwitchCompat(Context context, IAttributeSet attrs) : base(context, attrs) { }
         protected SwitchCompat(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-        public Android.Graphics.Drawables.Drawable ThumbDrawable { get; set; }
-        public Android.Graphics.Drawables.Drawable TrackDrawable { get; set; }
+        // the theme's thumb and track
+        public Android.Graphics.Drawables.Drawable ThumbDrawable { get; set; } = new Android.Graphics.Drawables.GradientDrawable();
+        public Android.Graphics.Drawables.Drawable TrackDrawable { get; set; } = new Android.Graphics.Drawables.GradientDrawable();
     }
 
     public class Toolbar : ViewGroup
@@ -565,7 +566,7 @@ namespace Google.Android.Material.AppBar
 
 namespace Google.Android.Material.Tabs
 {
-    public class TabLayout : HorizontalScrollView
+    public partial class TabLayout : HorizontalScrollView
     {
         readonly List<Tab> tabs = new List<Tab>();
         public TabLayout(Context context) : base(context) { }

@@ -6,10 +6,10 @@ using Android.Content.Res;
 using Android.Graphics.Drawables;
 using Android.OS;
 using Android.Runtime;
-using Android.Support.Design.Widget;
-using Android.Support.V4.App;
-using Android.Support.V4.View;
-using Android.Support.V7.Widget;
+using Google.Android.Material.Tabs;
+using AndroidX.Fragment.App;
+using AndroidX.ViewPager.Widget;
+using AndroidX.AppCompat.Widget;
 using Android.Views;
 using Android.Widget;
 using Autofac;
@@ -20,7 +20,7 @@ using JalvoFen.Interfaces;
 using JalvoFen.IOC;
 using JalvoFen.ServerSchema;
 using JalvoFen.ViewModel;
-using Toolbar = Android.Support.V7.Widget.Toolbar;
+using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
 
 namespace JalvoFen.Droid.Activities.ReportDetails
 {
@@ -608,7 +608,7 @@ namespace JalvoFen.Droid.Activities.ReportDetails
         {
         }
 
-        public ReportDetailsTabAdapter(Android.Support.V4.App.FragmentManager fragmentManager, bool hideQuickView)
+        public ReportDetailsTabAdapter(AndroidX.Fragment.App.FragmentManager fragmentManager, bool hideQuickView)
             : base(fragmentManager)
         {
             this.hideQuickView = hideQuickView;
@@ -623,7 +623,7 @@ namespace JalvoFen.Droid.Activities.ReportDetails
         /// </summary>
         public override int Count => hideQuickView ? 2 : 3;
 
-        public override Android.Support.V4.App.Fragment GetItem(int position)
+        public override AndroidX.Fragment.App.Fragment GetItem(int position)
         {
             if (hideQuickView)
             {

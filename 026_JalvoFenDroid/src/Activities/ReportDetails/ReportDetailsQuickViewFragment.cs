@@ -32,7 +32,7 @@ namespace JalvoFen.Droid.Activities.ReportDetails
         private View view;
         private Interfaces.ILocalizationService localizationService;
         private ObservableAdapter<TagViewModel> quickViewAdapter;
-        private Android.Support.V4.Widget.SwipeRefreshLayout refresher;
+        private AndroidX.SwipeRefreshLayout.Widget.SwipeRefreshLayout refresher;
         private TagViewModel lastLongPressedTag;
         private AlertPopupWindow popupActionMenu;
         private HintPopupWindow hintPopup;
@@ -59,7 +59,7 @@ namespace JalvoFen.Droid.Activities.ReportDetails
             reportDetailTagListView = view.FindViewById<ListView>(Resource.Id.reportDetailsTagListView);
             AddHeaderView();
 
-            refresher = view.FindViewById<Android.Support.V4.Widget.SwipeRefreshLayout>(Resource.Id.recycler_refresher);
+            refresher = view.FindViewById<AndroidX.SwipeRefreshLayout.Widget.SwipeRefreshLayout>(Resource.Id.recycler_refresher);
             refresher.SetColorSchemeResources(Resource.Color.swipe_refresh_color);
             refresher.Refresh += RefreshAsync;
 
@@ -285,7 +285,7 @@ namespace JalvoFen.Droid.Activities.ReportDetails
             {
                 SetRefresherState(true);
             }
-            else if (e.PropertyName == nameof(QuickViewViewModel.AlertConfigUpdated))
+            else if (e.PropertyName == "AlertConfigUpdated")
             {
                 quickViewAdapter.NotifyDataSetChanged();
             }
@@ -339,7 +339,7 @@ namespace JalvoFen.Droid.Activities.ReportDetails
             {
                 UpdateHeaderView();
             }
-            else if (e.PropertyName == nameof(ReportDetailsBaseViewModel.IsRefreshing) && !reportDetailsViewModel.IsRefreshing)
+            else if (e.PropertyName == nameof(ReportDetailsViewModel.IsRefreshing) && !reportDetailsViewModel.IsRefreshing)
             {
                 if (reportDetailsViewModel.InformationIsVisible)
                 {

@@ -13,6 +13,7 @@ using Infragistics.Core;
 using Infragistics.Core.Graphics;
 using JalvoFen.Resources;
 using JalvoFen.ViewModel;
+using JalvoFen.ViewModel.TALDATRA;
 using JalvoFen.ServerSchema;
 using JalvoFen.Model;
 using JalvoFen.Interfaces;
@@ -43,7 +44,7 @@ namespace JalvoFen.Droid.Activities.ReportDetails
             if (dataView == null)
             {
                 dataView = new DataChartView(Context);
-                dataView.CrosshairVisibility = Visibility.Collapsed;
+                dataView.CrosshairVisibility = Infragistics.Core.Visibility.Collapsed;
                 dataView.LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
                 dataView.SetBackgroundColor(Android.Graphics.Color.Transparent);
                 AddView(dataView);
@@ -69,7 +70,7 @@ namespace JalvoFen.Droid.Activities.ReportDetails
 
             NumericYAxis yaxis = new NumericYAxis();
             // Labels and strokes are hidden on both axes, so only the filled area shows.
-            yaxis.LabelVisibility = Visibility.Collapsed;
+            yaxis.LabelVisibility = Infragistics.Core.Visibility.Collapsed;
             yaxis.MajorStrokeThickness = 0.1;
             yaxis.Stroke = new SolidColorBrush() { Color = Colors.Transparent };
             yaxis.MajorStroke = new SolidColorBrush() { Color = Colors.Transparent };
@@ -81,7 +82,7 @@ namespace JalvoFen.Droid.Activities.ReportDetails
             xaxis.ItemsSource = tagViewModel.TimeValueCollection;
             xaxis.Label = "Label";
             xaxis.DateTimeMemberPath = "TimeStamp";
-            xaxis.LabelVisibility = Visibility.Collapsed;
+            xaxis.LabelVisibility = Infragistics.Core.Visibility.Collapsed;
             xaxis.Stroke = new SolidColorBrush() { Color = Colors.Transparent };
             xaxis.MajorStroke = new SolidColorBrush() { Color = Colors.Transparent };
             dataView.Axes.Add(xaxis);

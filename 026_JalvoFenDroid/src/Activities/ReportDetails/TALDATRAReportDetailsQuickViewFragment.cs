@@ -482,7 +482,7 @@ namespace JalvoFen.Droid.Activities.ReportDetails
         private void OnSparklineClick(BaseTagViewModel tagViewModel)
         {
             AnalyticsService.TrackEvent("SparklineDrillthrough");
-            quickViewViewModel.OnTagSelected(tagViewModel);
+            quickViewViewModel.OnTagSelected((TALDATRATagViewModel)tagViewModel);
             reportDetailsActivity.SelectChartTabAction();
         }
 

@@ -294,7 +294,7 @@ namespace Android.Graphics
     }
 
     [Flags]
-    public enum PaintFlags { AntiAlias = 1, FilterBitmap = 2, Dither = 4, UnderlineText = 8, StrikeThruText = 16, FakeBoldText = 32, LinearText = 64 }
+    public enum PaintFlags { AntiAlias = 1, FilterBitmap = 2, Dither = 4, UnderlineText = 8, StrikeThruText = 16, FakeBoldText = 32, LinearText = 64, DevKernText = 256 }
 
     public class PathEffect : Java.Lang.Object { }
     public class DashPathEffect : PathEffect { public DashPathEffect(float[] intervals, float phase) { } }

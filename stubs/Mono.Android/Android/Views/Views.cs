@@ -32,14 +32,14 @@ namespace Android.Views
     [Flags]
     public enum SystemUiFlags { Visible = 0, LowProfile = 1, HideNavigation = 2, Fullscreen = 4, LayoutStable = 256, LayoutHideNavigation = 512, LayoutFullscreen = 1024, Immersive = 2048, ImmersiveSticky = 4096, LightStatusBar = 8192 }
 
-    public enum MotionEventActions { Down = 0, Up = 1, Move = 2, Cancel = 3, Outside = 4, PointerDown = 5, PointerUp = 6, HoverMove = 7, Scroll = 8, Mask = 255, PointerIndexMask = 65280, PointerIndexShift = 8 }
+    public enum MotionEventActions { Down = 0, Up = 1, Move = 2, Cancel = 3, Outside = 4, PointerDown = 5, PointerUp = 6, HoverMove = 7, Scroll = 8, ButtonPress = 11, ButtonRelease = 12, Mask = 255, PointerIndexMask = 65280, PointerIndexShift = 8 }
 
     public enum Keycode { Unknown = 0, Back = 4, Enter = 66, Del = 67, Menu = 82, Search = 84, VolumeUp = 24, VolumeDown = 25 }
     public enum KeyEventActions { Down = 0, Up = 1, Multiple = 2 }
 
     public class InputEvent : Java.Lang.Object { }
 
-    public sealed class MotionEvent : InputEvent
+    public sealed partial class MotionEvent : InputEvent
     {
         float x, y;
         MotionEvent(MotionEventActions action, float x, float y) { Action = action; this.x = x; this.y = y; }

@@ -171,10 +171,13 @@ namespace JalvoFen.Droid.Activities.ReportDetails.TALDATRA
 
             titleTextView.Text = ViewModel.Title;
             Title = ViewModel.Title;
+            // The refresh starts the content (its details exist once it has started) before the
+            // pager makes its pages, as on a device, where the pages come after OnCreate.
+            var refresh = ViewModel.RefreshAllData();
             InitializeTabPages();
             RequestDisplayAdjustment();
 
-            await ViewModel.RefreshAllData();
+            await refresh;
             ShowTimeFrame();
         }
 
