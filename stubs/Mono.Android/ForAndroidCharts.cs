@@ -110,3 +110,19 @@ namespace Google.Android.Material.FloatingActionButton
         public void Hide() => Visibility = global::Android.Views.ViewStates.Gone;
     }
 }
+
+namespace Android.Views
+{
+    /// <summary>The framework's own ids a layout names ("@android:id/text1"), as Android.Resource.Id holds them.</summary>
+    internal static class FrameworkIds
+    {
+        public static int? Find(string reference)
+        {
+            const string prefix = "@android:id/";
+            if (!reference.StartsWith(prefix))
+                return null;
+            var field = typeof(Android.Resource.Id).GetField(reference.Substring(prefix.Length), System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.IgnoreCase);
+            return field == null ? (int?)null : (int)field.GetValue(null);
+        }
+    }
+}

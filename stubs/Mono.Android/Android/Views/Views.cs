@@ -281,7 +281,7 @@ namespace Android.Views
         static void Apply(View view, XmlAttributeSet a, Android.Content.Res.ResourceTable table)
         {
             var id = a.Get("id");
-            if (id != null) view.Id = table.Id("id", id.Split('/').Last());
+            if (id != null) view.Id = FrameworkIds.Find(id) ?? table.Id("id", id.Split('/').Last());
             var visibility = a.Get("visibility");
             if (visibility == "gone") view.Visibility = ViewStates.Gone; else if (visibility == "invisible") view.Visibility = ViewStates.Invisible;
             if (a.Get("enabled") == "false") view.Enabled = false;
