@@ -19,13 +19,13 @@ namespace JalvoFen.Droid
     /// Opens the Xamarin.Forms pages (asset, tag search, save content, multi-tag alert pages), each
     /// as a screen of its own over the current one; dismissing a page closes the screen on top.
     /// </summary>
-    public partial class NativePageItem : INativePage
+    public class NativePageItem : INativePage
     {
         private static ActivityService ActivityService => IOCManager.Container.Resolve<ActivityService>();
 
         public void XamarinFormPageNativeNavigation(AssetValue assetItem, ObservableCollection<AssetValue> childLocations)
         {
-            ShowAssetDetails(assetItem, childLocations);
+            Show(new AssetDetailsPage(assetItem, childLocations));
         }
 
         /// <summary>
@@ -74,11 +74,6 @@ namespace JalvoFen.Droid
         public void DismissSaveMultiTagAlertViewController() => Close();
 
         public void DismissXamarinModalViewController() => Close();
-
-        /// <summary>
-        /// The asset details page comes with 027's AssetDetailsPage (NativePageItem.AssetDetails.cs).
-        /// </summary>
-        partial void ShowAssetDetails(AssetValue assetItem, ObservableCollection<AssetValue> childLocations);
 
         private static void Show(Xamarin.Forms.Page page)
         {
