@@ -398,7 +398,7 @@ namespace Infragistics.Controls.Charts.Implementation
         public HorizontalAlignment GetDefaultTitleSettingsHorizontalAlignment() { return HorizontalAlignment.Center; }
         public VerticalAlignment GetDefaultTitleSettingsVerticalAlignment() { return VerticalAlignment.Center; }
         public AxisLabelsLocation GetDefaultTitleSettingsLocation() { return this.GetDefaultLabelSettingsLocation(); }
-        public string GetValueLabel(double ax) { return default; }
+        public string GetValueLabel(double ax) { return this.View.GetValueLabel(ax); }
     }
 
     /// <summary>

@@ -437,8 +437,8 @@ namespace Infragistics.Controls.Charts.Implementation
         public Series ResolveParentSeries() { return this; }
         public void ForSubVisualSeries(Func<Series, bool> action) { action(this); }
         protected internal virtual void UpdateActualAreaFillOpacity() { }
-        public int GetNextOrExactIndexHelper(Infragistics.Portable.Point world, bool skipUnknowns, Infragistics.Controls.Charts.Implementation.Axis axis, System.Func<Infragistics.Portable.Point, double> getExactUnsortedIndex, System.Collections.Generic.IList<double> column) { return default; }
-        public int GetPreviousOrExactIndexHelper(Infragistics.Portable.Point world, bool skipUnknowns, Infragistics.Controls.Charts.Implementation.Axis axis, System.Func<Infragistics.Portable.Point, double> getExactUnsortedIndex, System.Collections.Generic.IList<double> column) { return default; }
+        public int GetNextOrExactIndexHelper(Infragistics.Portable.Point world, bool skipUnknowns, Infragistics.Controls.Charts.Implementation.Axis axis, System.Func<Infragistics.Portable.Point, double> getExactUnsortedIndex, System.Collections.Generic.IList<double> column) { return this.SeriesInteractionManager.GetNextOrExactIndexHelper(this, world, skipUnknowns, axis, getExactUnsortedIndex, column); }
+        public int GetPreviousOrExactIndexHelper(Infragistics.Portable.Point world, bool skipUnknowns, Infragistics.Controls.Charts.Implementation.Axis axis, System.Func<Infragistics.Portable.Point, double> getExactUnsortedIndex, System.Collections.Generic.IList<double> column) { return this.SeriesInteractionManager.GetPreviousOrExactIndexHelper(this, world, skipUnknowns, axis, getExactUnsortedIndex, column); }
         public virtual int GetSubSeriesCount() { return 1; }
         public void MoveCursorPoint(Infragistics.Portable.Point groupedPt) { }
         public void NotifyVisualPropertiesChanged() { }

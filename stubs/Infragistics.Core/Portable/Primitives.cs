@@ -149,6 +149,7 @@ namespace Infragistics.Portable
         {
             return this.IsEmpty ? "Empty" : string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3}", _x, _y, _width, _height);
         }
-        public bool IsPlottable() { return default; }
+        /// <summary>Something can be drawn in it: not empty, a finite place and size above zero.</summary>
+        public bool IsPlottable() { return !this.IsEmpty && _width > 0 && _height > 0 && double.IsFinite(_x) && double.IsFinite(_y) && double.IsFinite(_width) && double.IsFinite(_height); }
     }
 }
