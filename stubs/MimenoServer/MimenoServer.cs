@@ -262,7 +262,7 @@ namespace MimenoServer
             On("POST", Asmx + "loginauthenticatewithtoken", null, c => SignIn(c, Members.FirstOrDefault(m => m["LoginToken"] != null && (string)m["LoginToken"] == c.Body?["Token"]?.ToString())));
             On("POST", Asmx + "mobilelogout", null, c => { _sessions.Remove(c.Http.Request.Cookies[SessionCookie] ?? ""); return Results.Ok(); });
             On("POST", Asmx + "isappidentityenabled", null, c => Json(new JsonObject { ["Enabled"] = (bool)_seed["AppIdentityEnabled"] }));
-            On("POST", "api/forgotpassword", null, c => Results.Ok());
+            On("POST", "api/forgotpassword", null, c => { ((JsonArray)(_seed["PasswordResets"] ??= new JsonArray())).Add(c.Body?.DeepClone()); return Results.Ok(); });
             On("GET", "api/mobile/getcurrentappversion/(\\w+)", null, c => Json(new JsonObject { ["Version"] = _seed["AppVersion"][c.P(1)]?.ToString() }));
             On("GET", "api/mobile/getappupdateinfo/(\\w+)/([\\w.]+)", null, c => Json(new JsonObject
             {
