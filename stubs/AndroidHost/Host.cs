@@ -20,14 +20,10 @@ namespace AndroidHost
         static Host current;
         readonly Thread ui;
 
-        public Assembly App { get; }
-        public string PartDirectory { get; }
         public bool Exited => ActivityThread.Exited;
 
-        Host(Assembly app, string partDirectory)
+        Host()
         {
-            App = app;
-            PartDirectory = partDirectory;
             ui = new Thread(Looper.Loop) { IsBackground = true, Name = "main" };
         }
 
@@ -92,7 +88,7 @@ namespace AndroidHost
             var appType = types.FirstOrDefault(t => typeof(Application).IsAssignableFrom(t) && !t.IsAbstract &&
                 (applicationName != null ? Matches(t, applicationName, ActivityThread.PackageName) : t.GetCustomAttribute<ApplicationAttribute>() != null));
 
-            var host = current = new Host(app, partDirectory);
+            var host = current = new Host();
             host.ui.Start();
             ActivityThread.Launch(appType, launcher);
             host.Settle();

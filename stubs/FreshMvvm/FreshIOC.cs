@@ -9,7 +9,6 @@ namespace FreshMvvm
         FreshTinyIoCContainer.RegisterOptions Register<RegisterType>(RegisterType instance) where RegisterType : class;
         FreshTinyIoCContainer.RegisterOptions Register<RegisterType, RegisterImplementation>() where RegisterType : class where RegisterImplementation : class, RegisterType;
         ResolveType Resolve<ResolveType>() where ResolveType : class;
-        void Unregister<RegisterType>();
     }
 
     public static class FreshIOC
@@ -26,9 +25,6 @@ namespace FreshMvvm
 
             public ResolveType Resolve<ResolveType>() where ResolveType : class
                 => FreshTinyIoCContainer.Current.Resolve<ResolveType>();
-
-            public void Unregister<RegisterType>()
-                => FreshTinyIoCContainer.Current.Unregister<RegisterType>();
         }
     }
 }

@@ -13,18 +13,13 @@ namespace FreshTinyIoC
 
         public RegisterOptions Register<RegisterType>(RegisterType instance) where RegisterType : class
         {
-            return Add(typeof(RegisterType), new Registration { Instance = instance, Singleton = true });
+            return Add(typeof(RegisterType), new Registration { Instance = instance });
         }
 
-        /// <summary>Registers an implementation built on first resolve and kept (AsMultiInstance builds one per resolve).</summary>
+        /// <summary>Registers an implementation built on first resolve and kept.</summary>
         public RegisterOptions Register<RegisterType, RegisterImplementation>() where RegisterType : class where RegisterImplementation : class, RegisterType
         {
-            return Add(typeof(RegisterType), new Registration { Implementation = typeof(RegisterImplementation), Singleton = true });
-        }
-
-        public void Unregister<RegisterType>()
-        {
-            lock (_registrations) _registrations.Remove(typeof(RegisterType));
+            return Add(typeof(RegisterType), new Registration { Implementation = typeof(RegisterImplementation) });
         }
 
         public ResolveType Resolve<ResolveType>() where ResolveType : class
@@ -47,17 +42,14 @@ namespace FreshTinyIoC
             {
                 if (registration.Instance != null)
                     return registration.Instance;
-                var value = Construct(registration.Implementation);
-                if (registration.Singleton)
-                    registration.Instance = value;
-                return value;
+                return registration.Instance = Construct(registration.Implementation);
             }
         }
 
         private RegisterOptions Add(Type type, Registration registration)
         {
             lock (_registrations) _registrations[type] = registration;
-            return new RegisterOptions(registration);
+            return new RegisterOptions();
         }
 
         // The greediest public constructor whose parameters can all be resolved.
@@ -85,30 +77,11 @@ namespace FreshTinyIoC
         {
             public object Instance;
             public Type Implementation;
-            public bool Singleton;
         }
 
+        /// <summary>What Register answers (the callers set no options on it).</summary>
         public sealed class RegisterOptions
         {
-            private readonly Registration _registration;
-
-            internal RegisterOptions(Registration registration)
-            {
-                _registration = registration;
-            }
-
-            public RegisterOptions AsSingleton()
-            {
-                _registration.Singleton = true;
-                return this;
-            }
-
-            public RegisterOptions AsMultiInstance()
-            {
-                _registration.Singleton = false;
-                _registration.Instance = null;
-                return this;
-            }
         }
     }
 }

@@ -134,9 +134,6 @@ namespace Syncfusion.SfChart.XForms
 
     public class ChartTooltipBehavior : ChartBehavior
     {
-        /// <summary>Where the tooltip was last shown (the stand-in draws none).</summary>
-        public Point? ShownAt { get; private set; }
-
         internal override void OnDoubleTap(float pointX, float pointY) => DoubleTap(pointX, pointY);
 
         protected virtual void OnTouchDown(float pointX, float pointY)
@@ -155,9 +152,9 @@ namespace Syncfusion.SfChart.XForms
         {
         }
 
+        /// <summary>Shows the tooltip at the point (the stand-in draws none).</summary>
         public void Show(float pointX, float pointY, bool canAnimate)
         {
-            ShownAt = new Point(pointX, pointY);
         }
     }
 }

@@ -61,8 +61,6 @@ namespace Xamarin.Essentials
 
         public double Longitude { get; set; }
 
-        public double? Altitude { get; set; }
-
         public DateTimeOffset Timestamp { get; set; }
     }
 
