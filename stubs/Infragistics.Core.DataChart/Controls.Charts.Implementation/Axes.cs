@@ -337,7 +337,7 @@ namespace Infragistics.Controls.Charts.Implementation
             return label.Substring(0, open) + text + label.Substring(close + 1);
         }
 
-        public double ResolveActualInterval() { return 1; }
+        public virtual double ResolveActualInterval() { return 1; }
 
         internal static void AddLine(GeometryCollection geometry, double x1, double y1, double x2, double y2)
         {
@@ -359,11 +359,6 @@ namespace Infragistics.Controls.Charts.Implementation
         internal void VerticalStrip(GeometryCollection geometry, double start, double end, Rect viewportRect)
         {
             geometry.Add(new RectangleGeometry { Rect = new Rect(Math.Min(start, end), viewportRect.Top, Math.Abs(end - start), viewportRect.Height) });
-        }
-
-        internal void HorizontalStrip(GeometryCollection geometry, double start, double end, Rect viewportRect)
-        {
-            geometry.Add(new RectangleGeometry { Rect = new Rect(viewportRect.Left, Math.Min(start, end), viewportRect.Width, Math.Abs(end - start)) });
         }
 
         public void UpdateLineVisibility() { }
@@ -961,6 +956,7 @@ namespace Infragistics.Controls.Charts.Implementation
         {
             get { return this.Interval > 0 ? this.Interval : AutoRangeCalculator.NiceInterval(this.ActualMaximumValue - this.ActualMinimumValue, 10); }
         }
+        public override double ResolveActualInterval() { return this.ActualInterval; }
         public bool IsLogarithmic { get; set; }
         public bool ActualIsLogarithmic { get { return this.IsLogarithmic && this.LogarithmBase > 1 && this.ActualMinimumValue > 0; } }
         public int LogarithmBase { get; set; }

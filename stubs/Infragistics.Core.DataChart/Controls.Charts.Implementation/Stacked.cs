@@ -172,7 +172,6 @@ namespace Infragistics.Controls.Charts.Implementation
             this.Maximum = max;
         }
 
-        internal void PrepareStackedData() { this.PrepareData(); }
         internal void SetRange(double minimum, double maximum) { this.Minimum = minimum; this.Maximum = maximum; }
     }
 
