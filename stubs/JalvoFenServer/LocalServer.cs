@@ -232,7 +232,17 @@ namespace JalvoFenServer
                 case "GetMobileConfiguration": return (200, data["mobileConfiguration"]);
                 case "GetDemoAccount": return (200, data["demoAccount"]);
                 case "GetTermsAndConditions": return (200, data["termsAndConditions"]);
-                case "GetUpgradeDefinition": return (200, data["upgradeDefinition"]);
+                case "GetUpgradeDefinition":
+                    // By the version the app reports: below its platform's minimum it must upgrade, below the latest it is offered one.
+                    var upgrade = data["upgrades"]?[Query("platform") ?? ""];
+                    if (upgrade == null || !Version.TryParse(Query("version"), out var appVersion)) return (200, new JObject { ["DoNothing"] = true });
+                    var definition = (JObject)upgrade.DeepClone();
+                    var force = appVersion < Version.Parse((string)upgrade["MinimumVersion"]);
+                    var offer = !force && appVersion < Version.Parse((string)upgrade["LatestVersion"]);
+                    definition["ForceUpgrade"] = force;
+                    definition["ShowNewVersionAvailable"] = offer;
+                    definition["DoNothing"] = !force && !offer;
+                    return (200, definition);
                 case "GetUserTenants":
                     var userTenants = User(claims)["tenants"].Values<string>().ToList();
                     return (200, new JArray(data["tenants"].Where(t => userTenants.Contains((string)t["TenantId"]) && (string)t["Region"] == Query("regionId"))));
