@@ -145,12 +145,6 @@ namespace Xamarin.Forms.Platform.Android
         public BoxRenderer() { }
     }
 
-    public class WebViewRenderer : ViewRenderer<WebView, global::Android.Webkit.WebView>
-    {
-        public WebViewRenderer(Context context) : base(context) { }
-        public WebViewRenderer() { }
-    }
-
     sealed class DefaultRenderer : VisualElementRenderer<VisualElement>
     {
         public DefaultRenderer(Context context) : base(context) { }

@@ -19,13 +19,6 @@ namespace AndroidX.Core.App
         public ComponentActivity() { }
         protected ComponentActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
-
-    public static class ActivityCompat
-    {
-        public static void RequestPermissions(Activity activity, string[] permissions, int requestCode) => activity.RequestPermissions(permissions, requestCode);
-        public static bool ShouldShowRequestPermissionRationale(Activity activity, string permission) => false;
-        public static void FinishAffinity(Activity activity) => activity.FinishAffinity();
-    }
 }
 
 namespace AndroidX.Core.Content
@@ -34,7 +27,6 @@ namespace AndroidX.Core.Content
     {
         public static Android.Graphics.Color GetColor(Context context, int id) => context.Resources.GetColor(id);
         public static Android.Graphics.Drawables.Drawable GetDrawable(Context context, int id) => context.Resources.GetDrawable(id);
-        public static Android.Content.Res.ColorStateList GetColorStateList(Context context, int id) => context.Resources.GetColorStateList(id);
         public static int CheckSelfPermission(Context context, string permission) => (int)Android.Content.PM.Permission.Granted;
         public static void StartForegroundService(Context context, Intent intent) => context.StartService(intent);
     }
@@ -70,7 +62,6 @@ namespace AndroidX.Fragment.App
         public Context RequireContext() => RequireActivity();
         public View RequireView() => View ?? throw new Java.Lang.IllegalStateException("Fragment did not return a View.");
         public string GetString(int resId) => Resources.GetString(resId);
-        public string GetString(int resId, params Java.Lang.Object[] args) => Resources.GetString(resId, args);
         public void SetHasOptionsMenu(bool hasMenu) => HasOptionsMenu = hasMenu;
         public void StartActivity(Intent intent) => RequireActivity().StartActivity(intent);
         public void StartActivityForResult(Intent intent, int requestCode) => RequireActivity().StartActivityForResult(intent, requestCode);
@@ -231,12 +222,6 @@ namespace AndroidX.Fragment.App
             return Page(position, container);
         }
     }
-
-    public abstract class FragmentStatePagerAdapter : FragmentPagerAdapter
-    {
-        protected FragmentStatePagerAdapter(FragmentManager fm) : base(fm) { }
-        protected FragmentStatePagerAdapter(FragmentManager fm, int behavior) : base(fm) { }
-    }
 }
 
 namespace AndroidX.AppCompat.App
@@ -267,12 +252,6 @@ namespace AndroidX.AppCompat.App
             public Builder(Context context, int themeResId) : this(context) { }
         }
     }
-
-    public class AppCompatDelegate : Java.Lang.Object
-    {
-        public static int DefaultNightMode { get; set; }
-        public const int ModeNightNo = 1, ModeNightYes = 2, ModeNightFollowSystem = -1;
-    }
 }
 
 namespace AndroidX.AppCompat.Widget
@@ -293,18 +272,6 @@ namespace AndroidX.AppCompat.Widget
         protected AppCompatImageView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
-    public class AppCompatButton : Button
-    {
-        public AppCompatButton(Context context) : base(context) { }
-        public AppCompatButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
-    }
-
-    public class AppCompatEditText : EditText
-    {
-        public AppCompatEditText(Context context) : base(context) { }
-        public AppCompatEditText(Context context, IAttributeSet attrs) : base(context, attrs) { }
-    }
-
     public partial class SwitchCompat : CompoundButton
     {
         public SwitchCompat(Context context) : base(context) { }
@@ -322,15 +289,12 @@ namespace AndroidX.AppCompat.Widget
         protected Toolbar(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public string Title { get; set; }
         public string Subtitle { get; set; }
-        public event EventHandler<NavigationClickEventArgs> NavigationClick;
         public event EventHandler<MenuItemClickEventArgs> MenuItemClick;
         public Menu Menu { get; } = new Menu();
         public void InflateMenu(int resId) => new MenuInflater(Context).Inflate(resId, Menu);
         public void SetNavigationIcon(int resId) { }
         public void SetTitleTextColor(Android.Graphics.Color color) { }
-        public void PerformNavigationClick() => NavigationClick?.Invoke(this, new NavigationClickEventArgs());
         public void PerformMenuItemClick(IMenuItem item) => MenuItemClick?.Invoke(this, new MenuItemClickEventArgs(true, item));
-        public class NavigationClickEventArgs : EventArgs { }
         public class MenuItemClickEventArgs : EventArgs { public MenuItemClickEventArgs(bool handled, IMenuItem item) { Handled = handled; Item = item; } public bool Handled { get; set; } public IMenuItem Item { get; } }
     }
 }
@@ -361,8 +325,6 @@ namespace AndroidX.RecyclerView.Widget
         public void ClearOnScrollListeners() => scrollListeners.Clear();
         public void ScrollToPosition(int position) { }
         public void SmoothScrollToPosition(int position) { }
-        public ItemAnimator GetItemAnimator() => null;
-        public void SetItemAnimator(ItemAnimator animator) { }
 
         /// <summary>Creates and binds the holder of row position, as a screen would show it.</summary>
         public ViewHolder BindRow(int position)
@@ -442,8 +404,6 @@ namespace AndroidX.RecyclerView.Widget
             public virtual void OnScrolled(RecyclerView recyclerView, int dx, int dy) { }
             public virtual void OnScrollStateChanged(RecyclerView recyclerView, int newState) { }
         }
-
-        public abstract class ItemAnimator : Java.Lang.Object { }
     }
 
     public class LinearLayoutManager : RecyclerView.LayoutManager
@@ -464,13 +424,6 @@ namespace AndroidX.RecyclerView.Widget
     {
         public GridLayoutManager(Context context, int spanCount) : base(context) { SpanCount = spanCount; }
         public int SpanCount { get; set; }
-    }
-
-    public class DividerItemDecoration : RecyclerView.ItemDecoration
-    {
-        public const int Horizontal = 0, Vertical = 1;
-        public DividerItemDecoration(Context context, int orientation) { }
-        public void SetDrawable(Android.Graphics.Drawables.Drawable drawable) { }
     }
 }
 
@@ -499,8 +452,6 @@ namespace AndroidX.ViewPager.Widget
         public ViewPager(Context context, IAttributeSet attrs) : base(context, attrs) { }
         protected ViewPager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public event EventHandler<PageSelectedEventArgs> PageSelected;
-        public event EventHandler<PageScrolledEventArgs> PageScrolled;
-        public event EventHandler<PageScrollStateChangedEventArgs> PageScrollStateChanged;
         public PagerAdapter Adapter { get => adapter; set { adapter = value; current = -1; if (value != null && value.Count > 0) CurrentItem = 0; } }
         public int OffscreenPageLimit { get; set; } = 1;
         public int PageMargin { get; set; }
@@ -531,8 +482,6 @@ namespace AndroidX.ViewPager.Widget
             void OnPageSelected(int position);
         }
         public class PageSelectedEventArgs : EventArgs { public PageSelectedEventArgs(int position) { Position = position; } public int Position { get; } }
-        public class PageScrolledEventArgs : EventArgs { }
-        public class PageScrollStateChangedEventArgs : EventArgs { }
     }
 }
 

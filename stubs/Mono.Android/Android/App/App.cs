@@ -103,7 +103,6 @@ namespace Android.App
         public ActionBar ActionBar { get; } = new ActionBar();
         public ComponentName CallingActivity => Caller == null ? null : new ComponentName(PackageName, Caller.GetType().FullName);
         public Activity Parent => null;
-        public ScreenOrientation RequestedOrientation { get; set; }
         public View CurrentFocus => null;
         public string Title { get => title ?? Resources.Table.Resolve((GetType().GetCustomAttributes(typeof(ActivityAttribute), true).FirstOrDefault() as ActivityAttribute)?.Label); set { title = value; OnTitleChanged(new Java.Lang.String(value), Android.Graphics.Color.Black); } }
         public Java.Lang.ICharSequence TitleFormatted { get => new Java.Lang.String(Title); set => Title = value?.ToString(); }
@@ -130,7 +129,6 @@ namespace Android.App
         public virtual void OnConfigurationChanged(Android.Content.Res.Configuration newConfig) { }
         public virtual void OnWindowFocusChanged(bool hasFocus) { }
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults) { }
-        public virtual bool OnKeyDown([GeneratedEnum] Keycode keyCode, KeyEvent e) { if (keyCode == Keycode.Back) { OnBackPressed(); return true; } return false; }
         public virtual void OnBackPressed() => Finish();
         public virtual bool OnCreateOptionsMenu(IMenu menu) => true;
         public virtual bool OnPrepareOptionsMenu(IMenu menu) => true;
@@ -200,7 +198,6 @@ namespace Android.App
         public void OverridePendingTransition(int enterAnim, int exitAnim) { }
         public void SetFinishOnTouchOutside(bool finish) { }
         public void RegisterForContextMenu(View view) { }
-        public bool RequestWindowFeature(WindowFeatures featureId) => true;
         public override string ToString() => GetType().Name;
     }
 
@@ -367,7 +364,6 @@ namespace Android.App
         public bool Indeterminate { get; set; }
         public int Progress { get; set; }
         public int Max { get; set; } = 100;
-        public void SetProgressStyle(ProgressDialogStyle style) { }
         public static ProgressDialog Show(Context context, string title, string message) => Show(context, title, message, true);
         public static ProgressDialog Show(Context context, string title, string message, bool indeterminate)
         {
@@ -376,8 +372,6 @@ namespace Android.App
             return d;
         }
     }
-
-    public enum ProgressDialogStyle { Spinner = 0, Horizontal = 1 }
 
     public partial class Fragment : Java.Lang.Object { }
     public class FragmentManager : Java.Lang.Object { }
@@ -419,7 +413,6 @@ namespace Android.App
         public string ContentTitle { get; internal set; }
         public string ContentText { get; internal set; }
         public PendingIntent ContentIntent { get; internal set; }
-        public NotificationFlags Flags { get; set; }
 
         public class Builder : Java.Lang.Object
         {
@@ -434,15 +427,10 @@ namespace Android.App
             public Builder SetOngoing(bool ongoing) => this;
             public Builder SetPriority(int pri) => this;
             public Builder SetChannelId(string channelId) => this;
-            public Builder SetStyle(Style style) => this;
             public Notification Build() => n;
         }
-
-        public abstract class Style : Java.Lang.Object { }
-        public class BigTextStyle : Style { public BigTextStyle BigText(string text) => this; }
     }
 
-    [Flags] public enum NotificationFlags { AutoCancel = 16, OngoingEvent = 2, NoClear = 32 }
     public enum NotificationImportance { None = 0, Min = 1, Low = 2, Default = 3, High = 4, Max = 5 }
 
     public partial class NotificationChannel : Java.Lang.Object
@@ -490,9 +478,7 @@ namespace Android.App
         public string ParentActivity { get; set; }
         public Type ParentActivityType { get; set; }
         public ConfigChanges ConfigurationChanges { get; set; }
-        public ScreenOrientation ScreenOrientation { get; set; }
         public LaunchMode LaunchMode { get; set; }
-        public SoftInput WindowSoftInputMode { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Assembly)]
@@ -521,10 +507,7 @@ namespace Android.App
         public bool IsolatedProcess { get; set; }
         public string Permission { get; set; }
         public string Process { get; set; }
-        public ForegroundService ForegroundServiceType { get; set; }
     }
-
-    [Flags] public enum ForegroundService { TypeDataSync = 1, TypeMediaPlayback = 2, TypeLocation = 8 }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public sealed class IntentFilterAttribute : Attribute
@@ -542,84 +525,5 @@ namespace Android.App
         public string Icon { get; set; }
         public int Priority { get; set; }
         public bool AutoVerify { get; set; }
-    }
-
-    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Assembly, AllowMultiple = true)]
-    public sealed class MetaDataAttribute : Attribute
-    {
-        public MetaDataAttribute(string name) { Name = name; }
-        public string Name { get; }
-        public string Value { get; set; }
-        public string Resource { get; set; }
-    }
-
-    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
-    public sealed class UsesPermissionAttribute : Attribute
-    {
-        public UsesPermissionAttribute() { }
-        public UsesPermissionAttribute(string name) { Name = name; }
-        public string Name { get; set; }
-        public int MaxSdkVersion { get; set; }
-    }
-
-    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
-    public sealed class UsesFeatureAttribute : Attribute
-    {
-        public UsesFeatureAttribute() { }
-        public UsesFeatureAttribute(string name) { Name = name; }
-        public string Name { get; set; }
-        public bool Required { get; set; }
-    }
-
-    [AttributeUsage(AttributeTargets.Assembly | AttributeTargets.Class, AllowMultiple = true)]
-    public sealed class PermissionAttribute : Attribute
-    {
-        public string Name { get; set; }
-        public Android.Content.PM.Protection ProtectionLevel { get; set; }
-    }
-}
-
-namespace Android.Content
-{
-    [AttributeUsage(AttributeTargets.Class)]
-    public sealed class BroadcastReceiverAttribute : Attribute
-    {
-        public string Name { get; set; }
-        public string Label { get; set; }
-        public bool Enabled { get; set; }
-        public bool Exported { get; set; }
-        public string Permission { get; set; }
-    }
-}
-
-namespace Android.Content.PM
-{
-    public enum Protection { Normal = 0, Dangerous = 1, Signature = 2 }
-}
-
-namespace Android
-{
-    public static class Manifest
-    {
-        public static class Permission
-        {
-            public const string Internet = "android.permission.INTERNET";
-            public const string AccessNetworkState = "android.permission.ACCESS_NETWORK_STATE";
-            public const string AccessWifiState = "android.permission.ACCESS_WIFI_STATE";
-            public const string WriteExternalStorage = "android.permission.WRITE_EXTERNAL_STORAGE";
-            public const string ReadExternalStorage = "android.permission.READ_EXTERNAL_STORAGE";
-            public const string Camera = "android.permission.CAMERA";
-            public const string WakeLock = "android.permission.WAKE_LOCK";
-            public const string Vibrate = "android.permission.VIBRATE";
-            public const string Bluetooth = "android.permission.BLUETOOTH";
-            public const string BluetoothAdmin = "android.permission.BLUETOOTH_ADMIN";
-            public const string AccessFineLocation = "android.permission.ACCESS_FINE_LOCATION";
-            public const string AccessCoarseLocation = "android.permission.ACCESS_COARSE_LOCATION";
-            public const string ReceiveBootCompleted = "android.permission.RECEIVE_BOOT_COMPLETED";
-            public const string PostNotifications = "android.permission.POST_NOTIFICATIONS";
-            public const string ForegroundService = "android.permission.FOREGROUND_SERVICE";
-            public const string CallPhone = "android.permission.CALL_PHONE";
-            public const string GetAccounts = "android.permission.GET_ACCOUNTS";
-        }
     }
 }

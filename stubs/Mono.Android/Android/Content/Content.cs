@@ -56,10 +56,8 @@ namespace Android.Content
         public virtual Java.IO.File GetDatabasePath(string name) => new Java.IO.File(Path.Combine(ActivityThread.DataDirectory("databases"), name));
         public virtual Android.Content.PM.PackageManager PackageManager => new Android.Content.PM.PackageManager();
         public virtual ContentResolver ContentResolver => new ContentResolver();
-        public virtual Android.Content.Res.Resources.Theme Theme => new Android.Content.Res.Resources.Theme();
 
         public string GetString(int resId) => Resources.GetString(resId);
-        public string GetString(int resId, params Java.Lang.Object[] args) => Resources.GetString(resId, args);
         public Java.Lang.ICharSequence GetText(int resId) => new Java.Lang.String(Resources.GetString(resId));
 
         public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) => SharedPreferences.Open(name);
@@ -375,8 +373,6 @@ namespace Android.Content.PM
 
     [Flags]
     public enum ConfigChanges { Orientation = 128, ScreenSize = 1024, KeyboardHidden = 32, Keyboard = 16, ScreenLayout = 256, UiMode = 512, SmallestScreenSize = 2048, Locale = 4, LayoutDirection = 8192, Density = 4096 }
-
-    public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1, User = 2, Behind = 3, Sensor = 4, Nosensor = 5, SensorLandscape = 6, SensorPortrait = 7, FullSensor = 10, Locked = 14 }
 
     public enum LaunchMode { Multiple = 0, SingleTop = 1, SingleTask = 2, SingleInstance = 3 }
 

@@ -23,25 +23,6 @@ namespace Android.Content.Res
         public float FontScale { get; set; } = 1;
     }
 
-    public class ColorStateList : Java.Lang.Object
-    {
-        public ColorStateList(int[][] states, int[] colors) { Colors = colors; }
-        public int[] Colors { get; }
-        public int DefaultColor => Colors.Length > 0 ? Colors[0] : 0;
-        public static ColorStateList ValueOf(Android.Graphics.Color color) => new ColorStateList(new int[][] { new int[0] }, new[] { color.ToArgb() });
-    }
-
-    public class TypedArray : Java.Lang.Object
-    {
-        public void Recycle() { }
-        public int GetColor(int index, int defValue) => defValue;
-        public string GetString(int index) => null;
-        public bool GetBoolean(int index, bool defValue) => defValue;
-        public int GetInt(int index, int defValue) => defValue;
-        public float GetDimension(int index, float defValue) => defValue;
-        public int GetResourceId(int index, int defValue) => defValue;
-    }
-
     /// <summary>The app's resource ids (from its Resource designer classes) and values (Resources/values/*.xml).</summary>
     public sealed class ResourceTable
     {
@@ -142,27 +123,16 @@ namespace Android.Content.Res
         }
 
         public string GetString(int id) => ValueOf("string", id) ?? Table.Name(id);
-        public string GetString(int id, params Java.Lang.Object[] formatArgs) =>
-            Java.Lang.JavaFormat.Format(GetString(id), formatArgs.Select(a => (object)a?.ToString()).ToArray());
         public Java.Lang.ICharSequence GetText(int id) => new Java.Lang.String(GetString(id));
-        public string GetQuantityString(int id, int quantity, params Java.Lang.Object[] formatArgs)
-        {
-            var e = Table.Value("plurals", Table.Name(id));
-            var item = e?.Elements("item").FirstOrDefault(i => (string)i.Attribute("quantity") == (quantity == 1 ? "one" : "other")) ?? e?.Elements("item").LastOrDefault();
-            return Java.Lang.JavaFormat.Format(Table.Resolve(item?.Value.Trim() ?? ""), formatArgs.Select(a => (object)a?.ToString()).ToArray());
-        }
         public string[] GetStringArray(int id) =>
             Table.Value("array", Table.Name(id))?.Elements("item").Select(i => Table.Resolve(i.Value.Trim())).ToArray() ?? new string[0];
         public int GetInteger(int id) => int.Parse(ValueOf("integer", id) ?? "0", CultureInfo.InvariantCulture);
         public bool GetBoolean(int id) => ValueOf("bool", id) == "true";
         public Android.Graphics.Color GetColor(int id) => Android.Graphics.Color.ParseColor(ValueOf("color", id) ?? "#000000");
-        public Android.Graphics.Color GetColor(int id, Theme theme) => GetColor(id);
-        public ColorStateList GetColorStateList(int id) => ColorStateList.ValueOf(GetColor(id));
         public float GetDimension(int id) => ParseDimension(ValueOf("dimen", id));
         public int GetDimensionPixelSize(int id) => (int)Math.Round(GetDimension(id));
         public int GetDimensionPixelOffset(int id) => (int)GetDimension(id);
         public Android.Graphics.Drawables.Drawable GetDrawable(int id) => new Android.Graphics.Drawables.ResourceDrawable(id, Table.Name(id));
-        public Android.Graphics.Drawables.Drawable GetDrawable(int id, Theme theme) => GetDrawable(id);
         public int GetIdentifier(string name, string defType, string defPackage) => Table.Has(defType, name) ? Table.Id(defType, name) : 0;
         public string GetResourceEntryName(int id) => Table.Name(id);
         public string GetResourceName(int id) => Table.Name(id);
@@ -180,13 +150,6 @@ namespace Android.Content.Res
         {
             public NotFoundException(string message) : base(message) { }
         }
-
-        public class Theme : Java.Lang.Object
-        {
-            public TypedArray ObtainStyledAttributes(Android.Util.IAttributeSet set, int[] attrs, int defStyleAttr, int defStyleRes) => new TypedArray();
-            public TypedArray ObtainStyledAttributes(int[] attrs) => new TypedArray();
-            public bool ResolveAttribute(int resid, Android.Util.TypedValue outValue, bool resolveRefs) => false;
-        }
     }
 
     public class AssetManager : Java.Lang.Object
@@ -199,20 +162,8 @@ namespace Android.Content.Res
             ?? throw new Java.IO.FileNotFoundException(name);
 
         public Stream Open(string fileName) => global::System.IO.File.OpenRead(Find(fileName));
-        public Stream Open(string fileName, Access accessMode) => Open(fileName);
-        public AssetFileDescriptor OpenFd(string fileName) => new AssetFileDescriptor(Find(fileName));
         public string[] List(string path) => roots.Select(r => Path.Combine(r, path)).Where(Directory.Exists)
             .SelectMany(Directory.GetFileSystemEntries).Select(Path.GetFileName).Distinct().ToArray();
-    }
-
-    public enum Access { Unknown = 0, Random = 1, Streaming = 2, Buffer = 3 }
-
-    public class AssetFileDescriptor : Java.Lang.Object
-    {
-        internal AssetFileDescriptor(string path) { Path = path; }
-        internal string Path { get; }
-        public long Length => new FileInfo(Path).Length;
-        public Stream CreateInputStream() => global::System.IO.File.OpenRead(Path);
     }
 }
 

@@ -82,14 +82,6 @@ namespace Android.Graphics
         public int Y { get; set; }
     }
 
-    public class PointF : Java.Lang.Object
-    {
-        public PointF() { }
-        public PointF(float x, float y) { X = x; Y = y; }
-        public float X { get; set; }
-        public float Y { get; set; }
-    }
-
     public sealed class Rect : Java.Lang.Object
     {
         public Rect() { }
@@ -176,48 +168,12 @@ namespace Android.Graphics
         }
     }
 
-    public class PorterDuffXfermode : Java.Lang.Object
-    {
-        public PorterDuffXfermode(PorterDuff.Mode mode) { }
-    }
-
     public interface IPostProcessor : IJavaObject
     {
         int OnPostProcess(Canvas canvas);
     }
 
     public enum Format { Opaque = -1, Translucent = -3, Transparent = -2, Unknown = 0, Rgba8888 = 1 }
-
-    public class Outline : Java.Lang.Object
-    {
-        public void SetRoundRect(int left, int top, int right, int bottom, float radius) { }
-        public void SetOval(int left, int top, int right, int bottom) { }
-        public void SetRect(int left, int top, int right, int bottom) { }
-    }
-
-    public class Shader : Java.Lang.Object
-    {
-        public enum TileMode { Clamp = 0, Repeat = 1, Mirror = 2 }
-    }
-
-    public class LinearGradient : Shader
-    {
-        public LinearGradient(float x0, float y0, float x1, float y1, int[] colors, float[] positions, TileMode tile) { }
-        public LinearGradient(float x0, float y0, float x1, float y1, Color color0, Color color1, TileMode tile) { }
-    }
-
-    public class Matrix : Java.Lang.Object
-    {
-        public void Reset() { }
-        public bool PostScale(float sx, float sy) => true;
-        public bool PostTranslate(float dx, float dy) => true;
-        public bool PostRotate(float degrees) => true;
-        public bool PostRotate(float degrees, float px, float py) => true;
-        public void SetScale(float sx, float sy) { }
-        public void SetTranslate(float dx, float dy) { }
-        public void SetRotate(float degrees) { }
-        public void MapPoints(float[] pts) { }
-    }
 
     public class Paint : Java.Lang.Object
     {
@@ -234,18 +190,13 @@ namespace Android.Graphics
         public bool FilterBitmap { get; set; }
         public Typeface Typeface { get; private set; }
         public Style PaintStyle { get; private set; } = Style.Fill;
-        public Align TextAlign { get; set; }
-        public Cap StrokeCap { get; set; }
         public Join StrokeJoin { get; set; }
-        public Shader Shader { get; private set; }
         public ColorFilter ColorFilter { get; private set; }
         public void SetStyle(Style style) => PaintStyle = style;
         public Typeface SetTypeface(Typeface typeface) => Typeface = typeface;
         public void SetARGB(int a, int r, int g, int b) => Color = new Color(r, g, b, a);
-        public Shader SetShader(Shader shader) => Shader = shader;
         public ColorFilter SetColorFilter(ColorFilter filter) => ColorFilter = filter;
         public PathEffect SetPathEffect(PathEffect effect) => effect;
-        public Xfermode SetXfermode(Xfermode mode) => mode;
         public void SetShadowLayer(float radius, float dx, float dy, Color shadowColor) { }
         public void SetStrokeWidth(float width) => StrokeWidth = width;
         /// <summary>An estimate: half the text size per character (there are no font metrics here).</summary>
@@ -274,18 +225,6 @@ namespace Android.Graphics
             public static readonly Style Fill = new Style("FILL"), Stroke = new Style("STROKE"), FillAndStroke = new Style("FILL_AND_STROKE");
         }
 
-        public sealed class Align : Java.Lang.Enum
-        {
-            Align(string name) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
-            public static readonly Align Left = new Align("LEFT"), Center = new Align("CENTER"), Right = new Align("RIGHT");
-        }
-
-        public sealed class Cap : Java.Lang.Enum
-        {
-            Cap(string name) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
-            public static readonly Cap Butt = new Cap("BUTT"), Round = new Cap("ROUND"), Square = new Cap("SQUARE");
-        }
-
         public sealed class Join : Java.Lang.Enum
         {
             Join(string name) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
@@ -298,16 +237,12 @@ namespace Android.Graphics
 
     public class PathEffect : Java.Lang.Object { }
     public class DashPathEffect : PathEffect { public DashPathEffect(float[] intervals, float phase) { } }
-    public class Xfermode : Java.Lang.Object { }
 
     public class Path : Java.Lang.Object
     {
         public Path() { }
         public Path(Path src) { }
         public bool IsEmpty { get; private set; } = true;
-        FillType fillType;
-        public FillType GetFillType() => fillType;
-        public void SetFillType(FillType ft) => fillType = ft;
         public void MoveTo(float x, float y) => IsEmpty = false;
         public void LineTo(float x, float y) => IsEmpty = false;
         public void QuadTo(float x1, float y1, float x2, float y2) => IsEmpty = false;
@@ -330,11 +265,6 @@ namespace Android.Graphics
             Direction(string name) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
             public static readonly Direction Cw = new Direction("CW"), Ccw = new Direction("CCW");
         }
-        public sealed class FillType : Java.Lang.Enum
-        {
-            FillType(string name) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
-            public static readonly FillType Winding = new FillType("WINDING"), EvenOdd = new FillType("EVEN_ODD");
-        }
     }
 
     /// <summary>A canvas with nothing behind it: drawing calls do nothing, the save/restore count is kept.</summary>
@@ -349,7 +279,6 @@ namespace Android.Graphics
         public int Density { get; set; }
         public void SetBitmap(Bitmap bitmap) => Bitmap = bitmap;
         public int Save() => saves++;
-        public int Save(SaveFlags flags) => saves++;
         public int SaveLayer(RectF bounds, Paint paint) => saves++;
         public int SaveLayerAlpha(RectF bounds, int alpha) => saves++;
         public void Restore() { if (saves > 1) saves--; }
@@ -360,7 +289,6 @@ namespace Android.Graphics
         public void Rotate(float degrees, float px, float py) { }
         public void Scale(float sx, float sy) { }
         public void Scale(float sx, float sy, float px, float py) { }
-        public void Concat(Matrix matrix) { }
         public bool ClipRect(Rect rect) => true;
         public bool ClipRect(RectF rect) => true;
         public bool ClipRect(float left, float top, float right, float bottom) => true;
@@ -390,11 +318,7 @@ namespace Android.Graphics
         public void DrawBitmap(Bitmap bitmap, float left, float top, Paint paint) { }
         public void DrawBitmap(Bitmap bitmap, Rect src, Rect dst, Paint paint) { }
         public void DrawBitmap(Bitmap bitmap, Rect src, RectF dst, Paint paint) { }
-        public void DrawBitmap(Bitmap bitmap, Matrix matrix, Paint paint) { }
     }
-
-    [Flags]
-    public enum SaveFlags { All = 31, Matrix = 1, Clip = 2 }
 
     public sealed class Bitmap : Java.Lang.Object
     {
@@ -423,19 +347,12 @@ namespace Android.Graphics
         {
             for (int r = 0; r < height; r++) Array.Copy(input, offset + r * stride, pixels, (y + r) * Width + x, width);
         }
-        public bool Compress(CompressFormat format, int quality, Stream stream) { stream.Write(new byte[] { 0x89, 0x50, 0x4e, 0x47 }); return true; }
 
         public sealed class Config : Java.Lang.Enum
         {
             Config(string name) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { Name = name; }
             public string Name { get; }
             public static readonly Config Argb8888 = new Config("ARGB_8888"), Rgb565 = new Config("RGB_565"), Alpha8 = new Config("ALPHA_8"), Hardware = new Config("HARDWARE");
-        }
-
-        public sealed class CompressFormat : Java.Lang.Enum
-        {
-            CompressFormat(string name) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
-            public static readonly CompressFormat Png = new CompressFormat("PNG"), Jpeg = new CompressFormat("JPEG"), Webp = new CompressFormat("WEBP");
         }
     }
 
@@ -480,7 +397,6 @@ namespace Android.Graphics.Drawables
         public virtual int IntrinsicHeight => -1;
         public virtual int Alpha { get; set; } = 255;
         public void SetTint(int tintColor) { }
-        public void SetTintList(Android.Content.Res.ColorStateList tint) { }
         public Drawable Mutate() => this;
         public void InvalidateSelf() { }
         public void ClearColorFilter() => SetColorFilter(null);
@@ -516,23 +432,9 @@ namespace Android.Graphics.Drawables
         public override void SetColorFilter(ColorFilter colorFilter) { }
     }
 
-    public class BitmapDrawable : Drawable
-    {
-        public BitmapDrawable(Bitmap bitmap) { Bitmap = bitmap; }
-        public BitmapDrawable(Android.Content.Res.Resources res, Bitmap bitmap) { Bitmap = bitmap; }
-        public Bitmap Bitmap { get; }
-        public override int IntrinsicWidth => Bitmap?.Width ?? -1;
-        public override int IntrinsicHeight => Bitmap?.Height ?? -1;
-        public override int Opacity => (int)Format.Translucent;
-        public override void Draw(Canvas canvas) { }
-        public override void SetAlpha(int alpha) => Alpha = alpha;
-        public override void SetColorFilter(ColorFilter colorFilter) { }
-    }
-
     public class GradientDrawable : Drawable
     {
         public GradientDrawable() { }
-        public GradientDrawable(Orientation orientation, int[] colors) { }
         public Color Color { get; private set; }
         public void SetColor(Color color) => Color = color;
         public void SetColor(int argb) => Color = new Color(argb);
@@ -545,12 +447,6 @@ namespace Android.Graphics.Drawables
         public override void Draw(Canvas canvas) { }
         public override void SetAlpha(int alpha) => Alpha = alpha;
         public override void SetColorFilter(ColorFilter colorFilter) { }
-
-        public sealed class Orientation : Java.Lang.Enum
-        {
-            Orientation(string name) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
-            public static readonly Orientation TopBottom = new Orientation("TOP_BOTTOM"), LeftRight = new Orientation("LEFT_RIGHT"), BottomTop = new Orientation("BOTTOM_TOP"), RightLeft = new Orientation("RIGHT_LEFT");
-        }
     }
 
     public enum ShapeType { Rectangle = 0, Oval = 1, Line = 2, Ring = 3 }

@@ -78,12 +78,6 @@ namespace Android.Runtime
         public static IDictionary<K, V> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => handle == IntPtr.Zero ? null : new Dictionary<K, V>();
     }
 
-    public static class Extensions
-    {
-        /// <summary>A cast between peer types; without a Java side it is the managed cast.</summary>
-        public static TResult JavaCast<TResult>(this IJavaObject instance) where TResult : class, IJavaObject => instance as TResult;
-    }
-
     [AttributeUsage(AttributeTargets.All)]
     public sealed class AnnotationAttribute : Attribute
     {

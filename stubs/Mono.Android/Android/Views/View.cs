@@ -113,15 +113,12 @@ namespace Android.Views
         public ViewTreeObserver ViewTreeObserver => observer ??= new ViewTreeObserver();
         public Handler Handler => handler ??= new Handler(Looper.MainLooper);
         public IBinder WindowToken => new Binder();
-        public LayoutDirection LayoutDirection { get; set; }
-        public ViewOutlineProvider OutlineProvider { get; set; }
         public bool ClipToOutline { get; set; }
 
         public event EventHandler Click;
         public event EventHandler<LongClickEventArgs> LongClick;
         public event EventHandler<TouchEventArgs> Touch;
         public event EventHandler<FocusChangeEventArgs> FocusChange;
-        public event EventHandler<KeyEventArgs> KeyPress;
         public event EventHandler<ViewAttachedToWindowEventArgs> ViewAttachedToWindow;
         public event EventHandler<ViewDetachedFromWindowEventArgs> ViewDetachedFromWindow;
         public event EventHandler<LayoutChangeEventArgs> LayoutChange;
@@ -157,12 +154,6 @@ namespace Android.Views
         }
 
         public virtual bool OnTouchEvent(MotionEvent e) => false;
-        public virtual bool OnKeyDown(Keycode keyCode, KeyEvent e) => false;
-        public virtual bool DispatchKeyEvent(KeyEvent e)
-        {
-            if (KeyPress != null) { var args = new KeyEventArgs(true, e.KeyCode, e); KeyPress(this, args); return args.Handled; }
-            return false;
-        }
 
         public bool RequestFocus() { SetFocused(true); return true; }
         public void ClearFocus() => SetFocused(false);
@@ -252,8 +243,6 @@ namespace Android.Views
         public void StartAnimation(Android.Views.Animations.Animation animation) => animation?.Run(this);
         public void ClearAnimation() { }
         public Android.Views.Animations.Animation Animation { get; set; }
-        public void SetLayerType(LayerType layerType, Paint paint) { }
-        public bool PerformHapticFeedback(FeedbackConstants feedback) => true;
         public void ScrollTo(int x, int y) { ScrollX = x; ScrollY = y; }
         public void ScrollBy(int x, int y) { ScrollX += x; ScrollY += y; }
         public bool CanScrollVertically(int direction) => false;
@@ -266,13 +255,10 @@ namespace Android.Views
         public interface IOnLongClickListener : IJavaObject { bool OnLongClick(View v); }
         public interface IOnTouchListener : IJavaObject { bool OnTouch(View v, MotionEvent e); }
         public interface IOnFocusChangeListener : IJavaObject { void OnFocusChange(View v, bool hasFocus); }
-        public interface IOnKeyListener : IJavaObject { bool OnKey(View v, Keycode keyCode, KeyEvent e); }
-        public interface IOnLayoutChangeListener : IJavaObject { void OnLayoutChange(View v, int left, int top, int right, int bottom, int oldLeft, int oldTop, int oldRight, int oldBottom); }
 
         public class LongClickEventArgs : EventArgs { public LongClickEventArgs(bool handled) { Handled = handled; } public bool Handled { get; set; } }
         public class TouchEventArgs : EventArgs { public TouchEventArgs(bool handled, MotionEvent e) { Handled = handled; Event = e; } public bool Handled { get; set; } public MotionEvent Event { get; } }
         public class FocusChangeEventArgs : EventArgs { public FocusChangeEventArgs(bool handled, bool hasFocus) { Handled = handled; HasFocus = hasFocus; } public bool Handled { get; set; } public bool HasFocus { get; } }
-        public class KeyEventArgs : EventArgs { public KeyEventArgs(bool handled, Keycode keyCode, KeyEvent e) { Handled = handled; KeyCode = keyCode; Event = e; } public bool Handled { get; set; } public Keycode KeyCode { get; } public KeyEvent Event { get; } }
         public class ViewAttachedToWindowEventArgs : EventArgs { public ViewAttachedToWindowEventArgs(View attachedView) { AttachedView = attachedView; } public View AttachedView { get; } }
         public class ViewDetachedFromWindowEventArgs : EventArgs { public ViewDetachedFromWindowEventArgs(View detachedView) { DetachedView = detachedView; } public View DetachedView { get; } }
         public class LayoutChangeEventArgs : EventArgs { public LayoutChangeEventArgs(int l, int t, int r, int b) { Left = l; Top = t; Right = r; Bottom = b; } public int Left { get; } public int Top { get; } public int Right { get; } public int Bottom { get; } }
@@ -286,17 +272,7 @@ namespace Android.Views
     }
 
     public enum MeasureSpecMode { Unspecified = 0, Exactly = 0x40000000, AtMost = unchecked((int)0x80000000) }
-    public enum LayoutDirection { Ltr = 0, Rtl = 1, Inherit = 2, Locale = 3 }
-    public enum LayerType { None = 0, Software = 1, Hardware = 2 }
-    public enum FeedbackConstants { LongPress = 0, VirtualKey = 1, KeyboardTap = 3, ContextClick = 6 }
     public enum FocusSearchDirection { Backward = 1, Forward = 2, Left = 17, Up = 33, Right = 66, Down = 130 }
-
-    public class ViewOutlineProvider : Java.Lang.Object
-    {
-        public static ViewOutlineProvider Background => new ViewOutlineProvider();
-        public static ViewOutlineProvider Bounds => new ViewOutlineProvider();
-        public virtual void GetOutline(View view, Outline outline) { }
-    }
 
     public class ViewPropertyAnimator : Java.Lang.Object
     {
@@ -311,7 +287,6 @@ namespace Android.Views
         public ViewPropertyAnimator Rotation(float value) { view.Rotation = value; return this; }
         public ViewPropertyAnimator SetDuration(long duration) => this;
         public ViewPropertyAnimator SetStartDelay(long delay) => this;
-        public ViewPropertyAnimator SetInterpolator(Android.Animation.ITimeInterpolator interpolator) => this;
         public ViewPropertyAnimator WithEndAction(Java.Lang.IRunnable runnable) { end = runnable.Run; return this; }
         public ViewPropertyAnimator WithEndAction(Action action) { end = action; return this; }
         public ViewPropertyAnimator SetListener(Android.Animation.Animator.IAnimatorListener listener) => this;
@@ -322,7 +297,6 @@ namespace Android.Views
     public class ViewTreeObserver : Java.Lang.Object
     {
         public event EventHandler GlobalLayout;
-        public event EventHandler<PreDrawEventArgs> PreDraw;
         readonly List<IOnGlobalLayoutListener> listeners = new List<IOnGlobalLayoutListener>();
         public bool IsAlive => true;
         public void AddOnGlobalLayoutListener(IOnGlobalLayoutListener l) => listeners.Add(l);
@@ -330,8 +304,6 @@ namespace Android.Views
         public void RemoveGlobalOnLayoutListener(IOnGlobalLayoutListener l) => listeners.Remove(l);
         public void DispatchOnGlobalLayout() { foreach (var l in listeners.ToArray()) l.OnGlobalLayout(); GlobalLayout?.Invoke(this, EventArgs.Empty); }
         public interface IOnGlobalLayoutListener : IJavaObject { void OnGlobalLayout(); }
-        public interface IOnPreDrawListener : IJavaObject { bool OnPreDraw(); }
-        public class PreDrawEventArgs : EventArgs { public bool Handled { get; set; } }
     }
 
     public abstract class ViewGroup : View, IViewParent, IViewManager
@@ -350,7 +322,6 @@ namespace Android.Views
         public int IndexOfChild(View child) => children.IndexOf(child);
         public bool ClipChildren { get; set; } = true;
         public bool ClipToPadding { get; set; } = true;
-        public DescendantFocusability DescendantFocusability { get; set; }
         public event EventHandler<ChildViewAddedEventArgs> ChildViewAdded;
         public event EventHandler<ChildViewRemovedEventArgs> ChildViewRemoved;
 
@@ -437,6 +408,4 @@ namespace Android.Views
             public void SetMargins(int left, int top, int right, int bottom) { LeftMargin = left; TopMargin = top; RightMargin = right; BottomMargin = bottom; }
         }
     }
-
-    public enum DescendantFocusability { BeforeDescendants = 131072, AfterDescendants = 262144, BlockDescendants = 393216 }
 }

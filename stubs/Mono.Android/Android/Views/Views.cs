@@ -27,15 +27,9 @@ namespace Android.Views
     }
 
     [Flags]
-    public enum SoftInput { AdjustResize = 16, AdjustPan = 32, AdjustNothing = 48, StateHidden = 2, StateAlwaysHidden = 3, StateVisible = 4, StateAlwaysVisible = 5, AdjustUnspecified = 0, StateUnspecified = 0 }
-
-    [Flags]
     public enum SystemUiFlags { Visible = 0, LowProfile = 1, HideNavigation = 2, Fullscreen = 4, LayoutStable = 256, LayoutHideNavigation = 512, LayoutFullscreen = 1024, Immersive = 2048, ImmersiveSticky = 4096, LightStatusBar = 8192 }
 
     public enum MotionEventActions { Down = 0, Up = 1, Move = 2, Cancel = 3, Outside = 4, PointerDown = 5, PointerUp = 6, HoverMove = 7, Scroll = 8, ButtonPress = 11, ButtonRelease = 12, Mask = 255, PointerIndexMask = 65280, PointerIndexShift = 8 }
-
-    public enum Keycode { Unknown = 0, Back = 4, Enter = 66, Del = 67, Menu = 82, Search = 84, VolumeUp = 24, VolumeDown = 25 }
-    public enum KeyEventActions { Down = 0, Up = 1, Multiple = 2 }
 
     public class InputEvent : Java.Lang.Object { }
 
@@ -62,13 +56,6 @@ namespace Android.Views
         public void Recycle() { }
     }
 
-    public class KeyEvent : InputEvent
-    {
-        public KeyEvent(KeyEventActions action, Keycode code) { Action = action; KeyCode = code; }
-        public KeyEventActions Action { get; }
-        public Keycode KeyCode { get; }
-    }
-
     public interface IMenuItem : IJavaObject
     {
         int ItemId { get; }
@@ -91,7 +78,6 @@ namespace Android.Views
         IMenuItem SetCheckable(bool checkable);
         IMenuItem SetIcon(int iconRes);
         IMenuItem SetIcon(Android.Graphics.Drawables.Drawable icon);
-        IMenuItem SetShowAsAction(ShowAsAction actionEnum);
         IMenuItem SetActionView(View view);
         IMenuItem SetActionView(int resId);
         Android.Graphics.Drawables.Drawable Icon { get; }
@@ -114,9 +100,6 @@ namespace Android.Views
     }
 
     public interface ISubMenu : IMenu { IMenuItem Item { get; } }
-
-    [Flags]
-    public enum ShowAsAction { Never = 0, IfRoom = 1, Always = 2, WithText = 4, CollapseActionView = 8 }
 
     /// <summary>A menu as the activity builds it: items with id, title, visibility and enabled state.</summary>
     public class Menu : Java.Lang.Object, ISubMenu
@@ -163,7 +146,6 @@ namespace Android.Views
         public IMenuItem SetCheckable(bool checkable) { IsCheckable = checkable; return this; }
         public IMenuItem SetIcon(int iconRes) => this;
         public IMenuItem SetIcon(Android.Graphics.Drawables.Drawable icon) { Icon = icon; return this; }
-        public IMenuItem SetShowAsAction(ShowAsAction actionEnum) => this;
         public IMenuItem SetActionView(View view) { ActionView = view; return this; }
         public IMenuItem SetActionView(int resId) => this;
     }
@@ -336,14 +318,11 @@ namespace Android.Views
     {
         public int Width => 1080;
         public int Height => 1920;
-        public SurfaceOrientation Rotation => SurfaceOrientation.Rotation0;
         public void GetSize(Point outSize) { outSize.X = Width; outSize.Y = Height; }
         public void GetMetrics(DisplayMetrics outMetrics) { outMetrics.WidthPixels = Width; outMetrics.HeightPixels = Height; }
         public void GetRealMetrics(DisplayMetrics outMetrics) => GetMetrics(outMetrics);
         public void GetRectSize(Rect outSize) => outSize.Set(0, 0, Width, Height);
     }
-
-    public enum SurfaceOrientation { Rotation0 = 0, Rotation90 = 1, Rotation180 = 2, Rotation270 = 3 }
 
     /// <summary>Views added to the window from code (overlays, popups): the host prints them after the activity's views.</summary>
     public class WindowManager : Java.Lang.Object, IWindowManager
@@ -368,7 +347,6 @@ namespace Android.Views
             public float Alpha { get; set; } = 1;
             public float DimAmount { get; set; }
             public float ScreenBrightness { get; set; } = -1;
-            public SoftInput SoftInputMode { get; set; }
         }
     }
 
@@ -386,7 +364,6 @@ namespace Android.Views
         public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) => Attributes.Flags = (Attributes.Flags & ~mask) | (flags & mask);
         public void AddFlags(WindowManagerFlags flags) => Attributes.Flags |= flags;
         public void ClearFlags(WindowManagerFlags flags) => Attributes.Flags &= ~flags;
-        public void SetSoftInputMode(SoftInput mode) => Attributes.SoftInputMode = mode;
         public void SetStatusBarColor(Color color) => StatusBarColor = color;
         public Color StatusBarColor { get; private set; }
         public void SetNavigationBarColor(Color color) { }
@@ -394,27 +371,18 @@ namespace Android.Views
         public void SetBackgroundDrawableResource(int resId) { }
         public void SetLayout(int width, int height) { }
         public void SetGravity(GravityFlags gravity) => Attributes.Gravity = gravity;
-        public void RequestFeature(WindowFeatures featureId) { }
         public void SetDimAmount(float amount) => Attributes.DimAmount = amount;
         public T FindViewById<T>(int id) where T : View => DecorView.FindViewById<T>(id);
     }
-
-    public enum WindowFeatures { NoTitle = 1, ActionBar = 8, ActionBarOverlay = 9, Progress = 2, IndeterminateProgress = 5, ContentTransitions = 12 }
 }
 
 namespace Android.Views.InputMethods
 {
     public enum HideSoftInputFlags { None = 0, ImplicitOnly = 1, NotAlways = 2 }
-    public enum ShowFlags { Implicit = 1, Forced = 2 }
-    public enum ShowSoftInputFlags { None = 0, Implicit = 1, Forced = 2 }
-    [Flags]
-    public enum ImeAction { Unspecified = 0, None = 1, Go = 2, Search = 3, Send = 4, Next = 5, Done = 6, Previous = 7, ImeMaskAction = 255 }
 
     public class InputMethodManager : Java.Lang.Object
     {
         public bool HideSoftInputFromWindow(Android.OS.IBinder windowToken, HideSoftInputFlags flags) => true;
-        public bool ShowSoftInput(View view, ShowFlags flags) => true;
-        public void ToggleSoftInput(ShowFlags showFlags, HideSoftInputFlags hideFlags) { }
         public bool IsAcceptingText => false;
     }
 }
@@ -450,28 +418,4 @@ namespace Android.Util
             _ => value,
         };
     }
-
-    public static class Log
-    {
-        static int Write(string level, string tag, string msg) { System.Diagnostics.Debug.WriteLine($"{level}/{tag}: {msg}"); return 0; }
-        public static int Debug(string tag, string msg) => Write("D", tag, msg);
-        public static int Info(string tag, string msg) => Write("I", tag, msg);
-        public static int Warn(string tag, string msg) => Write("W", tag, msg);
-        public static int Error(string tag, string msg) => Write("E", tag, msg);
-        public static int Verbose(string tag, string msg) => Write("V", tag, msg);
-        public static int Debug(string tag, string format, params object[] args) => Write("D", tag, string.Format(format, args));
-        public static int Info(string tag, string format, params object[] args) => Write("I", tag, string.Format(format, args));
-        public static int Warn(string tag, string format, params object[] args) => Write("W", tag, string.Format(format, args));
-        public static int Error(string tag, string format, params object[] args) => Write("E", tag, string.Format(format, args));
-        public static int Verbose(string tag, string format, params object[] args) => Write("V", tag, string.Format(format, args));
-    }
-
-    public static class Base64
-    {
-        public static byte[] Decode(string str, Base64Flags flags) => Convert.FromBase64String(str);
-        public static string EncodeToString(byte[] input, Base64Flags flags) => Convert.ToBase64String(input);
-    }
-
-    [Flags]
-    public enum Base64Flags { Default = 0, NoPadding = 1, NoWrap = 2, Crlf = 4, UrlSafe = 8 }
 }

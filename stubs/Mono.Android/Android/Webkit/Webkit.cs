@@ -52,15 +52,10 @@ namespace Android.Webkit
         public bool JavaScriptCanOpenWindowsAutomatically { get; set; }
         public bool MediaPlaybackRequiresUserGesture { get; set; }
         public string UserAgentString { get; set; } = "AndroidHost";
-        public CacheModes CacheMode { get; set; }
-        public MixedContentHandling MixedContentMode { get; set; }
         public void SetSupportZoom(bool support) { }
         public void SetAppCacheEnabled(bool flag) { }
         public void SetGeolocationEnabled(bool flag) { }
     }
-
-    public enum CacheModes { Default = -1, NoCache = 2, CacheElseNetwork = 1, CacheOnly = 3 }
-    public enum MixedContentHandling { AlwaysAllow = 0, NeverAllow = 1, CompatibilityMode = 2 }
 
     public interface IValueCallback : IJavaObject { void OnReceiveValue(Java.Lang.Object value); }
     public interface IWebResourceRequest : IJavaObject { Android.Net.Uri Url { get; } bool IsForMainFrame { get; } string Method { get; } }
@@ -81,10 +76,7 @@ namespace Android.Webkit
     public class WebChromeClient : Java.Lang.Object
     {
         public virtual void OnProgressChanged(WebView view, int newProgress) { }
-        public virtual bool OnConsoleMessage(ConsoleMessage consoleMessage) => false;
     }
-
-    public class ConsoleMessage : Java.Lang.Object { public string Message() => ""; }
 
     public partial class CookieManager : Java.Lang.Object
     {

@@ -131,7 +131,6 @@ namespace Android.Widget
         public long GetItemIdAtPosition(int position) => RawAdapter?.GetItemId(position) ?? -1;
         public void SetOnItemClickListener(IOnItemClickListener l) => itemClickListener = l;
         public void SetOnItemSelectedListener(IOnItemSelectedListener l) => itemSelectedListener = l;
-        public OnItemSelectedListenerProperty OnItemSelectedListener { set => itemSelectedListener = value; }
         public bool PerformItemClick(View view, int position, long id)
         {
             itemClickListener?.OnItemClick(this, view, position, id);
@@ -153,11 +152,6 @@ namespace Android.Widget
 
         public interface IOnItemClickListener : IJavaObject { void OnItemClick(AdapterView parent, View view, int position, long id); }
         public interface IOnItemSelectedListener : IJavaObject { void OnItemSelected(AdapterView parent, View view, int position, long id); void OnNothingSelected(AdapterView parent); }
-        public abstract class OnItemSelectedListenerProperty : Java.Lang.Object, IOnItemSelectedListener
-        {
-            public abstract void OnItemSelected(AdapterView parent, View view, int position, long id);
-            public abstract void OnNothingSelected(AdapterView parent);
-        }
         public class ItemClickEventArgs : EventArgs
         {
             public ItemClickEventArgs(AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }
@@ -199,14 +193,11 @@ namespace Android.Widget
         protected AbsListView(Context context, IAttributeSet attrs) : base(context, attrs) { }
         protected AbsListView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public override IListAdapter Adapter { get => adapter; set => adapter = value; }
-        public ChoiceMode ChoiceMode { get; set; }
         public bool FastScrollEnabled { get; set; }
         public bool SmoothScrollbarEnabled { get; set; }
-        public event EventHandler<ScrollEventArgs> Scroll;
         public void SmoothScrollToPosition(int position) { }
         public void SetItemChecked(int position, bool value) { if (value) CheckedItemPosition = position; }
         public int CheckedItemPosition { get; private set; } = -1;
-        public class ScrollEventArgs : EventArgs { }
     }
 
     public partial class ListView : AbsListView
@@ -218,13 +209,6 @@ namespace Android.Widget
         public Android.Graphics.Drawables.Drawable Divider { get; set; }
         public void AddHeaderView(View v) { }
         public void AddFooterView(View v) { }
-    }
-
-    public class GridView : AbsListView
-    {
-        public GridView(Context context) : base(context) { }
-        public GridView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public int NumColumns { get; set; }
     }
 
     public class Spinner : AdapterView<ISpinnerAdapter>

@@ -16,7 +16,6 @@ namespace Android.Widget
 {
     public enum Orientation { Horizontal = 0, Vertical = 1 }
     public enum ToastLength { Short = 0, Long = 1 }
-    public enum ChoiceMode { None = 0, Single = 1, Multiple = 2 }
 
     public interface ICheckable : IJavaObject
     {
@@ -38,7 +37,6 @@ namespace Android.Widget
         public event EventHandler<TextChangedEventArgs> BeforeTextChanged;
         public event EventHandler<TextChangedEventArgs> TextChanged;
         public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
-        public event EventHandler<EditorActionEventArgs> EditorAction;
 
         public string Text { get => text; set => SetTextValue(value ?? ""); }
         public Java.Lang.ICharSequence TextFormatted { get => new Java.Lang.String(text); set => Text = value?.ToString(); }
@@ -72,18 +70,8 @@ namespace Android.Widget
         public void RemoveTextChangedListener(ITextWatcher watcher) => watchers.Remove(watcher);
         public void SetHint(int resid) => Hint = Context.GetString(resid);
 
-        /// <summary>What the keyboard's action key does (Done, Go, Search...).</summary>
-        public void OnEditorAction(Android.Views.InputMethods.ImeAction actionCode)
-        {
-            bool handled = editorActionListener?.OnEditorAction(this, actionCode, null) ?? false;
-            if (!handled) EditorAction?.Invoke(this, new EditorActionEventArgs(false, actionCode, null));
-        }
-        IOnEditorActionListener editorActionListener;
-        public void SetOnEditorActionListener(IOnEditorActionListener l) => editorActionListener = l;
-
         public Color CurrentTextColor { get; private set; } = Color.Black;
         public void SetTextColor(Color color) => CurrentTextColor = color;
-        public void SetTextColor(Android.Content.Res.ColorStateList colors) => CurrentTextColor = new Color(colors.DefaultColor);
         public void SetHintTextColor(Color color) { }
         public void SetLinkTextColor(Color color) { }
         public float TextSize { get; set; } = 14;
@@ -109,28 +97,13 @@ namespace Android.Widget
         public void SetCompoundDrawablesWithIntrinsicBounds(Drawable left, Drawable top, Drawable right, Drawable bottom) { }
         public void SetCompoundDrawables(Drawable left, Drawable top, Drawable right, Drawable bottom) { }
         public int CompoundDrawablePadding { get; set; }
-        public TextUtils.TruncateAt Ellipsize { get; set; }
         public InputTypes InputType { get; set; }
-        public Android.Views.InputMethods.ImeAction ImeOptions { get; set; }
         public Android.Text.Method.IMovementMethod MovementMethod { get; set; }
-        public Android.Text.Method.ITransformationMethod TransformationMethod { get; set; }
-        public IInputFilter[] GetFilters() => filters;
-        public void SetFilters(IInputFilter[] filters) => this.filters = filters;
-        IInputFilter[] filters = new IInputFilter[0];
         public TextPaint Paint { get; } = new TextPaint();
         public int LineCount => text.Split('\n').Length;
         public int LineHeight => (int)(TextSize * 1.2f);
-        public Android.Text.Layout Layout => null;
         public bool Editable => this is EditText;
 
-        public interface IOnEditorActionListener : IJavaObject { bool OnEditorAction(TextView v, Android.Views.InputMethods.ImeAction actionId, KeyEvent e); }
-        public class EditorActionEventArgs : EventArgs
-        {
-            public EditorActionEventArgs(bool handled, Android.Views.InputMethods.ImeAction actionId, KeyEvent e) { Handled = handled; ActionId = actionId; Event = e; }
-            public bool Handled { get; set; }
-            public Android.Views.InputMethods.ImeAction ActionId { get; }
-            public KeyEvent Event { get; }
-        }
         public sealed class BufferType : Java.Lang.Enum
         {
             BufferType() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
@@ -197,16 +170,8 @@ namespace Android.Widget
         public void SetOnCheckedChangeListener(IOnCheckedChangeListener l) => listener = l;
         public void SetButtonDrawable(int resId) { }
         public void SetButtonDrawable(Drawable d) { }
-        public Android.Content.Res.ColorStateList ButtonTintList { get; set; }
         public interface IOnCheckedChangeListener : IJavaObject { void OnCheckedChanged(CompoundButton buttonView, bool isChecked); }
         public class CheckedChangeEventArgs : EventArgs { public CheckedChangeEventArgs(bool isChecked) { IsChecked = isChecked; } public bool IsChecked { get; } }
-    }
-
-    public class CheckBox : CompoundButton
-    {
-        public CheckBox(Context context) : base(context) { }
-        public CheckBox(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        protected CheckBox(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
     public class Switch : CompoundButton
@@ -218,12 +183,6 @@ namespace Android.Widget
         public string TextOff { get; set; }
         public Drawable ThumbDrawable { get; set; }
         public Drawable TrackDrawable { get; set; }
-    }
-
-    public class ToggleButton : CompoundButton
-    {
-        public ToggleButton(Context context) : base(context) { }
-        public ToggleButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
     }
 
     public class RadioButton : CompoundButton
@@ -301,15 +260,6 @@ namespace Android.Widget
 
     public enum LayoutRules { LeftOf = 0, RightOf = 1, Above = 2, Below = 3, AlignBaseline = 4, AlignLeft = 5, AlignTop = 6, AlignRight = 7, AlignBottom = 8, AlignParentLeft = 9, AlignParentTop = 10, AlignParentRight = 11, AlignParentBottom = 12, CenterInParent = 13, CenterHorizontal = 14, CenterVertical = 15, StartOf = 16, EndOf = 17, AlignParentStart = 20, AlignParentEnd = 21 }
 
-    public class ScrollView : FrameLayout
-    {
-        public ScrollView(Context context) : base(context) { }
-        public ScrollView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public void FullScroll(FocusSearchDirection direction) { }
-        public void SmoothScrollTo(int x, int y) => ScrollTo(x, y);
-        public bool FillViewport { get; set; }
-    }
-
     public class HorizontalScrollView : FrameLayout
     {
         public HorizontalScrollView(Context context) : base(context) { }
@@ -325,23 +275,13 @@ namespace Android.Widget
         protected ImageView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public Drawable Drawable { get; private set; }
         public virtual void SetImageResource(int resId) => Drawable = resId == 0 ? null : Resources.GetDrawable(resId);
-        public virtual void SetImageBitmap(Bitmap bm) => Drawable = bm == null ? null : new BitmapDrawable(bm);
         public virtual void SetImageDrawable(Drawable drawable) => Drawable = drawable;
         public void SetImageURI(Android.Net.Uri uri) { }
-        public void SetScaleType(ScaleType scaleType) => ScaleTypeValue = scaleType;
-        public ScaleType ScaleTypeValue { get; private set; }
         public void SetColorFilter(Color color) { }
         public void SetColorFilter(Color color, PorterDuff.Mode mode) { }
         public void SetColorFilter(ColorFilter cf) { }
         public void ClearColorFilter() { }
         public bool AdjustViewBounds { get; set; }
-        public Android.Content.Res.ColorStateList ImageTintList { get; set; }
-
-        public sealed class ScaleType : Java.Lang.Enum
-        {
-            ScaleType() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
-            public static readonly ScaleType Center = new ScaleType(), CenterCrop = new ScaleType(), CenterInside = new ScaleType(), FitCenter = new ScaleType(), FitXy = new ScaleType(), FitStart = new ScaleType(), FitEnd = new ScaleType(), Matrix = new ScaleType();
-        }
     }
 
     public class ImageButton : ImageView
@@ -362,23 +302,6 @@ namespace Android.Widget
         public bool Indeterminate { get; set; }
         public Drawable IndeterminateDrawable { get; set; }
         public Drawable ProgressDrawable { get; set; }
-        public Android.Content.Res.ColorStateList IndeterminateTintList { get; set; }
-        public Android.Content.Res.ColorStateList ProgressTintList { get; set; }
-    }
-
-    public class SeekBar : ProgressBar
-    {
-        public SeekBar(Context context) : base(context) { }
-        public SeekBar(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public event EventHandler<ProgressChangedEventArgs> ProgressChanged;
-        public new int Progress { get => base.Progress; set { base.Progress = value; ProgressChanged?.Invoke(this, new ProgressChangedEventArgs(this, value, true)); } }
-        public class ProgressChangedEventArgs : EventArgs
-        {
-            public ProgressChangedEventArgs(SeekBar seekBar, int progress, bool fromUser) { SeekBar = seekBar; Progress = progress; FromUser = fromUser; }
-            public SeekBar SeekBar { get; }
-            public int Progress { get; }
-            public bool FromUser { get; }
-        }
     }
 
     public class RadioGroup : LinearLayout
@@ -478,7 +401,6 @@ namespace Android.Text
 {
     public interface ISpanned : Java.Lang.ICharSequence { }
     public interface IEditable : Java.Lang.ICharSequence { }
-    public interface IInputFilter : IJavaObject { }
 
     public interface ITextWatcher : IJavaObject
     {
@@ -537,41 +459,27 @@ namespace Android.Text
         NumberFlagDecimal = 8192, TextFlagCapWords = 8192, NumberFlagSigned = 4096, TextVariationNormal = 0
     }
 
-    public enum FromHtmlOptions { ModeLegacy = 0, ModeCompact = 63 }
-
     public static class Html
     {
         static string Strip(string source) => System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(
             System.Text.RegularExpressions.Regex.Replace(source ?? "", @"<br\s*/?>|</p>", "\n", System.Text.RegularExpressions.RegexOptions.IgnoreCase), "<[^>]+>", ""));
         public static ISpanned FromHtml(string source) => new SpannableString(Strip(source));
-        public static ISpanned FromHtml(string source, FromHtmlOptions flags) => new SpannableString(Strip(source));
     }
 
     public class TextPaint : Android.Graphics.Paint { }
-
-    public abstract class Layout : Java.Lang.Object { }
 
     public static class TextUtils
     {
         public static bool IsEmpty(string str) => string.IsNullOrEmpty(str);
         public static bool IsEmpty(Java.Lang.ICharSequence str) => str == null || str.Length() == 0;
         public static string Join(string delimiter, IEnumerable<object> tokens) => string.Join(delimiter, tokens);
-        public sealed class TruncateAt : Java.Lang.Enum
-        {
-            TruncateAt() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
-            public static readonly TruncateAt End = new TruncateAt(), Start = new TruncateAt(), Middle = new TruncateAt(), Marquee = new TruncateAt();
-        }
     }
 }
 
 namespace Android.Text.Method
 {
     public interface IMovementMethod : IJavaObject { }
-    public interface ITransformationMethod : IJavaObject { }
     public class LinkMovementMethod : Java.Lang.Object, IMovementMethod { public static IMovementMethod Instance => new LinkMovementMethod(); }
-    public class ScrollingMovementMethod : Java.Lang.Object, IMovementMethod { }
-    public class PasswordTransformationMethod : Java.Lang.Object, ITransformationMethod { public static PasswordTransformationMethod Instance => new PasswordTransformationMethod(); }
-    public class HideReturnsTransformationMethod : Java.Lang.Object, ITransformationMethod { public static HideReturnsTransformationMethod Instance => new HideReturnsTransformationMethod(); }
 }
 
 namespace Java.Lang
@@ -580,11 +488,5 @@ namespace Java.Lang
     {
         public IllegalStateException() { }
         public IllegalStateException(string message) : base(message) { }
-    }
-
-    public class IllegalArgumentException : RuntimeException
-    {
-        public IllegalArgumentException() { }
-        public IllegalArgumentException(string message) : base(message) { }
     }
 }

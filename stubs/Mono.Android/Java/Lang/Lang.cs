@@ -24,15 +24,6 @@ namespace Java.Lang
         public void Run() => handler?.Invoke();
     }
 
-    public class Thread : Object
-    {
-        readonly System.Threading.Thread thread;
-        public Thread(Action runnable) { thread = new System.Threading.Thread(() => runnable()) { IsBackground = true }; }
-        public Thread(IRunnable runnable) : this(runnable.Run) { }
-        public void Start() => thread.Start();
-        public static void Sleep(long millis) => System.Threading.Thread.Sleep((int)millis);
-    }
-
     public sealed partial class String : Object, ICharSequence
     {
         readonly string value;

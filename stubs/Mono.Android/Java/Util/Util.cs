@@ -22,25 +22,3 @@ namespace Java.Util
         public override string ToString() => culture.Name.Replace('-', '_');
     }
 }
-
-namespace Java.Lang
-{
-    static class JavaFormat
-    {
-        static readonly Regex spec = new Regex(@"%(?:(\d+)\$)?[-#+ 0,(]*\d*(?:\.\d+)?([sdfxXc%n])");
-
-        public static string Format(string format, object[] args)
-        {
-            if (format == null) return null;
-            int next = 0;
-            return spec.Replace(format, m =>
-            {
-                var kind = m.Groups[2].Value;
-                if (kind == "%") return "%";
-                if (kind == "n") return "\n";
-                int index = m.Groups[1].Success ? int.Parse(m.Groups[1].Value) - 1 : next++;
-                return index < args.Length ? Convert.ToString(args[index], CultureInfo.CurrentCulture) : m.Value;
-            });
-        }
-    }
-}
