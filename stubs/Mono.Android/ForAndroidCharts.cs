@@ -16,11 +16,11 @@ namespace Android.Views
     }
 
     [Flags]
-    public enum MetaKeyStates { None = 0, ShiftOn = 1, AltOn = 2, CtrlOn = 4096 }
+    public enum MetaKeyStates { None = 0 }
 
     /// <summary>The system bars' state flags, as a view's SystemUiVisibility takes them (the SystemUiFlags values).</summary>
     [Flags]
-    public enum StatusBarVisibility { Visible = 0, Hidden = 1 }
+    public enum StatusBarVisibility { }
 
     public sealed partial class MotionEvent
     {
@@ -29,8 +29,6 @@ namespace Android.Views
         {
             public float X;
             public float Y;
-            public float Pressure = 1;
-            public float Size;
         }
 
         public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, MetaKeyStates metaState) => Obtain(downTime, eventTime, action, x, y, (int)metaState);
@@ -56,7 +54,6 @@ namespace Android.OS
     {
         /// <summary>Milliseconds since the system started.</summary>
         public static long UptimeMillis() => System.Environment.TickCount64;
-        public static long ElapsedRealtime() => System.Environment.TickCount64;
     }
 }
 
@@ -75,7 +72,6 @@ namespace AndroidX.Core.View
     public static class ViewCompat
     {
         public static void SetElevation(Android.Views.View view, float elevation) => view.Elevation = elevation;
-        public static float GetElevation(Android.Views.View view) => view.Elevation;
     }
 }
 
@@ -91,10 +87,8 @@ namespace Google.Android.Material.Tabs
 {
     public partial class TabLayout
     {
-        public const int ModeScrollable = 0;
         public const int ModeFixed = 1;
         public const int GravityFill = 0;
-        public const int GravityCenter = 1;
     }
 }
 
@@ -104,10 +98,7 @@ namespace Google.Android.Material.FloatingActionButton
     [global::Android.Runtime.Register("com/google/android/material/floatingactionbutton/FloatingActionButton")]
     public class FloatingActionButton : global::Android.Widget.ImageButton
     {
-        public FloatingActionButton(Context context) : base(context) { }
         public FloatingActionButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public void Show() => Visibility = global::Android.Views.ViewStates.Visible;
-        public void Hide() => Visibility = global::Android.Views.ViewStates.Gone;
     }
 }
 

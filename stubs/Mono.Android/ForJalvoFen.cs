@@ -139,8 +139,6 @@ namespace Android.Content.PM
         readonly List<ShortcutInfo> dynamicShortcuts = new List<ShortcutInfo>();
         readonly List<ShortcutInfo> pinnedShortcuts = new List<ShortcutInfo>();
         public int MaxShortcutCountPerActivity => 4;
-        public IList<ShortcutInfo> DynamicShortcuts { get { lock (dynamicShortcuts) return dynamicShortcuts.ToList(); } }
-        public IList<ShortcutInfo> PinnedShortcuts { get { lock (pinnedShortcuts) return pinnedShortcuts.ToList(); } }
         public bool SetDynamicShortcuts(IList<ShortcutInfo> shortcuts) { lock (dynamicShortcuts) { dynamicShortcuts.Clear(); dynamicShortcuts.AddRange(shortcuts.Take(MaxShortcutCountPerActivity)); } return true; }
         public void RemoveAllDynamicShortcuts() { lock (dynamicShortcuts) dynamicShortcuts.Clear(); }
         public Intent CreateShortcutResultIntent(ShortcutInfo shortcut) => new Intent().PutExtra("shortcut_id", shortcut?.Id);
@@ -165,13 +163,10 @@ namespace Android.Graphics.Drawables
 
     public class ShapeDrawable : Drawable
     {
-        public ShapeDrawable() { }
         public ShapeDrawable(Shapes.Shape shape) { Shape = shape; }
         public Shapes.Shape Shape { get; set; }
         public Paint Paint { get; } = new Paint();
         int intrinsicWidth = -1, intrinsicHeight = -1;
-        public override int IntrinsicWidth => intrinsicWidth;
-        public override int IntrinsicHeight => intrinsicHeight;
         public void SetIntrinsicWidth(int width) => intrinsicWidth = width;
         public void SetIntrinsicHeight(int height) => intrinsicHeight = height;
         public override int Opacity => -3;
@@ -198,7 +193,7 @@ namespace Android.Graphics.Drawables.Shapes
 
 namespace Android.Media
 {
-    public enum RingtoneType { Ringtone = 1, Notification = 2, Alarm = 4, All = 7 }
+    public enum RingtoneType { Notification = 2 }
 
     public partial class RingtoneManager
     {
@@ -210,14 +205,11 @@ namespace Android.Net.Http
 {
     public class SslError : Java.Lang.Object
     {
-        public SslError(string url) { Url = url; }
-        public string Url { get; }
     }
 
     public class SslErrorHandler : Java.Lang.Object
     {
         public bool? Proceeded { get; private set; }
-        public void Proceed() => Proceeded = true;
         public void Cancel() => Proceeded = false;
     }
 }
@@ -229,13 +221,12 @@ namespace Android.OS
         public static string Serial => "unknown";
     }
 
-    [Flags] public enum WakeLockFlags { Partial = 1, ScreenDim = 6, ScreenBright = 10, Full = 26 }
+    [Flags] public enum WakeLockFlags { Partial = 1 }
 
     /// <summary>Wake locks: held until released (a count per lock).</summary>
     public class PowerManager : Java.Lang.Object
     {
         public WakeLock NewWakeLock(WakeLockFlags levelAndFlags, string tag) => new WakeLock(tag);
-        public bool IsInteractive => true;
 
         public class WakeLock : Java.Lang.Object
         {
@@ -320,7 +311,6 @@ namespace Android.Views
         protected virtual int ComputeVerticalScrollRange() => Height;
         public static View Inflate(Context context, int resource, ViewGroup root) => LayoutInflater.From(context).Inflate(resource, root);
         public bool VerticalScrollBarEnabled { get; set; } = true;
-        public bool HorizontalScrollBarEnabled { get; set; } = true;
     }
 
     public partial interface IViewParent
@@ -338,7 +328,7 @@ namespace Android.Webkit
 
     public partial class WebSettings
     {
-        public enum LayoutAlgorithm { Normal = 0, SingleColumn = 1, NarrowColumns = 2, TextAutosizing = 3 }
+        public enum LayoutAlgorithm { Normal = 0 }
         public LayoutAlgorithm Layout { get; private set; }
         public void SetLayoutAlgorithm(LayoutAlgorithm algorithm) => Layout = algorithm;
     }
@@ -355,16 +345,10 @@ namespace Android.Webkit
 
     public class WebResourceResponse : Java.Lang.Object
     {
-        public WebResourceResponse(string mimeType, string encoding, Stream data) { MimeType = mimeType; Encoding = encoding; Data = data; }
-        public string MimeType { get; }
-        public string Encoding { get; }
-        public Stream Data { get; }
-        public int StatusCode { get; set; } = 200;
     }
 
     public class WebResourceError : Java.Lang.Object
     {
-        public WebResourceError(ClientError errorCode, string description) { ErrorCode = errorCode; Description = description; }
         public ClientError ErrorCode { get; }
         public string Description { get; }
     }
@@ -454,7 +438,7 @@ namespace AndroidX.Core.App
     /// <summary>Notifications built the support library's way: the parts shown (title, text, tap intent) kept in a Notification.</summary>
     public static class NotificationCompat
     {
-        public const int PriorityDefault = 0, PriorityHigh = 1, PriorityMax = 2;
+        public const int PriorityHigh = 1;
 
         public class Builder : Java.Lang.Object
         {
@@ -493,7 +477,6 @@ namespace AndroidX.Fragment.App
     public partial class DialogFragment
     {
         public DialogFragment() { }
-        protected DialogFragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
     public partial class FragmentManager
@@ -532,11 +515,9 @@ namespace Java.IO
     {
         readonly Stream stream;
         public FileInputStream(File file) { stream = System.IO.File.OpenRead(file.Path); }
-        public FileInputStream(string name) { stream = System.IO.File.OpenRead(name); }
 
         /// <summary>Reads up to buffer's length; -1 at the end of the file.</summary>
         public int Read(byte[] buffer) { int n = stream.Read(buffer, 0, buffer.Length); return n == 0 ? -1 : n; }
-        public void Close() => stream.Dispose();
         protected override void Dispose(bool disposing) { if (disposing) stream.Dispose(); base.Dispose(disposing); }
     }
 }
@@ -559,8 +540,6 @@ namespace Java.Lang
         readonly StringBuilder text;
         public StringBuffer(string text) { this.text = new StringBuilder(text ?? ""); }
         public StringBuffer Append(Object value) { text.Append(value?.ToString() ?? "null"); return this; }
-        public StringBuffer Append(string value) { text.Append(value ?? "null"); return this; }
-        public int Length() => text.Length;
         public override string ToString() => text.ToString();
     }
 }
@@ -572,10 +551,6 @@ namespace Java.Net
         readonly Uri uri;
         public URL(string spec) { uri = new Uri(spec); }
         public string Host => uri.Host;
-        public string Protocol => uri.Scheme;
-        public int Port => uri.IsDefaultPort ? -1 : uri.Port;
-        public string Path => uri.AbsolutePath;
-        public string Query => uri.Query.TrimStart('?');
         public override string ToString() => uri.OriginalString;
     }
 }
@@ -585,7 +560,6 @@ namespace Java.Util
     /// <summary>A moment in time (milliseconds since 1970, UTC).</summary>
     public class Date : Java.Lang.Object
     {
-        public Date() : this(DateTimeOffset.UtcNow.ToUnixTimeMilliseconds()) { }
         public Date(long milliseconds) { Time = milliseconds; }
         public long Time { get; }
         internal DateTime ToLocalDateTime() => DateTimeOffset.FromUnixTimeMilliseconds(Time).LocalDateTime;
@@ -598,7 +572,7 @@ namespace Java.Text
 
     public class DateFormat : Format
     {
-        public const int Full = 0, Long = 1, Medium = 2, Short = 3;
+        public const int Short = 3;
         protected string Pattern;
         protected CultureInfo Culture = CultureInfo.CurrentCulture;
 
@@ -620,7 +594,6 @@ namespace Java.Text
     /// <summary>Java's date pattern letters, turned into .NET's ("a" is the AM/PM marker).</summary>
     public class SimpleDateFormat : DateFormat
     {
-        public SimpleDateFormat(string pattern) : this(pattern, null) { }
         public SimpleDateFormat(string pattern, Java.Util.Locale locale)
         {
             Culture = CultureOf(locale);

@@ -50,7 +50,6 @@ namespace Android.Bluetooth
             this.device = device;
         }
 
-        public bool IsConnected => client?.Connected ?? false;
         public Stream InputStream => client?.GetStream();
         public Stream OutputStream => client?.GetStream();
 

@@ -36,15 +36,12 @@ namespace Xamarin.Forms
             DependencyService.Register<ISystemResourcesProvider, SystemResourcesProvider>();
             Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute), typeof(ExportCellAttribute), typeof(ExportImageSourceHandlerAttribute) });
         }
-
-        public static void SetFlags(params string[] flags) => Device.SetFlags(flags);
     }
 
     [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
     public sealed class ExportRendererAttribute : HandlerAttribute
     {
         public ExportRendererAttribute(Type handler, Type target) : base(handler, target) { }
-        public ExportRendererAttribute(Type handler, Type target, Type[] supportedVisuals) : base(handler, target, supportedVisuals) { }
     }
 
     [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]

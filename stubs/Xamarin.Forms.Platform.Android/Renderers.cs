@@ -24,13 +24,9 @@ namespace Xamarin.Forms.Platform.Android
 
     public partial interface IVisualElementRenderer : IRegisterable, IDisposable
     {
-        VisualElement Element { get; }
         VisualElementTracker Tracker { get; }
         AView View { get; }
-        event EventHandler<VisualElementChangedEventArgs> ElementChanged;
-        SizeRequest GetDesiredSize(int widthConstraint, int heightConstraint);
         void SetElement(VisualElement element);
-        void UpdateLayout();
     }
 
     public class VisualElementTracker : IDisposable
@@ -44,17 +40,12 @@ namespace Xamarin.Forms.Platform.Android
     {
         protected VisualElementRenderer(Context context) : base(context) { Tracker = new VisualElementTracker(this); }
         protected VisualElementRenderer() : this(Forms.Context) { }
-        protected VisualElementRenderer(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public TElement Element { get; private set; }
-        VisualElement IVisualElementRenderer.Element => Element;
         public VisualElementTracker Tracker { get; }
         public AView View => this;
         public event EventHandler<VisualElementChangedEventArgs> ElementChanged;
         public event EventHandler<ElementChangedEventArgs<TElement>> ElementChangedGeneric;
-
-        public virtual SizeRequest GetDesiredSize(int widthConstraint, int heightConstraint) => new SizeRequest(new Size(widthConstraint, heightConstraint));
-        public void UpdateLayout() => Tracker.UpdateLayout();
 
         public void SetElement(TElement element)
         {
@@ -79,25 +70,21 @@ namespace Xamarin.Forms.Platform.Android
         protected ViewRenderer(Context context) : base(context) { }
         protected ViewRenderer() { }
         public TNativeView Control { get; private set; }
-        protected virtual TNativeView CreateNativeControl() => default;
         protected void SetNativeControl(TNativeView control)
         {
             if (Control != null) RemoveView(Control);
             Control = control;
             if (control != null) AddView(control);
         }
-        public override SizeRequest GetDesiredSize(int widthConstraint, int heightConstraint) => base.GetDesiredSize(widthConstraint, heightConstraint);
     }
 
     public class ViewRenderer : ViewRenderer<View, AView>
     {
         public ViewRenderer(Context context) : base(context) { }
-        public ViewRenderer() { }
     }
 
     public class EntryRenderer : ViewRenderer<Entry, global::Android.Widget.EditText>
     {
-        public EntryRenderer(Context context) : base(context) { }
         public EntryRenderer() { }
         protected override void OnElementChanged(ElementChangedEventArgs<Entry> e)
         {
@@ -108,7 +95,6 @@ namespace Xamarin.Forms.Platform.Android
 
     public class EditorRenderer : ViewRenderer<Editor, global::Android.Widget.EditText>
     {
-        public EditorRenderer(Context context) : base(context) { }
         public EditorRenderer() { }
         protected override void OnElementChanged(ElementChangedEventArgs<Editor> e)
         {
@@ -119,7 +105,6 @@ namespace Xamarin.Forms.Platform.Android
 
     public class LabelRenderer : ViewRenderer<Label, global::Android.Widget.TextView>
     {
-        public LabelRenderer(Context context) : base(context) { }
         public LabelRenderer() { }
         protected override void OnElementChanged(ElementChangedEventArgs<Label> e)
         {
@@ -130,7 +115,6 @@ namespace Xamarin.Forms.Platform.Android
 
     public class SearchBarRenderer : ViewRenderer<SearchBar, global::Android.Widget.SearchView>
     {
-        public SearchBarRenderer(Context context) : base(context) { }
         public SearchBarRenderer() { }
         protected override void OnElementChanged(ElementChangedEventArgs<SearchBar> e)
         {
@@ -142,7 +126,6 @@ namespace Xamarin.Forms.Platform.Android
     public class BoxRenderer : VisualElementRenderer<BoxView>
     {
         public BoxRenderer(Context context) : base(context) { }
-        public BoxRenderer() { }
     }
 
     sealed class DefaultRenderer : VisualElementRenderer<VisualElement>
@@ -154,7 +137,6 @@ namespace Xamarin.Forms.Platform.Android
     {
         public static readonly BindableProperty RendererProperty = BindableProperty.CreateAttached("Renderer", typeof(IVisualElementRenderer), typeof(Platform), null);
 
-        public static IVisualElementRenderer GetRenderer(VisualElement bindable) => (IVisualElementRenderer)bindable.GetValue(RendererProperty);
         public static void SetRenderer(VisualElement bindable, IVisualElementRenderer value) => bindable.SetValue(RendererProperty, value);
 
         public static IVisualElementRenderer CreateRendererWithContext(VisualElement element, Context context)
@@ -172,7 +154,5 @@ namespace Xamarin.Forms.Platform.Android
     {
         public static global::Android.Graphics.Color ToAndroid(this Color self) =>
             new global::Android.Graphics.Color((byte)(byte.MaxValue * self.R), (byte)(byte.MaxValue * self.G), (byte)(byte.MaxValue * self.B), (byte)(byte.MaxValue * self.A));
-        public static global::Android.Graphics.Color ToAndroid(this Color self, Color defaultColor) => self == Color.Default ? defaultColor.ToAndroid() : self.ToAndroid();
-        public static Color ToColor(this global::Android.Graphics.Color color) => Color.FromUint((uint)color.ToArgb());
     }
 }

@@ -27,7 +27,6 @@ namespace AndroidX.Core.Content
     {
         public static Android.Graphics.Color GetColor(Context context, int id) => context.Resources.GetColor(id);
         public static Android.Graphics.Drawables.Drawable GetDrawable(Context context, int id) => context.Resources.GetDrawable(id);
-        public static int CheckSelfPermission(Context context, string permission) => (int)Android.Content.PM.Permission.Granted;
         public static void StartForegroundService(Context context, Intent intent) => context.StartService(intent);
     }
 }
@@ -64,8 +63,6 @@ namespace AndroidX.Fragment.App
         public string GetString(int resId) => Resources.GetString(resId);
         public void SetHasOptionsMenu(bool hasMenu) => HasOptionsMenu = hasMenu;
         public void StartActivity(Intent intent) => RequireActivity().StartActivity(intent);
-        public void StartActivityForResult(Intent intent, int requestCode) => RequireActivity().StartActivityForResult(intent, requestCode);
-        public void RequestPermissions(string[] permissions, int requestCode) => ActivityThread.Post(() => OnRequestPermissionsResult(requestCode, permissions, permissions.Select(_ => Android.Content.PM.Permission.Granted).ToArray()));
 
         public virtual void OnAttach(Context context) { }
         public virtual void OnCreate(Bundle savedInstanceState) { }
@@ -240,7 +237,6 @@ namespace AndroidX.AppCompat.App
         /// <summary>The toolbar set as the action bar.</summary>
         public AndroidX.AppCompat.Widget.Toolbar Toolbar { get; private set; }
         public virtual bool OnSupportNavigateUp() { OnBackPressed(); return true; }
-        public void SupportInvalidateOptionsMenu() => InvalidateOptionsMenu();
     }
 
     public class AlertDialog : Android.App.AlertDialog

@@ -7,7 +7,5 @@ namespace Org.Json
     [Register("org/json/JSONObject", DoNotGenerateAcw = true)]
     public class JSONObject : Java.Lang.Object
     {
-        public JSONObject() { }
-        protected JSONObject(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 }

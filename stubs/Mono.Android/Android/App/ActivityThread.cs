@@ -189,14 +189,6 @@ namespace Android.App
             }
         }
 
-        internal static bool StopService(Intent intent)
-        {
-            Service s;
-            lock (services) { if (intent.ComponentType == null || !services.TryGetValue(intent.ComponentType, out s)) return false; services.Remove(intent.ComponentType); }
-            Post(s.OnDestroy);
-            return true;
-        }
-
         internal static void StopService(Service s)
         {
             lock (services) { var k = services.FirstOrDefault(kv => kv.Value == s).Key; if (k == null) return; services.Remove(k); }
@@ -210,9 +202,6 @@ namespace Android.App
             Post(() => { var s = ServiceFor(t); var binder = s.OnBind(intent); conn.OnServiceConnected(intent.Component, binder); });
             return true;
         }
-
-        internal static void RegisterReceiver(BroadcastReceiver r, IntentFilter f) { lock (receivers) receivers.Add((r, f)); }
-        internal static void UnregisterReceiver(BroadcastReceiver r) { lock (receivers) receivers.RemoveAll(x => x.Receiver == r); }
 
         internal static void SendBroadcast(Context from, Intent intent)
         {

@@ -10,33 +10,25 @@ using Android.OS;
 
 namespace Android.Content
 {
-    public enum FileCreationMode { Private = 0, WorldReadable = 1, WorldWriteable = 2, Append = 32768, MultiProcess = 4 }
+    public enum FileCreationMode { Private = 0, Append = 32768 }
 
     [Flags]
     public enum ActivityFlags
     {
-        NewTask = 0x10000000, ClearTop = 0x04000000, SingleTop = 0x20000000, ClearTask = 0x8000, NoHistory = 0x40000000,
-        ReorderToFront = 0x20000, NoAnimation = 0x10000, ExcludeFromRecents = 0x800000, GrantReadUriPermission = 1
+        NewTask = 0x10000000, ClearTop = 0x04000000, ClearTask = 0x8000, NoHistory = 0x40000000,
+        GrantReadUriPermission = 1
     }
 
     [Flags]
-    public enum Bind { None = 0, AutoCreate = 1 }
+    public enum Bind { AutoCreate = 1 }
 
     public abstract class Context : Java.Lang.Object
     {
         public const string LayoutInflaterService = "layout_inflater";
         public const string WindowService = "window";
         public const string NotificationService = "notification";
-        public const string ConnectivityService = "connectivity";
         public const string InputMethodService = "input_method";
-        public const string ClipboardService = "clipboard";
-        public const string AlarmService = "alarm";
-        public const string ActivityService = "activity";
         public const string ShortcutService = "shortcut";
-        public const string TelephonyService = "phone";
-        public const string LocationService = "location";
-        public const string VibratorService = "vibrator";
-        public const string AudioService = "audio";
         public const string PowerService = "power";
 
         protected Context() { }
@@ -48,17 +40,13 @@ namespace Android.Content
         public virtual string PackageName => ActivityThread.PackageName;
         public virtual Looper MainLooper => Looper.MainLooper;
         public virtual Java.IO.File FilesDir => new Java.IO.File(ActivityThread.DataDirectory("files"));
-        public virtual Java.IO.File CacheDir => new Java.IO.File(ActivityThread.DataDirectory("cache"));
-        public virtual Java.IO.File GetExternalFilesDir(string type) => new Java.IO.File(ActivityThread.DataDirectory(Path.Combine("external", type ?? "")));
         /// <summary>Like Java's FileOutputStream, unbuffered: what is written is in the file at once.</summary>
         public virtual Stream OpenFileOutput(string name, FileCreationMode mode) => new FileStream(Path.Combine(FilesDir.Path, name), mode == FileCreationMode.Append ? FileMode.Append : FileMode.Create, FileAccess.Write, FileShare.ReadWrite, 0);
-        public virtual Stream OpenFileInput(string name) => File.OpenRead(Path.Combine(FilesDir.Path, name));
         public virtual Java.IO.File GetDatabasePath(string name) => new Java.IO.File(Path.Combine(ActivityThread.DataDirectory("databases"), name));
         public virtual Android.Content.PM.PackageManager PackageManager => new Android.Content.PM.PackageManager();
         public virtual ContentResolver ContentResolver => new ContentResolver();
 
         public string GetString(int resId) => Resources.GetString(resId);
-        public Java.Lang.ICharSequence GetText(int resId) => new Java.Lang.String(Resources.GetString(resId));
 
         public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) => SharedPreferences.Open(name);
         public virtual object GetSystemService(string name) => ActivityThread.GetSystemService(this, name);
@@ -66,27 +54,20 @@ namespace Android.Content
         public virtual void StartActivity(Intent intent) => ActivityThread.StartActivity(this, intent, -1);
         public virtual void StartActivity(Type type) => StartActivity(new Intent(this, type));
         public virtual ComponentName StartService(Intent service) => ActivityThread.StartService(this, service);
-        public virtual bool StopService(Intent service) => ActivityThread.StopService(service);
         public virtual bool BindService(Intent service, IServiceConnection conn, Bind flags) => ActivityThread.BindService(this, service, conn);
         public virtual void UnbindService(IServiceConnection conn) { }
         public virtual void SendBroadcast(Intent intent) => ActivityThread.SendBroadcast(this, intent);
-        public virtual Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter) { ActivityThread.RegisterReceiver(receiver, filter); return null; }
-        public virtual void UnregisterReceiver(BroadcastReceiver receiver) => ActivityThread.UnregisterReceiver(receiver);
-        public virtual Android.Content.PM.Permission CheckSelfPermission(string permission) => Android.Content.PM.Permission.Granted;
     }
 
     public class ContextWrapper : Context
     {
-        public ContextWrapper(Context @base) { BaseContext = @base; }
         protected ContextWrapper() { }
         protected ContextWrapper(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public Context BaseContext { get; private set; }
-        protected virtual void AttachBaseContext(Context @base) { BaseContext = @base; }
     }
 
     public class ComponentName : Java.Lang.Object
     {
-        public ComponentName(Context context, Type cls) { PackageName = context?.PackageName; ClassName = cls.FullName; }
         public ComponentName(string pkg, string cls) { PackageName = pkg; ClassName = cls; }
         public string PackageName { get; }
         public string ClassName { get; }
@@ -97,13 +78,7 @@ namespace Android.Content
         public const string ActionMain = "android.intent.action.MAIN";
         public const string ActionView = "android.intent.action.VIEW";
         public const string ActionSend = "android.intent.action.SEND";
-        public const string ActionDial = "android.intent.action.DIAL";
-        public const string ActionCall = "android.intent.action.CALL";
         public const string CategoryLauncher = "android.intent.category.LAUNCHER";
-        public const string CategoryDefault = "android.intent.category.DEFAULT";
-        public const string ExtraText = "android.intent.extra.TEXT";
-        public const string ExtraSubject = "android.intent.extra.SUBJECT";
-        public const string ExtraEmail = "android.intent.extra.EMAIL";
         public const string ExtraStream = "android.intent.extra.STREAM";
         public const string ExtraShortcutIntent = "android.intent.extra.shortcut.INTENT";
         public const string ExtraShortcutName = "android.intent.extra.shortcut.NAME";
@@ -113,7 +88,6 @@ namespace Android.Content
         {
             public static ShortcutIconResource FromContext(Context context, int resourceId) => new ShortcutIconResource { ResourceName = context.Resources.GetResourceEntryName(resourceId) };
             public string ResourceName { get; set; }
-            public string PackageName { get; set; }
         }
 
         Bundle extras;
@@ -136,52 +110,25 @@ namespace Android.Content
 
         Bundle E => extras ??= new Bundle();
 
-        public Intent SetClass(Context packageContext, Type type) { ComponentType = type; return this; }
         public Intent SetAction(string action) { Action = action; return this; }
-        public Intent SetData(Android.Net.Uri data) { Data = data; return this; }
-        public Intent SetType(string type) { Type = type; return this; }
         public Intent SetDataAndType(Android.Net.Uri data, string type) { Data = data; Type = type; return this; }
         public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
         public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
         public Intent AddCategory(string category) { Categories.Add(category); return this; }
-        public Intent SetPackage(string packageName) => this;
         public static Intent CreateChooser(Intent target, string title) => target;
-        public static Intent CreateChooser(Intent target, Java.Lang.ICharSequence title) => target;
 
         public bool HasExtra(string name) => extras != null && extras.ContainsKey(name);
-        public void RemoveExtra(string name) => extras?.Remove(name);
         public Intent PutExtras(Bundle b) { E.PutAll(b); return this; }
         public Intent PutExtra(string name, string value) { E.PutString(name, value); return this; }
-        public Intent PutExtra(string name, int value) { E.PutInt(name, value); return this; }
-        public Intent PutExtra(string name, long value) { E.PutLong(name, value); return this; }
         public Intent PutExtra(string name, bool value) { E.PutBoolean(name, value); return this; }
-        public Intent PutExtra(string name, double value) { E.PutDouble(name, value); return this; }
-        public Intent PutExtra(string name, float value) { E.PutFloat(name, value); return this; }
-        public Intent PutExtra(string name, string[] value) { E.PutStringArray(name, value); return this; }
-        public Intent PutExtra(string name, int[] value) { E.PutIntArray(name, value); return this; }
-        public Intent PutExtra(string name, Bundle value) { E.PutBundle(name, value); return this; }
         public Intent PutExtra(string name, IParcelable value) { E.PutParcelable(name, value); return this; }
-        public Intent PutExtra(string name, Java.IO.ISerializable value) { E.PutSerializable(name, value); return this; }
 
         public string GetStringExtra(string name) => extras?.GetString(name);
-        public int GetIntExtra(string name, int defaultValue) => extras == null ? defaultValue : extras.GetInt(name, defaultValue);
-        public long GetLongExtra(string name, long defaultValue) => extras == null ? defaultValue : extras.GetLong(name, defaultValue);
-        public bool GetBooleanExtra(string name, bool defaultValue) => extras == null ? defaultValue : extras.GetBoolean(name, defaultValue);
-        public double GetDoubleExtra(string name, double defaultValue) => extras != null && extras.ContainsKey(name) ? extras.GetDouble(name) : defaultValue;
-        public float GetFloatExtra(string name, float defaultValue) => extras != null && extras.ContainsKey(name) ? extras.GetFloat(name) : defaultValue;
-        public string[] GetStringArrayExtra(string name) => extras?.GetStringArray(name);
-        public int[] GetIntArrayExtra(string name) => extras?.GetIntArray(name);
-        public Bundle GetBundleExtra(string name) => extras?.GetBundle(name);
-        public Java.Lang.Object GetParcelableExtra(string name) => extras?.GetParcelable(name);
-        public Java.IO.ISerializable GetSerializableExtra(string name) => extras?.GetSerializable(name);
     }
 
     public class IntentFilter : Java.Lang.Object
     {
-        public IntentFilter() { }
-        public IntentFilter(string action) { AddAction(action); }
         public List<string> Actions { get; } = new List<string>();
-        public void AddAction(string action) => Actions.Add(action);
         public bool HasAction(string action) => Actions.Contains(action);
     }
 
@@ -198,8 +145,6 @@ namespace Android.Content
 
     public interface IDialogInterface : Android.Runtime.IJavaObject
     {
-        void Cancel();
-        void Dismiss();
     }
 
     public interface IDialogInterfaceOnClickListener : Android.Runtime.IJavaObject
@@ -215,20 +160,14 @@ namespace Android.Content
 
     public class ContentResolver : Java.Lang.Object
     {
-        public Stream OpenInputStream(Android.Net.Uri uri) => File.OpenRead(uri.Path);
-        public Stream OpenOutputStream(Android.Net.Uri uri) => File.Create(uri.Path);
     }
 
     public interface ISharedPreferences : Android.Runtime.IJavaObject
     {
-        IDictionary<string, object> All { get; }
         bool Contains(string key);
         string GetString(string key, string defValue);
         int GetInt(string key, int defValue);
-        long GetLong(string key, long defValue);
-        float GetFloat(string key, float defValue);
         bool GetBoolean(string key, bool defValue);
-        ICollection<string> GetStringSet(string key, ICollection<string> defValues);
         ISharedPreferencesEditor Edit();
     }
 
@@ -236,12 +175,8 @@ namespace Android.Content
     {
         ISharedPreferencesEditor PutString(string key, string value);
         ISharedPreferencesEditor PutInt(string key, int value);
-        ISharedPreferencesEditor PutLong(string key, long value);
-        ISharedPreferencesEditor PutFloat(string key, float value);
         ISharedPreferencesEditor PutBoolean(string key, bool value);
-        ISharedPreferencesEditor PutStringSet(string key, ICollection<string> values);
         ISharedPreferencesEditor Remove(string key);
-        ISharedPreferencesEditor Clear();
         bool Commit();
         void Apply();
     }
@@ -282,15 +217,11 @@ namespace Android.Content
             }
         }
 
-        public IDictionary<string, object> All { get { lock (values) return new Dictionary<string, object>(values); } }
         public bool Contains(string key) { lock (values) return values.ContainsKey(key); }
         T Get<T>(string key, T defValue) { lock (values) return values.TryGetValue(key, out var v) && v is T t ? t : defValue; }
         public string GetString(string key, string defValue) => Get(key, defValue);
         public int GetInt(string key, int defValue) => Get(key, defValue);
-        public long GetLong(string key, long defValue) => Get(key, defValue);
-        public float GetFloat(string key, float defValue) => Get(key, defValue);
         public bool GetBoolean(string key, bool defValue) => Get(key, defValue);
-        public ICollection<string> GetStringSet(string key, ICollection<string> defValues) => Get<ICollection<string>>(key, defValues);
         public ISharedPreferencesEditor Edit() => new Editor(this);
 
         void Save()
@@ -313,12 +244,8 @@ namespace Android.Content
             ISharedPreferencesEditor Put(string key, object value) { changes[key] = value; return this; }
             public ISharedPreferencesEditor PutString(string key, string value) => Put(key, value ?? Removed);
             public ISharedPreferencesEditor PutInt(string key, int value) => Put(key, value);
-            public ISharedPreferencesEditor PutLong(string key, long value) => Put(key, value);
-            public ISharedPreferencesEditor PutFloat(string key, float value) => Put(key, value);
             public ISharedPreferencesEditor PutBoolean(string key, bool value) => Put(key, value);
-            public ISharedPreferencesEditor PutStringSet(string key, ICollection<string> values) => Put(key, values == null ? Removed : new List<string>(values));
             public ISharedPreferencesEditor Remove(string key) => Put(key, Removed);
-            public ISharedPreferencesEditor Clear() { clear = true; return this; }
             public void Apply() => Commit();
             public bool Commit()
             {
@@ -349,42 +276,27 @@ namespace Android.Net
         readonly string text;
         Uri(string text) { this.text = text; }
         public static Uri Parse(string uriString) => new Uri(uriString);
-        public static Uri FromFile(Java.IO.File file) => new Uri("file://" + file.AbsolutePath);
-        public string Scheme => System.Uri.TryCreate(text, UriKind.Absolute, out var u) ? u.Scheme : null;
-        public string Path => System.Uri.TryCreate(text, UriKind.Absolute, out var u) ? u.LocalPath : text;
-        public string Host => System.Uri.TryCreate(text, UriKind.Absolute, out var u) ? u.Host : null;
-        public string GetQueryParameter(string key)
-        {
-            if (!System.Uri.TryCreate(text, UriKind.Absolute, out var u)) return null;
-            foreach (var part in u.Query.TrimStart('?').Split('&'))
-            {
-                var kv = part.Split('=', 2);
-                if (System.Uri.UnescapeDataString(kv[0]) == key) return kv.Length > 1 ? System.Uri.UnescapeDataString(kv[1]) : "";
-            }
-            return null;
-        }
         public override string ToString() => text;
     }
 }
 
 namespace Android.Content.PM
 {
-    public enum Permission { Granted = 0, Denied = -1 }
+    public enum Permission { }
 
     [Flags]
-    public enum ConfigChanges { Orientation = 128, ScreenSize = 1024, KeyboardHidden = 32, Keyboard = 16, ScreenLayout = 256, UiMode = 512, SmallestScreenSize = 2048, Locale = 4, LayoutDirection = 8192, Density = 4096 }
+    public enum ConfigChanges { Orientation = 128, ScreenSize = 1024, KeyboardHidden = 32 }
 
-    public enum LaunchMode { Multiple = 0, SingleTop = 1, SingleTask = 2, SingleInstance = 3 }
+    public enum LaunchMode { SingleTask = 2 }
 
     [Flags]
-    public enum PackageInfoFlags { Activities = 1, MetaData = 128 }
+    public enum PackageInfoFlags { }
 
     public class PackageInfo : Java.Lang.Object
     {
         public string PackageName { get; set; }
         public string VersionName { get; set; }
         public int VersionCode { get; set; }
-        public long LongVersionCode => VersionCode;
     }
 
     public class PackageManager : Java.Lang.Object
@@ -392,7 +304,5 @@ namespace Android.Content.PM
         public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags) =>
             new PackageInfo { PackageName = packageName, VersionName = ActivityThread.VersionName, VersionCode = ActivityThread.VersionCode };
         public PackageInfo GetPackageInfo(string packageName, int flags) => GetPackageInfo(packageName, (PackageInfoFlags)flags);
-        public Intent GetLaunchIntentForPackage(string packageName) => null;
-        public bool HasSystemFeature(string name) => false;
     }
 }

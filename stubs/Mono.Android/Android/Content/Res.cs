@@ -11,16 +11,11 @@ using Android.Util;
 
 namespace Android.Content.Res
 {
-    public enum Orientation { Undefined = 0, Portrait = 1, Landscape = 2 }
+    public enum Orientation { Portrait = 1, Landscape = 2 }
 
     public class Configuration : Java.Lang.Object
     {
         public Orientation Orientation { get; set; } = Orientation.Portrait;
-        public Java.Util.Locale Locale { get; set; } = Java.Util.Locale.Default;
-        public int ScreenWidthDp { get; set; } = 411;
-        public int ScreenHeightDp { get; set; } = 731;
-        public int SmallestScreenWidthDp { get; set; } = 411;
-        public float FontScale { get; set; } = 1;
     }
 
     /// <summary>The app's resource ids (from its Resource designer classes) and values (Resources/values/*.xml).</summary>
@@ -58,7 +53,6 @@ namespace Android.Content.Res
         public string[] ResourceDirectories { get; }
 
         public string Name(int id) => byId.TryGetValue(id, out var k) ? k.Name : null;
-        public string TypeOf(int id) => byId.TryGetValue(id, out var k) ? k.Type : null;
 
         /// <summary>The id of a resource; ids that the designer lacks (e.g. "@+id/x" only in a layout) get a new one.</summary>
         public int Id(string type, string name)
@@ -75,8 +69,6 @@ namespace Android.Content.Res
 
         public bool Has(string type, string name) => byName.ContainsKey((type, name));
 
-        /// <summary>The file of a layout, menu, xml or drawable resource (first folder that holds it).</summary>
-        public string File(int id) => byId.TryGetValue(id, out var k) ? File(k.Type, k.Name) : null;
         public string File(string type, string name)
         {
             foreach (var dir in ResourceDirectories)
@@ -123,20 +115,10 @@ namespace Android.Content.Res
         }
 
         public string GetString(int id) => ValueOf("string", id) ?? Table.Name(id);
-        public Java.Lang.ICharSequence GetText(int id) => new Java.Lang.String(GetString(id));
-        public string[] GetStringArray(int id) =>
-            Table.Value("array", Table.Name(id))?.Elements("item").Select(i => Table.Resolve(i.Value.Trim())).ToArray() ?? new string[0];
-        public int GetInteger(int id) => int.Parse(ValueOf("integer", id) ?? "0", CultureInfo.InvariantCulture);
-        public bool GetBoolean(int id) => ValueOf("bool", id) == "true";
         public Android.Graphics.Color GetColor(int id) => Android.Graphics.Color.ParseColor(ValueOf("color", id) ?? "#000000");
-        public float GetDimension(int id) => ParseDimension(ValueOf("dimen", id));
-        public int GetDimensionPixelSize(int id) => (int)Math.Round(GetDimension(id));
-        public int GetDimensionPixelOffset(int id) => (int)GetDimension(id);
         public Android.Graphics.Drawables.Drawable GetDrawable(int id) => new Android.Graphics.Drawables.ResourceDrawable(id, Table.Name(id));
         public int GetIdentifier(string name, string defType, string defPackage) => Table.Has(defType, name) ? Table.Id(defType, name) : 0;
         public string GetResourceEntryName(int id) => Table.Name(id);
-        public string GetResourceName(int id) => Table.Name(id);
-        public Stream OpenRawResource(int id) => global::System.IO.File.OpenRead(Table.File(id) ?? Table.File("raw", Table.Name(id)));
 
         internal float ParseDimension(string text)
         {
@@ -162,8 +144,6 @@ namespace Android.Content.Res
             ?? throw new Java.IO.FileNotFoundException(name);
 
         public Stream Open(string fileName) => global::System.IO.File.OpenRead(Find(fileName));
-        public string[] List(string path) => roots.Select(r => Path.Combine(r, path)).Where(Directory.Exists)
-            .SelectMany(Directory.GetFileSystemEntries).Select(Path.GetFileName).Distinct().ToArray();
     }
 }
 
@@ -173,11 +153,9 @@ namespace Android.Util
     {
         public float Density { get; set; } = 2.625f;
         public float ScaledDensity { get; set; } = 2.625f;
-        public int DensityDpi { get; set; } = 420;
         public int WidthPixels { get; set; } = 1080;
         public int HeightPixels { get; set; } = 1920;
         public float Xdpi { get; set; } = 420;
-        public float Ydpi { get; set; } = 420;
     }
 }
 

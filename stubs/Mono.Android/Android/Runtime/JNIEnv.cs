@@ -17,8 +17,6 @@ namespace Android.Runtime
         readonly long bits;
         public JValue(IntPtr value) { bits = (long)value; }
         public JValue(int value) { bits = value; }
-        public JValue(bool value) { bits = value ? 1 : 0; }
-        public JValue(long value) { bits = value; }
         public JValue(IJavaObject value) { bits = value == null ? 0 : (long)value.Handle; }
     }
 
@@ -51,7 +49,6 @@ namespace Android.Runtime
         public static unsafe void CallVoidMethod(IntPtr jobject, IntPtr jmethod) { }
         public static unsafe void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { }
         public static unsafe IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => IntPtr.Zero;
-        public static unsafe bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => false;
         public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod) => false;
     }
 
@@ -91,7 +88,5 @@ namespace Android.Runtime
     [AttributeUsage(AttributeTargets.All)]
     public sealed class PreserveAttribute : Attribute
     {
-        public bool AllMembers { get; set; }
-        public bool Conditional { get; set; }
     }
 }

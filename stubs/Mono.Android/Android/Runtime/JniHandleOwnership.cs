@@ -1,5 +1,5 @@
 // Stand-in for Android.Runtime.JniHandleOwnership (Mono.Android).
 namespace Android.Runtime
 {
-    public enum JniHandleOwnership { DoNotTransfer = 0, TransferLocalRef = 1, TransferGlobalRef = 2 }
+    public enum JniHandleOwnership { DoNotTransfer = 0, TransferLocalRef = 1 }
 }

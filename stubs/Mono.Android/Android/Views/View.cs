@@ -231,8 +231,6 @@ namespace Android.Views
         public bool Post(Action action) => Handler.Post(action);
         public bool Post(Java.Lang.IRunnable action) => Handler.Post(action);
         public bool PostDelayed(Action action, long delayMillis) => Handler.PostDelayed(action, delayMillis);
-        public bool PostDelayed(Java.Lang.IRunnable action, long delayMillis) => Handler.PostDelayed(action, delayMillis);
-        public bool RemoveCallbacks(Java.Lang.IRunnable action) { Handler.RemoveCallbacks(action); return true; }
         public void GetLocationOnScreen(int[] location) { location[0] = Left; location[1] = Top; }
         public void GetLocationInWindow(int[] location) { location[0] = Left; location[1] = Top; }
         public bool GetGlobalVisibleRect(Rect r) { r.Set(Left, Top, Right, Bottom); return IsShown; }

@@ -471,7 +471,6 @@ namespace Android.Text
     public static class TextUtils
     {
         public static bool IsEmpty(string str) => string.IsNullOrEmpty(str);
-        public static bool IsEmpty(Java.Lang.ICharSequence str) => str == null || str.Length() == 0;
         public static string Join(string delimiter, IEnumerable<object> tokens) => string.Join(delimiter, tokens);
     }
 }
@@ -486,7 +485,6 @@ namespace Java.Lang
 {
     public class IllegalStateException : RuntimeException
     {
-        public IllegalStateException() { }
         public IllegalStateException(string message) : base(message) { }
     }
 }

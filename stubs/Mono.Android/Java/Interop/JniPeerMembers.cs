@@ -8,9 +8,7 @@ namespace Java.Interop
 
     public struct JniObjectReference : IDisposable
     {
-        public JniObjectReference(IntPtr handle) { Handle = handle; }
         public IntPtr Handle { get; }
-        public bool IsValid => Handle != IntPtr.Zero;
         /// <summary>Callers scope a returned reference with using; with no VM there is nothing to release.</summary>
         public void Dispose() { }
     }

@@ -8,8 +8,6 @@ namespace Java.Lang
 {
     public interface ICharSequence : IJavaObject
     {
-        int Length();
-        char CharAt(int index);
     }
 
     public interface IRunnable : IJavaObject
@@ -28,8 +26,6 @@ namespace Java.Lang
     {
         readonly string value;
         public String(string value) { this.value = value ?? ""; }
-        public int Length() => value.Length;
-        public char CharAt(int index) => value[index];
         public override string ToString() => value;
         public override bool Equals(object obj) => obj is String s && s.value == value;
         public override int GetHashCode() => value.GetHashCode();
@@ -39,21 +35,17 @@ namespace Java.Lang
     {
         readonly bool value;
         public Boolean(bool value) { this.value = value; }
-        public bool BooleanValue() => value;
         public override string ToString() => value ? "true" : "false";
     }
 
     public sealed class Integer : Object
     {
         readonly int value;
-        public Integer(int value) { this.value = value; }
-        public int IntValue() => value;
         public override string ToString() => value.ToString();
     }
 
     public partial class Throwable : System.Exception, IJavaObject, IJavaPeerable
     {
-        public Throwable() { }
         public Throwable(string message) : base(message) { }
         public Throwable(string message, System.Exception cause) : base(message, cause) { }
         protected Throwable(IntPtr javaReference, JniHandleOwnership transfer) { Handle = javaReference; }
@@ -69,14 +61,12 @@ namespace Java.Lang
 
     public class Exception : Throwable
     {
-        public Exception() { }
         public Exception(string message) : base(message) { }
         protected Exception(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
     public class RuntimeException : Exception
     {
-        public RuntimeException() { }
         public RuntimeException(string message) : base(message) { }
         protected RuntimeException(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }

@@ -44,8 +44,6 @@ namespace Java.Lang
         public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class => GetObject<T>(handle, transfer);
 
         public static T GetObject<T>(JniObjectReference reference, JniHandleOwnership transfer) where T : class => GetObject<T>(reference.Handle, transfer);
-
-        public T JavaCast<T>() where T : class => this as T;
     }
 
     public class Enum : Object
