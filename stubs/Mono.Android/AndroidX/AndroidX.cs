@@ -27,7 +27,6 @@ namespace AndroidX.Core.Content
     {
         public static Android.Graphics.Color GetColor(Context context, int id) => context.Resources.GetColor(id);
         public static Android.Graphics.Drawables.Drawable GetDrawable(Context context, int id) => context.Resources.GetDrawable(id);
-        public static void StartForegroundService(Context context, Intent intent) => context.StartService(intent);
     }
 }
 
@@ -42,26 +41,16 @@ namespace AndroidX.Fragment.App
         public Context Context => Activity;
         public Bundle Arguments { get; set; }
         public View View { get; private set; }
-        public bool IsAdded => Activity != null;
-        public bool IsVisible => IsAdded && View != null && View.IsShown;
         public bool IsResumed { get; private set; }
-        public bool IsDetached => !IsAdded;
         public string Tag { get; internal set; }
         public int Id { get; internal set; }
         public bool HasOptionsMenu { get; private set; }
         public virtual bool UserVisibleHint { get; set; } = true;
-        public bool RetainInstance { get; set; }
         public Android.Content.Res.Resources Resources => Activity?.Resources ?? Android.App.Application.Context.Resources;
-        public FragmentManager FragmentManager => Activity?.SupportFragmentManager;
-        public FragmentManager ParentFragmentManager => FragmentManager;
         public FragmentManager ChildFragmentManager => child ??= new FragmentManager(Activity) { Parent = this };
         FragmentManager child;
         public Fragment ParentFragment { get; internal set; }
         public FragmentActivity RequireActivity() => Activity ?? throw new Java.Lang.IllegalStateException("Fragment not attached to an activity.");
-        public Context RequireContext() => RequireActivity();
-        public View RequireView() => View ?? throw new Java.Lang.IllegalStateException("Fragment did not return a View.");
-        public string GetString(int resId) => Resources.GetString(resId);
-        public void SetHasOptionsMenu(bool hasMenu) => HasOptionsMenu = hasMenu;
         public void StartActivity(Intent intent) => RequireActivity().StartActivity(intent);
 
         public virtual void OnAttach(Context context) { }
@@ -76,14 +65,8 @@ namespace AndroidX.Fragment.App
         public virtual void OnDestroyView() { }
         public virtual void OnDestroy() { }
         public virtual void OnDetach() { }
-        public virtual void OnHiddenChanged(bool hidden) { }
-        public virtual void OnSaveInstanceState(Bundle outState) { }
-        public virtual void OnActivityResult(int requestCode, int resultCode, Intent data) { }
-        public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) { }
         public virtual void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater) { }
-        public virtual void OnPrepareOptionsMenu(IMenu menu) { }
         public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
-        public virtual void SetMenuVisibility(bool menuVisible) { }
         public virtual void OnConfigurationChanged(Android.Content.Res.Configuration newConfig) { }
 
         internal View PerformCreate(FragmentActivity activity, ViewGroup container)
@@ -118,7 +101,6 @@ namespace AndroidX.Fragment.App
             Dialog.Show();
         }
         public void Dismiss() => Dialog?.Dismiss();
-        public void DismissAllowingStateLoss() => Dismiss();
     }
 
     /// <summary>Adds fragments' views into their containers in the activity's view tree.</summary>
@@ -129,13 +111,8 @@ namespace AndroidX.Fragment.App
         internal FragmentManager(FragmentActivity activity) { Activity = activity; }
         internal FragmentActivity Activity { get; }
         public IList<Fragment> Fragments => fragments.ToList();
-        public int BackStackEntryCount => backStack.Count;
         public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
-        public Fragment FindFragmentById(int id) => fragments.LastOrDefault(f => f.Id == id);
-        public Fragment FindFragmentByTag(string tag) => fragments.LastOrDefault(f => f.Tag == tag);
-        public bool ExecutePendingTransactions() => true;
         public bool PopBackStackImmediate() { if (backStack.Count == 0) return false; foreach (var undo in backStack.Pop()) undo(); return true; }
-        public void PopBackStack() => PopBackStackImmediate();
 
         internal void Add(int containerId, Fragment f, string tag, List<Action> undo)
         {
@@ -169,26 +146,13 @@ namespace AndroidX.Fragment.App
         readonly List<Action<List<Action>>> ops = new List<Action<List<Action>>>();
         bool backStack;
         internal FragmentTransaction(FragmentManager manager) { this.manager = manager; }
-        public FragmentTransaction Add(int containerViewId, Fragment fragment) => Add(containerViewId, fragment, null);
-        public FragmentTransaction Add(int containerViewId, Fragment fragment, string tag) { ops.Add(u => manager.Add(containerViewId, fragment, tag, u)); return this; }
-        public FragmentTransaction Add(Fragment fragment, string tag) => Add(0, fragment, tag);
         public FragmentTransaction Replace(int containerViewId, Fragment fragment) => Replace(containerViewId, fragment, null);
         public FragmentTransaction Replace(int containerViewId, Fragment fragment, string tag)
         {
             ops.Add(u => { foreach (var f in manager.Fragments.Where(f => f.Id == containerViewId)) manager.Remove(f, u); manager.Add(containerViewId, fragment, tag, u); });
             return this;
         }
-        public FragmentTransaction Remove(Fragment fragment) { ops.Add(u => manager.Remove(fragment, u)); return this; }
-        public FragmentTransaction Show(Fragment fragment) { ops.Add(u => { if (fragment.View != null) fragment.View.Visibility = ViewStates.Visible; }); return this; }
-        public FragmentTransaction Hide(Fragment fragment) { ops.Add(u => { if (fragment.View != null) fragment.View.Visibility = ViewStates.Gone; }); return this; }
-        public FragmentTransaction AddToBackStack(string name) { backStack = true; return this; }
-        public FragmentTransaction SetCustomAnimations(int enter, int exit) => this;
-        public FragmentTransaction SetCustomAnimations(int enter, int exit, int popEnter, int popExit) => this;
-        public FragmentTransaction SetTransition(int transit) => this;
         public int Commit() { var undo = new List<Action>(); foreach (var op in ops) op(undo); undo.Reverse(); manager.Commit(undo, backStack); return 0; }
-        public int CommitAllowingStateLoss() => Commit();
-        public void CommitNow() => Commit();
-        public void CommitNowAllowingStateLoss() => Commit();
     }
 
     public class FragmentActivity : AndroidX.Core.App.ComponentActivity
@@ -211,7 +175,6 @@ namespace AndroidX.Fragment.App
     public abstract partial class FragmentPagerAdapter : AndroidX.ViewPager.Widget.PagerAdapter
     {
         protected FragmentPagerAdapter(FragmentManager fm) { Manager = fm; }
-        protected FragmentPagerAdapter(FragmentManager fm, int behavior) : this(fm) { }
         internal FragmentManager Manager { get; }
         public abstract Fragment GetItem(int position);
         internal override View PageView(ViewGroup container, int position)
@@ -225,7 +188,6 @@ namespace AndroidX.AppCompat.App
 {
     public class ActionBar : Android.App.ActionBar
     {
-        public const int DisplayShowCustom = 16;
     }
 
     public class AppCompatActivity : AndroidX.Fragment.App.FragmentActivity
@@ -236,7 +198,6 @@ namespace AndroidX.AppCompat.App
         public void SetSupportActionBar(AndroidX.AppCompat.Widget.Toolbar toolbar) { Toolbar = toolbar; }
         /// <summary>The toolbar set as the action bar.</summary>
         public AndroidX.AppCompat.Widget.Toolbar Toolbar { get; private set; }
-        public virtual bool OnSupportNavigateUp() { OnBackPressed(); return true; }
     }
 
     public class AlertDialog : Android.App.AlertDialog
@@ -245,7 +206,6 @@ namespace AndroidX.AppCompat.App
         public new class Builder : Android.App.BuilderBase<Builder, AlertDialog>
         {
             public Builder(Context context) : base(context, c => new AlertDialog(c)) { }
-            public Builder(Context context, int themeResId) : this(context) { }
         }
     }
 }
@@ -254,17 +214,11 @@ namespace AndroidX.AppCompat.Widget
 {
     public class AppCompatTextView : TextView
     {
-        public AppCompatTextView(Context context) : base(context) { }
-        public AppCompatTextView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public AppCompatTextView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected AppCompatTextView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
     public class AppCompatImageView : ImageView
     {
-        public AppCompatImageView(Context context) : base(context) { }
-        public AppCompatImageView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public AppCompatImageView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected AppCompatImageView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
@@ -280,16 +234,9 @@ namespace AndroidX.AppCompat.Widget
 
     public class Toolbar : ViewGroup
     {
-        public Toolbar(Context context) : base(context) { }
         public Toolbar(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        protected Toolbar(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-        public string Title { get; set; }
-        public string Subtitle { get; set; }
         public event EventHandler<MenuItemClickEventArgs> MenuItemClick;
         public Menu Menu { get; } = new Menu();
-        public void InflateMenu(int resId) => new MenuInflater(Context).Inflate(resId, Menu);
-        public void SetNavigationIcon(int resId) { }
-        public void SetTitleTextColor(Android.Graphics.Color color) { }
         public void PerformMenuItemClick(IMenuItem item) => MenuItemClick?.Invoke(this, new MenuItemClickEventArgs(true, item));
         public class MenuItemClickEventArgs : EventArgs { public MenuItemClickEventArgs(bool handled, IMenuItem item) { Handled = handled; Item = item; } public bool Handled { get; set; } public IMenuItem Item { get; } }
     }
@@ -300,27 +247,12 @@ namespace AndroidX.RecyclerView.Widget
     public class RecyclerView : ViewGroup
     {
         Adapter adapter;
-        readonly List<OnScrollListener> scrollListeners = new List<OnScrollListener>();
-        public RecyclerView(Context context) : base(context) { }
         public RecyclerView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public RecyclerView(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { }
-        protected RecyclerView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public Adapter GetAdapter() => adapter;
         public void SetAdapter(Adapter value) => adapter = value;
-        public LayoutManager GetLayoutManager() => layoutManager;
         public void SetLayoutManager(LayoutManager layout) => layoutManager = layout;
         LayoutManager layoutManager;
-        public bool HasFixedSize { get; set; }
-        public void SetHasFixedSize(bool hasFixedSize) => HasFixedSize = hasFixedSize;
-        public bool NestedScrollingEnabled { get; set; } = true;
-        public void AddItemDecoration(ItemDecoration decor) { }
-        public void RemoveItemDecoration(ItemDecoration decor) { }
-        public void AddOnScrollListener(OnScrollListener listener) => scrollListeners.Add(listener);
-        public void RemoveOnScrollListener(OnScrollListener listener) => scrollListeners.Remove(listener);
-        public void ClearOnScrollListeners() => scrollListeners.Clear();
-        public void ScrollToPosition(int position) { }
-        public void SmoothScrollToPosition(int position) { }
 
         /// <summary>Creates and binds the holder of row position, as a screen would show it.</summary>
         public ViewHolder BindRow(int position)
@@ -335,26 +267,11 @@ namespace AndroidX.RecyclerView.Widget
         {
             readonly List<AdapterDataObserver> observers = new List<AdapterDataObserver>();
             protected Adapter() { }
-            protected Adapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
             public abstract int ItemCount { get; }
             public abstract ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType);
             public abstract void OnBindViewHolder(ViewHolder holder, int position);
-            public virtual void OnBindViewHolder(ViewHolder holder, int position, IList<Java.Lang.Object> payloads) => OnBindViewHolder(holder, position);
             public virtual int GetItemViewType(int position) => 0;
-            public virtual long GetItemId(int position) => -1;
-            public bool HasStableIds { get; set; }
-            public virtual void OnViewRecycled(ViewHolder holder) { }
-            public void RegisterAdapterDataObserver(AdapterDataObserver observer) => observers.Add(observer);
-            public void UnregisterAdapterDataObserver(AdapterDataObserver observer) => observers.Remove(observer);
             public void NotifyDataSetChanged() { foreach (var o in observers.ToArray()) o.OnChanged(); }
-            public void NotifyItemChanged(int position) => NotifyDataSetChanged();
-            public void NotifyItemChanged(int position, Java.Lang.Object payload) => NotifyDataSetChanged();
-            public void NotifyItemInserted(int position) => NotifyDataSetChanged();
-            public void NotifyItemRemoved(int position) => NotifyDataSetChanged();
-            public void NotifyItemMoved(int fromPosition, int toPosition) => NotifyDataSetChanged();
-            public void NotifyItemRangeChanged(int positionStart, int itemCount) => NotifyDataSetChanged();
-            public void NotifyItemRangeInserted(int positionStart, int itemCount) => NotifyDataSetChanged();
-            public void NotifyItemRangeRemoved(int positionStart, int itemCount) => NotifyDataSetChanged();
         }
 
         public abstract class AdapterDataObserver : Java.Lang.Object
@@ -369,51 +286,27 @@ namespace AndroidX.RecyclerView.Widget
             public View ItemView { get; }
             internal int Position { get; set; } = -1;
             public int AdapterPosition => Position;
-            public int BindingAdapterPosition => Position;
-            public int AbsoluteAdapterPosition => Position;
-            public int LayoutPosition => Position;
-            public long ItemId => -1;
-            public int ItemViewType => 0;
-            public bool IsRecyclable { get; set; } = true;
         }
 
         public abstract class LayoutManager : Java.Lang.Object
         {
             protected LayoutManager() { }
-            protected LayoutManager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-            public virtual bool CanScrollVertically() => true;
-            public virtual bool CanScrollHorizontally() => false;
-            public int ItemCount { get; internal set; }
-            public int ChildCount => 0;
         }
 
         public abstract class ItemDecoration : Java.Lang.Object
         {
-            protected ItemDecoration() { }
             protected ItemDecoration(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         }
 
         public abstract class OnScrollListener : Java.Lang.Object
         {
-            protected OnScrollListener() { }
             protected OnScrollListener(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-            public virtual void OnScrolled(RecyclerView recyclerView, int dx, int dy) { }
-            public virtual void OnScrollStateChanged(RecyclerView recyclerView, int newState) { }
         }
     }
 
     public class LinearLayoutManager : RecyclerView.LayoutManager
     {
-        public const int Horizontal = 0, Vertical = 1;
         public LinearLayoutManager(Context context) { }
-        public LinearLayoutManager(Context context, int orientation, bool reverseLayout) { Orientation = orientation; }
-        protected LinearLayoutManager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-        public int Orientation { get; set; } = Vertical;
-        public int FindFirstVisibleItemPosition() => ItemCount > 0 ? 0 : -1;
-        public int FindLastVisibleItemPosition() => ItemCount - 1;
-        public int FindFirstCompletelyVisibleItemPosition() => ItemCount > 0 ? 0 : -1;
-        public int FindLastCompletelyVisibleItemPosition() => ItemCount - 1;
-        public void ScrollToPositionWithOffset(int position, int offset) { }
     }
 
     public class GridLayoutManager : LinearLayoutManager
@@ -432,10 +325,6 @@ namespace AndroidX.ViewPager.Widget
         public abstract int Count { get; }
         public virtual Java.Lang.ICharSequence GetPageTitleFormatted(int position) => null;
         public virtual Java.Lang.Object InstantiateItem(ViewGroup container, int position) => null;
-        public virtual void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object) { }
-        public virtual bool IsViewFromObject(View view, Java.Lang.Object @object) => view == @object;
-        public virtual int GetItemPosition(Java.Lang.Object @object) => -1;
-        public virtual void NotifyDataSetChanged() { }
         internal virtual View PageView(ViewGroup container, int position) => InstantiateItem(container, position) as View;
     }
 
@@ -450,7 +339,6 @@ namespace AndroidX.ViewPager.Widget
         public event EventHandler<PageSelectedEventArgs> PageSelected;
         public PagerAdapter Adapter { get => adapter; set { adapter = value; current = -1; if (value != null && value.Count > 0) CurrentItem = 0; } }
         public int OffscreenPageLimit { get; set; } = 1;
-        public int PageMargin { get; set; }
         /// <summary>Shows page value: the adapter's view of it becomes the only child.</summary>
         public virtual int CurrentItem
         {
@@ -467,9 +355,6 @@ namespace AndroidX.ViewPager.Widget
             }
         }
         public void SetCurrentItem(int item, bool smoothScroll) => CurrentItem = item;
-        public void AddOnPageChangeListener(IOnPageChangeListener listener) => listeners.Add(listener);
-        public void RemoveOnPageChangeListener(IOnPageChangeListener listener) => listeners.Remove(listener);
-        public void ClearOnPageChangeListeners() => listeners.Clear();
 
         public interface IOnPageChangeListener : IJavaObject
         {
@@ -485,15 +370,10 @@ namespace AndroidX.SwipeRefreshLayout.Widget
 {
     public class SwipeRefreshLayout : ViewGroup
     {
-        public SwipeRefreshLayout(Context context) : base(context) { }
         public SwipeRefreshLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public bool Refreshing { get; set; }
         public event EventHandler Refresh;
-        /// <summary>What a pull-to-refresh does.</summary>
-        public void PerformRefresh() { Refreshing = true; Refresh?.Invoke(this, EventArgs.Empty); }
         public void SetColorSchemeResources(params int[] colorResIds) { }
-        public void SetColorSchemeColors(params int[] colors) { }
-        public void SetProgressBackgroundColorSchemeResource(int colorRes) { }
     }
 }
 
@@ -502,10 +382,7 @@ namespace Google.Android.Material.AppBar
     public class AppBarLayout : LinearLayout
     {
         public AppBarLayout(Context context) : base(context) { }
-        public AppBarLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public void AddOnOffsetChangedListener(IOnOffsetChangedListener listener) { }
-        public void SetExpanded(bool expanded) { }
-        public interface IOnOffsetChangedListener : IJavaObject { void OnOffsetChanged(AppBarLayout appBarLayout, int verticalOffset); }
+        public interface IOnOffsetChangedListener : IJavaObject { }
     }
 }
 
@@ -514,7 +391,6 @@ namespace Google.Android.Material.Tabs
     public partial class TabLayout : HorizontalScrollView
     {
         readonly List<Tab> tabs = new List<Tab>();
-        public TabLayout(Context context) : base(context) { }
         public TabLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public event EventHandler<TabSelectedEventArgs> TabSelected;
         public int TabCount => tabs.Count;
@@ -531,8 +407,6 @@ namespace Google.Android.Material.Tabs
         }
         public int TabMode { get; set; }
         public int TabGravity { get; set; }
-        public void SetSelectedTabIndicatorColor(global::Android.Graphics.Color color) { }
-        public void SetTabTextColors(global::Android.Graphics.Color normal, global::Android.Graphics.Color selected) { }
 
         public class Tab : Java.Lang.Object
         {
@@ -541,13 +415,10 @@ namespace Google.Android.Material.Tabs
             public string Text { get; private set; }
             public int Position => parent.tabs.IndexOf(this);
             public bool IsSelected => parent.SelectedTabPosition == Position;
-            public Java.Lang.Object Tag { get; set; }
             public View CustomView { get; private set; }
             public Tab SetText(string text) { Text = text; return this; }
-            public Tab SetText(int resId) => SetText(parent.Context.GetString(resId));
             public Tab SetIcon(int resId) => this;
             public Tab SetCustomView(View view) { CustomView = view; return this; }
-            public Tab SetTag(Java.Lang.Object tag) { Tag = tag; return this; }
             public void Select() { parent.SelectedTabPosition = Position; parent.TabSelected?.Invoke(parent, new TabSelectedEventArgs(this)); }
         }
 

@@ -8,33 +8,8 @@ namespace Android.Animation
 {
     public abstract class Animator : Java.Lang.Object
     {
-        readonly List<IAnimatorListener> listeners = new List<IAnimatorListener>();
-        public event EventHandler AnimationStart;
-        public event EventHandler AnimationEnd;
-        public virtual long Duration { get; set; }
-        public virtual long StartDelay { get; set; }
-        public bool IsRunning { get; private set; }
-        public virtual Animator SetDuration(long duration) { Duration = duration; return this; }
-        public void AddListener(IAnimatorListener listener) => listeners.Add(listener);
-        public void RemoveAllListeners() => listeners.Clear();
-        protected virtual void Apply() { }
-        public virtual void Start()
-        {
-            foreach (var l in listeners.ToArray()) l.OnAnimationStart(this);
-            AnimationStart?.Invoke(this, EventArgs.Empty);
-            Apply();
-            foreach (var l in listeners.ToArray()) l.OnAnimationEnd(this);
-            AnimationEnd?.Invoke(this, EventArgs.Empty);
-        }
-        public virtual void Cancel() { }
-        public virtual void End() { }
-
         public interface IAnimatorListener : IJavaObject
         {
-            void OnAnimationStart(Animator animation);
-            void OnAnimationEnd(Animator animation);
-            void OnAnimationCancel(Animator animation);
-            void OnAnimationRepeat(Animator animation);
         }
     }
 }
@@ -47,10 +22,7 @@ namespace Android.Views.Animations
         public event EventHandler<AnimationStartEventArgs> AnimationStart;
         public event EventHandler<AnimationEndEventArgs> AnimationEnd;
         public long Duration { get; set; }
-        public bool FillAfter { get; set; }
-        public int RepeatCount { get; set; }
         public void SetAnimationListener(IAnimationListener listener) => listeners.Add(listener);
-        public void Cancel() { }
         internal void Run(View view)
         {
             foreach (var l in listeners.ToArray()) l.OnAnimationStart(this);

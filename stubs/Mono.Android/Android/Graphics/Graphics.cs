@@ -11,9 +11,7 @@ namespace Android.Graphics
     {
         readonly uint argb;
         public Color(int argb) { this.argb = (uint)argb; }
-        public Color(byte r, byte g, byte b) : this(r, g, b, (byte)255) { }
         public Color(byte r, byte g, byte b, byte a) { argb = (uint)(a << 24 | r << 16 | g << 8 | b); }
-        public Color(int r, int g, int b) : this((byte)r, (byte)g, (byte)b) { }
         public Color(int r, int g, int b, int a) : this((byte)r, (byte)g, (byte)b, (byte)a) { }
         public byte A { get => (byte)(argb >> 24); }
         public byte R { get => (byte)(argb >> 16); }
@@ -21,12 +19,6 @@ namespace Android.Graphics
         public byte B { get => (byte)argb; }
         public int ToArgb() => (int)argb;
         public static implicit operator int(Color c) => c.ToArgb();
-        public static int Argb(int a, int r, int g, int b) => new Color(r, g, b, a).ToArgb();
-        public static int Rgb(int r, int g, int b) => new Color(r, g, b).ToArgb();
-        public static int GetAlphaComponent(int color) => (color >> 24) & 255;
-        public static int GetRedComponent(int color) => (color >> 16) & 255;
-        public static int GetGreenComponent(int color) => (color >> 8) & 255;
-        public static int GetBlueComponent(int color) => color & 255;
         public static Color ParseColor(string colorString)
         {
             var s = colorString.Trim();
@@ -41,18 +33,6 @@ namespace Android.Graphics
             var p = typeof(Color).GetProperty(char.ToUpperInvariant(s[0]) + s.Substring(1).ToLowerInvariant());
             if (p != null && p.PropertyType == typeof(Color)) return (Color)p.GetValue(null);
             throw new ArgumentException("Unknown color");
-        }
-        public static void ColorToHSV(Color color, float[] hsv)
-        {
-            float r = color.R / 255f, g = color.G / 255f, b = color.B / 255f, max = Math.Max(r, Math.Max(g, b)), min = Math.Min(r, Math.Min(g, b)), d = max - min;
-            float h = d == 0 ? 0 : max == r ? 60 * (((g - b) / d) % 6) : max == g ? 60 * ((b - r) / d + 2) : 60 * ((r - g) / d + 4);
-            hsv[0] = h < 0 ? h + 360 : h; hsv[1] = max == 0 ? 0 : d / max; hsv[2] = max;
-        }
-        public static Color HSVToColor(float[] hsv)
-        {
-            float h = hsv[0], s = hsv[1], v = hsv[2], c = v * s, x = c * (1 - Math.Abs(h / 60 % 2 - 1)), m = v - c;
-            var (r, g, b) = h < 60 ? (c, x, 0f) : h < 120 ? (x, c, 0f) : h < 180 ? (0f, c, x) : h < 240 ? (0f, x, c) : h < 300 ? (x, 0f, c) : (c, 0f, x);
-            return new Color((int)((r + m) * 255), (int)((g + m) * 255), (int)((b + m) * 255));
         }
         public static Color Transparent => new Color(0);
         public static Color Black => new Color(unchecked((int)0xff000000));
@@ -70,14 +50,11 @@ namespace Android.Graphics
         public override string ToString() => "#" + argb.ToString("X8");
         public override bool Equals(object obj) => obj is Color c && c.argb == argb;
         public override int GetHashCode() => (int)argb;
-        public static bool operator ==(Color a, Color b) => a.argb == b.argb;
-        public static bool operator !=(Color a, Color b) => a.argb != b.argb;
     }
 
     public class Point : Java.Lang.Object
     {
         public Point() { }
-        public Point(int x, int y) { X = x; Y = y; }
         public int X { get; set; }
         public int Y { get; set; }
     }
@@ -86,7 +63,6 @@ namespace Android.Graphics
     {
         public Rect() { }
         public Rect(int left, int top, int right, int bottom) { Set(left, top, right, bottom); }
-        public Rect(Rect r) { Set(r.Left, r.Top, r.Right, r.Bottom); }
         public int Left { get; set; }
         public int Top { get; set; }
         public int Right { get; set; }
@@ -95,32 +71,17 @@ namespace Android.Graphics
         public int Height() => Bottom - Top;
         public int CenterX() => (Left + Right) / 2;
         public int CenterY() => (Top + Bottom) / 2;
-        public bool IsEmpty => Left >= Right || Top >= Bottom;
         public void Set(int left, int top, int right, int bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
-        public void Set(Rect r) => Set(r.Left, r.Top, r.Right, r.Bottom);
-        public bool Contains(int x, int y) => x >= Left && x < Right && y >= Top && y < Bottom;
-        public void Offset(int dx, int dy) { Left += dx; Right += dx; Top += dy; Bottom += dy; }
-        public void Inset(int dx, int dy) { Left += dx; Right -= dx; Top += dy; Bottom -= dy; }
-        public bool Intersect(Rect r) { if (Left < r.Right && r.Left < Right && Top < r.Bottom && r.Top < Bottom) { Set(Math.Max(Left, r.Left), Math.Max(Top, r.Top), Math.Min(Right, r.Right), Math.Min(Bottom, r.Bottom)); return true; } return false; }
     }
 
     public class RectF : Java.Lang.Object
     {
-        public RectF() { }
         public RectF(float left, float top, float right, float bottom) { Set(left, top, right, bottom); }
-        public RectF(Rect r) { Set(r.Left, r.Top, r.Right, r.Bottom); }
         public float Left { get; set; }
         public float Top { get; set; }
         public float Right { get; set; }
         public float Bottom { get; set; }
-        public float Width() => Right - Left;
-        public float Height() => Bottom - Top;
-        public float CenterX() => (Left + Right) / 2;
-        public float CenterY() => (Top + Bottom) / 2;
         public void Set(float left, float top, float right, float bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
-        public bool Contains(float x, float y) => x >= Left && x < Right && y >= Top && y < Bottom;
-        public void Offset(float dx, float dy) { Left += dx; Right += dx; Top += dy; Bottom += dy; }
-        public void Inset(float dx, float dy) { Left += dx; Right -= dx; Top += dy; Bottom -= dy; }
     }
 
     public enum TypefaceStyle { Normal = 0, Bold = 1, Italic = 2, BoldItalic = 3 }
@@ -130,17 +91,9 @@ namespace Android.Graphics
         Typeface(string family, TypefaceStyle style) { Family = family; Style = style; }
         public string Family { get; }
         public TypefaceStyle Style { get; }
-        public bool IsBold => (Style & TypefaceStyle.Bold) != 0;
-        public bool IsItalic => (Style & TypefaceStyle.Italic) != 0;
         public static Typeface Default => new Typeface("sans-serif", TypefaceStyle.Normal);
         public static Typeface DefaultBold => new Typeface("sans-serif", TypefaceStyle.Bold);
-        public static Typeface SansSerif => new Typeface("sans-serif", TypefaceStyle.Normal);
-        public static Typeface Serif => new Typeface("serif", TypefaceStyle.Normal);
-        public static Typeface Monospace => new Typeface("monospace", TypefaceStyle.Normal);
         public static Typeface Create(string familyName, TypefaceStyle style) => new Typeface(familyName, style);
-        public static Typeface Create(Typeface family, TypefaceStyle style) => new Typeface(family?.Family ?? "sans-serif", style);
-        public static Typeface CreateFromAsset(Android.Content.Res.AssetManager mgr, string path) => new Typeface(path, TypefaceStyle.Normal);
-        public static Typeface CreateFromFile(string path) => new Typeface(path, TypefaceStyle.Normal);
     }
 
     public class ColorFilter : Java.Lang.Object { }
@@ -158,36 +111,26 @@ namespace Android.Graphics
             Mode(string name) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { Name = name; }
             public string Name { get; }
             public static Mode Clear => new Mode("CLEAR");
-            public static Mode Src => new Mode("SRC");
-            public static Mode SrcIn => new Mode("SRC_IN");
-            public static Mode SrcOver => new Mode("SRC_OVER");
-            public static Mode SrcAtop => new Mode("SRC_ATOP");
-            public static Mode DstIn => new Mode("DST_IN");
             public static Mode Multiply => new Mode("MULTIPLY");
-            public static Mode Screen => new Mode("SCREEN");
         }
     }
 
     public interface IPostProcessor : IJavaObject
     {
-        int OnPostProcess(Canvas canvas);
     }
 
-    public enum Format { Opaque = -1, Translucent = -3, Transparent = -2, Unknown = 0, Rgba8888 = 1 }
+    public enum Format { Opaque = -1, Translucent = -3, Rgba8888 = 1 }
 
     public class Paint : Java.Lang.Object
     {
         public Paint() { }
         public Paint(PaintFlags flags) { Flags = flags; AntiAlias = (flags & PaintFlags.AntiAlias) != 0; }
-        public Paint(Paint paint) { Color = paint.Color; TextSize = paint.TextSize; StrokeWidth = paint.StrokeWidth; AntiAlias = paint.AntiAlias; Typeface = paint.Typeface; }
         public PaintFlags Flags { get; set; }
         public Color Color { get; set; } = Color.Black;
         public int Alpha { get => Color.A; set => Color = new Color(Color.R, Color.G, Color.B, (byte)value); }
         public float TextSize { get; set; } = 12;
         public float StrokeWidth { get; set; }
         public bool AntiAlias { get; set; }
-        public bool Dither { get; set; }
-        public bool FilterBitmap { get; set; }
         public Typeface Typeface { get; private set; }
         public Style PaintStyle { get; private set; } = Style.Fill;
         public Join StrokeJoin { get; set; }
@@ -197,17 +140,12 @@ namespace Android.Graphics
         public void SetARGB(int a, int r, int g, int b) => Color = new Color(r, g, b, a);
         public ColorFilter SetColorFilter(ColorFilter filter) => ColorFilter = filter;
         public PathEffect SetPathEffect(PathEffect effect) => effect;
-        public void SetShadowLayer(float radius, float dx, float dy, Color shadowColor) { }
-        public void SetStrokeWidth(float width) => StrokeWidth = width;
         /// <summary>An estimate: half the text size per character (there are no font metrics here).</summary>
         public float MeasureText(string text) => (text?.Length ?? 0) * TextSize * 0.5f;
-        public float MeasureText(char[] text, int index, int count) => count * TextSize * 0.5f;
         public void GetTextBounds(string text, int start, int end, Rect bounds) => bounds.Set(0, (int)-TextSize, (int)MeasureText(text.Substring(start, end - start)), 0);
         public float Ascent() => -TextSize * 0.8f;
         public float Descent() => TextSize * 0.2f;
         public FontMetrics GetFontMetrics() => new FontMetrics { Ascent = Ascent(), Descent = Descent(), Top = -TextSize, Bottom = TextSize * 0.25f };
-        public float GetFontMetrics(FontMetrics metrics) { var m = GetFontMetrics(); if (metrics != null) { metrics.Ascent = m.Ascent; metrics.Descent = m.Descent; metrics.Top = m.Top; metrics.Bottom = m.Bottom; } return TextSize * 1.2f; }
-        public void Reset() { Color = Color.Black; TextSize = 12; StrokeWidth = 0; PaintStyle = Style.Fill; }
 
         public class FontMetrics : Java.Lang.Object
         {
@@ -215,7 +153,6 @@ namespace Android.Graphics
             public float Descent { get; set; }
             public float Top { get; set; }
             public float Bottom { get; set; }
-            public float Leading { get; set; }
         }
 
         public sealed class Style : Java.Lang.Enum
@@ -228,12 +165,12 @@ namespace Android.Graphics
         public sealed class Join : Java.Lang.Enum
         {
             Join(string name) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
-            public static readonly Join Miter = new Join("MITER"), Round = new Join("ROUND"), Bevel = new Join("BEVEL");
+            public static readonly Join Miter = new Join("MITER");
         }
     }
 
     [Flags]
-    public enum PaintFlags { AntiAlias = 1, FilterBitmap = 2, Dither = 4, UnderlineText = 8, StrikeThruText = 16, FakeBoldText = 32, LinearText = 64, DevKernText = 256 }
+    public enum PaintFlags { AntiAlias = 1, LinearText = 64, DevKernText = 256 }
 
     public class PathEffect : Java.Lang.Object { }
     public class DashPathEffect : PathEffect { public DashPathEffect(float[] intervals, float phase) { } }
@@ -241,21 +178,13 @@ namespace Android.Graphics
     public class Path : Java.Lang.Object
     {
         public Path() { }
-        public Path(Path src) { }
         public bool IsEmpty { get; private set; } = true;
         public void MoveTo(float x, float y) => IsEmpty = false;
         public void LineTo(float x, float y) => IsEmpty = false;
-        public void QuadTo(float x1, float y1, float x2, float y2) => IsEmpty = false;
         public void CubicTo(float x1, float y1, float x2, float y2, float x3, float y3) => IsEmpty = false;
         public void ArcTo(RectF oval, float startAngle, float sweepAngle) => IsEmpty = false;
-        public void ArcTo(RectF oval, float startAngle, float sweepAngle, bool forceMoveTo) => IsEmpty = false;
         public void AddRect(float left, float top, float right, float bottom, Direction dir) => IsEmpty = false;
-        public void AddRect(RectF rect, Direction dir) => IsEmpty = false;
-        public void AddCircle(float x, float y, float radius, Direction dir) => IsEmpty = false;
-        public void AddOval(RectF oval, Direction dir) => IsEmpty = false;
         public void AddRoundRect(RectF rect, float rx, float ry, Direction dir) => IsEmpty = false;
-        public void AddArc(RectF oval, float startAngle, float sweepAngle) => IsEmpty = false;
-        public void AddPath(Path src) => IsEmpty &= src.IsEmpty;
         public void Close() { }
         public void Reset() => IsEmpty = true;
         public void Rewind() => IsEmpty = true;
@@ -263,7 +192,7 @@ namespace Android.Graphics
         public sealed class Direction : Java.Lang.Enum
         {
             Direction(string name) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
-            public static readonly Direction Cw = new Direction("CW"), Ccw = new Direction("CCW");
+            public static readonly Direction Cw = new Direction("CW");
         }
     }
 
@@ -272,52 +201,28 @@ namespace Android.Graphics
     {
         int saves = 1;
         public Canvas() { }
-        public Canvas(Bitmap bitmap) { Bitmap = bitmap; }
         public Bitmap Bitmap { get; private set; }
         public int Width => Bitmap?.Width ?? 0;
         public int Height => Bitmap?.Height ?? 0;
-        public int Density { get; set; }
-        public void SetBitmap(Bitmap bitmap) => Bitmap = bitmap;
         public int Save() => saves++;
-        public int SaveLayer(RectF bounds, Paint paint) => saves++;
-        public int SaveLayerAlpha(RectF bounds, int alpha) => saves++;
         public void Restore() { if (saves > 1) saves--; }
-        public void RestoreToCount(int count) => saves = Math.Max(1, count);
-        public int SaveCount => saves;
         public void Translate(float dx, float dy) { }
         public void Rotate(float degrees) { }
-        public void Rotate(float degrees, float px, float py) { }
         public void Scale(float sx, float sy) { }
-        public void Scale(float sx, float sy, float px, float py) { }
-        public bool ClipRect(Rect rect) => true;
-        public bool ClipRect(RectF rect) => true;
         public bool ClipRect(float left, float top, float right, float bottom) => true;
-        public bool ClipRect(int left, int top, int right, int bottom) => true;
         public bool ClipPath(Path path) => true;
-        public bool GetClipBounds(Rect bounds) { bounds.Set(0, 0, Width, Height); return true; }
         public Rect ClipBounds => new Rect(0, 0, Width, Height);
         public void DrawColor(Color color) { }
         public void DrawColor(Color color, PorterDuff.Mode mode) { }
-        public void DrawARGB(int a, int r, int g, int b) { }
-        public void DrawPaint(Paint paint) { }
         public void DrawPath(Path path, Paint paint) { }
         public void DrawLine(float startX, float startY, float stopX, float stopY, Paint paint) { }
-        public void DrawLines(float[] pts, Paint paint) { }
-        public void DrawPoint(float x, float y, Paint paint) { }
         public void DrawRect(float left, float top, float right, float bottom, Paint paint) { }
         public void DrawRect(Rect r, Paint paint) { }
-        public void DrawRect(RectF rect, Paint paint) { }
-        public void DrawRoundRect(RectF rect, float rx, float ry, Paint paint) { }
         public void DrawCircle(float cx, float cy, float radius, Paint paint) { }
-        public void DrawOval(RectF oval, Paint paint) { }
         public void DrawArc(RectF oval, float startAngle, float sweepAngle, bool useCenter, Paint paint) { }
         public void DrawText(string text, float x, float y, Paint paint) { }
-        public void DrawText(char[] text, int index, int count, float x, float y, Paint paint) { }
-        public void DrawText(string text, int start, int end, float x, float y, Paint paint) { }
-        public void DrawTextOnPath(string text, Path path, float hOffset, float vOffset, Paint paint) { }
         public void DrawBitmap(Bitmap bitmap, float left, float top, Paint paint) { }
         public void DrawBitmap(Bitmap bitmap, Rect src, Rect dst, Paint paint) { }
-        public void DrawBitmap(Bitmap bitmap, Rect src, RectF dst, Paint paint) { }
     }
 
     public sealed class Bitmap : Java.Lang.Object
@@ -328,31 +233,16 @@ namespace Android.Graphics
         public int Height { get; }
         public Config GetConfig { get; }
         public bool IsRecycled { get; private set; }
-        public int ByteCount => pixels.Length * 4;
-        public int RowBytes => Width * 4;
         public static Bitmap CreateBitmap(int width, int height, Config config) => new Bitmap(width, height, config);
-        public static Bitmap CreateBitmap(Bitmap source, int x, int y, int width, int height) => new Bitmap(width, height, source.GetConfig);
-        public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter) => new Bitmap(dstWidth, dstHeight, src.GetConfig);
         public void Recycle() => IsRecycled = true;
         public IntPtr LockPixels() => IntPtr.Zero;
         public void UnlockPixels() { }
-        public void EraseColor(int color) => Array.Fill(pixels, color);
-        public int GetPixel(int x, int y) => pixels[y * Width + x];
-        public void SetPixel(int x, int y, int color) => pixels[y * Width + x] = color;
-        public void GetPixels(int[] output, int offset, int stride, int x, int y, int width, int height)
-        {
-            for (int r = 0; r < height; r++) Array.Copy(pixels, (y + r) * Width + x, output, offset + r * stride, width);
-        }
-        public void SetPixels(int[] input, int offset, int stride, int x, int y, int width, int height)
-        {
-            for (int r = 0; r < height; r++) Array.Copy(input, offset + r * stride, pixels, (y + r) * Width + x, width);
-        }
 
         public sealed class Config : Java.Lang.Enum
         {
             Config(string name) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { Name = name; }
             public string Name { get; }
-            public static readonly Config Argb8888 = new Config("ARGB_8888"), Rgb565 = new Config("RGB_565"), Alpha8 = new Config("ALPHA_8"), Hardware = new Config("HARDWARE");
+            public static readonly Config Argb8888 = new Config("ARGB_8888");
         }
     }
 
@@ -367,8 +257,6 @@ namespace Android.Graphics
                 return Bitmap.CreateBitmap(header[16] << 24 | header[17] << 16 | header[18] << 8 | header[19], header[20] << 24 | header[21] << 16 | header[22] << 8 | header[23], Bitmap.Config.Argb8888);
             return Bitmap.CreateBitmap(1, 1, Bitmap.Config.Argb8888);
         }
-        public static Bitmap DecodeByteArray(byte[] data, int offset, int length) => DecodeStream(new MemoryStream(data, offset, length));
-        public static Bitmap DecodeFile(string pathName) { using var s = File.OpenRead(pathName); return DecodeStream(s); }
         public static Bitmap DecodeResource(Android.Content.Res.Resources res, int id) => Bitmap.CreateBitmap(1, 1, Bitmap.Config.Argb8888);
     }
 }
@@ -393,13 +281,7 @@ namespace Android.Graphics.Drawables
         public void SetColorFilter(Color color, PorterDuff.Mode mode) => SetColorFilter(new PorterDuffColorFilter(color, mode));
         public Rect Bounds { get; set; } = new Rect();
         public void SetBounds(int left, int top, int right, int bottom) => Bounds = new Rect(left, top, right, bottom);
-        public virtual int IntrinsicWidth => -1;
-        public virtual int IntrinsicHeight => -1;
         public virtual int Alpha { get; set; } = 255;
-        public void SetTint(int tintColor) { }
-        public Drawable Mutate() => this;
-        public void InvalidateSelf() { }
-        public void ClearColorFilter() => SetColorFilter(null);
 
         public interface ICallback : IJavaObject
         {
@@ -423,7 +305,6 @@ namespace Android.Graphics.Drawables
 
     public class ColorDrawable : Drawable
     {
-        public ColorDrawable() { }
         public ColorDrawable(Color color) { Color = color; }
         public Color Color { get; set; }
         public override int Opacity => Color.A == 255 ? (int)Format.Opaque : (int)Format.Translucent;
@@ -437,17 +318,14 @@ namespace Android.Graphics.Drawables
         public GradientDrawable() { }
         public Color Color { get; private set; }
         public void SetColor(Color color) => Color = color;
-        public void SetColor(int argb) => Color = new Color(argb);
-        public void SetCornerRadius(float radius) { }
         public void SetCornerRadii(float[] radii) { }
         public void SetStroke(int width, Color color) { }
         public void SetShape(ShapeType shape) { }
-        public void SetSize(int width, int height) { }
         public override int Opacity => (int)Format.Translucent;
         public override void Draw(Canvas canvas) { }
         public override void SetAlpha(int alpha) => Alpha = alpha;
         public override void SetColorFilter(ColorFilter colorFilter) { }
     }
 
-    public enum ShapeType { Rectangle = 0, Oval = 1, Line = 2, Ring = 3 }
+    public enum ShapeType { Oval = 1 }
 }

@@ -15,8 +15,6 @@ namespace Android.Views
 
     public partial interface IViewParent : IJavaObject
     {
-        IViewParent Parent { get; }
-        void RequestLayout();
     }
 
     public interface IViewManager : IJavaObject
@@ -30,7 +28,6 @@ namespace Android.Views
     {
         public const int NoId = -1;
         Context context;
-        Dictionary<int, Java.Lang.Object> keyedTags;
         IOnClickListener clickListener;
         IOnLongClickListener longClickListener;
         IOnTouchListener touchListener;
@@ -39,7 +36,6 @@ namespace Android.Views
         bool enabled = true;
         bool focused;
         Handler handler;
-        ViewTreeObserver observer;
         int width, height, measuredWidth, measuredHeight;
 
         public View(Context context) { this.context = context; }
@@ -54,15 +50,7 @@ namespace Android.Views
         public virtual ViewStates Visibility { get => visibility; set { visibility = value; } }
         public virtual bool Enabled { get => enabled; set => enabled = value; }
         public bool Clickable { get; set; }
-        public bool LongClickable { get; set; }
         public bool Focusable { get; set; }
-        public bool FocusableInTouchMode { get; set; }
-        public virtual bool Selected { get; set; }
-        public bool Activated { get; set; }
-        public bool Pressed { get; set; }
-        public bool KeepScreenOn { get; set; }
-        public bool HapticFeedbackEnabled { get; set; }
-        public bool SoundEffectsEnabled { get; set; }
         public Java.Lang.Object Tag { get; set; }
         public string ContentDescription { get; set; }
         public IViewParent Parent { get; internal set; }
@@ -71,26 +59,15 @@ namespace Android.Views
         public int BackgroundColor { get; private set; }
         public float Alpha { get; set; } = 1;
         public float ScaleX { get; set; } = 1;
-        public float ScaleY { get; set; } = 1;
         public float TranslationX { get; set; }
         public float TranslationY { get; set; }
-        public float TranslationZ { get; set; }
         public float Elevation { get; set; }
-        public float Rotation { get; set; }
-        public float PivotX { get; set; }
-        public float PivotY { get; set; }
         public float GetX() => Left + TranslationX;
         public float GetY() => Top + TranslationY;
-        public void SetX(float x) => TranslationX = x - Left;
-        public void SetY(float y) => TranslationY = y - Top;
-        public int ScrollX { get; set; }
-        public int ScrollY { get; set; }
         public int PaddingLeft { get; private set; }
         public int PaddingTop { get; private set; }
         public int PaddingRight { get; private set; }
         public int PaddingBottom { get; private set; }
-        public int PaddingStart => PaddingLeft;
-        public int PaddingEnd => PaddingRight;
         public int Left { get; set; }
         public int Top { get; set; }
         public int Right { get; set; }
@@ -105,15 +82,8 @@ namespace Android.Views
         protected virtual int SuggestedMinimumHeight => MinimumHeight;
         public bool IsShown { get { for (var v = this; v != null; v = v.Parent as View) if (v.Visibility != ViewStates.Visible) return false; return true; } }
         public bool IsAttachedToWindow { get; private set; }
-        public bool IsFocused => focused;
-        public bool HasFocus => focused;
-        public bool IsInEditMode => false;
-        public bool IsLaidOut => width > 0 || height > 0;
-        public View RootView { get { var v = this; while (v.Parent is View p) v = p; return v; } }
-        public ViewTreeObserver ViewTreeObserver => observer ??= new ViewTreeObserver();
         public Handler Handler => handler ??= new Handler(Looper.MainLooper);
         public IBinder WindowToken => new Binder();
-        public bool ClipToOutline { get; set; }
 
         public event EventHandler Click;
         public event EventHandler<LongClickEventArgs> LongClick;
@@ -123,10 +93,6 @@ namespace Android.Views
         public event EventHandler<ViewDetachedFromWindowEventArgs> ViewDetachedFromWindow;
         public event EventHandler<LayoutChangeEventArgs> LayoutChange;
 
-        public void SetOnClickListener(IOnClickListener l) { clickListener = l; Clickable = true; }
-        public void SetOnLongClickListener(IOnLongClickListener l) { longClickListener = l; LongClickable = true; }
-        public void SetOnTouchListener(IOnTouchListener l) => touchListener = l;
-        public void SetOnFocusChangeListener(IOnFocusChangeListener l) => focusListener = l;
         public bool HasOnClickListeners => clickListener != null || Click != null;
 
         /// <summary>What a tap does: the click listener and the Click event run.</summary>
@@ -156,7 +122,6 @@ namespace Android.Views
         public virtual bool OnTouchEvent(MotionEvent e) => false;
 
         public bool RequestFocus() { SetFocused(true); return true; }
-        public void ClearFocus() => SetFocused(false);
         void SetFocused(bool value)
         {
             if (focused == value) return;
@@ -170,18 +135,11 @@ namespace Android.Views
         public T FindViewById<T>(int id) where T : View => FindViewById(id) as T;
         public View FindViewById(int id) => id == NoId ? null : FindViewTraversal(id);
         internal virtual View FindViewTraversal(int id) => Id == id ? this : null;
-        public View FindViewWithTag(Java.Lang.Object tag) => FindViewWithTagTraversal(tag);
-        internal virtual View FindViewWithTagTraversal(Java.Lang.Object tag) => Equals(Tag, tag) ? this : null;
-
-        public Java.Lang.Object GetTag(int key) => keyedTags != null && keyedTags.TryGetValue(key, out var v) ? v : null;
-        public void SetTag(int key, Java.Lang.Object tag) => (keyedTags ??= new Dictionary<int, Java.Lang.Object>())[key] = tag;
 
         public void SetPadding(int left, int top, int right, int bottom) { PaddingLeft = left; PaddingTop = top; PaddingRight = right; PaddingBottom = bottom; }
-        public void SetPaddingRelative(int start, int top, int end, int bottom) => SetPadding(start, top, end, bottom);
         public virtual void SetBackgroundColor(Color color) { BackgroundColor = color.ToArgb(); Background = new ColorDrawable(color); }
         public virtual void SetBackgroundResource(int resid) => Background = resid == 0 ? null : Resources.GetDrawable(resid);
         public void SetBackgroundDrawable(Drawable d) => Background = d;
-        public void SetMinimumWidth(int w) => MinimumWidth = w;
         public void SetMinimumHeight(int h) => MinimumHeight = h;
 
         public void Measure(int widthMeasureSpec, int heightMeasureSpec) => OnMeasure(widthMeasureSpec, heightMeasureSpec);
@@ -212,7 +170,6 @@ namespace Android.Views
         internal void FinishInflate() => OnFinishInflate();
         protected virtual void OnAttachedToWindow() { }
         protected virtual void OnDetachedFromWindow() { }
-        protected virtual void OnVisibilityChanged(View changedView, ViewStates visibility) { }
         internal virtual void Attach(bool attached)
         {
             if (IsAttachedToWindow == attached) return;
@@ -222,29 +179,16 @@ namespace Android.Views
         }
 
         public virtual void Invalidate() { }
-        public void Invalidate(Rect dirty) { }
-        public void PostInvalidate() { }
-        public void PostInvalidateOnAnimation() { }
         public virtual void RequestLayout() { }
-        public void ForceLayout() { }
         public void BringToFront() { }
         public bool Post(Action action) => Handler.Post(action);
         public bool Post(Java.Lang.IRunnable action) => Handler.Post(action);
         public bool PostDelayed(Action action, long delayMillis) => Handler.PostDelayed(action, delayMillis);
         public void GetLocationOnScreen(int[] location) { location[0] = Left; location[1] = Top; }
-        public void GetLocationInWindow(int[] location) { location[0] = Left; location[1] = Top; }
-        public bool GetGlobalVisibleRect(Rect r) { r.Set(Left, Top, Right, Bottom); return IsShown; }
         public void GetWindowVisibleDisplayFrame(Rect outRect) => outRect.Set(0, 0, Resources.DisplayMetrics.WidthPixels, Resources.DisplayMetrics.HeightPixels);
-        public void GetHitRect(Rect outRect) => outRect.Set(Left, Top, Right, Bottom);
-        public void GetDrawingRect(Rect outRect) => outRect.Set(ScrollX, ScrollY, ScrollX + width, ScrollY + height);
         public ViewPropertyAnimator Animate() => new ViewPropertyAnimator(this);
         public void StartAnimation(Android.Views.Animations.Animation animation) => animation?.Run(this);
-        public void ClearAnimation() { }
         public Android.Views.Animations.Animation Animation { get; set; }
-        public void ScrollTo(int x, int y) { ScrollX = x; ScrollY = y; }
-        public void ScrollBy(int x, int y) { ScrollX += x; ScrollY += y; }
-        public bool CanScrollVertically(int direction) => false;
-        public void DrawingCacheEnabled() { }
         public void InvalidateDrawable(Drawable who) { }
         public void ScheduleDrawable(Drawable who, Java.Lang.IRunnable what, long when) { }
         public void UnscheduleDrawable(Drawable who, Java.Lang.IRunnable what) { }
@@ -270,38 +214,21 @@ namespace Android.Views
     }
 
     public enum MeasureSpecMode { Unspecified = 0, Exactly = 0x40000000, AtMost = unchecked((int)0x80000000) }
-    public enum FocusSearchDirection { Backward = 1, Forward = 2, Left = 17, Up = 33, Right = 66, Down = 130 }
+    public enum FocusSearchDirection { Forward = 2 }
 
     public class ViewPropertyAnimator : Java.Lang.Object
     {
         readonly View view;
-        Action end;
         internal ViewPropertyAnimator(View view) { this.view = view; }
         public ViewPropertyAnimator Alpha(float value) { view.Alpha = value; return this; }
-        public ViewPropertyAnimator TranslationX(float value) { view.TranslationX = value; return this; }
-        public ViewPropertyAnimator TranslationY(float value) { view.TranslationY = value; return this; }
-        public ViewPropertyAnimator ScaleX(float value) { view.ScaleX = value; return this; }
-        public ViewPropertyAnimator ScaleY(float value) { view.ScaleY = value; return this; }
-        public ViewPropertyAnimator Rotation(float value) { view.Rotation = value; return this; }
         public ViewPropertyAnimator SetDuration(long duration) => this;
         public ViewPropertyAnimator SetStartDelay(long delay) => this;
-        public ViewPropertyAnimator WithEndAction(Java.Lang.IRunnable runnable) { end = runnable.Run; return this; }
-        public ViewPropertyAnimator WithEndAction(Action action) { end = action; return this; }
-        public ViewPropertyAnimator SetListener(Android.Animation.Animator.IAnimatorListener listener) => this;
-        public void Start() { var e = end; end = null; if (e != null) view.Post(e); }
         public void Cancel() { }
     }
 
     public class ViewTreeObserver : Java.Lang.Object
     {
-        public event EventHandler GlobalLayout;
-        readonly List<IOnGlobalLayoutListener> listeners = new List<IOnGlobalLayoutListener>();
-        public bool IsAlive => true;
-        public void AddOnGlobalLayoutListener(IOnGlobalLayoutListener l) => listeners.Add(l);
-        public void RemoveOnGlobalLayoutListener(IOnGlobalLayoutListener l) => listeners.Remove(l);
-        public void RemoveGlobalOnLayoutListener(IOnGlobalLayoutListener l) => listeners.Remove(l);
-        public void DispatchOnGlobalLayout() { foreach (var l in listeners.ToArray()) l.OnGlobalLayout(); GlobalLayout?.Invoke(this, EventArgs.Empty); }
-        public interface IOnGlobalLayoutListener : IJavaObject { void OnGlobalLayout(); }
+        public interface IOnGlobalLayoutListener : IJavaObject { }
     }
 
     public abstract class ViewGroup : View, IViewParent, IViewManager
@@ -314,18 +241,13 @@ namespace Android.Views
         public ViewGroup(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes) { }
         protected ViewGroup(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        IViewParent IViewParent.Parent => Parent;
         public int ChildCount => children.Count;
         public View GetChildAt(int index) => index >= 0 && index < children.Count ? children[index] : null;
-        public int IndexOfChild(View child) => children.IndexOf(child);
-        public bool ClipChildren { get; set; } = true;
-        public bool ClipToPadding { get; set; } = true;
         public event EventHandler<ChildViewAddedEventArgs> ChildViewAdded;
         public event EventHandler<ChildViewRemovedEventArgs> ChildViewRemoved;
 
         public void AddView(View child) => AddView(child, -1, child.LayoutParameters ?? GenerateDefaultLayoutParams());
         public void AddView(View child, int index) => AddView(child, index, child.LayoutParameters ?? GenerateDefaultLayoutParams());
-        public void AddView(View child, int width, int height) => AddView(child, -1, new LayoutParams(width, height));
         public void AddView(View child, LayoutParams @params) => AddView(child, -1, @params);
         public virtual void AddView(View child, int index, LayoutParams @params)
         {
@@ -349,25 +271,16 @@ namespace Android.Views
             ChildViewRemoved?.Invoke(this, new ChildViewRemovedEventArgs(this, child));
         }
         public virtual void RemoveAllViews() { for (int i = children.Count - 1; i >= 0; i--) RemoveViewAt(i); }
-        public void RemoveAllViewsInLayout() => RemoveAllViews();
         public void UpdateViewLayout(View view, LayoutParams @params) => view.LayoutParameters = @params;
         public virtual void OnViewAdded(View child) { }
         public virtual void OnViewRemoved(View child) { }
         public virtual bool OnInterceptTouchEvent(MotionEvent ev) => false;
         public void RequestDisallowInterceptTouchEvent(bool disallowIntercept) { }
-        protected void MeasureChildren(int widthMeasureSpec, int heightMeasureSpec) { foreach (var c in children) c.Measure(widthMeasureSpec, heightMeasureSpec); }
-        protected void MeasureChild(View child, int parentWidthMeasureSpec, int parentHeightMeasureSpec) => child.Measure(parentWidthMeasureSpec, parentHeightMeasureSpec);
 
         internal override View FindViewTraversal(int id)
         {
             if (Id == id) return this;
             foreach (var c in children) { var v = c.FindViewTraversal(id); if (v != null) return v; }
-            return null;
-        }
-        internal override View FindViewWithTagTraversal(Java.Lang.Object tag)
-        {
-            if (Equals(Tag, tag)) return this;
-            foreach (var c in children) { var v = c.FindViewWithTagTraversal(tag); if (v != null) return v; }
             return null;
         }
         internal override void Attach(bool attached)
@@ -383,10 +296,8 @@ namespace Android.Views
         public class LayoutParams : Java.Lang.Object
         {
             public const int MatchParent = -1;
-            public const int FillParent = -1;
             public const int WrapContent = -2;
             public LayoutParams(int width, int height) { Width = width; Height = height; }
-            public LayoutParams(Context c, IAttributeSet attrs) { Width = WrapContent; Height = WrapContent; }
             public LayoutParams(LayoutParams source) { Width = source.Width; Height = source.Height; }
             public int Width { get; set; }
             public int Height { get; set; }
@@ -396,13 +307,10 @@ namespace Android.Views
         {
             public MarginLayoutParams(int width, int height) : base(width, height) { }
             public MarginLayoutParams(LayoutParams source) : base(source) { }
-            public MarginLayoutParams(Context c, IAttributeSet attrs) : base(c, attrs) { }
             public int LeftMargin { get; set; }
             public int TopMargin { get; set; }
             public int RightMargin { get; set; }
             public int BottomMargin { get; set; }
-            public int MarginStart { get => LeftMargin; set => LeftMargin = value; }
-            public int MarginEnd { get => RightMargin; set => RightMargin = value; }
             public void SetMargins(int left, int top, int right, int bottom) { LeftMargin = left; TopMargin = top; RightMargin = right; BottomMargin = bottom; }
         }
     }

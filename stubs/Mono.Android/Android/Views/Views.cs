@@ -14,22 +14,22 @@ namespace Android.Views
     [Flags]
     public enum GravityFlags
     {
-        NoGravity = 0, Left = 3, Right = 5, Top = 48, Bottom = 80, CenterVertical = 16, CenterHorizontal = 1, Center = 17,
-        FillVertical = 112, FillHorizontal = 7, Fill = 119, Start = 8388611, End = 8388613, ClipVertical = 128, ClipHorizontal = 8
+        Left = 3, Top = 48, Bottom = 80, Center = 17,
+        FillHorizontal = 7, Fill = 119
     }
 
     [Flags]
     public enum WindowManagerFlags
     {
-        KeepScreenOn = 128, Fullscreen = 1024, Secure = 8192, NotFocusable = 8, NotTouchable = 16, DrawsSystemBarBackgrounds = unchecked((int)0x80000000),
-        TranslucentStatus = 67108864, TranslucentNavigation = 134217728, LayoutNoLimits = 512, ForceNotFullscreen = 2048, DimBehind = 2,
-        NotTouchModal = 32, LayoutInScreen = 256, ShowWhenLocked = 524288, TurnScreenOn = 2097152, HardwareAccelerated = 16777216
+        KeepScreenOn = 128, Fullscreen = 1024, NotFocusable = 8, NotTouchable = 16,
+        LayoutNoLimits = 512,
+        HardwareAccelerated = 16777216
     }
 
     [Flags]
-    public enum SystemUiFlags { Visible = 0, LowProfile = 1, HideNavigation = 2, Fullscreen = 4, LayoutStable = 256, LayoutHideNavigation = 512, LayoutFullscreen = 1024, Immersive = 2048, ImmersiveSticky = 4096, LightStatusBar = 8192 }
+    public enum SystemUiFlags { LowProfile = 1, HideNavigation = 2, Fullscreen = 4, LayoutStable = 256, LayoutHideNavigation = 512, LayoutFullscreen = 1024, ImmersiveSticky = 4096 }
 
-    public enum MotionEventActions { Down = 0, Up = 1, Move = 2, Cancel = 3, Outside = 4, PointerDown = 5, PointerUp = 6, HoverMove = 7, Scroll = 8, ButtonPress = 11, ButtonRelease = 12, Mask = 255, PointerIndexMask = 65280, PointerIndexShift = 8 }
+    public enum MotionEventActions { Down = 0, Up = 1, Move = 2, PointerDown = 5, PointerUp = 6, ButtonRelease = 12, Mask = 255 }
 
     public class InputEvent : Java.Lang.Object { }
 
@@ -46,79 +46,38 @@ namespace Android.Views
         public float GetY() => y;
         public float GetX(int pointerIndex) => x;
         public float GetY(int pointerIndex) => y;
-        public float RawX => x;
-        public float RawY => y;
-        public int GetPointerId(int pointerIndex) => 0;
-        public int FindPointerIndex(int pointerId) => 0;
-        public long EventTime => Environment.TickCount64;
-        public long DownTime => Environment.TickCount64;
-        public void SetLocation(float x, float y) { this.x = x; this.y = y; }
-        public void Recycle() { }
     }
 
     public interface IMenuItem : IJavaObject
     {
         int ItemId { get; }
-        int GroupId { get; }
-        int Order { get; }
-        Java.Lang.ICharSequence TitleFormatted { get; }
         bool IsVisible { get; }
         bool IsEnabled { get; }
-        bool IsChecked { get; }
-        bool IsCheckable { get; }
-        View ActionView { get; }
-        ISubMenu SubMenu { get; }
-        bool HasSubMenu { get; }
-        IMenuItem SetTitle(string title);
-        IMenuItem SetTitle(int title);
-        IMenuItem SetTitle(Java.Lang.ICharSequence title);
         IMenuItem SetVisible(bool visible);
         IMenuItem SetEnabled(bool enabled);
-        IMenuItem SetChecked(bool @checked);
         IMenuItem SetCheckable(bool checkable);
-        IMenuItem SetIcon(int iconRes);
-        IMenuItem SetIcon(Android.Graphics.Drawables.Drawable icon);
-        IMenuItem SetActionView(View view);
-        IMenuItem SetActionView(int resId);
-        Android.Graphics.Drawables.Drawable Icon { get; }
     }
 
     public interface IMenu : IJavaObject
     {
-        int Size();
-        IMenuItem GetItem(int index);
         IMenuItem FindItem(int id);
-        IMenuItem Add(string title);
         IMenuItem Add(int groupId, int itemId, int order, string title);
-        IMenuItem Add(int groupId, int itemId, int order, Java.Lang.ICharSequence title);
-        IMenuItem Add(int groupId, int itemId, int order, int titleRes);
         ISubMenu AddSubMenu(string title);
-        void RemoveItem(int id);
-        void Clear();
-        bool HasVisibleItems { get; }
-        void SetGroupVisible(int group, bool visible);
     }
 
-    public interface ISubMenu : IMenu { IMenuItem Item { get; } }
+    public interface ISubMenu : IMenu { }
 
     /// <summary>A menu as the activity builds it: items with id, title, visibility and enabled state.</summary>
     public class Menu : Java.Lang.Object, ISubMenu
     {
         readonly List<MenuItem> items = new List<MenuItem>();
-        public IReadOnlyList<MenuItem> Items => items;
         public IMenuItem Item { get; internal set; }
         public int Size() => items.Count;
         public IMenuItem GetItem(int index) => items[index];
         public IMenuItem FindItem(int id) => items.Select(i => i.ItemId == id ? i : (IMenuItem)(i.SubMenu as Menu)?.FindItem(id)).FirstOrDefault(i => i != null);
         public IMenuItem Add(string title) => Add(0, 0, 0, title);
-        public IMenuItem Add(int groupId, int itemId, int order, Java.Lang.ICharSequence title) => Add(groupId, itemId, order, title?.ToString());
-        public IMenuItem Add(int groupId, int itemId, int order, int titleRes) => Add(groupId, itemId, order, Android.App.Application.Context.GetString(titleRes));
         public IMenuItem Add(int groupId, int itemId, int order, string title) { var i = new MenuItem(itemId, groupId, order, title); items.Add(i); return i; }
         public ISubMenu AddSubMenu(string title) { var i = (MenuItem)Add(title); var sub = new Menu { Item = i }; i.SubMenu = sub; return sub; }
-        public void RemoveItem(int id) => items.RemoveAll(i => i.ItemId == id);
-        public void Clear() => items.Clear();
-        public bool HasVisibleItems => items.Any(i => i.IsVisible);
-        public void SetGroupVisible(int group, bool visible) { foreach (var i in items.Where(i => i.GroupId == group)) i.SetVisible(visible); }
     }
 
     public class MenuItem : Java.Lang.Object, IMenuItem
@@ -128,26 +87,13 @@ namespace Android.Views
         public int GroupId { get; }
         public int Order { get; }
         public string Title { get; private set; }
-        public Java.Lang.ICharSequence TitleFormatted => new Java.Lang.String(Title);
         public bool IsVisible { get; private set; } = true;
         public bool IsEnabled { get; private set; } = true;
-        public bool IsChecked { get; private set; }
         public bool IsCheckable { get; private set; }
-        public View ActionView { get; private set; }
         public ISubMenu SubMenu { get; internal set; }
-        public bool HasSubMenu => SubMenu != null;
-        public Android.Graphics.Drawables.Drawable Icon { get; private set; }
-        public IMenuItem SetTitle(string title) { Title = title; return this; }
-        public IMenuItem SetTitle(int title) => SetTitle(Android.App.Application.Context.GetString(title));
-        public IMenuItem SetTitle(Java.Lang.ICharSequence title) => SetTitle(title?.ToString());
         public IMenuItem SetVisible(bool visible) { IsVisible = visible; return this; }
         public IMenuItem SetEnabled(bool enabled) { IsEnabled = enabled; return this; }
-        public IMenuItem SetChecked(bool @checked) { IsChecked = @checked; return this; }
         public IMenuItem SetCheckable(bool checkable) { IsCheckable = checkable; return this; }
-        public IMenuItem SetIcon(int iconRes) => this;
-        public IMenuItem SetIcon(Android.Graphics.Drawables.Drawable icon) { Icon = icon; return this; }
-        public IMenuItem SetActionView(View view) { ActionView = view; return this; }
-        public IMenuItem SetActionView(int resId) => this;
     }
 
     public class MenuInflater : Java.Lang.Object
@@ -191,7 +137,6 @@ namespace Android.Views
         public LayoutInflater(Context context) { Context = context; }
         public Context Context { get; }
         public static LayoutInflater From(Context context) => new LayoutInflater(context);
-        public LayoutInflater CloneInContext(Context newContext) => new LayoutInflater(newContext);
 
         internal static string Attr(XElement e, string name) => (string)e.Attribute(android + name) ?? (string)e.Attributes().FirstOrDefault(a => a.Name.LocalName == name)?.Value;
 
@@ -292,21 +237,6 @@ namespace Android.Views
         readonly Android.Content.Res.ResourceTable table;
         internal XmlAttributeSet(XElement element, Android.Content.Res.ResourceTable table) { this.element = element; this.table = table; }
         public string Get(string name) => LayoutInflater.Attr(element, name);
-        public int AttributeCount => element.Attributes().Count();
-        public string GetAttributeName(int index) => element.Attributes().ElementAt(index).Name.LocalName;
-        public string GetAttributeValue(int index) => element.Attributes().ElementAt(index).Value;
-        public string GetAttributeValue(string ns, string name) => (string)element.Attribute(XName.Get(name, ns ?? "")) ?? Get(name);
-        public bool GetAttributeBooleanValue(string ns, string attribute, bool defaultValue) => GetAttributeValue(ns, attribute) is string v ? v == "true" : defaultValue;
-        public int GetAttributeIntValue(string ns, string attribute, int defaultValue) => int.TryParse(GetAttributeValue(ns, attribute), out var v) ? v : defaultValue;
-        public float GetAttributeFloatValue(string ns, string attribute, float defaultValue) => float.TryParse(GetAttributeValue(ns, attribute), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var v) ? v : defaultValue;
-        public int GetAttributeResourceValue(string ns, string attribute, int defaultValue)
-        {
-            var v = GetAttributeValue(ns, attribute);
-            if (v == null || !v.StartsWith("@")) return defaultValue;
-            var parts = v.TrimStart('@', '+').Split('/');
-            return table.Id(parts[0], parts[1]);
-        }
-        public int StyleAttribute => 0;
     }
 
     public interface IWindowManager : IViewManager
@@ -321,7 +251,6 @@ namespace Android.Views
         public void GetSize(Point outSize) { outSize.X = Width; outSize.Y = Height; }
         public void GetMetrics(DisplayMetrics outMetrics) { outMetrics.WidthPixels = Width; outMetrics.HeightPixels = Height; }
         public void GetRealMetrics(DisplayMetrics outMetrics) => GetMetrics(outMetrics);
-        public void GetRectSize(Rect outSize) => outSize.Set(0, 0, Width, Height);
     }
 
     /// <summary>Views added to the window from code (overlays, popups): the host prints them after the activity's views.</summary>
@@ -331,59 +260,41 @@ namespace Android.Views
         public Display DefaultDisplay { get; } = new Display();
         public void AddView(View view, ViewGroup.LayoutParams @params) { view.LayoutParameters = @params; Overlays.Add(view); view.Attach(true); }
         public void RemoveView(View view) { Overlays.Remove(view); view.Attach(false); }
-        public void RemoveViewImmediate(View view) => RemoveView(view);
         public void UpdateViewLayout(View view, ViewGroup.LayoutParams @params) => view.LayoutParameters = @params;
 
         public class LayoutParams : ViewGroup.LayoutParams
         {
             public LayoutParams() : base(MatchParent, MatchParent) { }
-            public LayoutParams(int w, int h, WindowManagerTypes type, WindowManagerFlags flags, Format format) : base(w, h) { Type = type; Flags = flags; }
-            public LayoutParams(WindowManagerTypes type, WindowManagerFlags flags, Format format) : this(MatchParent, MatchParent, type, flags, format) { }
             public WindowManagerTypes Type { get; set; }
             public WindowManagerFlags Flags { get; set; }
             public GravityFlags Gravity { get; set; }
             public int X { get; set; }
             public int Y { get; set; }
-            public float Alpha { get; set; } = 1;
-            public float DimAmount { get; set; }
-            public float ScreenBrightness { get; set; } = -1;
         }
     }
 
-    public enum WindowManagerTypes { Application = 2, ApplicationPanel = 1000, SystemAlert = 2003, Toast = 2005, Phone = 2002, ApplicationOverlay = 2038 }
+    public enum WindowManagerTypes { Application = 2 }
 
     public class Window : Java.Lang.Object
     {
         internal Window(Context context) { Context = context; DecorView = new Android.Widget.FrameLayout(context); }
         public Context Context { get; }
         public View DecorView { get; }
-        public WindowManagerFlags Flags => Attributes.Flags;
         public WindowManager.LayoutParams Attributes { get; set; } = new WindowManager.LayoutParams();
         public IWindowManager WindowManager { get; } = new WindowManager();
-        public View CurrentFocus => null;
         public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) => Attributes.Flags = (Attributes.Flags & ~mask) | (flags & mask);
         public void AddFlags(WindowManagerFlags flags) => Attributes.Flags |= flags;
         public void ClearFlags(WindowManagerFlags flags) => Attributes.Flags &= ~flags;
-        public void SetStatusBarColor(Color color) => StatusBarColor = color;
-        public Color StatusBarColor { get; private set; }
-        public void SetNavigationBarColor(Color color) { }
-        public void SetBackgroundDrawable(Android.Graphics.Drawables.Drawable drawable) { }
-        public void SetBackgroundDrawableResource(int resId) { }
-        public void SetLayout(int width, int height) { }
-        public void SetGravity(GravityFlags gravity) => Attributes.Gravity = gravity;
-        public void SetDimAmount(float amount) => Attributes.DimAmount = amount;
-        public T FindViewById<T>(int id) where T : View => DecorView.FindViewById<T>(id);
     }
 }
 
 namespace Android.Views.InputMethods
 {
-    public enum HideSoftInputFlags { None = 0, ImplicitOnly = 1, NotAlways = 2 }
+    public enum HideSoftInputFlags { None = 0 }
 
     public class InputMethodManager : Java.Lang.Object
     {
         public bool HideSoftInputFromWindow(Android.OS.IBinder windowToken, HideSoftInputFlags flags) => true;
-        public bool IsAcceptingText => false;
     }
 }
 
@@ -391,23 +302,12 @@ namespace Android.Util
 {
     public interface IAttributeSet : IJavaObject
     {
-        int AttributeCount { get; }
-        string GetAttributeName(int index);
-        string GetAttributeValue(int index);
-        string GetAttributeValue(string ns, string name);
-        bool GetAttributeBooleanValue(string ns, string attribute, bool defaultValue);
-        int GetAttributeIntValue(string ns, string attribute, int defaultValue);
-        float GetAttributeFloatValue(string ns, string attribute, float defaultValue);
-        int GetAttributeResourceValue(string ns, string attribute, int defaultValue);
-        int StyleAttribute { get; }
     }
 
     public enum ComplexUnitType { Px = 0, Dip = 1, Sp = 2, Pt = 3, In = 4, Mm = 5 }
 
     public class TypedValue : Java.Lang.Object
     {
-        public int Data { get; set; }
-        public int ResourceId { get; set; }
         public static float ApplyDimension(ComplexUnitType unit, float value, DisplayMetrics metrics) => unit switch
         {
             ComplexUnitType.Dip => value * metrics.Density,

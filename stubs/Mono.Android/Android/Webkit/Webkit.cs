@@ -18,24 +18,15 @@ namespace Android.Webkit
         public WebSettings Settings { get; } = new WebSettings();
         public string Url { get; private set; }
         public string Html { get; private set; }
-        public string Title { get; private set; }
-        public bool CanGoBack() => false;
-        public void GoBack() { }
         public void SetWebViewClient(WebViewClient client) => this.client = client;
         public void SetWebChromeClient(WebChromeClient client) { }
-        public WebViewClient WebViewClient => client;
         public void AddJavascriptInterface(Java.Lang.Object obj, string name) => interfaces[name] = obj;
         public void RemoveJavascriptInterface(string name) => interfaces.Remove(name);
         public void LoadUrl(string url) { Url = url; Html = null; Loaded(); }
         public void LoadUrl(string url, IDictionary<string, string> additionalHttpHeaders) => LoadUrl(url);
         public void LoadData(string data, string mimeType, string encoding) { Html = data; Url = null; Loaded(); }
-        public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl) { Html = data; Url = baseUrl; Loaded(); }
-        public void Reload() => Loaded();
-        public void StopLoading() { }
         public void ClearCache(bool includeDiskFiles) { }
-        public void ClearHistory() { }
         public void EvaluateJavascript(string script, IValueCallback resultCallback) => resultCallback?.OnReceiveValue(new Java.Lang.String("null"));
-        public static void SetWebContentsDebuggingEnabled(bool enabled) { }
         void Loaded() { client?.OnPageStarted(this, Url, null); client?.OnPageFinished(this, Url); }
     }
 
@@ -47,23 +38,16 @@ namespace Android.Webkit
         public bool UseWideViewPort { get; set; }
         public bool BuiltInZoomControls { get; set; }
         public bool DisplayZoomControls { get; set; }
-        public bool AllowFileAccess { get; set; }
-        public bool AllowContentAccess { get; set; }
-        public bool JavaScriptCanOpenWindowsAutomatically { get; set; }
-        public bool MediaPlaybackRequiresUserGesture { get; set; }
-        public string UserAgentString { get; set; } = "AndroidHost";
         public void SetSupportZoom(bool support) { }
         public void SetAppCacheEnabled(bool flag) { }
-        public void SetGeolocationEnabled(bool flag) { }
     }
 
     public interface IValueCallback : IJavaObject { void OnReceiveValue(Java.Lang.Object value); }
-    public interface IWebResourceRequest : IJavaObject { Android.Net.Uri Url { get; } bool IsForMainFrame { get; } string Method { get; } }
+    public interface IWebResourceRequest : IJavaObject { Android.Net.Uri Url { get; } }
 
     public partial class WebViewClient : Java.Lang.Object
     {
         public WebViewClient() { }
-        protected WebViewClient(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public virtual void OnPageStarted(WebView view, string url, Android.Graphics.Bitmap favicon) { }
         public virtual void OnPageFinished(WebView view, string url) { }
         public virtual bool ShouldOverrideUrlLoading(WebView view, string url) => false;
@@ -71,19 +55,16 @@ namespace Android.Webkit
         public virtual void OnReceivedError(WebView view, ClientError errorCode, string description, string failingUrl) { }
     }
 
-    public enum ClientError { Unknown = -1, HostLookup = -2, Connect = -6, Timeout = -8 }
+    public enum ClientError { }
 
     public class WebChromeClient : Java.Lang.Object
     {
-        public virtual void OnProgressChanged(WebView view, int newProgress) { }
     }
 
     public partial class CookieManager : Java.Lang.Object
     {
         public static CookieManager Instance { get; } = new CookieManager();
         public void SetAcceptCookie(bool accept) { }
-        public void RemoveAllCookies(IValueCallback callback) { }
-        public void Flush() { }
     }
 
     [AttributeUsage(AttributeTargets.Method)]

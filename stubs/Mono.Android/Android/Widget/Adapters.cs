@@ -17,45 +17,27 @@ namespace Android.Widget
         Java.Lang.Object GetItem(int position);
         long GetItemId(int position);
         View GetView(int position, View convertView, ViewGroup parent);
-        int GetItemViewType(int position);
-        int ViewTypeCount { get; }
-        bool HasStableIds { get; }
-        bool IsEmpty { get; }
-        void RegisterDataSetObserver(DataSetObserver observer);
-        void UnregisterDataSetObserver(DataSetObserver observer);
     }
 
     public interface IListAdapter : IAdapter
     {
-        bool AreAllItemsEnabled();
-        bool IsEnabled(int position);
     }
 
     public interface ISpinnerAdapter : IAdapter
     {
-        View GetDropDownView(int position, View convertView, ViewGroup parent);
     }
 
     public abstract class BaseAdapter : Java.Lang.Object, IListAdapter, ISpinnerAdapter
     {
         readonly List<DataSetObserver> observers = new List<DataSetObserver>();
         protected BaseAdapter() { }
-        protected BaseAdapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public abstract int Count { get; }
         public abstract Java.Lang.Object GetItem(int position);
         public abstract long GetItemId(int position);
         public abstract View GetView(int position, View convertView, ViewGroup parent);
-        public virtual View GetDropDownView(int position, View convertView, ViewGroup parent) => GetView(position, convertView, parent);
         public virtual int GetItemViewType(int position) => 0;
         public virtual int ViewTypeCount => 1;
-        public virtual bool HasStableIds => false;
-        public virtual bool IsEmpty => Count == 0;
-        public virtual bool AreAllItemsEnabled() => true;
-        public virtual bool IsEnabled(int position) => true;
-        public void RegisterDataSetObserver(DataSetObserver observer) => observers.Add(observer);
-        public void UnregisterDataSetObserver(DataSetObserver observer) => observers.Remove(observer);
         public virtual void NotifyDataSetChanged() { foreach (var o in observers.ToArray()) o.OnChanged(); }
-        public virtual void NotifyDataSetInvalidated() { foreach (var o in observers.ToArray()) o.OnInvalidated(); }
     }
 
     public abstract class BaseAdapter<T> : BaseAdapter
@@ -69,17 +51,11 @@ namespace Android.Widget
         protected readonly List<object> items;
         readonly Context context;
         readonly int resource;
-        int dropDownResource;
         public ArrayAdapter(Context context, int textViewResourceId) : this(context, textViewResourceId, new List<object>()) { }
         public ArrayAdapter(Context context, int resource, System.Collections.IList objects) { this.context = context; this.resource = resource; items = objects.Cast<object>().ToList(); }
-        public Context Context => context;
         public override int Count => items.Count;
         public override Java.Lang.Object GetItem(int position) => items[position] as Java.Lang.Object ?? new Java.Lang.String(items[position]?.ToString());
         public override long GetItemId(int position) => position;
-        public void Add(Java.Lang.Object item) { items.Add(item); NotifyDataSetChanged(); }
-        public void Clear() { items.Clear(); NotifyDataSetChanged(); }
-        public void SetDropDownViewResource(int resource) => dropDownResource = resource;
-        public int GetPosition(Java.Lang.Object item) => items.IndexOf(item);
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
             var view = convertView ?? (resource == 0 ? new TextView(context) : LayoutInflater.From(context).Inflate(resource, parent, false));
@@ -99,21 +75,13 @@ namespace Android.Widget
     {
         public ArrayAdapter(Context context, int textViewResourceId) : base(context, textViewResourceId) { }
         public ArrayAdapter(Context context, int textViewResourceId, IList<T> objects) : base(context, textViewResourceId, (System.Collections.IList)objects.ToList()) { }
-        public ArrayAdapter(Context context, int textViewResourceId, T[] objects) : base(context, textViewResourceId, objects) { }
-        public void Add(T item) { items.Add(item); NotifyDataSetChanged(); }
         public void AddAll(ICollection<T> collection) { items.AddRange(collection.Cast<object>()); NotifyDataSetChanged(); }
-        public new T GetItem(int position) => (T)items[position];
-        public int GetPosition(T item) => items.IndexOf(item);
-        public void Remove(T item) { items.Remove(item); NotifyDataSetChanged(); }
-        public void Insert(T item, int index) { items.Insert(index, item); NotifyDataSetChanged(); }
     }
 
     public abstract class AdapterView : ViewGroup
     {
         protected AdapterView(Context context) : base(context) { }
         protected AdapterView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        protected AdapterView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
-        protected AdapterView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         IOnItemClickListener itemClickListener;
         IOnItemSelectedListener itemSelectedListener;
         public event EventHandler<ItemClickEventArgs> ItemClick;
@@ -121,16 +89,10 @@ namespace Android.Widget
         public event EventHandler<ItemSelectedEventArgs> ItemSelected;
         public event EventHandler<NothingSelectedEventArgs> NothingSelected;
         public abstract IAdapter RawAdapter { get; }
-        public View EmptyView { get; set; }
         public int SelectedItemPosition { get; private set; } = -1;
-        public Java.Lang.Object SelectedItem => SelectedItemPosition >= 0 && RawAdapter != null && SelectedItemPosition < RawAdapter.Count ? RawAdapter.GetItem(SelectedItemPosition) : null;
         public int Count => RawAdapter?.Count ?? 0;
-        public int FirstVisiblePosition => 0;
-        public int LastVisiblePosition => Count - 1;
         public Java.Lang.Object GetItemAtPosition(int position) => RawAdapter?.GetItem(position);
         public long GetItemIdAtPosition(int position) => RawAdapter?.GetItemId(position) ?? -1;
-        public void SetOnItemClickListener(IOnItemClickListener l) => itemClickListener = l;
-        public void SetOnItemSelectedListener(IOnItemSelectedListener l) => itemSelectedListener = l;
         public bool PerformItemClick(View view, int position, long id)
         {
             itemClickListener?.OnItemClick(this, view, position, id);
@@ -180,8 +142,6 @@ namespace Android.Widget
     {
         protected AdapterView(Context context) : base(context) { }
         protected AdapterView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        protected AdapterView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
-        protected AdapterView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public abstract T Adapter { get; set; }
         public override IAdapter RawAdapter => Adapter;
     }
@@ -191,22 +151,13 @@ namespace Android.Widget
         IListAdapter adapter;
         protected AbsListView(Context context) : base(context) { }
         protected AbsListView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        protected AbsListView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public override IListAdapter Adapter { get => adapter; set => adapter = value; }
-        public bool FastScrollEnabled { get; set; }
-        public bool SmoothScrollbarEnabled { get; set; }
-        public void SmoothScrollToPosition(int position) { }
-        public void SetItemChecked(int position, bool value) { if (value) CheckedItemPosition = position; }
-        public int CheckedItemPosition { get; private set; } = -1;
     }
 
     public partial class ListView : AbsListView
     {
         public ListView(Context context) : base(context) { }
         public ListView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        protected ListView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-        public int DividerHeight { get; set; }
-        public Android.Graphics.Drawables.Drawable Divider { get; set; }
         public void AddHeaderView(View v) { }
         public void AddFooterView(View v) { }
     }
@@ -214,11 +165,8 @@ namespace Android.Widget
     public class Spinner : AdapterView<ISpinnerAdapter>
     {
         ISpinnerAdapter adapter;
-        public Spinner(Context context) : base(context) { }
         public Spinner(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        protected Spinner(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public override ISpinnerAdapter Adapter { get => adapter; set { adapter = value; if (value != null && value.Count > 0 && SelectedItemPosition < 0) SetSelection(0); } }
-        public string Prompt { get; set; }
     }
 }
 
@@ -227,6 +175,5 @@ namespace Android.Database
     public abstract class DataSetObserver : Java.Lang.Object
     {
         public virtual void OnChanged() { }
-        public virtual void OnInvalidated() { }
     }
 }
