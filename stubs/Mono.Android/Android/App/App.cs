@@ -235,7 +235,7 @@ namespace Android.App
         public IReadOnlyDictionary<int, string> ButtonTexts => buttons.ToDictionary(b => b.Key, b => b.Value.Text);
         public void SetMessage(string message) => Message = message;
         public void SetButton(int whichButton, string text, EventHandler<DialogClickEventArgs> handler) => buttons[whichButton] = (text, handler);
-        /// <summary>A tap on a button (ButtonPositive/Negative/Neutral) or on item number which (0 and up).</summary>
+        /// <summary>A tap on a button (ButtonPositive/Negative) or on item number which (0 and up).</summary>
         public void Click(int which)
         {
             if (which >= 0) itemHandler?.Invoke(this, new DialogClickEventArgs(which));

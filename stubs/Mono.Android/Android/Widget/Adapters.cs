@@ -1,4 +1,4 @@
-// Stand-in for Android's adapter views (Mono.Android): ListView, GridView and Spinner take their rows from an
+// Stand-in for Android's adapter views (Mono.Android): ListView and Spinner take their rows from an
 // adapter's GetView and raise item click and selection events; BaseAdapter and ArrayAdapter hold the rows' data.
 using System;
 using System.Collections.Generic;

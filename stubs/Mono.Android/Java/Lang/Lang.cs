@@ -1,4 +1,4 @@
-// Stand-in for Java.Lang's everyday types (Mono.Android): exceptions, boxed values, strings, runnables and threads,
+// Stand-in for Java.Lang's everyday types (Mono.Android): exceptions, boxed values, strings and runnables,
 // working on the managed side.
 using System;
 using Android.Runtime;

@@ -1,5 +1,4 @@
-// Stand-in for Java.Util (Mono.Android) and Java's string formatting: Locale from .NET's culture; "%s", "%d",
-// "%1$s" style formats turned into .NET ones.
+// Stand-in for Java.Util (Mono.Android): Locale from .NET's culture.
 using System;
 using System.Globalization;
 using System.Text.RegularExpressions;
