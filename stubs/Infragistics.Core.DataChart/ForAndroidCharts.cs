@@ -981,7 +981,7 @@ namespace Infragistics.Controls.Charts.Implementation
         }
 
         internal virtual void OnEventChanged(string eventName) { }
-        public virtual void Flush() { }
+        public virtual void Flush() { this.ChartContentManager.Refresh(); }
 
         /// <summary>Takes the tooltip off the screen.</summary>
         public virtual void HideToolTip()

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Android.Views;
+using Android.Widget;
 using Infragistics.Controls.Charts;
 using JalvoFen.Droid.Activities.ReportDetails;
 using JalvoFen.Droid.Services;
@@ -33,8 +34,27 @@ namespace JalvoFen.Tests
             var screen = app.WaitFor("[0] [x] | Boiler1.Temperature");
             Assert.Contains("[1] [x] | Pump1.State", screen);
             var series = app.Chart().Series.Where(s => s.ItemsSource != null).ToList();
-            Assert.Contains(series, s => s.ItemsSource.Cast<object>().Any());
-            Assert.True(series.Count >= 2);
+            Assert.Equal(5, series.Single(s => s.Name == "North.Boiler1.Temperature").ItemsSource.Cast<object>().Count());
+            Assert.Contains(series, s => s.Name == "North.Pump1.State" && s.ItemsSource.Cast<object>().Any());
+
+            // With the chart laid out at a screen's size (the host lays out no views), the refresh that follows centres
+            // the cursor and puts the seeded comment (half an hour ago: the middle) and alarm on the chart.
+            var chart = app.Chart();
+            app.OnUi(() => chart.Layout(0, 0, 800, 480));
+            app.Send("menu RefreshMenuItem");
+            int Left(View v) => ((FrameLayout.LayoutParams)v.LayoutParameters).LeftMargin;
+            View cursor = null, comment = null;
+            for (var until = System.DateTime.UtcNow.AddSeconds(20); comment == null || Left(cursor) != 400 || !chart.Series.Any(s => s.Name == "alarm-1"); System.Threading.Thread.Sleep(50))
+            {
+                Assert.True(System.DateTime.UtcNow < until, app.Screen);
+                app.OnUi(() =>
+                {
+                    cursor = ChartScreens.Views((View)chart.Parent).First(v => v.GetType() == typeof(View));
+                    comment = ChartScreens.Views(app.Get<ActivityService>().CurrentActivity.ContentView).OfType<ImageButton>().FirstOrDefault(b => b.Tag?.ToString().Contains("Burner adjusted") == true);
+                });
+            }
+
+            Assert.InRange(Left(comment), 380, 400);
         }
 
         [Fact]

@@ -4,7 +4,9 @@ using System.Linq;
 using System.Threading;
 using Autofac;
 using GalaSoft.MvvmLight.Views;
+using Android.Widget;
 using JalvoFen.Droid;
+using JalvoFen.Droid.Services;
 using JalvoFen.Interfaces;
 using JalvoFen.IOC;
 using JalvoFen.ViewModel;
@@ -65,6 +67,25 @@ namespace JalvoFen.Tests
         }
 
         [Fact]
+        public void StarredContentIsAFavouriteAndOpenedContentARecent()
+        {
+            using var app = new DroidApp(host);
+            app.OnUi(() =>
+            {
+                var list = app.Get<ActivityService>().CurrentActivity.FindViewById<ListView>(Resource.Id.reportListView);
+                list.Adapter.GetView(1, null, list).FindViewById(Resource.Id.favoriteImageButton).PerformClick();
+            });
+            app.Send("tap Favorites");
+            app.WaitFor("[0] Line 1 overview");
+
+            app.Send("tap Line 1 overview");
+            app.WaitFor("TALDATRAReportDetailsActivity");
+            app.Send("back");
+            app.Send("tap List section recent");
+            app.WaitFor("[0] Line 1 overview");
+        }
+
+        [Fact]
         public void AlertListOpensAnAlertsTagsAndTheTagSearchForANewOne()
         {
             using var app = new DroidApp(host);
@@ -102,7 +123,9 @@ namespace JalvoFen.Tests
             app.Send("tap saveButton");
 
             Assert.Contains("[5] SATURDAY: " + app.Get<ILocalizationService>().Localize("Never"), app.WaitFor("NotificationSettingActivity"));
-            Assert.True((bool)host.Server.Data["userSettings"]["AcceptNotificationsPeriods"].Single(p => (int)p["DayOfWeek"] == 6)["Never"]);
+            var days = host.Server.Data["userSettings"]["AcceptNotificationsPeriods"];
+            Assert.True((bool)days.Single(p => (int)p["DayOfWeek"] == 6)["Never"]);
+            Assert.False((bool)days.Single(p => (int)p["DayOfWeek"] == 5)["Never"]);
         }
 
         [Fact]
@@ -178,7 +201,6 @@ namespace JalvoFen.Tests
             device.Dispose();
             IOCManager.Container = fixtureContainer;
             Xamarin.Forms.Application.Current = fixtureApplication;
-            Xamarin.Forms.DependencyService.RegisterSingleton(fixtureContainer.Resolve<INativePage>());
             Environment.SetEnvironmentVariable("XAMARIN_ESSENTIALS_APPDATA", Host.Folder);
             new Thread(Android.OS.Looper.Loop) { IsBackground = true, Name = "ui" }.Start();
         }

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Messaging;
 using Infragistics.XamarinForms.Controls.Charts;
+using JalvoFen.Droid.Services;
 using JalvoFen.Forms;
 using JalvoFen.Forms.Views;
 using JalvoFen.Forms.Views.PopupViews;
@@ -17,12 +18,16 @@ using JalvoFen.ViewModel.ListViewModel;
 using JalvoFen.ViewModel.TALDATRA;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
 using Xunit;
 using static JalvoFen.Tests.Host;
 
 namespace JalvoFen.Tests
 {
-    /// <summary>One test per job of the Forms pages, used on the UI thread as the host shows them, against the local server.</summary>
+    /// <summary>
+    /// One test per job of the Forms pages, used on the UI thread of the Android app, which shows each page (opened
+    /// through its INativePage) as a screen of its own, against the local server.
+    /// </summary>
     [Collection("app")]
     public class FormsJobTests
     {
@@ -33,11 +38,16 @@ namespace JalvoFen.Tests
             this.host = host;
         }
 
-        private static NativePages Pages => Get<NativePages>();
+        private static INativePage Pages => Get<INativePage>();
+
+        /// <summary>The Forms page on the screen on top (none when the screen on top shows no Forms page).</summary>
+        private static Page Top => (Get<ActivityService>().CurrentActivity as FormsAppCompatActivity)?.VisiblePages().LastOrDefault();
 
         [Fact]
         public async Task AssetSearchFindsStarsAndOpensAnAsset()
         {
+            using var messenger = new FreshMessenger();
+            using var app = new DroidApp(host);
             await OnUi(async () =>
             {
                 var page = new AssetSearch();
@@ -50,22 +60,25 @@ namespace JalvoFen.Tests
                 var cell = Cell(list, 0);
                 Tap(Descendants(cell.View).OfType<ToggleButton>().Single());
                 list.NotifyRowTapped(0, cell);
-                await Until(() => Pages.OpenedAsset != null && Get<IMostRecentlyUsedService>().MostRecentReportsList.RecentItems.FirstOrDefault()?.Id == "asset-boiler1");
+                await Until(() => Top is AssetDetailsPage && Get<IMostRecentlyUsedService>().MostRecentReportsList.RecentItems.FirstOrDefault()?.Id == "asset-boiler1");
             });
 
-            Assert.Equal("Boiler 1", Pages.OpenedAsset.Name);
+            Assert.Equal("Boiler 1", ((AssetDetailsViewModel)Top.BindingContext).AssetItem.Name);
             Assert.Contains((await Get<IFavoriteReportsService>().GetFavorites()).FavoritesItems, f => f.Id == "asset-boiler1" && f.Type == FavoriteType.Asset);
         }
 
         [Fact]
         public async Task AssetDetailsShowStatusBoardEfficiencyInfoAndLinkedContent()
         {
+            using var messenger = new FreshMessenger();
+            using var app = new DroidApp(host);
             var asset = (await Get<IDataAccessService>().GetAllAssets()).Values.Single();
             var logged = host.Server.Data["tags"].Single(t => (string)t["Fqn"] == "North.Boiler1.Temperature")["values"].Select(v => (double)v["value"]);
             await OnUi(async () =>
             {
                 Pages.XamarinFormPageNativeNavigation(asset, new ObservableCollection<AssetValue>());
-                var page = (AssetDetailsPage)Pages.Top;
+                await Until(() => Top is AssetDetailsPage);
+                var page = (AssetDetailsPage)Top;
                 var details = (AssetDetailsViewModel)page.BindingContext;
                 await Until(() => Descendants(page).OfType<XamDataChart>().Any() && details.OEEAvailability > 0 && details.AlertsCount == "2");
 
@@ -76,8 +89,10 @@ namespace JalvoFen.Tests
                 Assert.Equal(0.66, details.OEE, 3);
 
                 Tap(Descendants(page).OfType<ContentView>().Single(v => v.AutomationId == "TopInfoIcon"));
-                Assert.Contains(Descendants(Assert.IsType<AssetInfoPage>(Pages.Top)).OfType<Label>(), l => l.Text == "Boiler 1");
+                await Until(() => Top is AssetInfoPage);
+                Assert.Contains(Descendants(Top).OfType<Label>(), l => l.Text == "Boiler 1");
                 Pages.DissmissCurrentViewController();
+                await Until(() => Top == page);
 
                 // Linked content opens from the card's list, and from the full list (searched) behind it.
                 var list = Descendants(page).OfType<ListView>().Single();
@@ -87,23 +102,26 @@ namespace JalvoFen.Tests
                 await Until(() => Get<ICurrentlySelectedService>().Report?.Name1 == "Line 1 overview");
                 Get<ICurrentlySelectedService>().Report = null;
                 details.ShowAssociatedContentCommand.Execute(null);
-                var associated = (AssociatedContent)Pages.Top;
+                await Until(() => Top is AssociatedContent);
+                var associated = (AssociatedContent)Top;
                 var all = associated.FindByName<ListView>("associatedMainList");
                 associated.FindByName<SearchBar>("searchBar").Text = "line";
                 await Until(() => ((IList)all.ItemsSource)?.Count == 1);
                 all.NotifyRowTapped(0, Cell(all, 0));
                 await Until(() => Get<ICurrentlySelectedService>().Report?.Name1 == "Line 1 overview");
-                Pages.DissmissCurrentViewController();
-                Pages.DissmissCurrentViewController();
             });
         }
 
         [Fact]
         public async Task SearchTagsOpensTheTickedTagsAsContent()
         {
+            using var messenger = new FreshMessenger();
+            using var app = new DroidApp(host);
             await OnUi(async () =>
             {
-                var page = new SearchTags(new List<string>(), ContentType.Tag, "Boiler tags");
+                Pages.XamarinFormSearchTagsPageNavigation(new List<string>(), null, ContentType.Tag, DisplayName: "Boiler tags");
+                await Until(() => Top is SearchTags);
+                var page = Top;
                 var list = page.FindByName<ListView>("TagsListView");
                 await Until(() => ((IList)list.ItemsSource)?.Count == 2);
                 page.FindByName<SearchBar>("searchBar").Text = "Boiler";
@@ -119,13 +137,17 @@ namespace JalvoFen.Tests
         [Fact]
         public async Task SaveContentStoresItsNameAssetAndSharing()
         {
+            using var messenger = new FreshMessenger();
+            using var app = new DroidApp(host);
             var upsert = new ContentUpsert();
             upsert.upsert.LayoutInfo.TagDetails.Add(new TagDetail { TagName = "North.Boiler1.Temperature" });
             var added = new TaskCompletionSource<bool>();
             Messenger.Default.Register<MessengerMessage>(added, m => added.TrySetResult(m == MessengerMessage.NewContentAdded));
             await OnUi(async () =>
             {
-                var page = new SaveContent(upsert, new List<string> { "/North Plant" });
+                Pages.XamarinFormSaveContentPageNavigation(null, upsert, new List<string> { "/North Plant" });
+                await Until(() => Top is SaveContent);
+                var page = Top;
                 page.FindByName<Entry>("saveContentName").Text = "Boiler watch";
                 page.FindByName<SearchBar>("assetSearchBar").Text = "Boil";
                 var assets = page.FindByName<ListView>("AssetListView");
@@ -143,33 +165,44 @@ namespace JalvoFen.Tests
         }
 
         [Fact]
-        public async Task MultiTagAlertIsBuiltEditedAndSaved()
+        public async Task MultiTagAlertIsBuiltEditedSavedAndDeleted()
         {
-            Pages.AlertsShown = null;
+            using var messenger = new FreshMessenger();
+            using var app = new DroidApp(host);
             await OnUi(async () =>
             {
-                var page = new AddMultiTagAlert(ContentType.Alert, new List<string> { "North.Boiler1.Temperature", "North.Pump1.State" }, new MultiTagAlert());
+                Pages.XamarinFormAddMultiTagAlertPageNavigation(ContentType.Alert, new List<string> { "North.Boiler1.Temperature", "North.Pump1.State" }, new MultiTagAlert());
+                await Until(() => Top is AddMultiTagAlert);
+                var page = Top;
                 var alert = (AddMultiTagAlertViewModel)page.BindingContext;
                 var list = page.FindByName<ListView>("TagsListView");
                 await Until(() => alert.isViewVisiable && list.ItemsSource != null);
                 Descendants(Cell(list, 0).View).OfType<Button>().Single(b => b.Text == "Edit").SendClicked();
-                var edit = (EditTagAlert)Pages.Top;
+                await Until(() => Top is EditTagAlert);
+                var edit = Top;
                 edit.FindByName<Picker>("assetSharing").SelectedItem = alert.Operations.Single(o => o.OperatorAcronym == "gt");
                 Descendants(edit).OfType<Entry>().First().Text = "90";
                 Descendants(edit).OfType<Button>().Single(b => b.Command == alert.UpdateTagsCommand).SendClicked();
-                await Until(() => Pages.Top != edit);
+                await Until(() => Top == page);
                 Tap(Descendants(page).OfType<ContentView>().Single(v => v.Content is Image && v.GestureRecognizers.OfType<TapGestureRecognizer>().All(g => g.Command == null)));
                 Tap(Tappable(PopupNavigation.Instance.PopupStack.Last(), alert.PopUpSave));
-                var save = (SaveMultiTagAlert)Pages.Top;
+                await Until(() => Top is SaveMultiTagAlert);
+                var save = Top;
                 Assert.True(save.FindByName<Entry>("saveContentName").IsEnabled);
                 save.FindByName<Entry>("saveContentName").Text = "Boiler and pump";
                 Descendants(save).OfType<Button>().Single(b => b.Text == alert.AlertSave).SendClicked();
-                await Until(() => Pages.AlertsShown != null);
             });
-
+            app.WaitFor("#alertListView");
             var saved = host.Server.Data["multiTagAlerts"].Single(a => (string)a["Name"] == "Boiler and pump");
-            saved.Remove();
             Assert.Equal(new[] { "gt 90", "eq 0.0" }, saved["alertSettings"].Select(s => (string)s["Operator"] + " " + (string)s["Value"]));
+
+            // Found by its name in the alert list, it is deleted there.
+            app.Send("type searchEditText Boiler and pump");
+            app.WaitFor("[0] Boiler and pump");
+            app.Send("longtap alertListView:0");
+            app.Send("tap Delete alert");
+            app.Send("tap Continue");
+            await Until(() => !host.Server.Data["multiTagAlerts"].Any(a => (string)a["Name"] == "Boiler and pump"));
         }
 
         /// <summary>Runs the steps on the UI thread, as the user's taps are.</summary>

@@ -1,8 +1,6 @@
-// The host's part for the tests: the platform services the Android head registers (preferences, dialogs, navigation, files, log-on page, the Forms pages' host), in plain form, Xamarin.Forms on a UI thread, and the local server.
+// The host's part for the tests: the platform services the Android head registers (preferences, dialogs, navigation, files, log-on page), in plain form, Xamarin.Forms on a UI thread, and the local server.
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
-using System.Linq;
 using System.Globalization;
 using System.IO;
 using System.Net.Http;
@@ -10,15 +8,12 @@ using System.Threading;
 using System.Threading.Tasks;
 using Autofac;
 using GalaSoft.MvvmLight.Views;
-using JalvoFen.Forms.Views;
-using JalvoFen.Forms.Views.PopupViews;
 using JalvoFen.Interfaces;
 using JalvoFen.IOC;
 using JalvoFen.Model;
 using JalvoFen.ServerSchema;
 using JalvoFen.Services;
 using JalvoFen.ViewModel;
-using JalvoFen.ViewModel.TALDATRA;
 using Newtonsoft.Json;
 using Xamarin.Forms;
 using Xunit;
@@ -46,7 +41,6 @@ namespace JalvoFen.Tests
             LogOn = (TestLogOnService)IOCManager.Container.Resolve<ILogOnService>();
             new Thread(Android.OS.Looper.Loop) { IsBackground = true, Name = "ui" }.Start();
             Xamarin.Forms.Forms.Init(null, null);
-            DependencyService.RegisterSingleton(IOCManager.Container.Resolve<INativePage>());
         }
 
         public JalvoFenServer.LocalServer Server { get; }
@@ -78,7 +72,6 @@ namespace JalvoFen.Tests
                 .As<INumberFormatterService>().As<IDateFormatterService>().As<IToastService>().SingleInstance();
             builder.RegisterType<Connectivity>().AsSelf().As<IInternetConnectivityService>().SingleInstance();
             builder.RegisterType<TestLogOnService>().As<ILogOnService>().SingleInstance();
-            builder.RegisterType<NativePages>().AsSelf().As<INativePage>().SingleInstance();
         }
     }
 
@@ -103,36 +96,6 @@ namespace JalvoFen.Tests
             if (!await login.LogIn()) throw new InvalidOperationException(login.ErrorMessage);
             return await result.Task;
         }
-    }
-
-    /// <summary>The Forms pages' host (the Android head's NativePageItem): the pages shown, top last.</summary>
-    public class NativePages : INativePage
-    {
-        public List<Page> Pages { get; } = new List<Page>();
-        public Page Top => Pages.LastOrDefault();
-        public AssetValue OpenedAsset { get; private set; }
-        public string AlertsShown { get; set; }
-        private void Show(Page page) { Pages.Add(page); page.SendAppearing(); }
-        private void Close() { Top?.SendDisappearing(); if (Pages.Count > 0) Pages.RemoveAt(Pages.Count - 1); }
-        public void XamarinFormPageNativeNavigation(AssetValue assetItem, ObservableCollection<AssetValue> childLocations) { OpenedAsset = assetItem; Show(new AssetDetailsPage(assetItem, childLocations)); }
-        public void XamarinFormAlertsNavigation(string searchValue) => AlertsShown = searchValue;
-        public void XamarinFormAssetInfoPageNavigation(AssetDetailsViewModel assetDetailsViewModel) => Show(new AssetInfoPage(assetDetailsViewModel));
-        public void XamarinFormAssetAssociatedContentPageNavigation(AssetDetailsViewModel assetDetailsViewModel) => Show(new AssociatedContent(assetDetailsViewModel));
-        public void XamarinFormSearchTagsPageNavigation(List<string> tagsList, SearchTagListViewModel searchTagViewModel, ContentType contentType, MultiTagAlert multiTagAlert = null, string DisplayName = null, string ContentId = null, bool iSNavigateFromContentDetails = false)
-            => Show(new SearchTags(tagsList, contentType, DisplayName, ContentId, iSNavigateFromContentDetails, multiTagAlert));
-        public void XamarinFormSaveContentPageNavigation(SaveContentViewModel saveContentViewModel, ContentUpsert contentUpsert, List<string> listLocation, string UserId = null) => Show(new SaveContent(contentUpsert, listLocation, UserId));
-        public void XamarinFormAddMultiTagAlertPageNavigation(ContentType contentType, List<string> selectedTags, MultiTagAlert multiTagAlert) => Show(new AddMultiTagAlert(contentType, selectedTags, multiTagAlert));
-        public void XamarinFormSaveMultiTagAlertPageNavigation(AddMultiTagAlertViewModel addMultiTagAlertViewModel) => Show(new SaveMultiTagAlert(addMultiTagAlertViewModel));
-        public void XamarinFormMultiTagAlertEditTagPageNavigation(AddMultiTagAlertViewModel addMultiTagAlertViewModel, Alert alert) => Show(new EditTagAlert(addMultiTagAlertViewModel, alert));
-        public void DissmissCurrentViewController() => Close();
-        public void DismissModalViewController() => Close();
-        public void DismissSaveContentModalViewController() => Close();
-        public void CloseSaveContentModalViewController() => Close();
-        public void DissmissCurrentViewControllerForTab() => Close();
-        public void DismissNewEditAlertViewController() => Close();
-        public void DismissEditTagViewController() => Close();
-        public void DismissSaveMultiTagAlertViewController() => Close();
-        public void DismissXamarinModalViewController() => Close();
     }
 
     public class Preferences : IUserPreferencesService

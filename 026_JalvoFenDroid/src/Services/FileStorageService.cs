@@ -44,14 +44,16 @@ namespace JalvoFen.Droid.Services
 
         /// <summary>
         /// Writes to the app's private files folder, the same folder RetrieveDataFromDisk reads
-        /// from. The text is encoded as ASCII, so non-ASCII characters do not survive. The write is
-        /// not awaited.
+        /// from. The text is encoded as ASCII, so non-ASCII characters do not survive. The file is
+        /// written and closed before it returns, so a read that follows finds it.
         /// </summary>
         public void SaveData(string fileName, string jsonData, string subFolderName)
         {
             var context = Android.App.Application.Context;
-            var fileOutputStream = context.OpenFileOutput(fileName, FileCreationMode.Private);
-            fileOutputStream.WriteAsync(Encoding.ASCII.GetBytes(jsonData));
+            using (var fileOutputStream = context.OpenFileOutput(fileName, FileCreationMode.Private))
+            {
+                fileOutputStream.Write(Encoding.ASCII.GetBytes(jsonData));
+            }
         }
 
         private string GetRootFolder()

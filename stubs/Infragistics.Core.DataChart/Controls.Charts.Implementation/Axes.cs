@@ -237,6 +237,8 @@ namespace Infragistics.Controls.Charts.Implementation
             if (this.SeriesViewer == null)
                 return;
             this.RenderAxisOverride(animate);
+            this.RaiseRenderRequested(animate);
+            this.SeriesViewer.ChartContentManager.MakePending();
         }
 
         internal void DoRenderAxis(bool animate) { this.RenderAxis(animate); }

@@ -313,6 +313,8 @@ namespace Infragistics.Controls.Charts.Implementation
             if (this.SeriesViewer == null)
                 return;
             this.SeriesViewer.RaiseSeriesAnimating(this);
+            this.RaiseRenderRequested(doAnimation);
+            this.SeriesViewer.ChartContentManager.MakePending();
         }
 
         public void NotifyThumbnailAppearanceChanged() { this.ThumbnailDirty = true; }

@@ -33,7 +33,7 @@ namespace Infragistics.Controls.Charts.Implementation
             this.ThumbnailCanvasRenderScheduler = new CanvasRenderScheduler();
             this.AlternateViewRenderScheduler = new CanvasRenderScheduler();
             this.HighlightingAnimator = new Infragistics.Core.DoubleAnimator { IntervalMilliseconds = 400 };
-            this.ChartContentManager = new ChartContentManager();
+            this.ChartContentManager = new ChartContentManager(this);
             this.HighlightingManager = new HighlightingManager();
             this.ActualSyncLink = new SyncLink();
             this.PixelScalingRatio = double.NaN;
@@ -175,7 +175,7 @@ namespace Infragistics.Controls.Charts.Implementation
             foreach (var axis in s.GetAxes())
                 if (axis != null)
                     axis.UpdateRange();
-            s.RenderSeries(false);
+            s.OnViewportChanged(Rect.Empty, _viewportRect);
         }
 
         private void DetachSeries(Series s)
@@ -503,12 +503,37 @@ namespace Infragistics.Controls.Charts.Implementation
         }
     }
 
-    /// <summary>Tracks whether the chart's content needs drawing again, for the container to act on.</summary>
+    /// <summary>
+    /// Tracks whether the chart's content needs drawing again: the container runs one refresh pass of the chart on its
+    /// next turn (the requests made till then share it), which lays out the plot area and ends with RefreshCompleted.
+    /// </summary>
     internal class ChartContentManager
     {
+        private readonly SeriesViewer _viewer;
+
+        public ChartContentManager(SeriesViewer viewer) { _viewer = viewer; }
+
         public ComponentContainer Container { get; set; }
         public bool IsPending { get; private set; }
-        public void MakePending() { this.IsPending = true; }
+
+        public void MakePending()
+        {
+            if (this.IsPending || this.Container == null)
+                return;
+            this.IsPending = true;
+            this.Container.SetTimeout(this.Refresh, 0);
+        }
+
         public void Force() { this.IsPending = false; }
+
+        /// <summary>Runs the pending refresh pass now.</summary>
+        public void Refresh()
+        {
+            if (!this.IsPending)
+                return;
+            this.IsPending = false;
+            _viewer.View.BeforeContentRefresh();
+            _viewer.RaiseRefreshCompleted();
+        }
     }
 }
