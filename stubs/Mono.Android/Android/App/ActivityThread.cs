@@ -68,7 +68,7 @@ namespace Android.App
                 Application = applicationType == null ? new Application() : CreateApplication(applicationType);
                 Application.PerformCreate();
                 var intent = new Intent(Application, launcher).SetAction(Intent.ActionMain).AddCategory(Intent.CategoryLauncher);
-                Start(intent, null, -1);
+                Start(intent);
             });
         }
 
@@ -78,16 +78,15 @@ namespace Android.App
             return (Application)(ctor != null ? ctor.Invoke(new object[] { IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer }) : Activator.CreateInstance(t, true));
         }
 
-        internal static void StartActivity(Context from, Intent intent, int requestCode)
+        internal static void StartActivity(Intent intent)
         {
             var t = intent.ComponentType;
             if (t == null || !typeof(Activity).IsAssignableFrom(t)) { lock (ExternalIntents) ExternalIntents.Add(intent); return; }
-            var caller = from as Activity;
             System.Threading.Interlocked.Increment(ref pendingStarts);
-            Post(() => { System.Threading.Interlocked.Decrement(ref pendingStarts); Start(new Intent(intent), caller, requestCode); });
+            Post(() => { System.Threading.Interlocked.Decrement(ref pendingStarts); Start(new Intent(intent)); });
         }
 
-        static void Start(Intent intent, Activity caller, int requestCode)
+        static void Start(Intent intent)
         {
             var prev = Current;
             if ((intent.Flags & ActivityFlags.ClearTask) != 0)
@@ -104,7 +103,7 @@ namespace Android.App
                 }
             }
             var activity = (Activity)Activator.CreateInstance(intent.ComponentType);
-            activity.Attach(intent, caller, requestCode);
+            activity.Intent = intent;
             lock (stack) stack.Add(activity);
             if (prev != null && prev.State == Activity.LifeState.Resumed) prev.PerformPause();
             activity.PerformCreate(null);
@@ -124,8 +123,6 @@ namespace Android.App
             if (activity.State == Activity.LifeState.Resumed) activity.PerformPause();
             if (activity.State == Activity.LifeState.Paused || activity.State == Activity.LifeState.Started) activity.PerformStop();
             activity.PerformDestroy();
-            if (activity.Caller != null && activity.RequestCode >= 0)
-                activity.Caller.PerformActivityResult(activity.RequestCode, activity.ResultCode, activity.ResultData);
             if (!resumeNext || !wasTop) return;
             var next = Current;
             if (next != null) Resume(next);

@@ -12,7 +12,6 @@ using Android.Views;
 
 namespace Android.App
 {
-    public enum Result { Canceled = 0 }
     public enum StartCommandResult { NotSticky = 2, Sticky = 1 }
     [Flags] public enum StartCommandFlags { None = 0 }
     [Flags] public enum PendingIntentFlags { Immutable = 67108864 }
@@ -69,10 +68,6 @@ namespace Android.App
 
         public LifeState State { get; private set; }
         public Intent Intent { get; set; }
-        internal Activity Caller { get; private set; }
-        internal int RequestCode { get; private set; } = -1;
-        internal Result ResultCode { get; private set; } = Result.Canceled;
-        internal Intent ResultData { get; private set; }
         internal bool NoHistory => (GetType().GetCustomAttributes(typeof(ActivityAttribute), true).FirstOrDefault() as ActivityAttribute)?.NoHistory ?? false;
         /// <summary>The view tree set by SetContentView.</summary>
         public View ContentView => content;
@@ -87,8 +82,6 @@ namespace Android.App
         protected virtual void OnTitleChanged(Java.Lang.ICharSequence title, Android.Graphics.Color color) { }
         public FragmentManager FragmentManager { get; } = new FragmentManager();
 
-        internal void Attach(Intent intent, Activity caller, int requestCode) { Intent = intent; Caller = caller; RequestCode = requestCode; }
-
         protected virtual void OnCreate(Bundle savedInstanceState) { }
         protected virtual void OnPostCreate(Bundle savedInstanceState) { }
         protected virtual void OnStart() { }
@@ -100,7 +93,6 @@ namespace Android.App
         protected virtual void OnDestroy() { }
         protected virtual void OnNewIntent(Intent intent) { }
         protected virtual void OnSaveInstanceState(Bundle outState) { }
-        protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent data) { }
         public virtual void OnConfigurationChanged(Android.Content.Res.Configuration newConfig) { }
         public virtual void OnWindowFocusChanged(bool hasFocus) { }
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults) { }
@@ -119,7 +111,6 @@ namespace Android.App
         internal void PerformStop() { OnStop(); State = LifeState.Stopped; Each(c => c.OnActivityStopped(this)); }
         internal void PerformDestroy() { OnDestroy(); State = LifeState.Destroyed; content?.Attach(false); Each(c => c.OnActivityDestroyed(this)); }
         internal void PerformNewIntent(Intent i) { Intent = i; OnNewIntent(i); }
-        internal void PerformActivityResult(int requestCode, Result resultCode, Intent data) => OnActivityResult(requestCode, resultCode, data);
 
         public virtual void SetContentView(int layoutResID) => SetContentView(LayoutInflater.Inflate(layoutResID, null, false));
         public virtual void SetContentView(View view)
@@ -149,7 +140,7 @@ namespace Android.App
             ActivityThread.Finish(this);
         }
         public void FinishAffinity() { foreach (var a in ActivityThread.Activities) a.Finish(); }
-        public override void StartActivity(Intent intent) => ActivityThread.StartActivity(this, intent, -1);
+        public override void StartActivity(Intent intent) => ActivityThread.StartActivity(intent);
         public void RunOnUiThread(Action action) { if (Looper.MainLooper.IsCurrentThread) action(); else ActivityThread.Post(action); }
         public override string ToString() => GetType().Name;
     }
@@ -290,7 +281,7 @@ namespace Android.App
         /// <summary>What a tap on the notification (or an alarm) does.</summary>
         public void Send()
         {
-            if (kind == 0) ActivityThread.StartActivity(context, Intent, -1);
+            if (kind == 0) ActivityThread.StartActivity(Intent);
             else if (kind == 1) ActivityThread.StartService(context, Intent);
             else ActivityThread.SendBroadcast(context, Intent);
         }

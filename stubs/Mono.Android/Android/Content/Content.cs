@@ -51,7 +51,7 @@ namespace Android.Content
         public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) => SharedPreferences.Open(name);
         public virtual object GetSystemService(string name) => ActivityThread.GetSystemService(this, name);
 
-        public virtual void StartActivity(Intent intent) => ActivityThread.StartActivity(this, intent, -1);
+        public virtual void StartActivity(Intent intent) => ActivityThread.StartActivity(intent);
         public virtual void StartActivity(Type type) => StartActivity(new Intent(this, type));
         public virtual ComponentName StartService(Intent service) => ActivityThread.StartService(this, service);
         public virtual bool BindService(Intent service, IServiceConnection conn, Bind flags) => ActivityThread.BindService(this, service, conn);
