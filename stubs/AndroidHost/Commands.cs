@@ -37,6 +37,15 @@ namespace AndroidHost
 
         string Tap(string target, string kind)
         {
+            // A posted notification: a tap sends its content intent.
+            if (target.StartsWith("notification:") && int.TryParse(target.Substring(13), out var id))
+            {
+                Notification n;
+                lock (NotificationManager.Posted) NotificationManager.Posted.TryGetValue(id, out n);
+                if (n == null) return "no notification " + id;
+                n.ContentIntent?.Send();
+                return null;
+            }
             var dialog = ActivityThread.Dialogs.LastOrDefault() as AlertDialog;
             if (dialog != null)
             {

@@ -15,7 +15,7 @@ namespace AndroidHost
 {
     public sealed partial class Host : IDisposable
     {
-        public const string Help = "commands: tap ID | doubletap ID | longtap ID | type ID TEXT | menu ID | back | screen | wait MS | quit  (ID: view id, AutomationId, x:Name, text, or LIST:ROW)";
+        public const string Help = "commands: tap ID | doubletap ID | longtap ID | type ID TEXT | menu ID | back | screen | wait MS | quit  (ID: view id, AutomationId, x:Name, text, LIST:ROW, or notification:N)";
         static readonly XNamespace android = "http://schemas.android.com/apk/res/android";
         static Host current;
         readonly Thread ui;
@@ -91,6 +91,11 @@ namespace AndroidHost
             var host = current = new Host();
             host.ui.Start();
             ActivityThread.Launch(appType, launcher);
+            // The content providers of the app's libraries (merged into its manifest on a device) start with the app.
+            var providers = app.GetReferencedAssemblies().Select(Assembly.Load).Where(a => a.GetReferencedAssemblies().Any(r => r.Name == "Mono.Android"))
+                .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
+                .Where(t => typeof(Android.Content.ContentProvider).IsAssignableFrom(t) && t.GetCustomAttribute<Android.Content.ContentProviderAttribute>() != null).ToList();
+            ActivityThread.Post(() => providers.ForEach(t => ((Android.Content.ContentProvider)Activator.CreateInstance(t)).OnCreate()));
             host.Settle();
             return host;
         }
@@ -209,6 +214,7 @@ namespace AndroidHost
             Looper.MainLooper.Quit();
             ui.Join(TimeSpan.FromSeconds(5));
             ActivityThread.Reset();
+            lock (NotificationManager.Posted) NotificationManager.Posted.Clear();
             current = null;
         }
     }

@@ -46,6 +46,7 @@ namespace AndroidHost
                 }
                 if (d.ContentView != null) Print(sb, d.ContentView, 1);
             }
+            lock (NotificationManager.Posted) foreach (var n in NotificationManager.Posted) sb.AppendLine($"notification:{n.Key} {n.Value.ContentTitle} | {n.Value.ContentText}");
             return sb.ToString().TrimEnd();
         });
 

@@ -294,9 +294,9 @@ namespace JalvoFenServer
                     var multiTagAlert = data["multiTagAlerts"].FirstOrDefault(a => (string)a["Name"] == Query("alertId"));
                     var alertTags = multiTagAlert?["Alerts"]?.Select(a => (string)a["RowName"]) ?? Enumerable.Empty<string>();
                     return (200, new JObject { ["Tags"] = new JArray(alertTags.Select(TagInformation).Where(t => t != null)) });
-                case "GetTagData": return (200, TagData(Body(), null));
-                case "GetTagDataByContent": return (200, TagData(Body(), Query("contentId")));
-                case "GetTagDataBySourceEntityId": return (200, TagData(Body(), Query("entityId")));
+                case "GetTagData": return (200, TagData(Body(), null, claims));
+                case "GetTagDataByContent": return (200, TagData(Body(), Query("contentId"), claims));
+                case "GetTagDataBySourceEntityId": return (200, TagData(Body(), Query("entityId"), claims));
                 case "GetChartComments":
                     var commentRequest = Body();
                     return (200, new JObject
@@ -512,9 +512,16 @@ namespace JalvoFenServer
             return information;
         }
 
-        /// <summary>The tags of the content (or of the request), their values in the time range, and the state transitions and time in state of string tags.</summary>
-        private JObject TagData(JToken request, string contentId)
+        /// <summary>
+        /// The tags of the content (or of the request), their values in the time range, and the state transitions and time in state of string tags.
+        /// A range reaching further back than the user's subscription keeps history (HistoryDays) starts there instead, and the data says it was cropped.
+        /// </summary>
+        private JObject TagData(JToken request, string contentId, JObject claims)
         {
+            var historyDays = (double?)data["subscriptions"]?[(string)User(claims)["details"]["SubscriptionType"] ?? ""]?["HistoryDays"];
+            var cropped = historyDays != null && ((DateTime?)request["Start"])?.ToUniversalTime() < DateTime.UtcNow.AddDays(-historyDays.Value);
+            if (cropped) request["Start"] = DateTime.UtcNow.AddDays(-historyDays.Value).ToString("o");
+
             var content = contentId == null ? null : data["content"].FirstOrDefault(c => (string)c["SourceEntityId"] == contentId || (string)c["Id"] == contentId || EntityId(c) == contentId);
             var fqns = content != null ? content["tags"].Values<string>().ToList() : request["TagInfos"].Select(t => (string)t["Fqn"]).ToList();
             if (content != null && request["Start"]?.Type == JTokenType.Null)
@@ -541,7 +548,7 @@ namespace JalvoFenServer
                     return information;
                 })),
                 ["ReportMetadata"] = metadata,
-                ["DataCroppedByDataSubscription"] = false,
+                ["DataCroppedByDataSubscription"] = cropped,
                 ["BestfitData"] = new JObject
                 {
                     ["TagsWithValues"] = new JArray(tags.Where(t => t["values"] != null).Select(t => new JObject

@@ -25,7 +25,6 @@ namespace JalvoFen.Tests
         [Fact]
         public void ChartTabDrawsTheContentsTagsAsSeriesOfTheirData()
         {
-            using var messenger = new FreshMessenger();
             using var app = new DroidApp(host);
             app.Send("tap reportListView:1");
             app.WaitFor("TALDATRAReportDetailsActivity");
@@ -60,7 +59,6 @@ namespace JalvoFen.Tests
         [Fact]
         public void QuickViewTabListsTheTagsWithTheirLatestValues()
         {
-            using var messenger = new FreshMessenger();
             using var app = new DroidApp(host);
             app.Send("tap reportListView:1");
             app.WaitFor("TALDATRAReportDetailsActivity");
@@ -84,7 +82,6 @@ namespace JalvoFen.Tests
         [Fact]
         public void ClassicReportGridShowsTheTagsValuesAndASelectedRowGoesOnTheChart()
         {
-            using var messenger = new FreshMessenger();
             using var app = new DroidApp(host);
             var report = app.Get<IDataAccessService>().RetrieveReportList().Result.Data.Reports.Single(r => r.ReportId == "report-boilers");
             app.OnUi(() =>
@@ -111,21 +108,6 @@ namespace JalvoFen.Tests
     /// A messenger of the app's own for the time of a test, as a new app process has: the view models of
     /// screens that earlier tests' apps left open stay registered on the one before and hear nothing.
     /// </summary>
-    internal sealed class FreshMessenger : System.IDisposable
-    {
-        private readonly GalaSoft.MvvmLight.Messaging.IMessenger before = GalaSoft.MvvmLight.Messaging.Messenger.Default;
-
-        public FreshMessenger()
-        {
-            GalaSoft.MvvmLight.Messaging.Messenger.OverrideDefault(new GalaSoft.MvvmLight.Messaging.Messenger());
-        }
-
-        public void Dispose()
-        {
-            GalaSoft.MvvmLight.Messaging.Messenger.OverrideDefault(before);
-        }
-    }
-
     internal static class ChartScreens
     {
         /// <summary>The chart view shown on the current screen.</summary>

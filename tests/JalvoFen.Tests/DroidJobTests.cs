@@ -129,6 +129,30 @@ namespace JalvoFen.Tests
         }
 
         [Fact]
+        public void PushAlertIsRegisteredShownAndOpensItsDayTrend()
+        {
+            using var app = new DroidApp(host);
+            var token = Firebase.Messaging.FirebaseMessaging.Token;
+            Until(() => host.Server.Data["pushIds"]?.Any(p => (string)p == token) == true);
+
+            Firebase.Messaging.FirebaseMessaging.Deliver(new System.Collections.Generic.Dictionary<string, string> { ["TypeOfAlert"] = "TAG", ["RowName"] = "North.Boiler1.Temperature", ["Message"] = "Boiler 1 temperature above 90 degC" });
+            app.WaitFor("| Boiler 1 temperature above 90 degC");
+            app.Send("tap notification:0");
+
+            Assert.Contains("#title1 \"North.Boiler1.Temperature\"", app.WaitFor("TALDATRAReportDetailsActivity"));
+            Assert.Equal(TimeframeType.Last24Hours, app.Get<ICurrentlySelectedService>().Report.ContentTimeFrameType);
+            Until(() => host.Server.Data["LogUserEvent"]?.Any(e => (string)e["UserEvent"] == "AlertNotificationAccessed") == true);
+        }
+
+        private static void Until(Func<bool> condition)
+        {
+            for (var until = DateTime.UtcNow.AddSeconds(20); !condition(); Thread.Sleep(50))
+            {
+                Assert.True(DateTime.UtcNow < until, "not within 20 s");
+            }
+        }
+
+        [Fact]
         public void LogOffGoesBackToTheLogOnPage()
         {
             using var app = new DroidApp(host);
@@ -141,20 +165,22 @@ namespace JalvoFen.Tests
     }
 
     /// <summary>
-    /// The Android app run by the host on its own UI thread, with its own container and data; the
-    /// fixture's are put back when it ends. Its stored region points at the fixture's server.
+    /// The Android app run by the host on its own UI thread, with its own container, messenger and data
+    /// (a process of its own); the fixture's are put back when it ends. Its stored region points at the fixture's server.
     /// </summary>
     public sealed class DroidApp : IDisposable
     {
         private static readonly string PartFolder = FindPart();
         private readonly IContainer fixtureContainer = IOCManager.Container;
         private readonly Xamarin.Forms.Application fixtureApplication = Xamarin.Forms.Application.Current;
+        private readonly GalaSoft.MvvmLight.Messaging.IMessenger fixtureMessenger = GalaSoft.MvvmLight.Messaging.Messenger.Default;
         private readonly AndroidHost.Host device;
 
         public DroidApp(Host host, bool signIn = true)
         {
             var folder = Path.Combine(Host.Folder, "droid-" + Guid.NewGuid().ToString("N"));
             Android.OS.Looper.MainLooper.Quit();
+            GalaSoft.MvvmLight.Messaging.Messenger.OverrideDefault(new GalaSoft.MvvmLight.Messaging.Messenger());
             Environment.SetEnvironmentVariable("XAMARIN_ESSENTIALS_APPDATA", Path.Combine(folder, "essentials"));
             Environment.SetEnvironmentVariable("ANDROID_PREFERENCES", "CurrentRegionInformation=" + JsonConvert.SerializeObject(new { ServerBaseUrl = host.Server.BaseAddress + "/api" }));
             device = AndroidHost.Host.Start(typeof(SplashActivity).Assembly, PartFolder, folder);
@@ -201,6 +227,7 @@ namespace JalvoFen.Tests
             device.Dispose();
             IOCManager.Container = fixtureContainer;
             Xamarin.Forms.Application.Current = fixtureApplication;
+            GalaSoft.MvvmLight.Messaging.Messenger.OverrideDefault(fixtureMessenger);
             Environment.SetEnvironmentVariable("XAMARIN_ESSENTIALS_APPDATA", Host.Folder);
             new Thread(Android.OS.Looper.Loop) { IsBackground = true, Name = "ui" }.Start();
         }

@@ -46,7 +46,6 @@ namespace JalvoFen.Tests
         [Fact]
         public async Task AssetSearchFindsStarsAndOpensAnAsset()
         {
-            using var messenger = new FreshMessenger();
             using var app = new DroidApp(host);
             await OnUi(async () =>
             {
@@ -70,7 +69,6 @@ namespace JalvoFen.Tests
         [Fact]
         public async Task AssetDetailsShowStatusBoardEfficiencyInfoAndLinkedContent()
         {
-            using var messenger = new FreshMessenger();
             using var app = new DroidApp(host);
             var asset = (await Get<IDataAccessService>().GetAllAssets()).Values.Single();
             var logged = host.Server.Data["tags"].Single(t => (string)t["Fqn"] == "North.Boiler1.Temperature")["values"].Select(v => (double)v["value"]);
@@ -115,7 +113,6 @@ namespace JalvoFen.Tests
         [Fact]
         public async Task SearchTagsOpensTheTickedTagsAsContent()
         {
-            using var messenger = new FreshMessenger();
             using var app = new DroidApp(host);
             await OnUi(async () =>
             {
@@ -137,7 +134,6 @@ namespace JalvoFen.Tests
         [Fact]
         public async Task SaveContentStoresItsNameAssetAndSharing()
         {
-            using var messenger = new FreshMessenger();
             using var app = new DroidApp(host);
             var upsert = new ContentUpsert();
             upsert.upsert.LayoutInfo.TagDetails.Add(new TagDetail { TagName = "North.Boiler1.Temperature" });
@@ -167,7 +163,6 @@ namespace JalvoFen.Tests
         [Fact]
         public async Task MultiTagAlertIsBuiltEditedSavedAndDeleted()
         {
-            using var messenger = new FreshMessenger();
             using var app = new DroidApp(host);
             await OnUi(async () =>
             {

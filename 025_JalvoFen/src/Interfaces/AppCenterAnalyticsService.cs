@@ -112,6 +112,10 @@ namespace JalvoFen.Interfaces
         {
         }
 
+        public virtual void UpdateUserTypeDimension(string userType)
+        {
+        }
+
         protected void RaisePropertyChangedEvent(string propertyName)
         {
             // Copied to a local so that a handler removed between the check and the call cannot

@@ -404,6 +404,7 @@ namespace Google.Android.Material.Tabs
             RemoveAllTabs();
             for (int i = 0; i < (viewPager.Adapter?.Count ?? 0); i++) AddTab(NewTab().SetText(viewPager.Adapter.GetPageTitleFormatted(i)?.ToString()));
             TabSelected += (s, e) => viewPager.CurrentItem = e.Tab.Position;
+            viewPager.PageSelected += (s, e) => { if (SelectedTabPosition != e.Position) GetTabAt(e.Position)?.Select(); };
         }
         public int TabMode { get; set; }
         public int TabGravity { get; set; }

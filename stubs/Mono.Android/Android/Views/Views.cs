@@ -277,7 +277,7 @@ namespace Android.Views
 
     public class Window : Java.Lang.Object
     {
-        internal Window(Context context) { Context = context; DecorView = new Android.Widget.FrameLayout(context); }
+        internal Window(Context context) { Context = context; DecorView = new DecorView(context); }
         public Context Context { get; }
         public View DecorView { get; }
         public WindowManager.LayoutParams Attributes { get; set; } = new WindowManager.LayoutParams();

@@ -22,7 +22,8 @@ namespace Android.Webkit
         public void SetWebChromeClient(WebChromeClient client) { }
         public void AddJavascriptInterface(Java.Lang.Object obj, string name) => interfaces[name] = obj;
         public void RemoveJavascriptInterface(string name) => interfaces.Remove(name);
-        public void LoadUrl(string url) { Url = url; Html = null; Loaded(); }
+        // A javascript: URL runs a script in the page shown (none runs here); it loads nothing.
+        public void LoadUrl(string url) { if (url.StartsWith("javascript:")) return; Url = url; Html = null; Loaded(); }
         public void LoadUrl(string url, IDictionary<string, string> additionalHttpHeaders) => LoadUrl(url);
         public void LoadData(string data, string mimeType, string encoding) { Html = data; Url = null; Loaded(); }
         public void ClearCache(bool includeDiskFiles) { }

@@ -1,0 +1,168 @@
+using System;
+using System.Linq;
+using Android.Webkit;
+using JalvoFen.Droid.Services;
+using JalvoFen.Interfaces;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace JalvoFen.Tests
+{
+    /// <summary>More jobs of the Android head, from the app's launcher through the host's test API, against the local server.</summary>
+    [Collection("app")]
+    public class DroidMoreJobTests
+    {
+        private readonly Host host;
+
+        public DroidMoreJobTests(Host host)
+        {
+            this.host = host;
+        }
+
+        [Fact]
+        public void LogOnPageResetsAPasswordAndStartsTheDemo()
+        {
+            using var app = new DroidApp(host, signIn: false);
+            app.Send("type emailEditText ana.operator@plant.example");
+            Events(app, "tap resetPasswordButton", "toast: " + app.Get<ILocalizationService>().Localize("ResetPasswordEmailSent"));
+            Assert.Contains(host.Server.Data["ResetPassword"], r => (string)r["UserName"] == "ana.operator@plant.example");
+
+            // The demo signs in with the account the server gives, in its only tenant.
+            app.Send("tap demoButton");
+            app.WaitFor("#AcceptLayout");
+            app.Send("tap AcceptLayout");
+            app.WaitFor("[1] Line 1 overview");
+            Assert.Contains("#userTextView \"demo@plant.example\"", app.Send("tap settingsTabButton"));
+        }
+
+        [Fact]
+        public void AForcedUpgradeOpensTheStoreAndClosesTheApp()
+        {
+            var upgrade = host.Server.Data["upgrades"]["ANDROID"];
+            upgrade["MinimumVersion"] = "2.0";
+            try
+            {
+                using var app = new DroidApp(host);
+                app.WaitFor("dialog: New version");
+                var after = app.Send("tap Update");
+                Assert.Contains("intent: android.intent.action.VIEW market://details?id=com.jalvofen.insightmobile2", after);
+                Assert.Contains("app finished", after);
+            }
+            finally
+            {
+                upgrade["MinimumVersion"] = "1.0";
+            }
+        }
+
+        [Fact]
+        public void DownloadAllFetchesTheContentsData()
+        {
+            using var app = new DroidApp(host);
+            int Fetches() => host.Server.Requests.ToList().Count(r => r.EndsWith("/GetTagDataBySourceEntityId"));
+            var before = Fetches();
+            app.Send("tap settingsTabButton");
+            app.Send("tap downloadAllButton");
+            app.WaitFor("| " + app.Get<ILocalizationService>().Localize("AllContentDownloaded"));
+            Assert.Equal(before + 1, Fetches());
+        }
+
+        [Fact]
+        public void DashboardAndGraphicContentOpenAsSignedInPortalPages()
+        {
+            var added = new[]
+            {
+                new JObject { ["Id"] = "dashboard-energy", ["SourceEntityId"] = "dashboard-energy", ["ReportNameLine1"] = "Energy dashboard", ["ContentType"] = 2 },
+                new JObject { ["Id"] = "graphic-boiler", ["SourceEntityId"] = "graphic-boiler", ["ReportNameLine1"] = "Boiler graphic", ["ContentType"] = 1, ["InSightContentChartType"] = "Graphic Chart" }
+            };
+            foreach (var content in added) ((JArray)host.Server.Data["content"]).Add(content);
+            try
+            {
+                using var app = new DroidApp(host);
+                app.Send("tap Energy dashboard");
+                app.WaitFor("== DashboardActivity");
+                Assert.Equal(host.Server.BaseAddress + "/framework/dashboard/dashboard-energy?mobileMode=true&platform=ANDROID#HideNavigation", SignedInPage(app));
+
+                app.Send("back");
+                app.Send("tap Boiler graphic");
+                app.WaitFor("== FrameworkContentActivity");
+                Assert.Equal(host.Server.BaseAddress + "/framework/content/graphic-boiler?mobileMode=true#HideNavigation", SignedInPage(app));
+                Assert.Contains(host.Server.Data["LogUserEvent"], e => (string)e["UserEvent"] == "OpenCIMV3Content");
+            }
+            finally
+            {
+                foreach (var content in added) content.Remove();
+            }
+        }
+
+        [Fact]
+        public void MapTabLoadsTheMapPageAndAnswersItsScript()
+        {
+            using var app = new DroidApp(host);
+            app.Send("tap reportListView:1");
+            app.WaitFor("TALDATRAReportDetailsActivity");
+            app.Send("tap Show map button text");
+            var map = Web(app);
+            Assert.Equal(host.Server.BaseAddress + "/map/index.html?platform=ANDROID", map.Url);
+
+            // The page asks for the tags with a place, selects one off, then opens the chart.
+            JToken Tag() => JArray.Parse((string)JObject.Parse((string)Script(app, map, "GetMapData"))["Tags"]).Single();
+            Assert.Equal(new[] { "North.Boiler1.Temperature", "45.5,-73.5", "True" }, new[] { "name", "geoLocation", "isSelected" }.Select(k => (string)Tag()[k]));
+            Script(app, map, "ToggleTagSelection", "North.Boiler1.Temperature");
+            Assert.False((bool)Tag()["isSelected"]);
+            Script(app, map, "OpenChart");
+            app.WaitFor("[*Show chart view button text]");
+        }
+
+        [Fact]
+        public void DataCroppedByTheSubscriptionIsToldWithALinkToLearnMore()
+        {
+            using var app = new DroidApp(host);
+            app.Send("tap reportListView:1");
+            app.WaitFor("TALDATRAReportDetailsActivity");
+            app.Send("menu TimeFilterMenuItem");
+            app.Send("tap 7");
+
+            app.WaitFor(app.Get<ILocalizationService>().Localize("MessageBasicSubscriptionError"));
+            Assert.Contains("intent: android.intent.action.VIEW https://exchange.example/insight-operational-saasplatform", app.Send("tap buttonLayoutToastButton"));
+        }
+
+        /// <summary>Sends the command, then waits until the events it causes (toasts, intents) have the text (at most 20 s).</summary>
+        private static void Events(DroidApp app, string line, string text)
+        {
+            for (var until = DateTime.UtcNow.AddSeconds(20); !app.Send(line).Contains(text); line = "wait 50")
+            {
+                Assert.True(DateTime.UtcNow < until, "no " + text);
+            }
+        }
+
+        /// <summary>The web view of the screen, once it has loaded a page.</summary>
+        private static WebView Web(DroidApp app)
+        {
+            WebView web = null;
+            for (var until = DateTime.UtcNow.AddSeconds(20); web?.Url == null; app.Send("wait 50"))
+            {
+                Assert.True(DateTime.UtcNow < until, app.Screen);
+                app.OnUi(() => web = ChartScreens.Views(app.Get<ActivityService>().CurrentActivity.ContentView).OfType<WebView>().FirstOrDefault(w => w.IsShown));
+            }
+
+            return web;
+        }
+
+        /// <summary>The URL of the page shown, which is sent the user's valid token as its IDToken cookie.</summary>
+        private string SignedInPage(DroidApp app)
+        {
+            var url = Web(app).Url;
+            var cookie = CookieManager.Instance.GetCookie(url);
+            Assert.StartsWith("IDToken=", cookie);
+            Assert.NotNull(host.Server.ValidateToken(cookie.Substring("IDToken=".Length)));
+            return url;
+        }
+
+        private static object Script(DroidApp app, WebView web, string method, params object[] args)
+        {
+            object result = null;
+            app.OnUi(() => result = web.CallJavascriptInterface("SG", method, args));
+            return result;
+        }
+    }
+}
