@@ -7,13 +7,16 @@ using JalvoFen.Droid.Activities;
 using JalvoFen.Droid.Activities.ReportDetails.TALDATRA;
 using JalvoFen.Droid.Activities.ReportList;
 using JalvoFen.Droid.Services;
+using JalvoFen.Interfaces;
 using JalvoFen.IOC;
+using System.Threading.Tasks;
 
 namespace JalvoFen.Droid
 {
     /// <summary>
     /// The home screen: the content list, the alerts and the settings, one at a time, chosen in the
-    /// bottom bar. Started from a launcher shortcut, it opens the shortcut's content.
+    /// bottom bar. Started from a launcher shortcut, it opens the shortcut's content. Then come the
+    /// latest banner and, once, the feedback survey.
     /// </summary>
     [Activity(Label = "@string/app_name")]
     public class MainActivity : BaseActivity
@@ -50,6 +53,34 @@ namespace JalvoFen.Droid
             }
 
             await IOCManager.Container.Resolve<UpdateService>().HandleUpdate();
+            await ShowLatestBanner();
+            await IOCManager.Container.Resolve<ISurveyService>().SurveyGeneralFeedback();
+        }
+
+        /// <summary>
+        /// The latest banner that may show again comes up at the bottom; its button opens its link
+        /// and closes it.
+        /// </summary>
+        private async Task ShowLatestBanner()
+        {
+            try
+            {
+                var bannerService = IOCManager.Container.Resolve<IBannerService>();
+                await bannerService.CreateBannerData();
+                var banner = await bannerService.ShowLatestBanner();
+                if (!string.IsNullOrEmpty(banner?.BannerMessage))
+                {
+                    IOCManager.Container.Resolve<IToastService>().Show(banner.BannerMessage, banner.BannerButtonText, async () =>
+                    {
+                        IOCManager.Container.Resolve<IExternalApplicationLauncher>().OpenUrl(banner.BannerLink);
+                        await bannerService.UpdateBanner(banner);
+                    });
+                }
+            }
+            catch (System.Exception ex)
+            {
+                AnalyticsService.TrackException(ex, "MainActivity.ShowLatestBanner");
+            }
         }
 
         protected override void OnNewIntent(Intent intent)

@@ -13,9 +13,10 @@ using JalvoFen.IOC;
 namespace JalvoFen.Droid
 {
     /// <summary>
-    /// The launcher: readies Xamarin.Forms and the encrypted cache, runs the log-on flow (sign in,
+    /// The launcher: readies Xamarin.Forms and the encrypted cache, shows the first-use tour once, runs the log-on flow (sign in,
     /// accept the terms and choose a tenant after a fresh sign-in), then opens the main screen with
-    /// the extras it was started with (a launcher shortcut's content).
+    /// the action and extras it was started with (a launcher shortcut's content). Each start of a
+    /// signed-in user counts as a session.
     /// </summary>
     [Activity(Label = "@string/app_name", MainLauncher = true)]
     public class SplashActivity : BaseActivity
@@ -31,7 +32,9 @@ namespace JalvoFen.Droid
             try
             {
                 await CreateEncryptionKey();
+                await ShowFirstUserXp();
                 await LogOn();
+                IOCManager.Container.Resolve<IUsageStatisticsService>().IncrementSessionCount();
             }
             catch (Exception ex)
             {
@@ -41,6 +44,7 @@ namespace JalvoFen.Droid
             }
 
             var intent = new Intent(this, typeof(MainActivity));
+            intent.SetAction(Intent?.Action);
             if (Intent?.Extras != null)
             {
                 intent.PutExtras(Intent.Extras);
@@ -60,6 +64,29 @@ namespace JalvoFen.Droid
             {
                 keyChainService.SaveKeyChainValue("EncryptionKey", Guid.NewGuid().ToString("N"));
             }
+        }
+
+        /// <summary>
+        /// The first start of the app on a device shows the first-use tour; its "Got it" closes it.
+        /// </summary>
+        private async Task ShowFirstUserXp()
+        {
+            var userPreferencesService = IOCManager.Container.Resolve<IUserPreferencesService>();
+            if (userPreferencesService.DoesKeyExist("FirstUserXpShown"))
+            {
+                return;
+            }
+
+            var ended = new TaskCompletionSource<bool>();
+            lock (FormsPageActivity.PendingPages)
+            {
+                FormsPageActivity.PendingPages.Enqueue(new Forms.Views.FirstUserXpContentPage(() => ended.TrySetResult(true)));
+            }
+
+            StartActivity(typeof(FormsPageActivity));
+            await ended.Task;
+            userPreferencesService.SaveUserPreference("FirstUserXpShown", true);
+            IOCManager.Container.Resolve<INativePage>().DismissModalViewController();
         }
 
         /// <summary>

@@ -134,7 +134,7 @@ namespace Android.Content.PM
     }
 
     /// <summary>The launcher's shortcuts of the app: dynamic ones (replaced as a set) and pinned ones.</summary>
-    public class ShortcutManager : Java.Lang.Object
+    public partial class ShortcutManager : Java.Lang.Object
     {
         readonly List<ShortcutInfo> dynamicShortcuts = new List<ShortcutInfo>();
         readonly List<ShortcutInfo> pinnedShortcuts = new List<ShortcutInfo>();

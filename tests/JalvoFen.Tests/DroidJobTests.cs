@@ -176,13 +176,14 @@ namespace JalvoFen.Tests
         private readonly GalaSoft.MvvmLight.Messaging.IMessenger fixtureMessenger = GalaSoft.MvvmLight.Messaging.Messenger.Default;
         private readonly AndroidHost.Host device;
 
-        public DroidApp(Host host, bool signIn = true)
+        /// <param name="firstUse">A device where the app starts for the first time (its first-use tour shows); else the tour was seen.</param>
+        public DroidApp(Host host, bool signIn = true, bool firstUse = false)
         {
             var folder = Path.Combine(Host.Folder, "droid-" + Guid.NewGuid().ToString("N"));
             Android.OS.Looper.MainLooper.Quit();
             GalaSoft.MvvmLight.Messaging.Messenger.OverrideDefault(new GalaSoft.MvvmLight.Messaging.Messenger());
             Environment.SetEnvironmentVariable("XAMARIN_ESSENTIALS_APPDATA", Path.Combine(folder, "essentials"));
-            Environment.SetEnvironmentVariable("ANDROID_PREFERENCES", "CurrentRegionInformation=" + JsonConvert.SerializeObject(new { ServerBaseUrl = host.Server.BaseAddress + "/api" }));
+            Environment.SetEnvironmentVariable("ANDROID_PREFERENCES", "CurrentRegionInformation=" + JsonConvert.SerializeObject(new { ServerBaseUrl = host.Server.BaseAddress + "/api" }) + (firstUse ? "" : ";FirstUserXpShown=True"));
             device = AndroidHost.Host.Start(typeof(SplashActivity).Assembly, PartFolder, folder);
             if (signIn)
             {

@@ -21,12 +21,14 @@ namespace JalvoFen.ViewModel
         private readonly IMostRecentlyUsedService mostRecentlyUsedService;
         private readonly ILocalizationService localizationService;
         private readonly IAnalytics analyticsService;
+        private readonly ILauncherShortcutManager launcherShortcutManager;
         private bool isRefreshing;
         private string currentFilter = string.Empty;
 
         public ReportListViewModel(IDataAccessService dataAccessService, IContentService contentService, IFavoriteReportsService favoriteReportsService,
-            IMostRecentlyUsedService mostRecentlyUsedService, ILocalizationService localizationService, IAnalytics analyticsService)
+            IMostRecentlyUsedService mostRecentlyUsedService, ILocalizationService localizationService, IAnalytics analyticsService, ILauncherShortcutManager launcherShortcutManager)
         {
+            this.launcherShortcutManager = launcherShortcutManager;
             this.dataAccessService = dataAccessService;
             this.contentService = contentService;
             this.favoriteReportsService = favoriteReportsService;
@@ -154,7 +156,8 @@ namespace JalvoFen.ViewModel
         }
 
         /// <summary>
-        /// Opens the content and puts it first in the recent list.
+        /// Opens the content and puts it first in the recent list, whose first entries are the
+        /// launcher's shortcuts.
         /// </summary>
         public async Task OnReportSelected(ReportViewModel reportViewModel)
         {
@@ -165,6 +168,7 @@ namespace JalvoFen.ViewModel
             }
 
             mostRecentlyUsedService.UpdateMostRecentReportsList(new Recent(reportViewModel) { Type = FavoriteType.Report });
+            launcherShortcutManager.UpdateShorcuts(mostRecentlyUsedService.MostRecentReportsList.RecentItems);
             var report = reportViewModel.ReportInfoModel;
             await contentService.OpenContent(report.ReportId, report.Type, report.Name1);
             await UpdateFavorites();

@@ -1,0 +1,11 @@
+// Stand-in members of Mono.Android for JalvoFen's start jobs: the launcher reads the app's dynamic shortcuts.
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Android.Content.PM
+{
+    public partial class ShortcutManager
+    {
+        public IList<ShortcutInfo> DynamicShortcuts { get { lock (dynamicShortcuts) return dynamicShortcuts.ToList(); } }
+    }
+}
