@@ -93,11 +93,22 @@ namespace AndroidHost
             if (v is AdapterView list)
             {
                 // A row that listens for its own taps takes them, as on a device; else the list's item listeners get them.
-                if (kind == "longtap") { if (!rowView.PerformLongClick()) list.PerformItemLongClick(rowView, row, list.RawAdapter.GetItemId(row)); }
-                else if (rowView.HasOnClickListeners) rowView.PerformClick(); else list.PerformItemClick(rowView, row, list.RawAdapter.GetItemId(row));
+                // The list's positions count its header rows first.
+                var position = row + ((list as ListView)?.HeaderViewsCount ?? 0);
+                if (kind == "longtap") { TouchDown(list); if (!rowView.PerformLongClick()) list.PerformItemLongClick(rowView, position, list.RawAdapter.GetItemId(row)); }
+                else if (rowView.HasOnClickListeners) rowView.PerformClick(); else list.PerformItemClick(rowView, position, list.RawAdapter.GetItemId(row));
             }
             else if (kind == "longtap") rowView.PerformLongClick(); else rowView.PerformClick();
             return null;
+        }
+
+        /// <summary>A finger going down on the view: the view groups above it see the touch first, outermost first.</summary>
+        static void TouchDown(View v)
+        {
+            var down = MotionEvent.Obtain(0, 0, MotionEventActions.Down, 0, 0, 0);
+            var groups = new List<ViewGroup>();
+            for (var p = v.Parent as ViewGroup; p != null; p = p.Parent as ViewGroup) groups.Insert(0, p);
+            foreach (var g in groups) g.OnInterceptTouchEvent(down);
         }
 
         /// <summary>A tab of a tab layout on screen, by its text.</summary>

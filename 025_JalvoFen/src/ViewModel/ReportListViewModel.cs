@@ -24,6 +24,7 @@ namespace JalvoFen.ViewModel
         private readonly ILauncherShortcutManager launcherShortcutManager;
         private bool isRefreshing;
         private string currentFilter = string.Empty;
+        private System.Collections.Generic.List<string> searchResults;
 
         public ReportListViewModel(IDataAccessService dataAccessService, IContentService contentService, IFavoriteReportsService favoriteReportsService,
             IMostRecentlyUsedService mostRecentlyUsedService, ILocalizationService localizationService, IAnalytics analyticsService, ILauncherShortcutManager launcherShortcutManager)
@@ -35,6 +36,10 @@ namespace JalvoFen.ViewModel
             this.mostRecentlyUsedService = mostRecentlyUsedService;
             this.localizationService = localizationService;
             this.analyticsService = analyticsService;
+            GalaSoft.MvvmLight.Messaging.Messenger.Default.Register<MessengerMessage>(this, message =>
+            {
+                if (message == MessengerMessage.ContentDelete) Xamarin.Forms.Device.BeginInvokeOnMainThread(async () => await Refresh());
+            });
         }
 
         public ObservableCollection<ReportViewModel> Reports { get; } = new ObservableCollection<ReportViewModel>();
@@ -100,12 +105,18 @@ namespace JalvoFen.ViewModel
         }
 
         /// <summary>
-        /// Keeps the entries whose name holds the text, ignoring case; an empty text keeps all.
+        /// Keeps the entries that the server's content search finds for the text (offline: whose
+        /// name holds it, ignoring case); an empty text keeps all.
         /// </summary>
-        public void Filter(string filter)
+        public async Task Filter(string filter)
         {
-            currentFilter = filter ?? string.Empty;
-            ApplyFilter();
+            var text = currentFilter = filter ?? string.Empty;
+            var found = text.Length == 0 ? null : await dataAccessService.GetContentSearchResults(new SearchSuggestQuery { Query = text, Top = 32 });
+            if (text == currentFilter)
+            {
+                searchResults = found?.Data?.Reports?.Select(r => r.ReportId).ToList();
+                ApplyFilter();
+            }
         }
 
         /// <summary>
@@ -202,7 +213,7 @@ namespace JalvoFen.ViewModel
         {
             FilteredReports.Clear();
             FilteredFavoriteList.Clear();
-            foreach (var report in Reports.Where(r => (r.Name ?? string.Empty).IndexOf(currentFilter, StringComparison.OrdinalIgnoreCase) >= 0))
+            foreach (var report in Reports.Where(r => searchResults?.Contains(r.ReportInfoModel.ReportId) ?? (r.Name ?? string.Empty).IndexOf(currentFilter, StringComparison.OrdinalIgnoreCase) >= 0))
             {
                 FilteredReports.Add(report);
                 if (report.IsFavorite)

@@ -158,7 +158,7 @@ namespace Android.Widget
     {
         public ListView(Context context) : base(context) { }
         public ListView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public void AddHeaderView(View v) { }
+        public void AddHeaderView(View v) => HeaderViewsCount++;
         public void AddFooterView(View v) { }
     }
 

@@ -1,0 +1,74 @@
+using System;
+using System.Linq;
+using JalvoFen.Interfaces;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace JalvoFen.Tests
+{
+    /// <summary>Content search, tag information and deleting content, from the app's launcher through the host's test API, against the local server.</summary>
+    [Collection("app")]
+    public class DroidEditJobTests
+    {
+        private readonly Host host;
+
+        public DroidEditJobTests(Host host)
+        {
+            this.host = host;
+        }
+
+        [Fact]
+        public void ContentListSearchAsksTheServer()
+        {
+            using var app = new DroidApp(host);
+            int Searches() => host.Server.Requests.ToList().Count(r => r.EndsWith("/GetContentSearchResults"));
+            var before = Searches();
+            app.Send("type searchEditText overview");
+
+            Assert.DoesNotContain("[1]", app.WaitFor("[0] Line 1 overview"));
+            Assert.Equal(before + 1, Searches());
+        }
+
+        [Fact]
+        public void QuickViewTagLongPressOpensItsInformation()
+        {
+            using var app = new DroidApp(host);
+            app.Send("tap reportListView:1");
+            app.WaitFor("TALDATRAReportDetailsActivity");
+            app.Send("tap Show quick view button text");
+            app.WaitFor("[1] Pump1.State");
+            app.Send("longtap tagReportTagList:1");
+            app.Send("tap " + app.Get<ILocalizationService>().Localize("ViewInfo"));
+
+            Assert.Contains("#InfoTextView \"North.Pump1.State\"", app.WaitFor("== InformationActivity"));
+        }
+
+        [Fact]
+        public void ContentIsDeletedFromItsScreenOnceConfirmed()
+        {
+            var spare = new JObject { ["Id"] = "content-spare", ["SourceEntityId"] = "content-spare", ["ReportNameLine1"] = "Spare overview", ["ContentType"] = 1, ["tags"] = new JArray("North.Boiler1.Temperature") };
+            ((JArray)host.Server.Data["content"]).Add(spare);
+            try
+            {
+                using var app = new DroidApp(host);
+                app.Send("tap Spare overview");
+                app.WaitFor("TALDATRAReportDetailsActivity");
+                app.Send("menu DeleteContentMenuItem");
+                app.Send("tap " + app.Get<ILocalizationService>().Localize("Continue"));
+
+                // Back on the list, which no longer has it.
+                for (var until = DateTime.UtcNow.AddSeconds(20); app.Send("wait 50").Contains("Spare overview");)
+                {
+                    Assert.True(DateTime.UtcNow < until, app.Screen);
+                }
+
+                Assert.Contains("[1] Line 1 overview", app.Screen);
+                Assert.Null(spare.Parent);
+            }
+            finally
+            {
+                if (spare.Parent != null) spare.Remove();
+            }
+        }
+    }
+}
