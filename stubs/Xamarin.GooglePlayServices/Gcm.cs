@@ -1,4 +1,4 @@
-// Stand-in for Google Cloud Messaging and Instance ID (Android.Gms.Gcm, Android.Gms.Iid): listener services that take their intents, and tokens made once per sender and scope.
+// Stand-in for Google Cloud Messaging and Instance ID (Android.Gms.Gcm, Android.Gms.Iid): the instance-id listener service, and tokens made once per sender and scope.
 using System;
 using System.Collections.Generic;
 using Android.App;
@@ -10,19 +10,6 @@ namespace Android.Gms.Gcm
     public static class GoogleCloudMessaging
     {
         public const string InstanceIdScope = "GCM";
-    }
-
-    /// <summary>Receives the GCM messages sent to the app: each intent's extras are the message's data, "from" its sender.</summary>
-    public class GcmListenerService : Service
-    {
-        public override StartCommandResult OnStartCommand(Intent intent, StartCommandFlags flags, int startId)
-        {
-            var data = intent.Extras ?? new Bundle();
-            OnMessageReceived(data.GetString("from"), data);
-            return StartCommandResult.NotSticky;
-        }
-
-        public virtual void OnMessageReceived(string from, Bundle data) { }
     }
 }
 

@@ -14,7 +14,7 @@ namespace Android.App
 {
     public enum StartCommandResult { NotSticky = 2, Sticky = 1 }
     [Flags] public enum StartCommandFlags { None = 0 }
-    [Flags] public enum PendingIntentFlags { UpdateCurrent = 134217728, Immutable = 67108864 }
+    [Flags] public enum PendingIntentFlags { Immutable = 67108864 }
 
     public class Application : ContextWrapper
     {

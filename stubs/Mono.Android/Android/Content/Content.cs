@@ -15,7 +15,7 @@ namespace Android.Content
     [Flags]
     public enum ActivityFlags
     {
-        NewTask = 0x10000000, ClearTop = 0x04000000, ClearTask = 0x8000, NoHistory = 0x40000000, ReorderToFront = 0x20000,
+        NewTask = 0x10000000, ClearTop = 0x04000000, ClearTask = 0x8000, NoHistory = 0x40000000,
         GrantReadUriPermission = 1
     }
 
