@@ -133,7 +133,7 @@ namespace JalvoFen.Tests
         {
             using var app = new DroidApp(host);
             var token = Firebase.Messaging.FirebaseMessaging.Token;
-            Until(() => host.Server.Data["pushIds"]?.Any(p => (string)p == token) == true);
+            DroidApp.Until(() => host.Server.Data["pushIds"]?.Any(p => (string)p == token) == true);
 
             Firebase.Messaging.FirebaseMessaging.Deliver(new System.Collections.Generic.Dictionary<string, string> { ["TypeOfAlert"] = "TAG", ["RowName"] = "North.Boiler1.Temperature", ["Message"] = "Boiler 1 temperature above 90 degC" });
             app.WaitFor("| Boiler 1 temperature above 90 degC");
@@ -141,15 +141,7 @@ namespace JalvoFen.Tests
 
             Assert.Contains("#title1 \"North.Boiler1.Temperature\"", app.WaitFor("TALDATRAReportDetailsActivity"));
             Assert.Equal(TimeframeType.Last24Hours, app.Get<ICurrentlySelectedService>().Report.ContentTimeFrameType);
-            Until(() => host.Server.Data["LogUserEvent"]?.Any(e => (string)e["UserEvent"] == "AlertNotificationAccessed") == true);
-        }
-
-        private static void Until(Func<bool> condition)
-        {
-            for (var until = DateTime.UtcNow.AddSeconds(20); !condition(); Thread.Sleep(50))
-            {
-                Assert.True(DateTime.UtcNow < until, "not within 20 s");
-            }
+            DroidApp.Until(() => host.Server.Data["LogUserEvent"]?.Any(e => (string)e["UserEvent"] == "AlertNotificationAccessed") == true);
         }
 
         [Fact]
@@ -198,6 +190,15 @@ namespace JalvoFen.Tests
         public string Send(string line) => device.Send(line);
 
         public void OnUi(Action action) => device.OnUi(() => { action(); return 0; });
+
+        /// <summary>Waits until the condition holds (at most 20 s).</summary>
+        public static void Until(Func<bool> condition)
+        {
+            for (var until = DateTime.UtcNow.AddSeconds(20); !condition(); Thread.Sleep(50))
+            {
+                Assert.True(DateTime.UtcNow < until, "not within 20 s");
+            }
+        }
 
         /// <summary>The screen once it shows the text (at most 20 s).</summary>
         public string WaitFor(string text)

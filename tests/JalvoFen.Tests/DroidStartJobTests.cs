@@ -47,7 +47,7 @@ namespace JalvoFen.Tests
             app.WaitFor("dialog: " + text.Localize("SurveyGeneralShareImprovementMessage"));
             app.OnUi(() => ChartScreens.Views(ActivityThread.Dialogs.Last().ContentView).OfType<EditText>().Single().Text = "More trends");
             app.Send("tap " + text.Localize("Yes"));
-            Until(() => host.Server.Data["SendUserFeedback"]?.Any(f => (string)f["Feedback"] == "User enjoy Jalvofen. Feedback: More trends") == true);
+            DroidApp.Until(() => host.Server.Data["SendUserFeedback"]?.Any(f => (string)f["Feedback"] == "User enjoy Jalvofen. Feedback: More trends") == true);
         }
 
         [Fact]
@@ -60,7 +60,7 @@ namespace JalvoFen.Tests
                 using var app = new DroidApp(host);
                 app.WaitFor("#buttonLayoutToastTextView \"Maintenance on Sunday\"");
                 Assert.Contains("intent: android.intent.action.VIEW https://status.example/maintenance", app.Send("tap buttonLayoutToastButton"));
-                Until(() => !JsonConvert.DeserializeObject<Banners>(app.Get<IUserPreferencesService>().RetrieveStringUserPreference("UserBanners")).Banner.Single().CanOpenBanner);
+                DroidApp.Until(() => !JsonConvert.DeserializeObject<Banners>(app.Get<IUserPreferencesService>().RetrieveStringUserPreference("UserBanners")).Banner.Single().CanOpenBanner);
             }
             finally
             {
@@ -82,14 +82,6 @@ namespace JalvoFen.Tests
             Assert.Contains("#title1 \"Line 1 overview\"", app.WaitFor("== TALDATRAReportDetailsActivity"));
             app.Send("back");
             app.WaitFor("== MainActivity");
-        }
-
-        private static void Until(Func<bool> condition)
-        {
-            for (var until = DateTime.UtcNow.AddSeconds(20); !condition(); Thread.Sleep(50))
-            {
-                Assert.True(DateTime.UtcNow < until, "not within 20 s");
-            }
         }
     }
 }
