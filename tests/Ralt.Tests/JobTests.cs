@@ -66,6 +66,9 @@ public class JobTests
         using var phone = new Phone();
         phone.Connect();
         phone.WaitFor("Sysalia_on.png");
+        // Before any log (a fresh install) the Log tab lists nothing.
+        Assert.DoesNotContain("error:", phone.Send("tap Log"));
+        phone.Send("tap Realtime");
         Assert.Contains("toast: Start Logging", phone.Send("tap btnStartLog"));
         phone.WaitFor("StartLogging1_on.png");
         Thread.Sleep(600);

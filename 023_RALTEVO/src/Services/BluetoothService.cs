@@ -55,8 +55,10 @@ namespace RALTEVO.Services
         static string DataFolder(string strName) =>
             Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "/" + strName;
 
+        /// <summary>Makes the log folder (the Log tab lists it before any log is written) and starts talking.</summary>
         public void Start()
         {
+            Directory.CreateDirectory(DataFolder("log"));
             new Thread(Run) { IsBackground = true, Name = "bluetooth" }.Start();
         }
 
