@@ -94,6 +94,20 @@ public class JobTests
     }
 
     [Fact]
+    public void UserAdjustment_ReadShowsTheModuleTableBesideItsReadOnlyValues()
+    {
+        using var phone = new Phone();
+        phone.Connect();
+        phone.WaitFor("Sysalia_on.png");
+        phone.Send("tap Setting");
+        phone.Send("tap User Adjustment");
+        phone.Send("tap READ");
+        var screen = phone.WaitFor("#txtAdjBoost_2 \"105\"");
+        Assert.Contains("#txtRoValue_6 \"RALTEVO0SIMULATOR\"", screen);
+        Assert.Contains("#txtRoValue_7 \"ISO 15765-4 CAN (11 bit, 500 kbaud)\"", screen);
+    }
+
+    [Fact]
     public void FaultCodes_ReadWithDescriptionsAndClear()
     {
         using var phone = new Phone();

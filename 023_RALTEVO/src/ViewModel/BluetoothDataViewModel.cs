@@ -348,6 +348,11 @@ namespace RALTEVO.ViewModel
             m_fFlatBoostSetting[0] = s.uiBlt_BSP_FailSafeLimit / 10f;
             m_fFlatBoostSetting[1] = s.ucBlt_ApplyControl_VSS;
             for (int i = 0; i < 5; i++) m_fFlatBoostSetting[2 + i] = s.ucBlt_ApplyControl_IAT[i];
+            // The page's read-only lines: knock, VIN, protocol and fault-code state from the module's realtime data.
+            m_strReadOnlyValueSetting[4] = getKnockDetection();
+            m_strReadOnlyValueSetting[5] = getVinData();
+            m_strReadOnlyValueSetting[6] = getProtocol();
+            m_strReadOnlyValueSetting[7] = getDtcState();
             m_bUserUpdated = true;
         }
 
