@@ -21,7 +21,8 @@ namespace RALTEVO
 
         /// <summary>
         /// Where the firmware page downloads the firmware list from: RALTEVO_FIRMWARE_LIST when set
-        /// (a file:// or http:// URL on this machine for runs), else the firmware host.
+        /// (a file:// or http:// URL on this machine for runs), else the firmware host. The list names
+        /// each image by its URL, or by a path relative to the list.
         /// </summary>
         public static string FirmwareListUrl =>
             Environment.GetEnvironmentVariable("RALTEVO_FIRMWARE_LIST") ?? "https://www.firmware-host.example/firmware.lst";

@@ -143,24 +143,16 @@ public class JobTests
     public void Firmware_IsWrittenToTheModule()
     {
         using var phone = new Phone();
-        string S(string type, string body)
-        {
-            var bytes = Convert.FromHexString(body);
-            var count = bytes.Length + 1;
-            var sum = (count + bytes.Sum(b => b)) & 0xFF;
-            return "S" + type + count.ToString("X2") + body + (0xFF - sum).ToString("X2");
-        }
-        File.WriteAllLines(Path.Combine(phone.Dir, "fw.s19"), new[] { S("0", "0000524C54"), S("1", "1000DEADBEEF"), S("1", "10040102030405"), S("9", "0000") });
-        File.WriteAllLines(Path.Combine(phone.Dir, "firmware.lst"), new[] { "1", "RALTEVO 2.0", "file://" + Path.Combine(phone.Dir, "fw.s19") });
-        Environment.SetEnvironmentVariable("RALTEVO_FIRMWARE_LIST", "file://" + Path.Combine(phone.Dir, "firmware.lst"));
+        // The list and image shipped beside the module stand-in (README's command points at them).
+        Environment.SetEnvironmentVariable("RALTEVO_FIRMWARE_LIST", "file://" + Path.Combine(phone.Root, "stubs/RaltevoModule/firmware/firmware.lst"));
         phone.Connect();
         phone.WaitFor("Sysalia_on.png");
         phone.Send("tap Setting");
         phone.Send("tap Firmware Update");
-        phone.WaitFor("RALTEVO 2.0");
+        phone.WaitFor("RALTEVO 2.1");
         phone.Send("tap Firmware_ListView:0");
         phone.Send("tap btnUpdate");
         phone.WaitFor("Firmware Update Completed", 10000);
-        Assert.Equal(9, phone.Module.FirmwareBytes);
+        Assert.Equal(256, phone.Module.FirmwareBytes);
     }
 }

@@ -16,6 +16,8 @@ sealed class Phone : IDisposable
     public readonly string Dir = Path.Combine(Path.GetTempPath(), "ralt-" + Guid.NewGuid().ToString("N"));
     readonly ModuleServer server;
     public readonly Host Host;
+    /// <summary>The repository's root folder.</summary>
+    public readonly string Root;
 
     public Phone()
     {
@@ -23,7 +25,8 @@ sealed class Phone : IDisposable
         Environment.SetEnvironmentVariable("ANDROID_BLUETOOTH_DEVICES", "RALTEVO-12345678=127.0.0.1:" + server.Port);
         var part = new DirectoryInfo(AppContext.BaseDirectory);
         while (!Directory.Exists(Path.Combine(part.FullName, "002_RALTEVODroid"))) part = part.Parent;
-        Host = Host.Start(typeof(RALTEVO.Droid.MainActivity).Assembly, Path.Combine(part.FullName, "002_RALTEVODroid"), Path.Combine(Dir, "data"));
+        Root = part.FullName;
+        Host = Host.Start(typeof(RALTEVO.Droid.MainActivity).Assembly, Path.Combine(Root, "002_RALTEVODroid"), Path.Combine(Dir, "data"));
     }
 
     public string Send(string command) => Host.Send(command);

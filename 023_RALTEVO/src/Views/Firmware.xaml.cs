@@ -454,7 +454,7 @@ namespace RALTEVO.Views
                 var strFilePath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "/firmware/firmware.dat";
 
                 WebClient client = new WebClient();
-                client.DownloadFile(new Uri(strUrl), strFilePath);
+                client.DownloadFile(new Uri(new Uri(App.FirmwareListUrl), strUrl), strFilePath);
 
                 m_strFwLines = File.ReadAllLines(strFilePath);
                 if(m_strFwLines.Length != 0)
