@@ -49,7 +49,7 @@ static class Program
         var nativeSeries = (Native.Charts.LineSeries)nativeChart.Series[0];
         var nativeY = (Native.Charts.NumericYAxis)nativeChart.Axes[1];
         Console.WriteLine($"Chart: {nativeChart.Series.Count} series, {nativeChart.Axes.Count} axes; line '{nativeSeries.Title}' reads '{nativeSeries.ValueMemberPath}' of {((System.Collections.IList)nativeSeries.ItemsSource).Count} readings");
-        Console.WriteLine($"Chart Y axis range worked out from the data: {nativeY.ActualMinimumValue} to {nativeY.ActualMaximumValue}");
+        Console.WriteLine($"Chart Y axis range worked out from the data: {nativeY.ActualMinimumValue} to {nativeY.ActualMaximumValue}; the Forms axis reads {degrees.ActualMinimumValue} to {degrees.ActualMaximumValue}");
 
         var nativeGauge = (Native.Gauges.RadialGaugeView)Render(gauge);
         Console.WriteLine($"Gauge: value {nativeGauge.Value} on {nativeGauge.MinimumValue}-{nativeGauge.MaximumValue}, range {nativeGauge.Ranges[0].StartValue}-{nativeGauge.Ranges[0].EndValue}, needle at {gauge.ScaleValue(gauge.Value) * 180 / Math.PI:0.#}°");

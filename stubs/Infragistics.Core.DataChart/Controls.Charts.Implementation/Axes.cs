@@ -946,8 +946,18 @@ namespace Infragistics.Controls.Charts.Implementation
         public double MaximumValue { get { return _maximumValue; } set { _maximumValue = value; this.UpdateRange(); } }
         public bool HasUserMinimum { get { return !double.IsNaN(this.MinimumValue); } }
         public bool HasUserMaximum { get { return !double.IsNaN(this.MaximumValue); } }
-        public double ActualMinimumValue { get; internal set; }
-        public double ActualMaximumValue { get; internal set; }
+        private double _actualMinimumValue, _actualMaximumValue;
+        /// <summary>The range worked out (<see cref="UpdateRangeOverride"/>); a change is raised, so the wrappers pass it on.</summary>
+        public double ActualMinimumValue
+        {
+            get { return _actualMinimumValue; }
+            internal set { if (_actualMinimumValue != value) { var o = _actualMinimumValue; _actualMinimumValue = value; this.RaisePropertyChanged("ActualMinimumValue", o, value); } }
+        }
+        public double ActualMaximumValue
+        {
+            get { return _actualMaximumValue; }
+            internal set { if (_actualMaximumValue != value) { var o = _actualMaximumValue; _actualMaximumValue = value; this.RaisePropertyChanged("ActualMaximumValue", o, value); } }
+        }
         public double ActualVisibleMinimumValue { get { return this.ActualMinimumValue; } }
         public double ActualVisibleMaximumValue { get { return this.ActualMaximumValue; } }
         public double Interval { get; set; }

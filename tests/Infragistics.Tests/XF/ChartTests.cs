@@ -43,6 +43,26 @@ namespace Infragistics.XF.Tests
         }
 
         [Fact]
+        public void FormsAxisTakesTheRangeWorkedOutFromTheData()
+        {
+            var x = new CategoryXAxis { ItemsSource = Data, Label = "Day" };
+            var y = new NumericYAxis();
+            var chart = new XamDataChart();
+            chart.Axes.Add(x);
+            chart.Axes.Add(y);
+            var series = new LineSeries { ItemsSource = Data, XAxis = x, YAxis = y, ValueMemberPath = "Value" };
+            chart.Series.Add(series);
+            Render<Native.DataChartView>(chart);
+
+            Assert.Equal(35, y.ActualMaximumValue);
+
+            series.ItemsSource = new List<Reading> { new Reading { Day = "Thu", Value = 480 }, new Reading { Day = "Fri", Value = 910 } };
+
+            Assert.Equal(450, y.ActualMinimumValue);
+            Assert.Equal(950, y.ActualMaximumValue);
+        }
+
+        [Fact]
         public void CategoryChartSettingsReachItsNativeChartAndItsSeriesComeBack()
         {
             var chart = new XamCategoryChart { ItemsSource = Data, YAxisMaximumValue = 1000, ChartType = CategoryChartType.Spline };
