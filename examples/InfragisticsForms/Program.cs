@@ -1,6 +1,7 @@
 // Example: a Xamarin.Forms page holding a XamDataChart (a line series over a week of readings on a category X axis and a
-// numeric Y axis) and a XamRadialGauge (today's reading, a warning range), rendered the way the Android platform renders a
-// page's views; it then reads back what the native chart and gauge were given and what the engine made of it.
+// numeric Y axis), a XamRadialGauge (today's reading, a warning range) and a XamSparkline (the week's readings), rendered
+// the way the Android platform renders a page's views; it then reads back what the native chart, gauge and sparkline were
+// given and what the engine made of it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -42,7 +43,11 @@ static class Program
         var gauge = new XamRadialGauge { MinimumValue = 40, MaximumValue = 120, Value = week.Last().Temperature, HeightRequest = 240 };
         gauge.Ranges.Add(new RadialGaugeRange { StartValue = 100, EndValue = 120, Brush = new SolidColorBrush(Color.Red) });
 
-        var page = new ContentPage { Title = "Engine", Content = new StackLayout { Children = { chart, gauge } } };
+        var sparkline = new XamSparkline { ItemsSource = week, ValueMemberPath = "Temperature", VerticalAxisVisibility = Infragistics.Core.Visibility.Visible, HeightRequest = 60 };
+        var labels = new List<string>();
+        sparkline.FormatLabel += (s, e) => { e.Label = $"{e.Value}°C"; labels.Add(e.Label); };
+
+        var page = new ContentPage { Title = "Engine", Content = new StackLayout { Children = { chart, gauge, sparkline } } };
         Console.WriteLine($"Page '{page.Title}': {string.Join(", ", ((StackLayout)page.Content).Children.Select(v => v.GetType().Name))}");
 
         var nativeChart = (Native.Charts.DataChartView)Render(chart);
@@ -56,6 +61,10 @@ static class Program
 
         gauge.Value = 105;
         Console.WriteLine($"Gauge after Value = 105: native value {nativeGauge.Value}, needle at {gauge.ScaleValue(gauge.Value) * 180 / Math.PI:0.#}°");
+
+        var nativeSparkline = (Native.Charts.SparklineView)Render(sparkline);
+        nativeSparkline.Draw(new Android.Graphics.Canvas());
+        Console.WriteLine($"Sparkline: reads '{nativeSparkline.ValueMemberPath}' of {((System.Collections.IList)nativeSparkline.ItemsSource).Count} readings; vertical axis labels {string.Join(" and ", labels)}; visual data {sparkline.ExportSerializedVisualData()}");
     }
 
     static object Render(VisualElement view)

@@ -63,6 +63,24 @@ namespace Infragistics.XF.Tests
         }
 
         [Fact]
+        public void SparklineDrawsTheValuesOfItsItemsThroughItsView()
+        {
+            var sparkline = new XamSparkline { ItemsSource = Data, ValueMemberPath = "Value", VerticalAxisVisibility = Infragistics.Core.Visibility.Visible };
+            var labels = new List<object>();
+            sparkline.FormatLabel += (s, e) => labels.Add(e.Value);
+
+            var native = Render<Native.SparklineView>(sparkline);
+            native.Draw(new Android.Graphics.Canvas());
+            Assert.Equal(new object[] { 35.0, 10.0 }, labels);
+
+            labels.Clear();
+            sparkline.ItemsSource = new List<Reading> { new Reading { Value = -4 }, new Reading { Value = 7 } };
+            native.Draw(new Android.Graphics.Canvas());
+            Assert.Equal(new object[] { 7.0, -4.0 }, labels);
+            Assert.Equal("{ count: 2, minimum: -4, maximum: 7 }", sparkline.ExportSerializedVisualData());
+        }
+
+        [Fact]
         public void CategoryChartSettingsReachItsNativeChartAndItsSeriesComeBack()
         {
             var chart = new XamCategoryChart { ItemsSource = Data, YAxisMaximumValue = 1000, ChartType = CategoryChartType.Spline };
