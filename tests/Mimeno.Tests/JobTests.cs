@@ -13,6 +13,7 @@ using Mimeno.Product.Mobile.Models.Expense;
 using Mimeno.Product.Mobile.Models.Investment;
 using Mimeno.Product.Mobile.Models.MFA.Requests;
 using Mimeno.Product.Mobile.Models.MFA.Responses;
+using Mimeno.Product.Mobile.Models.Profile.AccountIndividuals;
 using Mimeno.Product.Mobile.Models.Transaction;
 using Mimeno.Product.Mobile.Services.Interfaces;
 using Xunit;
@@ -155,6 +156,16 @@ namespace Mimeno.Tests
             Assert.Equal("5555550199", (await profile.GetMemberPhoneNumbersAsync()).MobilePhone);
             Assert.Equal("j*******@mail.example", (await profile.GetEmailAsync()).Email);
             Assert.True(await profile.VerifyRoutingNumberAsync("011000015"));
+        }
+
+        [Fact]
+        public async Task AccountIndividualUpdated()
+        {
+            await F.SignInAsync();
+            var kim = await F.Domains.Profile.CreateMemberDefinedIndividualAsync(new MemberDefinedIndividualDto { FirstName = "Kim", LastName = "Doe", Relationship = "Child" });
+            kim.FirstName = "Kimberly";
+            var updated = await F.Domains.Profile.UpdateMemberDefinedIndividualAsync(kim);
+            Assert.Equal((kim.Id, "Kimberly"), (updated.Id, updated.FirstName));
         }
 
         [Fact]

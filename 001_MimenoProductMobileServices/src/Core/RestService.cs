@@ -400,9 +400,6 @@ namespace Mimeno.Product.Mobile.Services.Core
 
             return newResult;
         }
-        /// <summary>
-        /// The response body is read but not mapped, so Data stays unset on the returned wrapper.
-        /// </summary>
         public async Task<HttpResponseMessage<T>> PutAsync<T>(string resource, T payload, string xCsrfToken = null, string apiServiceUrl = "/api/")
         {
             var response = new System.Net.Http.HttpResponseMessage();
@@ -431,7 +428,7 @@ namespace Mimeno.Product.Mobile.Services.Core
             }
             ApiCalled = DateTime.Now;
             var data = await response.Content.ReadAsStringAsync();
-            return new HttpResponseMessage<T>(response);
+            return new HttpResponseMessage<T>(response) { Data = string.IsNullOrWhiteSpace(data) ? default : JsonConvert.DeserializeObject<T>(data) };
         }
         public async Task<System.Net.Http.HttpResponseMessage> PutAsync(string resource, object payload, string url = "/api/")
         {
