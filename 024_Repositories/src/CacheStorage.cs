@@ -85,7 +85,7 @@ namespace Repositories
             try
             {
                 var cacheData = await GetCacheDataEntryAsync(key);
-                return string.IsNullOrWhiteSpace(cacheData) ? null : cacheData;
+                return string.IsNullOrWhiteSpace(cacheData) ? null : DeserializeCache<string>(cacheData);
             }
             catch (Exception ex)
             {

@@ -49,6 +49,17 @@ namespace Mimeno.Tests
         }
 
         [Fact]
+        public async Task CachedStringComesBackAsServed()
+        {
+            await F.SignInAsync();
+            Assert.Equal("Digital thermometer (FSA eligible)", await F.Domains.ScanningDomain.LookupItem("0123456789012"));
+            for (var i = 0; i < 100 && await F.Resolve<ICacheStorage>().CheckCacheAsync("LookupItem:0123456789012") == null; i++)
+                await Task.Delay(50);
+            Assert.Equal("Digital thermometer (FSA eligible)", await F.Domains.ScanningDomain.LookupItem("0123456789012"));
+            Assert.Equal(1, F.Count("GET api/barcode/lookupItem/0123456789012"));
+        }
+
+        [Fact]
         public async Task ExpiredEntryIsAMiss()
         {
             var cache = F.Resolve<ICacheStorage>();
