@@ -219,7 +219,7 @@ namespace MimenoServer
             return Json(new JsonObject
             {
                 ["Success"] = ok, ["IsLocked"] = call.Session.Attempts == 0, ["ChallengeLocked"] = call.Session.Attempts == 0,
-                ["AttemptsRemaining"] = call.Session.Attempts, ["OnlineIdStep"] = ok ? "Complete" : "IdOtp"
+                ["AttemptsRemaining"] = call.Session.Attempts, ["OnlineIdStep"] = ok ? "None" : "IdOtp"
             });
         }
 
@@ -283,7 +283,8 @@ namespace MimenoServer
             On("POST", "api/onlineid/idotp/(generatecode|regeneratecode)", false, SendCode);
             On("POST", "api/mfa/verifyotp", false, c => VerifyCode(c, c.Body?["Code"]?.ToString(), c.Body?["RememberDevice"]?.GetValue<bool>() == true));
             On("POST", "api/onlineid/idotp/verifycode", false, c => VerifyCode(c, c.Body?["KbaOtpCode"]?.ToString(), false));
-            On("POST", "api/onlineid/idotp/skipidotp", false, c => Json(new JsonObject { ["Success"] = false, ["OnlineIdStep"] = "Questions" }));
+            // Skipping the code leaves the identity questions as the next challenge.
+            On("POST", "api/onlineid/idotp/skipidotp", false, c => Json(new JsonObject { ["Success"] = true, ["OnlineIdStep"] = "Kba" }));
             On("GET", "api/v2/kba/acceptdisclaimer", false, c => Results.Ok());
             On("GET", "api/kba/declinedisclaimer", false, c => Results.Ok());
             On("PUT", "api/v2/otp/notusersemail", false, c => Results.Ok());

@@ -55,6 +55,21 @@ namespace Mimeno.Tests
         }
 
         [Fact]
+        public async Task IdentityCodeVerifiedOrSkipped()
+        {
+            var auth = F.Domains.Authentication;
+            F.SignedIn = null;
+            Assert.True((await auth.LoginAsync(new Credentials { Username = "sam", Password = "Secret#2" })).Success);
+            var skipped = await auth.SkipIdOtpAsync();
+            Assert.True(skipped.Success && skipped.OnlineIdStep == OnlineIdChallengeTypes.Kba);
+            Assert.True((await auth.SkipKbaOtpAsync()).Success);
+            await auth.GenerateCodeAsync(new IdotpCodeRequestDto { DeliveryMethod = "Email" });
+            var verified = await auth.VerifyCodeAsync(new IdotpVerificationRequest { KbaOtpCode = F.Server.Outbox.Last().Code });
+            Assert.True(verified.Success && verified.OnlineIdStep == OnlineIdChallengeTypes.None);
+            Assert.Equal(MFAState.Complete, await auth.MFAStateAsync());
+        }
+
+        [Fact]
         public async Task Accounts()
         {
             var memberId = await F.SignInAsync();
