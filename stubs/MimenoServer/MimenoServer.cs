@@ -184,10 +184,14 @@ namespace MimenoServer
             var memberId = (string)member["MemberId"];
             var device = call.Http.Request.Cookies["deviceToken"];
             var devices = (JsonArray)(member["DeviceTokens"] ??= new JsonArray());
-            _sessions[id] = new Session { MemberId = memberId, MfaDone = device != null && devices.Any(d => (string)d == device) };
+            _sessions[id] = new Session { MemberId = memberId, MfaDone = !MfaEnabled(member) || device != null && devices.Any(d => (string)d == device) };
             call.Http.Response.Cookies.Append(SessionCookie, id, new CookieOptions { Path = "/", HttpOnly = true });
             return Json(new JsonObject { ["Success"] = true, ["MemberId"] = memberId, ["Message"] = "" });
         }
+
+        private static bool MfaEnabled(JsonObject member) => member["MfaEnabled"]?.GetValue<bool>() == true;
+
+        private static bool Emailable(JsonObject member) => member["Email"] != null && member["NotUsersEmail"]?.GetValue<bool>() != true;
 
         private IResult SendCode(Call call)
         {
@@ -273,10 +277,11 @@ namespace MimenoServer
 
             // Second factor: a one-time code by SMS or email, or identity questions.
             On("GET", "api/postloginprocess/initialstate", false, c => JsonText(c.Session.MfaDone ? "3" : "1"));
-            On("GET", "api/v2/otp/ismfaenabledformember", false, c => Json(new JsonObject { ["IsMfaEnabled"] = true }));
+            On("GET", "api/v2/otp/ismfaenabledformember", false, c => Json(new JsonObject { ["IsMfaEnabled"] = MfaEnabled(c.Member) }));
+            // An email the member says is not theirs is no channel for a code.
             On("GET", "api/mfa/getcurrentmfachallenge", false, c => Json(new JsonObject
             {
-                ["ChallengeTypeNext"] = c.Member["MobilePhone"] != null ? (c.Member["Email"] != null ? "Both" : "SMS") : "Email",
+                ["ChallengeTypeNext"] = c.Member["MobilePhone"] != null ? (Emailable(c.Member) ? "Both" : "SMS") : Emailable(c.Member) ? "Email" : "None",
                 ["IsLocked"] = c.Session.Attempts == 0
             }));
             On("POST", "api/mfa/sendotp", false, SendCode);
@@ -285,9 +290,9 @@ namespace MimenoServer
             On("POST", "api/onlineid/idotp/verifycode", false, c => VerifyCode(c, c.Body?["KbaOtpCode"]?.ToString(), false));
             // Skipping the code leaves the identity questions as the next challenge.
             On("POST", "api/onlineid/idotp/skipidotp", false, c => Json(new JsonObject { ["Success"] = true, ["OnlineIdStep"] = "Kba" }));
-            On("GET", "api/v2/kba/acceptdisclaimer", false, c => Results.Ok());
-            On("GET", "api/kba/declinedisclaimer", false, c => Results.Ok());
-            On("PUT", "api/v2/otp/notusersemail", false, c => Results.Ok());
+            On("GET", "api/v2/kba/acceptdisclaimer", false, c => { c.Member["DisclaimerAccepted"] = true; return Results.Ok(); });
+            On("GET", "api/kba/declinedisclaimer", false, c => { c.Member["DisclaimerAccepted"] = false; return Results.Ok(); });
+            On("PUT", "api/v2/otp/notusersemail", false, c => { c.Member["NotUsersEmail"] = true; return Results.Ok(); });
             On("POST", "api/v2/kba/initnewtransaction", false, c => Json(new JsonObject { ["Questions"] = _seed["KbaQuestions"].DeepClone(), ["IsError"] = false }));
             On("POST", "api/onlineid/kba/disclaimer", false, c => Json(new JsonObject
             {
