@@ -17,7 +17,7 @@ using Microsoft.Extensions.Logging;
 
 namespace MimenoServer
 {
-    public sealed class MimenoServer : IAsyncDisposable
+    public sealed partial class MimenoServer : IAsyncDisposable
     {
         public static async Task Main(string[] args)
         {
@@ -747,6 +747,7 @@ namespace MimenoServer
             On("DELETE", Push, true, c => { c.List("Registrations").Clear(); return Results.Ok(); });
 
             On("GET", "api/barcode/lookupitem/([^/]+)", true, c => _seed["Barcodes"][c.P(1)] is JsonNode item ? JsonText(item.ToString()) : Results.NotFound());
+            AddInvestmentRoutes();
         }
 
         private static JsonObject Without(JsonNode item, string field)

@@ -75,7 +75,7 @@ namespace Mimeno.Tests
             await F.SignInAsync();
             var errors = F.Analytics.Errors.Count;
             // 404 is listed for portfolio performance, 500 only for fund details.
-            Assert.NotNull(await F.Domains.Investments.GetPortfolioPerformanceAsync("I-1001", DateTime.Today.AddYears(-1), DateTime.Today));
+            Assert.NotNull(await F.Domains.Investments.GetPortfolioPerformanceAsync("I-9", DateTime.Today.AddYears(-1), DateTime.Today));
             Assert.Equal(errors, F.Analytics.Errors.Count);
             Assert.NotNull(await F.Domains.Investments.GetFundDetailsAsync("I-1001", "F9"));
             Assert.Contains("404", Assert.Single(F.Analytics.Errors.GetRange(errors, F.Analytics.Errors.Count - errors)).Message);

@@ -148,6 +148,18 @@ namespace Mimeno.Tests
         }
 
         [Fact]
+        public async Task InvestmentHoldingsAndReturns()
+        {
+            await F.SignInAsync();
+            var investments = F.Domains.Investments;
+            var detail = await investments.GetInvestmentAccountDetailAsync("I-1001");
+            Assert.Equal((5120.10m, 3037.50m), (detail.Balance, detail.Funds.Single(f => f.FundId == "F1").CurrentHoldingAmount));
+            var rebalance = (await investments.GetProposedTradeToRebalanceAsync("I-1001")).Trades;
+            Assert.Equal(new[] { ("F1", 34.56m, false), ("F2", 34.56m, true) }, rebalance.Select(t => (t.FundId, t.Amount, t.IsSell)));
+            Assert.Equal(6.01m, (await investments.GetRateOfReturnAsync("I-1001", new DateTime(2026, 1, 2), new DateTime(2026, 10, 1))).RateOfReturn);
+        }
+
+        [Fact]
         public async Task Messages()
         {
             var memberId = await F.SignInAsync();
