@@ -255,6 +255,11 @@ namespace MimenoServer
             ["Provider"] = claim["ProviderName"]?.ToString(), ["CanLinkToImage"] = true, ["CanLinkToPayment"] = true
         };
 
+        private static DateTime Next(DateTime day, string frequency) => frequency?.ToLowerInvariant() switch
+        {
+            "weekly" => day.AddDays(7), "biweekly" => day.AddDays(14), "quarterly" => day.AddMonths(3), "annually" or "yearly" => day.AddYears(1), _ => day.AddMonths(1)
+        };
+
         private static byte[] Pdf(string text) => Encoding.ASCII.GetBytes("%PDF-1.4\n% " + text + "\n%%EOF\n");
 
         private void AddRoutes()
@@ -557,6 +562,15 @@ namespace MimenoServer
                 foreach (var field in fields) c.Member[field] = c.Body?[field]?.DeepClone();
                 return Results.Ok();
             });
+            On("GET", "api/member/getextendedmemberinfo", true, c => Json(new JsonObject
+            {
+                ["MemberId"] = c.Session.MemberId, ["DisplayMemberId"] = c.Session.MemberId, ["MemberLoginId"] = c.Member["Username"]?.DeepClone(),
+                ["FirstName"] = c.Member["FirstName"]?.DeepClone(), ["LastName"] = c.Member["LastName"]?.DeepClone(),
+                ["FullName"] = $"{c.Member["FirstName"]} {c.Member["LastName"]}", ["DisplayName"] = $"{c.Member["FirstName"]} {c.Member["LastName"]}",
+                ["ContactPhoneNumber"] = c.Member["MobilePhone"]?.DeepClone(), ["ActiveProductIDs"] = new JsonArray(c.List("Accounts").Select(a => (JsonNode)a["AccountId"].ToString()).ToArray()),
+                ["HasDebitCard"] = c.List("Cards").Any(k => k["IsRaCard"]?.GetValue<bool>() != true), ["HasRA_DebitCard"] = c.List("Cards").Any(k => k["IsRaCard"]?.GetValue<bool>() == true),
+                ["HSABalance"] = c.List("Accounts").Where(a => a["Type"]?.ToString() == "HSA").Sum(a => (double)a["Balance"]), ["Agreements"] = c.List("SignedAgreements").DeepClone()
+            }));
             On("GET", "api/v1/security/security-questions", true, c => Json(_seed["SecurityQuestions"].DeepClone()));
             On("PUT", "api/v1/security/security-question-and-answer-mobile", true, c =>
             {
@@ -685,6 +699,15 @@ namespace MimenoServer
                 if (limit == null || total > limit) return Results.BadRequest("over the contribution limit");
                 c.List("Contributions").Add(c.Body.DeepClone());
                 return Results.Ok();
+            });
+            // This year's contributions and the recurring one's payments still to come this year (it is kept under its path).
+            On("GET", "api/contribution/getprojectedcontributions", true, c =>
+            {
+                var projected = c.List("Contributions").Where(x => (int)x["TaxYear"] == DateTime.Today.Year).Sum(x => (decimal)x["Amount"]);
+                if (c.Data["Store"]?["contribution/recurring"] is JsonObject recurring && recurring["Amount"] != null)
+                    for (var day = new[] { Date(recurring["StartDate"]), DateTime.Today }.Max(); day.Year == DateTime.Today.Year; day = Next(day, recurring["Frequency"]?.ToString()))
+                        projected += (decimal)recurring["Amount"];
+                return Json(new JsonObject { ["ProjectedAmount"] = projected });
             });
             On("GET", "api/contribution/contributiontaxyearinfo/([0-9]+)", true, c => Json(new JsonArray(_seed["ContributionLimits"].AsObject().Select(l => (JsonNode)new JsonObject
             {
