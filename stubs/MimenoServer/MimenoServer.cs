@@ -17,7 +17,7 @@ using Microsoft.Extensions.Logging;
 
 namespace MimenoServer
 {
-    public sealed class MimenoServer : IAsyncDisposable
+    public sealed partial class MimenoServer : IAsyncDisposable
     {
         public static async Task Main(string[] args)
         {
@@ -184,10 +184,14 @@ namespace MimenoServer
             var memberId = (string)member["MemberId"];
             var device = call.Http.Request.Cookies["deviceToken"];
             var devices = (JsonArray)(member["DeviceTokens"] ??= new JsonArray());
-            _sessions[id] = new Session { MemberId = memberId, MfaDone = device != null && devices.Any(d => (string)d == device) };
+            _sessions[id] = new Session { MemberId = memberId, MfaDone = !MfaEnabled(member) || device != null && devices.Any(d => (string)d == device) };
             call.Http.Response.Cookies.Append(SessionCookie, id, new CookieOptions { Path = "/", HttpOnly = true });
             return Json(new JsonObject { ["Success"] = true, ["MemberId"] = memberId, ["Message"] = "" });
         }
+
+        private static bool MfaEnabled(JsonObject member) => member["MfaEnabled"]?.GetValue<bool>() == true;
+
+        private static bool Emailable(JsonObject member) => member["Email"] != null && member["NotUsersEmail"]?.GetValue<bool>() != true;
 
         private IResult SendCode(Call call)
         {
@@ -219,7 +223,7 @@ namespace MimenoServer
             return Json(new JsonObject
             {
                 ["Success"] = ok, ["IsLocked"] = call.Session.Attempts == 0, ["ChallengeLocked"] = call.Session.Attempts == 0,
-                ["AttemptsRemaining"] = call.Session.Attempts, ["OnlineIdStep"] = ok ? "Complete" : "IdOtp"
+                ["AttemptsRemaining"] = call.Session.Attempts, ["OnlineIdStep"] = ok ? "None" : "IdOtp"
             });
         }
 
@@ -251,6 +255,11 @@ namespace MimenoServer
             ["Provider"] = claim["ProviderName"]?.ToString(), ["CanLinkToImage"] = true, ["CanLinkToPayment"] = true
         };
 
+        private static DateTime Next(DateTime day, string frequency) => frequency?.ToLowerInvariant() switch
+        {
+            "weekly" => day.AddDays(7), "biweekly" => day.AddDays(14), "quarterly" => day.AddMonths(3), "annually" or "yearly" => day.AddYears(1), _ => day.AddMonths(1)
+        };
+
         private static byte[] Pdf(string text) => Encoding.ASCII.GetBytes("%PDF-1.4\n% " + text + "\n%%EOF\n");
 
         private void AddRoutes()
@@ -273,20 +282,22 @@ namespace MimenoServer
 
             // Second factor: a one-time code by SMS or email, or identity questions.
             On("GET", "api/postloginprocess/initialstate", false, c => JsonText(c.Session.MfaDone ? "3" : "1"));
-            On("GET", "api/v2/otp/ismfaenabledformember", false, c => Json(new JsonObject { ["IsMfaEnabled"] = true }));
+            On("GET", "api/v2/otp/ismfaenabledformember", false, c => Json(new JsonObject { ["IsMfaEnabled"] = MfaEnabled(c.Member) }));
+            // An email the member says is not theirs is no channel for a code.
             On("GET", "api/mfa/getcurrentmfachallenge", false, c => Json(new JsonObject
             {
-                ["ChallengeTypeNext"] = c.Member["MobilePhone"] != null ? (c.Member["Email"] != null ? "Both" : "SMS") : "Email",
+                ["ChallengeTypeNext"] = c.Member["MobilePhone"] != null ? (Emailable(c.Member) ? "Both" : "SMS") : Emailable(c.Member) ? "Email" : "None",
                 ["IsLocked"] = c.Session.Attempts == 0
             }));
             On("POST", "api/mfa/sendotp", false, SendCode);
             On("POST", "api/onlineid/idotp/(generatecode|regeneratecode)", false, SendCode);
             On("POST", "api/mfa/verifyotp", false, c => VerifyCode(c, c.Body?["Code"]?.ToString(), c.Body?["RememberDevice"]?.GetValue<bool>() == true));
             On("POST", "api/onlineid/idotp/verifycode", false, c => VerifyCode(c, c.Body?["KbaOtpCode"]?.ToString(), false));
-            On("POST", "api/onlineid/idotp/skipidotp", false, c => Json(new JsonObject { ["Success"] = false, ["OnlineIdStep"] = "Questions" }));
-            On("GET", "api/v2/kba/acceptdisclaimer", false, c => Results.Ok());
-            On("GET", "api/kba/declinedisclaimer", false, c => Results.Ok());
-            On("PUT", "api/v2/otp/notusersemail", false, c => Results.Ok());
+            // Skipping the code leaves the identity questions as the next challenge.
+            On("POST", "api/onlineid/idotp/skipidotp", false, c => Json(new JsonObject { ["Success"] = true, ["OnlineIdStep"] = "Kba" }));
+            On("GET", "api/v2/kba/acceptdisclaimer", false, c => { c.Member["DisclaimerAccepted"] = true; return Results.Ok(); });
+            On("GET", "api/kba/declinedisclaimer", false, c => { c.Member["DisclaimerAccepted"] = false; return Results.Ok(); });
+            On("PUT", "api/v2/otp/notusersemail", false, c => { c.Member["NotUsersEmail"] = true; return Results.Ok(); });
             On("POST", "api/v2/kba/initnewtransaction", false, c => Json(new JsonObject { ["Questions"] = _seed["KbaQuestions"].DeepClone(), ["IsError"] = false }));
             On("POST", "api/onlineid/kba/disclaimer", false, c => Json(new JsonObject
             {
@@ -551,6 +562,15 @@ namespace MimenoServer
                 foreach (var field in fields) c.Member[field] = c.Body?[field]?.DeepClone();
                 return Results.Ok();
             });
+            On("GET", "api/member/getextendedmemberinfo", true, c => Json(new JsonObject
+            {
+                ["MemberId"] = c.Session.MemberId, ["DisplayMemberId"] = c.Session.MemberId, ["MemberLoginId"] = c.Member["Username"]?.DeepClone(),
+                ["FirstName"] = c.Member["FirstName"]?.DeepClone(), ["LastName"] = c.Member["LastName"]?.DeepClone(),
+                ["FullName"] = $"{c.Member["FirstName"]} {c.Member["LastName"]}", ["DisplayName"] = $"{c.Member["FirstName"]} {c.Member["LastName"]}",
+                ["ContactPhoneNumber"] = c.Member["MobilePhone"]?.DeepClone(), ["ActiveProductIDs"] = new JsonArray(c.List("Accounts").Select(a => (JsonNode)a["AccountId"].ToString()).ToArray()),
+                ["HasDebitCard"] = c.List("Cards").Any(k => k["IsRaCard"]?.GetValue<bool>() != true), ["HasRA_DebitCard"] = c.List("Cards").Any(k => k["IsRaCard"]?.GetValue<bool>() == true),
+                ["HSABalance"] = c.List("Accounts").Where(a => a["Type"]?.ToString() == "HSA").Sum(a => (double)a["Balance"]), ["Agreements"] = c.List("SignedAgreements").DeepClone()
+            }));
             On("GET", "api/v1/security/security-questions", true, c => Json(_seed["SecurityQuestions"].DeepClone()));
             On("PUT", "api/v1/security/security-question-and-answer-mobile", true, c =>
             {
@@ -680,6 +700,15 @@ namespace MimenoServer
                 c.List("Contributions").Add(c.Body.DeepClone());
                 return Results.Ok();
             });
+            // This year's contributions and the recurring one's payments still to come this year (it is kept under its path).
+            On("GET", "api/contribution/getprojectedcontributions", true, c =>
+            {
+                var projected = c.List("Contributions").Where(x => (int)x["TaxYear"] == DateTime.Today.Year).Sum(x => (decimal)x["Amount"]);
+                if (c.Data["Store"]?["contribution/recurring"] is JsonObject recurring && recurring["Amount"] != null)
+                    for (var day = new[] { Date(recurring["StartDate"]), DateTime.Today }.Max(); day.Year == DateTime.Today.Year; day = Next(day, recurring["Frequency"]?.ToString()))
+                        projected += (decimal)recurring["Amount"];
+                return Json(new JsonObject { ["ProjectedAmount"] = projected });
+            });
             On("GET", "api/contribution/contributiontaxyearinfo/([0-9]+)", true, c => Json(new JsonArray(_seed["ContributionLimits"].AsObject().Select(l => (JsonNode)new JsonObject
             {
                 ["TaxYear"] = int.Parse(l.Key, CultureInfo.InvariantCulture), ["Limit"] = l.Value.DeepClone(),
@@ -741,6 +770,7 @@ namespace MimenoServer
             On("DELETE", Push, true, c => { c.List("Registrations").Clear(); return Results.Ok(); });
 
             On("GET", "api/barcode/lookupitem/([^/]+)", true, c => _seed["Barcodes"][c.P(1)] is JsonNode item ? JsonText(item.ToString()) : Results.NotFound());
+            AddInvestmentRoutes();
         }
 
         private static JsonObject Without(JsonNode item, string field)

@@ -49,6 +49,17 @@ namespace Mimeno.Tests
         }
 
         [Fact]
+        public async Task CachedStringComesBackAsServed()
+        {
+            await F.SignInAsync();
+            Assert.Equal("Digital thermometer (FSA eligible)", await F.Domains.ScanningDomain.LookupItem("0123456789012"));
+            for (var i = 0; i < 100 && await F.Resolve<ICacheStorage>().CheckCacheAsync("LookupItem:0123456789012") == null; i++)
+                await Task.Delay(50);
+            Assert.Equal("Digital thermometer (FSA eligible)", await F.Domains.ScanningDomain.LookupItem("0123456789012"));
+            Assert.Equal(1, F.Count("GET api/barcode/lookupItem/0123456789012"));
+        }
+
+        [Fact]
         public async Task ExpiredEntryIsAMiss()
         {
             var cache = F.Resolve<ICacheStorage>();
@@ -64,7 +75,7 @@ namespace Mimeno.Tests
             await F.SignInAsync();
             var errors = F.Analytics.Errors.Count;
             // 404 is listed for portfolio performance, 500 only for fund details.
-            Assert.NotNull(await F.Domains.Investments.GetPortfolioPerformanceAsync("I-1001", DateTime.Today.AddYears(-1), DateTime.Today));
+            Assert.NotNull(await F.Domains.Investments.GetPortfolioPerformanceAsync("I-9", DateTime.Today.AddYears(-1), DateTime.Today));
             Assert.Equal(errors, F.Analytics.Errors.Count);
             Assert.NotNull(await F.Domains.Investments.GetFundDetailsAsync("I-1001", "F9"));
             Assert.Contains("404", Assert.Single(F.Analytics.Errors.GetRange(errors, F.Analytics.Errors.Count - errors)).Message);

@@ -13,6 +13,7 @@ using Mimeno.Product.Mobile.Models.Expense;
 using Mimeno.Product.Mobile.Models.Investment;
 using Mimeno.Product.Mobile.Models.MFA.Requests;
 using Mimeno.Product.Mobile.Models.MFA.Responses;
+using Mimeno.Product.Mobile.Models.Profile.AccountIndividuals;
 using Mimeno.Product.Mobile.Models.Transaction;
 using Mimeno.Product.Mobile.Services.Interfaces;
 using Xunit;
@@ -50,6 +51,21 @@ namespace Mimeno.Tests
             // The deviceToken cookie is remembered: the next sign-in needs no code.
             await auth.LogoutAsync();
             Assert.True((await auth.LoginAsync(new Credentials { Username = "sam", Password = "Secret#2" })).Success);
+            Assert.Equal(MFAState.Complete, await auth.MFAStateAsync());
+        }
+
+        [Fact]
+        public async Task IdentityCodeVerifiedOrSkipped()
+        {
+            var auth = F.Domains.Authentication;
+            F.SignedIn = null;
+            Assert.True((await auth.LoginAsync(new Credentials { Username = "sam", Password = "Secret#2" })).Success);
+            var skipped = await auth.SkipIdOtpAsync();
+            Assert.True(skipped.Success && skipped.OnlineIdStep == OnlineIdChallengeTypes.Kba);
+            Assert.True((await auth.SkipKbaOtpAsync()).Success);
+            await auth.GenerateCodeAsync(new IdotpCodeRequestDto { DeliveryMethod = "Email" });
+            var verified = await auth.VerifyCodeAsync(new IdotpVerificationRequest { KbaOtpCode = F.Server.Outbox.Last().Code });
+            Assert.True(verified.Success && verified.OnlineIdStep == OnlineIdChallengeTypes.None);
             Assert.Equal(MFAState.Complete, await auth.MFAStateAsync());
         }
 
@@ -132,6 +148,18 @@ namespace Mimeno.Tests
         }
 
         [Fact]
+        public async Task InvestmentHoldingsAndReturns()
+        {
+            await F.SignInAsync();
+            var investments = F.Domains.Investments;
+            var detail = await investments.GetInvestmentAccountDetailAsync("I-1001");
+            Assert.Equal((5120.10m, 3037.50m), (detail.Balance, detail.Funds.Single(f => f.FundId == "F1").CurrentHoldingAmount));
+            var rebalance = (await investments.GetProposedTradeToRebalanceAsync("I-1001")).Trades;
+            Assert.Equal(new[] { ("F1", 34.56m, false), ("F2", 34.56m, true) }, rebalance.Select(t => (t.FundId, t.Amount, t.IsSell)));
+            Assert.Equal(6.01m, (await investments.GetRateOfReturnAsync("I-1001", new DateTime(2026, 1, 2), new DateTime(2026, 10, 1))).RateOfReturn);
+        }
+
+        [Fact]
         public async Task Messages()
         {
             var memberId = await F.SignInAsync();
@@ -155,6 +183,16 @@ namespace Mimeno.Tests
             Assert.Equal("5555550199", (await profile.GetMemberPhoneNumbersAsync()).MobilePhone);
             Assert.Equal("j*******@mail.example", (await profile.GetEmailAsync()).Email);
             Assert.True(await profile.VerifyRoutingNumberAsync("011000015"));
+        }
+
+        [Fact]
+        public async Task AccountIndividualUpdated()
+        {
+            await F.SignInAsync();
+            var kim = await F.Domains.Profile.CreateMemberDefinedIndividualAsync(new MemberDefinedIndividualDto { FirstName = "Kim", LastName = "Doe", Relationship = "Child" });
+            kim.FirstName = "Kimberly";
+            var updated = await F.Domains.Profile.UpdateMemberDefinedIndividualAsync(kim);
+            Assert.Equal((kim.Id, "Kimberly"), (updated.Id, updated.FirstName));
         }
 
         [Fact]
