@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Runtime.Loader;
 using System.Threading;
 using System.Xml.Linq;
@@ -60,6 +61,15 @@ namespace AndroidHost
             {
                 var path = Path.Combine(dir, name.Name + ".dll");
                 return File.Exists(path) ? ctx.LoadFromAssemblyPath(path) : null;
+            };
+            // Native libraries (SkiaSharp's, SQLite's) come from the part's runtimes/<rid>/native, as the loader finds an app's own.
+            var os = OperatingSystem.IsWindows() ? "win" : OperatingSystem.IsMacOS() ? "osx" : "linux";
+            var rids = new[] { RuntimeInformation.RuntimeIdentifier, os + "-" + RuntimeInformation.ProcessArchitecture.ToString().ToLowerInvariant(), os };
+            AssemblyLoadContext.Default.ResolvingUnmanagedDll += (asm, name) =>
+            {
+                var files = new[] { name, "lib" + name }.SelectMany(n => new[] { n, n + ".so", n + ".dylib", n + ".dll" });
+                var path = rids.SelectMany(r => files.Select(f => Path.Combine(dir, "runtimes", r, "native", f))).FirstOrDefault(File.Exists);
+                return path == null ? IntPtr.Zero : NativeLibrary.Load(path);
             };
             return AssemblyLoadContext.Default.LoadFromAssemblyPath(dll);
         }
