@@ -73,19 +73,30 @@ namespace AndroidHost
                     }
             }
             if (v == null) return "no view " + view;
+            // ID:N of a view that each row of a list holds: the one in row N.
+            if (row >= 0 && !(v is AdapterView || v is RecyclerView))
+            {
+                v = ShownViews().Where(x => IdName(x.Id) == view).ElementAtOrDefault(row);
+                if (v == null) return "no " + view + " in row " + row;
+                row = -1;
+            }
             if (!v.Enabled) return view + " is disabled";
             if (row >= 0) return row < RowCount(v) ? TapRow(v, row, kind) : "no row " + row + " in " + view;
             if (v is Google.Android.Material.Tabs.TabLayout) return "tap a tab by its text: tap TABTEXT";
             if (v is Spinner) return "choose with: type " + view + " ROW";
             // A view that takes no taps passes them on to the views around it, as a touch does.
+            // A row's view that takes none gives it to its row, which the list's item listeners get.
             for (var x = v; x != null; x = x.Parent as View)
+            {
+                if (x.Parent is AbsListView rows) return TapRow(rows, Enumerable.Range(0, rows.ChildCount).First(i => rows.GetChildAt(i) == x), kind);
                 if (kind == "longtap" ? x.PerformLongClick() : x.PerformClick()) return null;
+            }
             return "nothing happens on a " + (kind == "longtap" ? "long tap" : "tap") + " of " + view;
         }
 
-        static int RowCount(View v) => v is AdapterView list && list.RawAdapter != null ? list.RawAdapter.Count : v is RecyclerView rv && rv.GetAdapter() != null ? rv.GetAdapter().ItemCount : 0;
+        static int RowCount(View v) => v is AbsListView rows ? rows.ChildCount : v is AdapterView list && list.RawAdapter != null ? list.RawAdapter.Count : v is RecyclerView rv && rv.GetAdapter() != null ? rv.GetAdapter().ItemCount : 0;
 
-        static View RowView(View v, int row) => v is AdapterView list ? list.RawAdapter.GetView(row, null, list) : ((RecyclerView)v).BindRow(row).ItemView;
+        static View RowView(View v, int row) => v is AbsListView rows ? rows.GetChildAt(row) : v is AdapterView list ? list.RawAdapter.GetView(row, null, list) : ((RecyclerView)v).BindRow(row).ItemView;
 
         static string TapRow(View v, int row, string kind)
         {

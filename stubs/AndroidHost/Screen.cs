@@ -78,7 +78,9 @@ namespace AndroidHost
             var pad = new string(' ', depth * 2);
             bool plainGroup = v.GetType().Namespace == "Android.Widget" && v is ViewGroup && !(v is AdapterView) && v.Id <= 0 && !v.HasOnClickListeners && !(v is RadioGroup);
             if (!plainGroup) sb.AppendLine(pad + Describe(v)); else depth--;
-            if (v is AdapterView list && list.RawAdapter != null)
+            if (v is AbsListView rows)
+                for (int i = 0; i < rows.ChildCount; i++) sb.AppendLine(pad + $"  [{i}] " + RowText(rows.GetChildAt(i)));
+            else if (v is AdapterView list && list.RawAdapter != null)
                 for (int i = 0; i < list.RawAdapter.Count; i++) sb.AppendLine(pad + $"  [{i}] " + RowText(list.RawAdapter.GetView(i, null, list)));
             else if (v is RecyclerView rv && rv.GetAdapter() != null)
                 for (int i = 0; i < rv.GetAdapter().ItemCount; i++) sb.AppendLine(pad + $"  [{i}] " + RowText(rv.BindRow(i).ItemView));
@@ -107,11 +109,16 @@ namespace AndroidHost
             if (root is ViewGroup g) for (int i = 0; i < g.ChildCount; i++) foreach (var v in Views(g.GetChildAt(i))) yield return v;
         }
 
+        /// <summary>The views shown: dialogs' first (the last shown first), then overlays, then the activity's.</summary>
+        List<View> ShownViews()
+        {
+            var roots = ActivityThread.Dialogs.Select(d => d.ContentView).Reverse().Concat(WindowManager.Overlays.AsEnumerable().Reverse()).Append(Top?.ContentView).Where(r => r != null);
+            return roots.SelectMany(Views).Where(v => v.IsShown).ToList();
+        }
+
         View FindView(string name)
         {
-            var a = Top;
-            var roots = ActivityThread.Dialogs.Select(d => d.ContentView).Reverse().Concat(WindowManager.Overlays.AsEnumerable().Reverse()).Append(a?.ContentView).Where(r => r != null);
-            var all = roots.SelectMany(Views).Where(v => v.IsShown).ToList();
+            var all = ShownViews();
             return all.FirstOrDefault(v => IdName(v.Id) == name) ?? all.FirstOrDefault(v => v is TextView t && t.Text == name) ?? all.FirstOrDefault(v => v.ContentDescription == name);
         }
 

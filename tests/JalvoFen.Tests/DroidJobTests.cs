@@ -4,9 +4,7 @@ using System.Linq;
 using System.Threading;
 using Autofac;
 using GalaSoft.MvvmLight.Views;
-using Android.Widget;
 using JalvoFen.Droid;
-using JalvoFen.Droid.Services;
 using JalvoFen.Interfaces;
 using JalvoFen.IOC;
 using JalvoFen.ViewModel;
@@ -70,11 +68,7 @@ namespace JalvoFen.Tests
         public void StarredContentIsAFavouriteAndOpenedContentARecent()
         {
             using var app = new DroidApp(host);
-            app.OnUi(() =>
-            {
-                var list = app.Get<ActivityService>().CurrentActivity.FindViewById<ListView>(Resource.Id.reportListView);
-                list.Adapter.GetView(1, null, list).FindViewById(Resource.Id.favoriteImageButton).PerformClick();
-            });
+            app.Send("tap favoriteImageButton:1");
             app.Send("tap Favorites");
             app.WaitFor("[0] Line 1 overview");
 

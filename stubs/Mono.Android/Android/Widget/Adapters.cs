@@ -1,5 +1,6 @@
 // Stand-in for Android's adapter views (Mono.Android): ListView and Spinner take their rows from an
-// adapter's GetView and raise item click and selection events; BaseAdapter and ArrayAdapter hold the rows' data.
+// adapter's GetView (a ListView's rows are its children) and raise item click and selection events; BaseAdapter and
+// ArrayAdapter hold the rows' data.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -38,6 +39,8 @@ namespace Android.Widget
         public virtual int GetItemViewType(int position) => 0;
         public virtual int ViewTypeCount => 1;
         public virtual void NotifyDataSetChanged() { foreach (var o in observers.ToArray()) o.OnChanged(); }
+        public virtual void RegisterDataSetObserver(DataSetObserver observer) => observers.Add(observer);
+        public virtual void UnregisterDataSetObserver(DataSetObserver observer) => observers.Remove(observer);
     }
 
     public abstract class BaseAdapter<T> : BaseAdapter
@@ -146,12 +149,56 @@ namespace Android.Widget
         public override IAdapter RawAdapter => Adapter;
     }
 
+    /// <summary>A list whose rows are its children, as on a device: after its adapter or the adapter's data changes, a layout
+    /// pass (posted, as a device's next frame) asks the adapter for each row's view, handing back the row's old one of the
+    /// same view type to reuse.</summary>
     public abstract class AbsListView : AdapterView<IListAdapter>
     {
         IListAdapter adapter;
-        protected AbsListView(Context context) : base(context) { }
-        protected AbsListView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public override IListAdapter Adapter { get => adapter; set => adapter = value; }
+        readonly List<int> rowTypes = new List<int>();
+        readonly RowsObserver observer;
+        bool layoutPosted;
+        protected AbsListView(Context context) : base(context) { observer = new RowsObserver(this); }
+        protected AbsListView(Context context, IAttributeSet attrs) : base(context, attrs) { observer = new RowsObserver(this); }
+        public override IListAdapter Adapter
+        {
+            get => adapter;
+            set { (adapter as BaseAdapter)?.UnregisterDataSetObserver(observer); adapter = value; (value as BaseAdapter)?.RegisterDataSetObserver(observer); RequestRows(); }
+        }
+
+        void RequestRows()
+        {
+            if (layoutPosted) return;
+            layoutPosted = true;
+            Post(LayoutRows);
+        }
+
+        void LayoutRows()
+        {
+            layoutPosted = false;
+            int count = adapter?.Count ?? 0;
+            for (int i = 0; i < count; i++)
+            {
+                int type = (adapter as BaseAdapter)?.GetItemViewType(i) ?? 0;
+                var old = i < ChildCount && rowTypes[i] == type ? GetChildAt(i) : null;
+                var row = adapter.GetView(i, old, this);
+                if (row == old) continue;
+                if (i < ChildCount) { RemoveViewAt(i); rowTypes.RemoveAt(i); }
+                if (row.Parent is ViewGroup p) { if (p == this) rowTypes.RemoveAt(IndexOf(row)); p.RemoveView(row); }
+                AddView(row, i);
+                rowTypes.Insert(i, type);
+            }
+            while (ChildCount > count) { RemoveViewAt(ChildCount - 1); rowTypes.RemoveAt(ChildCount); }
+        }
+
+        int IndexOf(View child) { for (int i = 0; i < ChildCount; i++) if (GetChildAt(i) == child) return i; return -1; }
+
+        class RowsObserver : DataSetObserver
+        {
+            readonly AbsListView list;
+            public RowsObserver(AbsListView list) { this.list = list; }
+            public override void OnChanged() => list.RequestRows();
+        }
     }
 
     public partial class ListView : AbsListView
