@@ -246,6 +246,13 @@ namespace AndroidHost
                 return "can't type into " + target;
             }
             var v = FindView(target);
+            // "dialog": the shown dialog's only text box (one with no id or hint to name it by).
+            if (v == null && target == "dialog")
+            {
+                var boxes = Views(ActivityThread.Dialogs.LastOrDefault()?.ContentView).OfType<EditText>().Where(x => x.IsShown).ToList();
+                if (boxes.Count != 1) return boxes.Count == 0 ? "no text box in a dialog" : "the dialog has more than one text box: type ID TEXT";
+                v = boxes[0];
+            }
             if (v == null) return "no view " + target;
             if (!v.Enabled) return target + " is disabled";
             switch (v)

@@ -4,7 +4,6 @@ using System.Threading;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
-using Android.Widget;
 using JalvoFen.Interfaces;
 using JalvoFen.Model;
 using Newtonsoft.Json;
@@ -45,7 +44,7 @@ namespace JalvoFen.Tests
             app.Send("tap " + text.Localize("Yes"));
 
             app.WaitFor("dialog: " + text.Localize("SurveyGeneralShareImprovementMessage"));
-            app.OnUi(() => ChartScreens.Views(ActivityThread.Dialogs.Last().ContentView).OfType<EditText>().Single().Text = "More trends");
+            app.Send("type dialog More trends");
             app.Send("tap " + text.Localize("Yes"));
             DroidApp.Until(() => host.Server.Data["SendUserFeedback"]?.Any(f => (string)f["Feedback"] == "User enjoy Jalvofen. Feedback: More trends") == true);
         }
