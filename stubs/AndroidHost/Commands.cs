@@ -31,6 +31,7 @@ namespace AndroidHost
                 case "tap": case "doubletap": case "longtap": return target == null ? "tap what?" : Tap(target, verb);
                 case "type": return target == null ? "type into what?" : TypeText(target, rest);
                 case "menu": return target == null ? "which menu item?" : Menu(target);
+                case "shortcut": return Shortcut(target);
                 default: return "unknown command: " + verb + "\n" + Help;
             }
         }
@@ -262,6 +263,18 @@ namespace AndroidHost
                 case TextView tv: tv.RequestFocus(); tv.Text = text; return null;
             }
             return "can't type into " + target;
+        }
+
+        /// <summary>The launcher's shortcuts of the app (dynamic, then pinned): listed, or one started by its number or label, as a tap on it does.</summary>
+        static string Shortcut(string target)
+        {
+            var manager = (Android.Content.PM.ShortcutManager)Application.Context.GetSystemService(Android.Content.Context.ShortcutService);
+            var all = manager.DynamicShortcuts.Select(s => (s, "")).Concat(manager.PinnedShortcuts.Select(s => (s, " (pinned)"))).ToList();
+            if (target == null) return all.Count == 0 ? "no shortcuts" : string.Join("\n", all.Select((x, i) => $"shortcut {i}: {x.s.ShortLabel}{x.Item2}"));
+            var shortcut = int.TryParse(target, out var n) && n >= 0 && n < all.Count ? all[n].s : all.Select(x => x.s).FirstOrDefault(s => s.ShortLabel == target);
+            if (shortcut == null) return "no shortcut " + target;
+            foreach (var intent in shortcut.Intents) Application.Context.StartActivity(new Android.Content.Intent(intent).AddFlags(Android.Content.ActivityFlags.NewTask));
+            return null;
         }
 
         string Menu(string target)

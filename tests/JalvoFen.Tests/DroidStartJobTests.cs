@@ -1,9 +1,6 @@
 using System;
 using System.Linq;
 using System.Threading;
-using Android.App;
-using Android.Content;
-using Android.Content.PM;
 using JalvoFen.Interfaces;
 using JalvoFen.Model;
 using Newtonsoft.Json;
@@ -74,10 +71,9 @@ namespace JalvoFen.Tests
             app.Send("tap Line 1 overview");
             app.WaitFor("TALDATRAReportDetailsActivity");
             app.Send("back");
-            var shortcut = ((ShortcutManager)Application.Context.GetSystemService(Context.ShortcutService)).DynamicShortcuts.First();
-            Assert.Equal("Line 1 overview", shortcut.ShortLabel);
+            Assert.Contains("shortcut 0: Line 1 overview", app.Send("shortcut"));
 
-            app.OnUi(() => Application.Context.StartActivity(shortcut.Intents.Single()));
+            app.Send("shortcut 0");
             Assert.Contains("#title1 \"Line 1 overview\"", app.WaitFor("== TALDATRAReportDetailsActivity"));
             app.Send("back");
             app.WaitFor("== MainActivity");
