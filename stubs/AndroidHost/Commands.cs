@@ -32,6 +32,7 @@ namespace AndroidHost
                 case "type": return target == null ? "type into what?" : TypeText(target, rest);
                 case "menu": return target == null ? "which menu item?" : Menu(target);
                 case "shortcut": return Shortcut(target);
+                case "push": return target == null ? "push KEY=VALUE ..." : Push(target);
                 default: return "unknown command: " + verb + "\n" + Help;
             }
         }
@@ -274,6 +275,17 @@ namespace AndroidHost
             var shortcut = int.TryParse(target, out var n) && n >= 0 && n < all.Count ? all[n].s : all.Select(x => x.s).FirstOrDefault(s => s.ShortLabel == target);
             if (shortcut == null) return "no shortcut " + target;
             foreach (var intent in shortcut.Intents) Application.Context.StartActivity(new Android.Content.Intent(intent).AddFlags(Android.Content.ActivityFlags.NewTask));
+            return null;
+        }
+
+        /// <summary>A data message pushed to the device (KEY=VALUE pairs, a value running to the next KEY=): Firebase Messaging
+        /// hands it to the app's messaging service, as when a sender pushes it.</summary>
+        static string Push(string pairs)
+        {
+            var messaging = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType("Firebase.Messaging.FirebaseMessaging")).FirstOrDefault(t => t != null);
+            if (messaging == null) return "the app takes no push messages (no Firebase Messaging)";
+            var data = System.Text.RegularExpressions.Regex.Matches(pairs, @"(\S+?)=(.*?)(?=\s+\S+?=|$)").ToDictionary(m => m.Groups[1].Value, m => m.Groups[2].Value);
+            messaging.GetMethod("Deliver").Invoke(null, new object[] { data });
             return null;
         }
 

@@ -96,7 +96,7 @@ namespace Firebase.Messaging
     /// <summary>
     /// Firebase Cloud Messaging on this device: the app's registration token (made once, kept in the app's preferences)
     /// and delivery to the app's messaging service. <see cref="Deliver"/> is what FCM does when a sender pushes a data
-    /// message to the token.
+    /// message to the token (the host's push command).
     /// </summary>
     public static class FirebaseMessaging
     {

@@ -129,7 +129,7 @@ namespace JalvoFen.Tests
             var token = Firebase.Messaging.FirebaseMessaging.Token;
             DroidApp.Until(() => host.Server.Data["pushIds"]?.Any(p => (string)p == token) == true);
 
-            Firebase.Messaging.FirebaseMessaging.Deliver(new System.Collections.Generic.Dictionary<string, string> { ["TypeOfAlert"] = "TAG", ["RowName"] = "North.Boiler1.Temperature", ["Message"] = "Boiler 1 temperature above 90 degC" });
+            app.Send("push TypeOfAlert=TAG RowName=North.Boiler1.Temperature Message=Boiler 1 temperature above 90 degC");
             app.WaitFor("| Boiler 1 temperature above 90 degC");
             app.Send("tap notification:0");
 
