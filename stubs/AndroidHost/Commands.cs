@@ -289,6 +289,23 @@ namespace AndroidHost
             return null;
         }
 
+        /// <summary>The shown web view's page script calling window.NAME.METHOD(ARGS) (arguments split by spaces, the last one
+        /// running to the end): what the app's method returns.</summary>
+        string Js(string call)
+        {
+            var web = OnUi(() => ShownViews().OfType<Android.Webkit.WebView>().LastOrDefault(w => w.JavascriptInterfaceNames.Count > 0));
+            if (web == null) return "no web view with a JavaScript interface shown";
+            var words = call.Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
+            var name = words.Length > 0 ? words[0].Split('.') : new string[0];
+            var method = name.Length == 2 ? web.JavascriptMethod(name[0], name[1]) : null;
+            if (method == null) return "js NAME.METHOD ARGS, NAME one of: " + string.Join(" ", web.JavascriptInterfaceNames);
+            int count = method.GetParameters().Length;
+            var args = count == 0 ? new string[0] : (words.Length > 1 ? words[1] : "").Split(' ', count, StringSplitOptions.RemoveEmptyEntries);
+            if (args.Length != count) return words[0] + " takes " + count + " argument(s)";
+            var result = web.CallJavascriptInterface(name[0], name[1], args);
+            return "js: " + (method.ReturnType == typeof(void) ? "undefined" : result?.ToString() ?? "null");
+        }
+
         string Menu(string target)
         {
             var a = Top;

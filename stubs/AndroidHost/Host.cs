@@ -16,7 +16,7 @@ namespace AndroidHost
 {
     public sealed partial class Host : IDisposable
     {
-        public const string Help = "commands: tap ID | doubletap ID | longtap ID | type ID TEXT | menu ID | back | shortcut [N] | push KEY=VALUE... | screen | wait MS | quit  (ID: view id, AutomationId, x:Name, text, LIST:ROW, ID:ROW of a view in a row, or notification:N)";
+        public const string Help = "commands: tap ID | doubletap ID | longtap ID | type ID TEXT | menu ID | back | shortcut [N] | push KEY=VALUE... | js NAME.METHOD ARGS | screen | wait MS | quit  (ID: view id, AutomationId, x:Name, text, LIST:ROW, ID:ROW of a view in a row, or notification:N)";
         static readonly XNamespace android = "http://schemas.android.com/apk/res/android";
         static Host current;
         readonly Thread ui;
@@ -190,6 +190,13 @@ namespace AndroidHost
             string result = null;
             var words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
             if (words.Length > 0 && words[0] == "wait") Settle(words.Length > 1 && int.TryParse(words[1], out var ms) ? ms : 500);
+            // The page's script calls the app off the main thread, as a device's script thread does.
+            else if (words.Length > 0 && words[0] == "js")
+            {
+                try { result = Js(line.Trim().Substring(2).Trim()); }
+                catch (TargetInvocationException e) { result = Error(e); }
+                Settle();
+            }
             else
             {
                 try { result = OnUi(() => Run(line.Trim())); }

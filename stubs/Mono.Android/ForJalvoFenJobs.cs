@@ -1,5 +1,7 @@
 // Stand-in members of Mono.Android for JalvoFen's web content and banners: the page script's calls into a web view's JavaScript interfaces, and views added to a window's decor view.
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using Android.Content;
@@ -9,12 +11,19 @@ namespace Android.Webkit
 {
     public partial class WebView
     {
-        /// <summary>What the page's script does with window.NAME.METHOD(args): only the methods marked [JavascriptInterface] answer.</summary>
+        /// <summary>The names the page's script reaches the app's objects by (window.NAME).</summary>
+        public ICollection<string> JavascriptInterfaceNames => interfaces.Keys;
+
+        /// <summary>The method the script calls as window.NAME.METHOD: one marked [JavascriptInterface], by its name or [Export] name; else null.</summary>
+        public MethodInfo JavascriptMethod(string name, string method) => interfaces.TryGetValue(name, out var target)
+            ? target.GetType().GetMethods().SingleOrDefault(m => m.GetCustomAttribute<JavascriptInterfaceAttribute>() != null && (m.Name == method || m.GetCustomAttribute<Java.Interop.ExportAttribute>()?.Name == method))
+            : null;
+
+        /// <summary>What the page's script does with window.NAME.METHOD(args): the arguments reach the method as its parameters' types.</summary>
         public object CallJavascriptInterface(string name, string method, params object[] args)
         {
-            var target = interfaces[name];
-            var member = target.GetType().GetMethods().Single(m => m.Name == method && m.GetCustomAttribute<JavascriptInterfaceAttribute>() != null);
-            return member.Invoke(target, args);
+            var member = JavascriptMethod(name, method) ?? throw new MissingMethodException(name + "." + method);
+            return member.Invoke(interfaces[name], member.GetParameters().Select((p, i) => Convert.ChangeType(args[i], p.ParameterType, CultureInfo.InvariantCulture)).ToArray());
         }
     }
 }

@@ -101,15 +101,14 @@ namespace JalvoFen.Tests
             app.Send("tap reportListView:1");
             app.WaitFor("TALDATRAReportDetailsActivity");
             app.Send("tap Show map button text");
-            var map = Web(app);
-            Assert.Equal(host.Server.BaseAddress + "/map/index.html?platform=ANDROID", map.Url);
+            Assert.Equal(host.Server.BaseAddress + "/map/index.html?platform=ANDROID", Web(app).Url);
 
             // The page asks for the tags with a place, selects one off, then opens the chart.
-            JToken Tag() => JArray.Parse((string)JObject.Parse((string)Script(app, map, "GetMapData"))["Tags"]).Single();
+            JToken Tag() => JArray.Parse((string)JObject.Parse(app.Send("js SG.GetMapData").Split('\n')[0].Substring("js: ".Length))["Tags"]).Single();
             Assert.Equal(new[] { "North.Boiler1.Temperature", "45.5,-73.5", "True" }, new[] { "name", "geoLocation", "isSelected" }.Select(k => (string)Tag()[k]));
-            Script(app, map, "ToggleTagSelection", "North.Boiler1.Temperature");
+            app.Send("js SG.ToggleTagSelection North.Boiler1.Temperature");
             Assert.False((bool)Tag()["isSelected"]);
-            Script(app, map, "OpenChart");
+            app.Send("js SG.OpenChart");
             app.WaitFor("[*Show chart view button text]");
         }
 
@@ -156,13 +155,6 @@ namespace JalvoFen.Tests
             Assert.StartsWith("IDToken=", cookie);
             Assert.NotNull(host.Server.ValidateToken(cookie.Substring("IDToken=".Length)));
             return url;
-        }
-
-        private static object Script(DroidApp app, WebView web, string method, params object[] args)
-        {
-            object result = null;
-            app.OnUi(() => result = web.CallJavascriptInterface("SG", method, args));
-            return result;
         }
     }
 }
