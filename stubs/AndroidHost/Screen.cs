@@ -85,6 +85,7 @@ namespace AndroidHost
                 for (int i = 0; i < list.RawAdapter.Count; i++) sb.AppendLine(pad + $"  [{i}] " + RowText(list.RawAdapter.GetView(i, null, list)));
             else if (v is RecyclerView rv && rv.GetAdapter() != null)
                 for (int i = 0; i < rv.GetAdapter().ItemCount; i++) sb.AppendLine(pad + $"  [{i}] " + RowText(rv.BindRow(i).ItemView));
+            else if (v is AndroidX.ViewPager.Widget.ViewPager pager) { if (pager.CurrentPageView != null) Print(sb, pager.CurrentPageView, depth + 1); }
             else if (v is ViewGroup g)
                 for (int i = 0; i < g.ChildCount; i++) Print(sb, g.GetChildAt(i), depth + 1);
         }
@@ -103,11 +104,13 @@ namespace AndroidHost
             return string.Join(" | ", texts);
         }
 
+        /// <summary>The view and those in it on screen (a pager's page shown, not the ones made beside it).</summary>
         static IEnumerable<View> Views(View root)
         {
             if (root == null) yield break;
             yield return root;
-            if (root is ViewGroup g) for (int i = 0; i < g.ChildCount; i++) foreach (var v in Views(g.GetChildAt(i))) yield return v;
+            if (root is AndroidX.ViewPager.Widget.ViewPager pager) { foreach (var v in Views(pager.CurrentPageView)) yield return v; }
+            else if (root is ViewGroup g) for (int i = 0; i < g.ChildCount; i++) foreach (var v in Views(g.GetChildAt(i))) yield return v;
         }
 
         /// <summary>The views shown: dialogs' first (the last shown first), then overlays, then the activity's.</summary>

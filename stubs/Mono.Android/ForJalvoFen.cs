@@ -499,12 +499,17 @@ namespace AndroidX.Fragment.App
     {
         readonly Dictionary<int, Fragment> pages = new Dictionary<int, Fragment>();
 
-        /// <summary>The page at position: made once by GetItem, then kept; the page shown is the one visible to the user.</summary>
+        /// <summary>The page at position: made once by GetItem (not yet visible to the user), then kept.</summary>
         View Page(int position, ViewGroup container)
         {
-            if (!pages.TryGetValue(position, out var f)) { f = pages[position] = GetItem(position); Manager.AddPage(f, container); }
-            foreach (var page in pages) page.Value.UserVisibleHint = page.Key == position;
+            if (!pages.TryGetValue(position, out var f)) { f = pages[position] = GetItem(position); f.UserVisibleHint = false; Manager.AddPage(f, container); }
             return f.View;
+        }
+
+        /// <summary>The page shown becomes the one visible to the user, the one shown before no longer is.</summary>
+        internal override void SetPrimaryItem(int position)
+        {
+            foreach (var page in pages) if (page.Value.UserVisibleHint != (page.Key == position)) page.Value.UserVisibleHint = page.Key == position;
         }
     }
 }

@@ -110,11 +110,11 @@ namespace JalvoFen.Tests
     /// </summary>
     internal static class ChartScreens
     {
-        /// <summary>The chart view shown on the current screen.</summary>
+        /// <summary>The chart view of the current screen's chart tab (the quick view's rows beside it draw sparklines on chart views too).</summary>
         public static DataChartView Chart(this DroidApp app)
         {
             DataChartView chart = null;
-            app.OnUi(() => chart = Views(app.Get<ActivityService>().CurrentActivity.ContentView).OfType<DataChartView>().First());
+            app.OnUi(() => chart = Views(app.Get<ActivityService>().CurrentActivity.FindViewById(JalvoFen.Droid.Resource.Id.ReportDetailsChartLayout)).OfType<DataChartView>().First());
             return chart;
         }
 

@@ -326,20 +326,26 @@ namespace AndroidX.ViewPager.Widget
         public virtual Java.Lang.ICharSequence GetPageTitleFormatted(int position) => null;
         public virtual Java.Lang.Object InstantiateItem(ViewGroup container, int position) => null;
         internal virtual View PageView(ViewGroup container, int position) => InstantiateItem(container, position) as View;
+        /// <summary>The page the user sees is now position.</summary>
+        internal virtual void SetPrimaryItem(int position) { }
     }
 
+    /// <summary>A pager as on a device: the page shown and those within OffscreenPageLimit of it are made and are its
+    /// children; pages further away leave it.</summary>
     public class ViewPager : ViewGroup
     {
         PagerAdapter adapter;
-        int current = -1;
+        int current = -1, limit = 1;
+        readonly Dictionary<int, View> pages = new Dictionary<int, View>();
         readonly List<IOnPageChangeListener> listeners = new List<IOnPageChangeListener>();
         public ViewPager(Context context) : base(context) { }
         public ViewPager(Context context, IAttributeSet attrs) : base(context, attrs) { }
         protected ViewPager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public event EventHandler<PageSelectedEventArgs> PageSelected;
-        public PagerAdapter Adapter { get => adapter; set { adapter = value; current = -1; if (value != null && value.Count > 0) CurrentItem = 0; } }
-        public int OffscreenPageLimit { get; set; } = 1;
-        /// <summary>Shows page value: the adapter's view of it becomes the only child.</summary>
+        public PagerAdapter Adapter { get => adapter; set { RemoveAllViews(); pages.Clear(); adapter = value; current = -1; if (value != null && value.Count > 0) CurrentItem = 0; } }
+        public int OffscreenPageLimit { get => limit; set { limit = Math.Max(1, value); if (current >= 0) Populate(); } }
+        /// <summary>The view of the page shown (the pages beside it are made but off screen).</summary>
+        public View CurrentPageView => pages.TryGetValue(current, out var v) ? v : null;
         public virtual int CurrentItem
         {
             get => current;
@@ -347,12 +353,25 @@ namespace AndroidX.ViewPager.Widget
             {
                 if (adapter == null || value < 0 || value >= adapter.Count || value == current) return;
                 current = value;
-                RemoveAllViews();
-                var v = adapter.PageView(this, value);
-                if (v != null && v.Parent == null) AddView(v);
+                Populate();
                 foreach (var l in listeners.ToArray()) l.OnPageSelected(value);
                 PageSelected?.Invoke(this, new PageSelectedEventArgs(value));
             }
+        }
+
+        /// <summary>Makes the page shown first, then its neighbours within the limit; the shown one becomes the primary item.</summary>
+        void Populate()
+        {
+            foreach (var far in pages.Keys.Where(p => Math.Abs(p - current) > limit).ToList()) { RemoveView(pages[far]); pages.Remove(far); }
+            var near = Enumerable.Range(current - limit, 2 * limit + 1).Where(p => p != current && p >= 0 && p < adapter.Count).Prepend(current);
+            foreach (var p in near.Where(p => !pages.ContainsKey(p)).ToList())
+            {
+                var v = adapter.PageView(this, p);
+                if (v == null) continue;
+                pages[p] = v;
+                if (v.Parent == null) AddView(v);
+            }
+            adapter.SetPrimaryItem(current);
         }
         public void SetCurrentItem(int item, bool smoothScroll) => CurrentItem = item;
 
