@@ -32,7 +32,7 @@ namespace AndroidHost
             else
             {
                 if (a.ContentView != null) Print(sb, a.ContentView, 0);
-                foreach (var o in WindowManager.Overlays.ToArray()) Print(sb, o, 0);
+                foreach (var o in WindowManager.Shown(a)) Print(sb, o, 0);
             }
             var menu = MenuItems(a).Where(i => i.IsVisible).ToList();
             if (menu.Count > 0) sb.AppendLine("menu: " + string.Join("  ", menu.Select(i => $"[{IdName(i.ItemId) ?? i.ItemId.ToString()}] {(i as MenuItem)?.Title}" + (i.IsEnabled ? "" : " (disabled)"))));
@@ -116,7 +116,7 @@ namespace AndroidHost
         /// <summary>The views shown: dialogs' first (the last shown first), then overlays, then the activity's.</summary>
         List<View> ShownViews()
         {
-            var roots = ActivityThread.Dialogs.Select(d => d.ContentView).Reverse().Concat(WindowManager.Overlays.AsEnumerable().Reverse()).Append(Top?.ContentView).Where(r => r != null);
+            var roots = ActivityThread.Dialogs.Select(d => d.ContentView).Reverse().Concat(WindowManager.Shown(Top).Reverse()).Append(Top?.ContentView).Where(r => r != null);
             return roots.SelectMany(Views).Where(v => v.IsShown).ToList();
         }
 

@@ -34,7 +34,7 @@ namespace Android.Views
     internal class DecorView : Android.Widget.FrameLayout
     {
         public DecorView(Context context) : base(context) { }
-        public override void OnViewAdded(View child) => WindowManager.Overlays.Add(child);
-        public override void OnViewRemoved(View child) => WindowManager.Overlays.Remove(child);
+        public override void OnViewAdded(View child) => WindowManager.Add(child, Context);
+        public override void OnViewRemoved(View child) => WindowManager.Remove(child);
     }
 }

@@ -123,6 +123,7 @@ namespace Android.App
             if (activity.State == Activity.LifeState.Resumed) activity.PerformPause();
             if (activity.State == Activity.LifeState.Paused || activity.State == Activity.LifeState.Started) activity.PerformStop();
             activity.PerformDestroy();
+            Android.Views.WindowManager.Close(activity);
             if (!resumeNext || !wasTop) return;
             var next = Current;
             if (next != null) Resume(next);
@@ -153,7 +154,7 @@ namespace Android.App
             lock (Dialogs) Dialogs.Clear();
             lock (ExternalIntents) ExternalIntents.Clear();
             lock (Errors) Errors.Clear();
-            Android.Views.WindowManager.Overlays.Clear();
+            Android.Views.WindowManager.Clear();
             Application = null;
             Exited = false;
             pendingStarts = 0;

@@ -253,13 +253,32 @@ namespace Android.Views
         public void GetRealMetrics(DisplayMetrics outMetrics) => GetMetrics(outMetrics);
     }
 
-    /// <summary>Views added to the window from code (overlays, popups): the host prints them after the activity's views.</summary>
+    /// <summary>Views added to a window from code (overlays, popups): the host prints them after the activity's views. An
+    /// activity's window shows its overlays while the activity is on top, and they go when it goes.</summary>
     public class WindowManager : Java.Lang.Object, IWindowManager
     {
-        public static readonly List<View> Overlays = new List<View>();
+        static readonly List<View> overlays = new List<View>();
+        static readonly Dictionary<View, Context> owners = new Dictionary<View, Context>();
+        readonly Context owner;
+        public WindowManager() { }
+        internal WindowManager(Context owner) { this.owner = owner; }
         public Display DefaultDisplay { get; } = new Display();
-        public void AddView(View view, ViewGroup.LayoutParams @params) { view.LayoutParameters = @params; Overlays.Add(view); view.Attach(true); }
-        public void RemoveView(View view) { Overlays.Remove(view); view.Attach(false); }
+        public void AddView(View view, ViewGroup.LayoutParams @params) { view.LayoutParameters = @params; Add(view, owner); view.Attach(true); }
+        public void RemoveView(View view) { Remove(view); view.Attach(false); }
+
+        internal static void Add(View view, Context owner) { overlays.Add(view); if (owner != null) owners[view] = owner; }
+        internal static void Remove(View view) { overlays.Remove(view); owners.Remove(view); }
+
+        /// <summary>The overlays shown over the activity on top: its own and the app's.</summary>
+        public static IEnumerable<View> Shown(Context top) => overlays.Where(v => !owners.TryGetValue(v, out var o) || o == top).ToList();
+
+        /// <summary>An activity's window closes with it: its overlays are removed.</summary>
+        internal static void Close(Context owner)
+        {
+            foreach (var v in owners.Where(kv => kv.Value == owner).Select(kv => kv.Key).ToList()) { Remove(v); v.Attach(false); }
+        }
+
+        internal static void Clear() { overlays.Clear(); owners.Clear(); }
         public void UpdateViewLayout(View view, ViewGroup.LayoutParams @params) => view.LayoutParameters = @params;
 
         public class LayoutParams : ViewGroup.LayoutParams
@@ -281,7 +300,8 @@ namespace Android.Views
         public Context Context { get; }
         public View DecorView { get; }
         public WindowManager.LayoutParams Attributes { get; set; } = new WindowManager.LayoutParams();
-        public IWindowManager WindowManager { get; } = new WindowManager();
+        public IWindowManager WindowManager => windowManager ??= new WindowManager(Context);
+        WindowManager windowManager;
         public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) => Attributes.Flags = (Attributes.Flags & ~mask) | (flags & mask);
         public void AddFlags(WindowManagerFlags flags) => Attributes.Flags |= flags;
         public void ClearFlags(WindowManagerFlags flags) => Attributes.Flags &= ~flags;

@@ -262,9 +262,9 @@ namespace Android.Widget
         public bool IsShowing { get; private set; }
         public event EventHandler DismissEvent;
         public void SetBackgroundDrawable(Drawable background) { }
-        public void ShowAtLocation(View parent, GravityFlags gravity, int x, int y) => Open();
-        void Open() { if (IsShowing || ContentView == null) return; IsShowing = true; WindowManager.Overlays.Add(ContentView); }
-        public void Dismiss() { if (!IsShowing) return; IsShowing = false; WindowManager.Overlays.Remove(ContentView); DismissEvent?.Invoke(this, EventArgs.Empty); }
+        public void ShowAtLocation(View parent, GravityFlags gravity, int x, int y) => Open(parent?.Context);
+        void Open(Context window) { if (IsShowing || ContentView == null) return; IsShowing = true; WindowManager.Add(ContentView, window); }
+        public void Dismiss() { if (!IsShowing) return; IsShowing = false; WindowManager.Remove(ContentView); DismissEvent?.Invoke(this, EventArgs.Empty); }
     }
 
     public class SearchView : LinearLayout
