@@ -231,7 +231,8 @@ namespace AndroidHost
                 switch (e)
                 {
                     case XF.SearchBar sb: sb.Text = text; ((XF.ISearchBarController)sb).OnSearchButtonPressed(); return null;
-                    case XF.InputView input: input.Text = text; if (input is XF.Entry en) en.SendCompleted(); return null;
+                    // As a keyboard does, an entry takes no more than its MaxLength characters.
+                    case XF.InputView input: input.Text = text.Length > input.MaxLength ? text.Substring(0, input.MaxLength) : text; if (input is XF.Entry en) en.SendCompleted(); return null;
                     case XF.Picker pk: var i = pk.Items.IndexOf(text); pk.SelectedIndex = i >= 0 ? i : int.TryParse(text, out var n) ? n : -1; return null;
                     case XF.Slider sl: sl.Value = double.Parse(text, CultureInfo.InvariantCulture); return null;
                     case XF.Stepper st: st.Value = double.Parse(text, CultureInfo.InvariantCulture); return null;
