@@ -33,7 +33,7 @@ namespace Android.Views
     /// <summary>The window's top view: what is added to it (over the activity's content) shows as the window's overlays.</summary>
     internal class DecorView : Android.Widget.FrameLayout
     {
-        public DecorView(Context context) : base(context) { }
+        public DecorView(Context context) : base(context) { Attach(true); }
         public override void OnViewAdded(View child) => WindowManager.Add(child, Context);
         public override void OnViewRemoved(View child) => WindowManager.Remove(child);
     }

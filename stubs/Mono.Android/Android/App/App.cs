@@ -195,6 +195,7 @@ namespace Android.App
             OnStart();
             IsShowing = true;
             lock (ActivityThread.Dialogs) ActivityThread.Dialogs.Add(this);
+            content?.Attach(true);
             ShowEvent?.Invoke(this, EventArgs.Empty);
         }
         public virtual void Dismiss()
@@ -202,6 +203,7 @@ namespace Android.App
             if (!IsShowing) return;
             IsShowing = false;
             lock (ActivityThread.Dialogs) ActivityThread.Dialogs.Remove(this);
+            content?.Attach(false);
             dismissListener?.OnDismiss(this);
             DismissEvent?.Invoke(this, EventArgs.Empty);
         }

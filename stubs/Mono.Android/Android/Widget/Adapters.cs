@@ -150,14 +150,14 @@ namespace Android.Widget
     }
 
     /// <summary>A list whose rows are its children, as on a device: after its adapter or the adapter's data changes, a layout
-    /// pass (posted, as a device's next frame) asks the adapter for each row's view, handing back the row's old one of the
-    /// same view type to reuse.</summary>
+    /// pass (posted, as a device's next frame; only while the list is on a window) asks the adapter for each row's view,
+    /// handing back the row's old one of the same view type to reuse.</summary>
     public abstract class AbsListView : AdapterView<IListAdapter>
     {
         IListAdapter adapter;
         readonly List<int> rowTypes = new List<int>();
         readonly RowsObserver observer;
-        bool layoutPosted;
+        bool layoutPosted, dirty;
         protected AbsListView(Context context) : base(context) { observer = new RowsObserver(this); }
         protected AbsListView(Context context, IAttributeSet attrs) : base(context, attrs) { observer = new RowsObserver(this); }
         public override IListAdapter Adapter
@@ -168,14 +168,23 @@ namespace Android.Widget
 
         void RequestRows()
         {
-            if (layoutPosted) return;
+            dirty = true;
+            if (layoutPosted || !IsAttachedToWindow) return;
             layoutPosted = true;
             Post(LayoutRows);
+        }
+
+        internal override void Attach(bool attached)
+        {
+            base.Attach(attached);
+            if (attached && dirty) RequestRows();
         }
 
         void LayoutRows()
         {
             layoutPosted = false;
+            if (!IsAttachedToWindow) return;
+            dirty = false;
             int count = adapter?.Count ?? 0;
             for (int i = 0; i < count; i++)
             {

@@ -263,8 +263,8 @@ namespace Android.Widget
         public event EventHandler DismissEvent;
         public void SetBackgroundDrawable(Drawable background) { }
         public void ShowAtLocation(View parent, GravityFlags gravity, int x, int y) => Open(parent?.Context);
-        void Open(Context window) { if (IsShowing || ContentView == null) return; IsShowing = true; WindowManager.Add(ContentView, window); }
-        public void Dismiss() { if (!IsShowing) return; IsShowing = false; WindowManager.Remove(ContentView); DismissEvent?.Invoke(this, EventArgs.Empty); }
+        void Open(Context window) { if (IsShowing || ContentView == null) return; IsShowing = true; WindowManager.Add(ContentView, window); ContentView.Attach(true); }
+        public void Dismiss() { if (!IsShowing) return; IsShowing = false; WindowManager.Remove(ContentView); ContentView.Attach(false); DismissEvent?.Invoke(this, EventArgs.Empty); }
     }
 
     public class SearchView : LinearLayout
