@@ -31,6 +31,8 @@ namespace AndroidHost
                 case "tap": case "doubletap": case "longtap": return target == null ? "tap what?" : Tap(target, verb);
                 case "type": return target == null ? "type into what?" : TypeText(target, rest);
                 case "menu": return target == null ? "which menu item?" : Menu(target);
+                case "shortcut": return Shortcut(target);
+                case "push": return target == null ? "push KEY=VALUE ..." : Push(target);
                 default: return "unknown command: " + verb + "\n" + Help;
             }
         }
@@ -73,19 +75,30 @@ namespace AndroidHost
                     }
             }
             if (v == null) return "no view " + view;
+            // ID:N of a view that each row of a list holds: the one in row N.
+            if (row >= 0 && !(v is AdapterView || v is RecyclerView))
+            {
+                v = ShownViews().Where(x => IdName(x.Id) == view).ElementAtOrDefault(row);
+                if (v == null) return "no " + view + " in row " + row;
+                row = -1;
+            }
             if (!v.Enabled) return view + " is disabled";
             if (row >= 0) return row < RowCount(v) ? TapRow(v, row, kind) : "no row " + row + " in " + view;
             if (v is Google.Android.Material.Tabs.TabLayout) return "tap a tab by its text: tap TABTEXT";
             if (v is Spinner) return "choose with: type " + view + " ROW";
             // A view that takes no taps passes them on to the views around it, as a touch does.
+            // A row's view that takes none gives it to its row, which the list's item listeners get.
             for (var x = v; x != null; x = x.Parent as View)
+            {
+                if (x.Parent is AbsListView rows) return TapRow(rows, Enumerable.Range(0, rows.ChildCount).First(i => rows.GetChildAt(i) == x), kind);
                 if (kind == "longtap" ? x.PerformLongClick() : x.PerformClick()) return null;
+            }
             return "nothing happens on a " + (kind == "longtap" ? "long tap" : "tap") + " of " + view;
         }
 
-        static int RowCount(View v) => v is AdapterView list && list.RawAdapter != null ? list.RawAdapter.Count : v is RecyclerView rv && rv.GetAdapter() != null ? rv.GetAdapter().ItemCount : 0;
+        static int RowCount(View v) => v is AbsListView rows ? rows.ChildCount : v is AdapterView list && list.RawAdapter != null ? list.RawAdapter.Count : v is RecyclerView rv && rv.GetAdapter() != null ? rv.GetAdapter().ItemCount : 0;
 
-        static View RowView(View v, int row) => v is AdapterView list ? list.RawAdapter.GetView(row, null, list) : ((RecyclerView)v).BindRow(row).ItemView;
+        static View RowView(View v, int row) => v is AbsListView rows ? rows.GetChildAt(row) : v is AdapterView list ? list.RawAdapter.GetView(row, null, list) : ((RecyclerView)v).BindRow(row).ItemView;
 
         static string TapRow(View v, int row, string kind)
         {
@@ -218,7 +231,8 @@ namespace AndroidHost
                 switch (e)
                 {
                     case XF.SearchBar sb: sb.Text = text; ((XF.ISearchBarController)sb).OnSearchButtonPressed(); return null;
-                    case XF.InputView input: input.Text = text; if (input is XF.Entry en) en.SendCompleted(); return null;
+                    // As a keyboard does, an entry takes no more than its MaxLength characters.
+                    case XF.InputView input: input.Text = text.Length > input.MaxLength ? text.Substring(0, input.MaxLength) : text; if (input is XF.Entry en) en.SendCompleted(); return null;
                     case XF.Picker pk: var i = pk.Items.IndexOf(text); pk.SelectedIndex = i >= 0 ? i : int.TryParse(text, out var n) ? n : -1; return null;
                     case XF.Slider sl: sl.Value = double.Parse(text, CultureInfo.InvariantCulture); return null;
                     case XF.Stepper st: st.Value = double.Parse(text, CultureInfo.InvariantCulture); return null;
@@ -235,6 +249,13 @@ namespace AndroidHost
                 return "can't type into " + target;
             }
             var v = FindView(target);
+            // "dialog": the shown dialog's only text box (one with no id or hint to name it by).
+            if (v == null && target == "dialog")
+            {
+                var boxes = Views(ActivityThread.Dialogs.LastOrDefault()?.ContentView).OfType<EditText>().Where(x => x.IsShown).ToList();
+                if (boxes.Count != 1) return boxes.Count == 0 ? "no text box in a dialog" : "the dialog has more than one text box: type ID TEXT";
+                v = boxes[0];
+            }
             if (v == null) return "no view " + target;
             if (!v.Enabled) return target + " is disabled";
             switch (v)
@@ -244,6 +265,46 @@ namespace AndroidHost
                 case TextView tv: tv.RequestFocus(); tv.Text = text; return null;
             }
             return "can't type into " + target;
+        }
+
+        /// <summary>The launcher's shortcuts of the app (dynamic, then pinned): listed, or one started by its number or label, as a tap on it does.</summary>
+        static string Shortcut(string target)
+        {
+            var manager = (Android.Content.PM.ShortcutManager)Application.Context.GetSystemService(Android.Content.Context.ShortcutService);
+            var all = manager.DynamicShortcuts.Select(s => (s, "")).Concat(manager.PinnedShortcuts.Select(s => (s, " (pinned)"))).ToList();
+            if (target == null) return all.Count == 0 ? "no shortcuts" : string.Join("\n", all.Select((x, i) => $"shortcut {i}: {x.s.ShortLabel}{x.Item2}"));
+            var shortcut = int.TryParse(target, out var n) && n >= 0 && n < all.Count ? all[n].s : all.Select(x => x.s).FirstOrDefault(s => s.ShortLabel == target);
+            if (shortcut == null) return "no shortcut " + target;
+            foreach (var intent in shortcut.Intents) Application.Context.StartActivity(new Android.Content.Intent(intent).AddFlags(Android.Content.ActivityFlags.NewTask));
+            return null;
+        }
+
+        /// <summary>A data message pushed to the device (KEY=VALUE pairs, a value running to the next KEY=): Firebase Messaging
+        /// hands it to the app's messaging service, as when a sender pushes it.</summary>
+        static string Push(string pairs)
+        {
+            var messaging = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType("Firebase.Messaging.FirebaseMessaging")).FirstOrDefault(t => t != null);
+            if (messaging == null) return "the app takes no push messages (no Firebase Messaging)";
+            var data = System.Text.RegularExpressions.Regex.Matches(pairs, @"(\S+?)=(.*?)(?=\s+\S+?=|$)").ToDictionary(m => m.Groups[1].Value, m => m.Groups[2].Value);
+            messaging.GetMethod("Deliver").Invoke(null, new object[] { data });
+            return null;
+        }
+
+        /// <summary>The shown web view's page script calling window.NAME.METHOD(ARGS) (arguments split by spaces, the last one
+        /// running to the end): what the app's method returns.</summary>
+        string Js(string call)
+        {
+            var web = OnUi(() => ShownViews().OfType<Android.Webkit.WebView>().LastOrDefault(w => w.JavascriptInterfaceNames.Count > 0));
+            if (web == null) return "no web view with a JavaScript interface shown";
+            var words = call.Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
+            var name = words.Length > 0 ? words[0].Split('.') : new string[0];
+            var method = name.Length == 2 ? web.JavascriptMethod(name[0], name[1]) : null;
+            if (method == null) return "js NAME.METHOD ARGS, NAME one of: " + string.Join(" ", web.JavascriptInterfaceNames);
+            int count = method.GetParameters().Length;
+            var args = count == 0 ? new string[0] : (words.Length > 1 ? words[1] : "").Split(' ', count, StringSplitOptions.RemoveEmptyEntries);
+            if (args.Length != count) return words[0] + " takes " + count + " argument(s)";
+            var result = web.CallJavascriptInterface(name[0], name[1], args);
+            return "js: " + (method.ReturnType == typeof(void) ? "undefined" : result?.ToString() ?? "null");
         }
 
         string Menu(string target)

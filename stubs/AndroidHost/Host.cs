@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Runtime.Loader;
 using System.Threading;
 using System.Xml.Linq;
@@ -15,7 +16,7 @@ namespace AndroidHost
 {
     public sealed partial class Host : IDisposable
     {
-        public const string Help = "commands: tap ID | doubletap ID | longtap ID | type ID TEXT | menu ID | back | screen | wait MS | quit  (ID: view id, AutomationId, x:Name, text, LIST:ROW, or notification:N)";
+        public const string Help = "commands: tap ID | doubletap ID | longtap ID | type ID TEXT | menu ID | back | shortcut [N] | push KEY=VALUE... | js NAME.METHOD ARGS | screen | wait MS | quit  (ID: view id, AutomationId, x:Name, text, LIST:ROW, ID:ROW of a view in a row, or notification:N)";
         static readonly XNamespace android = "http://schemas.android.com/apk/res/android";
         static Host current;
         readonly Thread ui;
@@ -60,6 +61,15 @@ namespace AndroidHost
             {
                 var path = Path.Combine(dir, name.Name + ".dll");
                 return File.Exists(path) ? ctx.LoadFromAssemblyPath(path) : null;
+            };
+            // Native libraries (SkiaSharp's, SQLite's) come from the part's runtimes/<rid>/native, as the loader finds an app's own.
+            var os = OperatingSystem.IsWindows() ? "win" : OperatingSystem.IsMacOS() ? "osx" : "linux";
+            var rids = new[] { RuntimeInformation.RuntimeIdentifier, os + "-" + RuntimeInformation.ProcessArchitecture.ToString().ToLowerInvariant(), os };
+            AssemblyLoadContext.Default.ResolvingUnmanagedDll += (asm, name) =>
+            {
+                var files = new[] { name, "lib" + name }.SelectMany(n => new[] { n, n + ".so", n + ".dylib", n + ".dll" });
+                var path = rids.SelectMany(r => files.Select(f => Path.Combine(dir, "runtimes", r, "native", f))).FirstOrDefault(File.Exists);
+                return path == null ? IntPtr.Zero : NativeLibrary.Load(path);
             };
             return AssemblyLoadContext.Default.LoadFromAssemblyPath(dll);
         }
@@ -180,6 +190,13 @@ namespace AndroidHost
             string result = null;
             var words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
             if (words.Length > 0 && words[0] == "wait") Settle(words.Length > 1 && int.TryParse(words[1], out var ms) ? ms : 500);
+            // The page's script calls the app off the main thread, as a device's script thread does.
+            else if (words.Length > 0 && words[0] == "js")
+            {
+                try { result = Js(line.Trim().Substring(2).Trim()); }
+                catch (TargetInvocationException e) { result = Error(e); }
+                Settle();
+            }
             else
             {
                 try { result = OnUi(() => Run(line.Trim())); }

@@ -32,7 +32,7 @@ namespace AndroidHost
             else
             {
                 if (a.ContentView != null) Print(sb, a.ContentView, 0);
-                foreach (var o in WindowManager.Overlays.ToArray()) Print(sb, o, 0);
+                foreach (var o in WindowManager.Shown(a)) Print(sb, o, 0);
             }
             var menu = MenuItems(a).Where(i => i.IsVisible).ToList();
             if (menu.Count > 0) sb.AppendLine("menu: " + string.Join("  ", menu.Select(i => $"[{IdName(i.ItemId) ?? i.ItemId.ToString()}] {(i as MenuItem)?.Title}" + (i.IsEnabled ? "" : " (disabled)"))));
@@ -63,6 +63,7 @@ namespace AndroidHost
             if (v is ICheckable c) parts.Add(c.Checked ? "[x]" : "[ ]");
             if (v is ProgressBar p && !p.Indeterminate) parts.Add($"{p.Progress}/{p.Max}");
             if (v is Android.Webkit.WebView w) parts.Add(w.Url ?? (w.Html == null ? "" : "html " + w.Html.Length + " chars"));
+            if (v is Android.Webkit.WebView js && js.JavascriptInterfaceNames.Count > 0) parts.Add("(js " + string.Join(" ", js.JavascriptInterfaceNames) + ")");
             if (v is Google.Android.Material.Tabs.TabLayout tabs)
                 parts.Add(string.Join(" ", Enumerable.Range(0, tabs.TabCount).Select(i => tabs.GetTabAt(i)).Select(tb => tb.IsSelected ? $"[*{tb.Text}]" : $"[{tb.Text}]")));
             if (!v.Enabled) parts.Add("(disabled)");
@@ -78,10 +79,13 @@ namespace AndroidHost
             var pad = new string(' ', depth * 2);
             bool plainGroup = v.GetType().Namespace == "Android.Widget" && v is ViewGroup && !(v is AdapterView) && v.Id <= 0 && !v.HasOnClickListeners && !(v is RadioGroup);
             if (!plainGroup) sb.AppendLine(pad + Describe(v)); else depth--;
-            if (v is AdapterView list && list.RawAdapter != null)
+            if (v is AbsListView rows)
+                for (int i = 0; i < rows.ChildCount; i++) sb.AppendLine(pad + $"  [{i}] " + RowText(rows.GetChildAt(i)));
+            else if (v is AdapterView list && list.RawAdapter != null)
                 for (int i = 0; i < list.RawAdapter.Count; i++) sb.AppendLine(pad + $"  [{i}] " + RowText(list.RawAdapter.GetView(i, null, list)));
             else if (v is RecyclerView rv && rv.GetAdapter() != null)
                 for (int i = 0; i < rv.GetAdapter().ItemCount; i++) sb.AppendLine(pad + $"  [{i}] " + RowText(rv.BindRow(i).ItemView));
+            else if (v is AndroidX.ViewPager.Widget.ViewPager pager) { if (pager.CurrentPageView != null) Print(sb, pager.CurrentPageView, depth + 1); }
             else if (v is ViewGroup g)
                 for (int i = 0; i < g.ChildCount; i++) Print(sb, g.GetChildAt(i), depth + 1);
         }
@@ -100,18 +104,25 @@ namespace AndroidHost
             return string.Join(" | ", texts);
         }
 
+        /// <summary>The view and those in it on screen (a pager's page shown, not the ones made beside it).</summary>
         static IEnumerable<View> Views(View root)
         {
             if (root == null) yield break;
             yield return root;
-            if (root is ViewGroup g) for (int i = 0; i < g.ChildCount; i++) foreach (var v in Views(g.GetChildAt(i))) yield return v;
+            if (root is AndroidX.ViewPager.Widget.ViewPager pager) { foreach (var v in Views(pager.CurrentPageView)) yield return v; }
+            else if (root is ViewGroup g) for (int i = 0; i < g.ChildCount; i++) foreach (var v in Views(g.GetChildAt(i))) yield return v;
+        }
+
+        /// <summary>The views shown: dialogs' first (the last shown first), then overlays, then the activity's.</summary>
+        List<View> ShownViews()
+        {
+            var roots = ActivityThread.Dialogs.Select(d => d.ContentView).Reverse().Concat(WindowManager.Shown(Top).Reverse()).Append(Top?.ContentView).Where(r => r != null);
+            return roots.SelectMany(Views).Where(v => v.IsShown).ToList();
         }
 
         View FindView(string name)
         {
-            var a = Top;
-            var roots = ActivityThread.Dialogs.Select(d => d.ContentView).Reverse().Concat(WindowManager.Overlays.AsEnumerable().Reverse()).Append(a?.ContentView).Where(r => r != null);
-            var all = roots.SelectMany(Views).Where(v => v.IsShown).ToList();
+            var all = ShownViews();
             return all.FirstOrDefault(v => IdName(v.Id) == name) ?? all.FirstOrDefault(v => v is TextView t && t.Text == name) ?? all.FirstOrDefault(v => v.ContentDescription == name);
         }
 

@@ -1,10 +1,6 @@
 using System;
 using System.Linq;
 using System.Threading;
-using Android.App;
-using Android.Content;
-using Android.Content.PM;
-using Android.Widget;
 using JalvoFen.Interfaces;
 using JalvoFen.Model;
 using Newtonsoft.Json;
@@ -45,7 +41,7 @@ namespace JalvoFen.Tests
             app.Send("tap " + text.Localize("Yes"));
 
             app.WaitFor("dialog: " + text.Localize("SurveyGeneralShareImprovementMessage"));
-            app.OnUi(() => ChartScreens.Views(ActivityThread.Dialogs.Last().ContentView).OfType<EditText>().Single().Text = "More trends");
+            app.Send("type dialog More trends");
             app.Send("tap " + text.Localize("Yes"));
             DroidApp.Until(() => host.Server.Data["SendUserFeedback"]?.Any(f => (string)f["Feedback"] == "User enjoy Jalvofen. Feedback: More trends") == true);
         }
@@ -75,10 +71,9 @@ namespace JalvoFen.Tests
             app.Send("tap Line 1 overview");
             app.WaitFor("TALDATRAReportDetailsActivity");
             app.Send("back");
-            var shortcut = ((ShortcutManager)Application.Context.GetSystemService(Context.ShortcutService)).DynamicShortcuts.First();
-            Assert.Equal("Line 1 overview", shortcut.ShortLabel);
+            Assert.Contains("shortcut 0: Line 1 overview", app.Send("shortcut"));
 
-            app.OnUi(() => Application.Context.StartActivity(shortcut.Intents.Single()));
+            app.Send("shortcut 0");
             Assert.Contains("#title1 \"Line 1 overview\"", app.WaitFor("== TALDATRAReportDetailsActivity"));
             app.Send("back");
             app.WaitFor("== MainActivity");
