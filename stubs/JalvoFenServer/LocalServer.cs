@@ -24,6 +24,8 @@ namespace JalvoFenServer
         private const string TenantClaim = "https://connect.melnovo.com/claims/solution";
         private const string DemoTenantClaim = "https://online.galleto.com/claims/tenantid";
         private const string RegionClaim = "https://connect.melnovo.com/claims/region";
+        /// <summary>The hours back from now of the time frames that are a span (by the number the app gives a time frame).</summary>
+        private static readonly Dictionary<int, double> TimeFrameHours = new Dictionary<int, double> { [2] = 0.5, [3] = 1, [4] = 4, [5] = 8, [6] = 12, [7] = 72, [8] = 168, [9] = 720, [19] = 2160, [20] = 24 };
         private static readonly HashSet<string> PublicPaths = new HashSet<string> { "RetrieveRegionsInformation", "GetMobileConfiguration", "GetDemoAccount", "GetTermsAndConditions", "ResetPassword", "token" };
 
         private readonly object gate = new object();
@@ -163,11 +165,13 @@ namespace JalvoFenServer
             Reply(context, status, result);
         }
 
+        /// <summary>Sends the result as JSON; a text result (the terms' HTML, a URL, an id) is the body itself, as the client reads text results.</summary>
         private static void Reply(HttpListenerContext context, int status, JToken result)
         {
-            var bytes = Encoding.UTF8.GetBytes(result?.ToString(Formatting.None) ?? "");
+            var text = result?.Type == JTokenType.String;
+            var bytes = Encoding.UTF8.GetBytes(text ? (string)result : result?.ToString(Formatting.None) ?? "");
             context.Response.StatusCode = status;
-            context.Response.ContentType = "application/json";
+            context.Response.ContentType = text ? "text/html" : "application/json";
             context.Response.OutputStream.Write(bytes, 0, bytes.Length);
             context.Response.Close();
         }
@@ -362,26 +366,40 @@ namespace JalvoFenServer
                 case "AddContent":
                 case "UpdateContent":
                 case "ImportContent":
+                    // Stored with the time frame it was saved with (TimePreset: the time frame's number; its range when custom).
                     var upsert = (JObject)(Body()["upsert"] ?? Body());
                     var id = (string)upsert["SourceEntityId"];
                     if (string.IsNullOrEmpty(id)) id = Guid.NewGuid().ToString();
-                    List("content").Where(c => (string)c["SourceEntityId"] == id).ToList().ForEach(c => c.Remove());
-                    List("content").Add(new JObject { ["Id"] = id, ["SourceEntityId"] = id, ["ReportNameLine1"] = upsert["Name"], ["Type"] = "Chart", ["ContentType"] = upsert["ContentType"], ["DefaultDisplay"] = "CompositeChart", ["Location"] = upsert["Location"],
-                        ["CreatedBy"] = claims[EmailClaim], ["AssetId"] = upsert["AssetId"], ["SharedMode"] = upsert["SharedMode"], ["tags"] = new JArray(upsert["LayoutInfo"]?["TagDetails"]?.Select(t => t["TagName"]) ?? Enumerable.Empty<JToken>()) });
+                    var layoutInfo = upsert["LayoutInfo"];
+                    var saved = new JObject { ["Id"] = id, ["SourceEntityId"] = id, ["ReportNameLine1"] = upsert["Name"], ["Type"] = "Chart", ["ContentType"] = upsert["ContentType"], ["DefaultDisplay"] = "CompositeChart", ["Location"] = upsert["Location"],
+                        ["ContentTimeFrameType"] = int.TryParse((string)layoutInfo?["TimePreset"], out var timePreset) ? timePreset : null, ["ContentStartTime"] = layoutInfo?["StartTime"], ["ContentEndTime"] = layoutInfo?["EndTime"],
+                        ["CreatedBy"] = claims[EmailClaim], ["AssetId"] = upsert["AssetId"], ["SharedMode"] = upsert["SharedMode"], ["tags"] = new JArray(layoutInfo?["TagDetails"]?.Select(t => t["TagName"]) ?? Enumerable.Empty<JToken>()) };
+                    var previous = List("content").FirstOrDefault(c => (string)c["SourceEntityId"] == id);
+                    if (previous != null) previous.Replace(saved); else List("content").Add(saved);
                     return (200, new JValue(id));
                 case "GetContentV3":
-                    var entity = data["content"].FirstOrDefault(c => (string)c["SourceEntityId"] == Query("sourceEntityId"));
-                    return entity == null ? (404, new JObject()) : (200, new JObject { ["EntityId"] = Guid.TryParse((string)entity["SourceEntityId"], out var guid) ? guid : Guid.Empty, ["Name"] = entity["ReportNameLine1"], ["CreatedBy"] = entity["CreatedBy"] });
+                    var entity = data["content"].FirstOrDefault(c => (string)c["SourceEntityId"] == Query("sourceEntityId") || EntityId(c) == Query("sourceEntityId"));
+                    return entity == null ? (404, new JObject()) : (200, new JObject { ["EntityId"] = EntityId(entity), ["Name"] = entity["ReportNameLine1"], ["CreatedBy"] = entity["CreatedBy"] });
+                case "GetTagEntityList":
+                    // The entities of the tags named (one page holding them all).
+                    var tagEntities = Body().Values<string>().Select(TagInformation).Where(t => t != null).Select(t => new JObject
+                    {
+                        ["entityId"] = NameGuid((string)t["Fqn"]).ToString(), ["entityUrl"] = BaseAddress + "/api/v3/tags/" + Uri.EscapeDataString((string)t["Fqn"]), ["entityDefinitionId"] = Guid.Empty.ToString(),
+                        ["entityDefinitionUrl"] = BaseAddress + "/api/v3/definitions/tag", ["scope"] = "Public", ["name"] = t["Fqn"]
+                    }).ToList();
+                    return (200, new JObject { ["totalRecords"] = tagEntities.Count, ["totalPages"] = 1, ["requestedPageSize"] = tagEntities.Count, ["currentPageSize"] = tagEntities.Count, ["currentPageNumber"] = 1, ["items"] = new JArray(tagEntities) });
                 case "DeleteContentV3":
                     var removed = List("content").Where(c => (string)c["SourceEntityId"] == Query("sourceEntityId")).ToList();
                     removed.ForEach(c => c.Remove());
                     return removed.Any() ? (200, new JValue(Query("sourceEntityId"))) : (404, new JObject());
                 case "GetContentSearchResults":
                 case "GetEntitySearchResults":
-                    var search = Query("searchText") ?? (string)Body()["Query"] ?? "";
-                    return (200, new JObject { ["Reports"] = new JArray(data["content"].Where(c => ((string)c["ReportNameLine1"]).IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0)) });
+                    // Over all the user's list (classic reports and content), by name; at most the top asked for.
+                    var search = Query("searchText") ?? (string)Body()["query"] ?? "";
+                    var found = data["reports"].Concat(data["content"]).Where(c => ((string)c["ReportNameLine1"]).IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0);
+                    return (200, new JObject { ["Reports"] = new JArray((int?)Body()["top"] > 0 ? found.Take((int)Body()["top"]) : found) });
                 case "GetAssetList":
-                    var assetQuery = (string)Body()["Query"] ?? "";
+                    var assetQuery = (string)Body()["query"] ?? "";
                     return (200, new JObject { ["Result"] = new JArray(data["assets"].Where(a => ((string)a["Name"]).IndexOf(assetQuery, StringComparison.OrdinalIgnoreCase) >= 0).Select(a => new JObject { ["Id"] = a["Id"], ["Name"] = a["Name"] })) });
                 case "GetAssetAlertCount":
                     var assetAlerts = data["alerts"].Concat(data["multiTagAlerts"]).Where(a => AtAsset(a, Body())).ToList();
@@ -434,9 +452,8 @@ namespace JalvoFenServer
         private JToken ClassicReport(string name, JObject report, JToken request)
         {
             var now = DateTime.UtcNow;
-            var hours = new Dictionary<int, double> { [2] = 0.5, [3] = 1, [4] = 4, [5] = 8, [6] = 12, [7] = 72, [8] = 168, [9] = 720, [19] = 2160, [20] = 24 };
             var custom = request["Start"]?.Type == JTokenType.Date;
-            var start = custom ? ((DateTime)request["Start"]).ToUniversalTime() : now.AddHours(-(hours.TryGetValue((int?)request["TimeFilter"] ?? -1, out var h) ? h : 1));
+            var start = custom ? ((DateTime)request["Start"]).ToUniversalTime() : now.AddHours(-(TimeFrameHours.TryGetValue((int?)request["TimeFilter"] ?? -1, out var h) ? h : 1));
             var end = custom ? ((DateTime)request["End"]).ToUniversalTime() : now;
             var fqns = (request["TagFQNs"] ?? report["CustomTagFQNs"]).Values<string>().ToList();
             var tags = fqns.Select(f => data["tags"].FirstOrDefault(t => (string)t["Fqn"] == f)).Where(t => t != null).ToList();
@@ -482,8 +499,10 @@ namespace JalvoFenServer
         private static string EntityId(JToken content)
         {
             var id = (string)content["SourceEntityId"];
-            return (Guid.TryParse(id, out var guid) ? guid : new Guid(MD5.HashData(Encoding.UTF8.GetBytes(id)))).ToString();
+            return (Guid.TryParse(id, out var guid) ? guid : NameGuid(id)).ToString();
         }
+
+        private static Guid NameGuid(string name) => new Guid(MD5.HashData(Encoding.UTF8.GetBytes(name)));
 
         private static DateTime CommentTime(JToken comment) => comment["minutesAgo"] != null ? Ago(comment) : (DateTime)comment["Time"];
 
@@ -495,11 +514,20 @@ namespace JalvoFenServer
             return result;
         }
 
-        private static bool InRange(DateTime time, JToken request)
+        private static bool InRange(DateTime time, JToken request) => time.ToUniversalTime() >= Bound(request["Start"], DateTime.MinValue) && time.ToUniversalTime() <= Bound(request["End"], DateTime.MaxValue);
+
+        /// <summary>A range's start or end as UTC (a date or its text), else the value given.</summary>
+        private static DateTime Bound(JToken value, DateTime otherwise) =>
+            (value?.Type == JTokenType.Date ? (DateTime)value : DateTime.TryParse((string)value, null, System.Globalization.DateTimeStyles.AdjustToUniversal, out var time) ? time : otherwise).ToUniversalTime();
+
+        /// <summary>A state tag's states over the range: the one in effect at its start (from there), then the changes inside it.</summary>
+        private static List<(string State, DateTime Start)> States(JToken states, JToken request)
         {
-            var start = request["Start"]?.Type == JTokenType.Date ? (DateTime)request["Start"] : DateTime.TryParse((string)request["Start"], null, System.Globalization.DateTimeStyles.AdjustToUniversal, out var s) ? s : DateTime.MinValue;
-            var end = request["End"]?.Type == JTokenType.Date ? (DateTime)request["End"] : DateTime.TryParse((string)request["End"], null, System.Globalization.DateTimeStyles.AdjustToUniversal, out var e) ? e : DateTime.MaxValue;
-            return time.ToUniversalTime() >= start.ToUniversalTime() && time.ToUniversalTime() <= end.ToUniversalTime();
+            var start = Bound(request["Start"], DateTime.MinValue);
+            var ordered = states.OrderBy(Ago).ToList();
+            var before = ordered.LastOrDefault(v => Ago(v) < start);
+            return (before == null ? Enumerable.Empty<(string, DateTime)>() : new[] { ((string)before["value"], start) })
+                .Concat(ordered.Where(v => InRange(Ago(v), request)).Select(v => ((string)v["value"], Ago(v)))).ToList();
         }
 
         private JObject TagInformation(string fqn)
@@ -509,6 +537,7 @@ namespace JalvoFenServer
             var information = (JObject)tag.DeepClone();
             information.Remove("values");
             information.Remove("states");
+            information["IsExpression"] = information["IsExpression"] ?? false;
             return information;
         }
 
@@ -526,8 +555,11 @@ namespace JalvoFenServer
             var fqns = content != null ? content["tags"].Values<string>().ToList() : request["TagInfos"].Select(t => (string)t["Fqn"]).ToList();
             if (content != null && request["Start"]?.Type == JTokenType.Null)
             {
-                request["Start"] = DateTime.UtcNow.AddHours(-1).ToString("o");
-                request["End"] = DateTime.UtcNow.ToString("o");
+                // The content's saved time frame: today, yesterday, its own range when custom, else that many hours back (an hour when none).
+                var now = DateTime.Now;
+                var frame = (int?)content["ContentTimeFrameType"] ?? -1;
+                request["Start"] = frame == 0 ? now.Date : frame == 1 ? now.Date.AddDays(-1) : frame == 16 ? content["ContentStartTime"] : now.AddHours(-(TimeFrameHours.TryGetValue(frame, out var hours) ? hours : 1));
+                request["End"] = frame == 1 ? now.Date : frame == 16 ? content["ContentEndTime"] : now;
             }
 
             var tags = fqns.Select(f => data["tags"].FirstOrDefault(t => (string)t["Fqn"] == f)).Where(t => t != null).ToList();
@@ -563,25 +595,25 @@ namespace JalvoFenServer
                     {
                         ["FQN"] = t["Fqn"],
                         ["HasTooManyData"] = false,
-                        ["Transitions"] = new JArray(t["states"].Where(v => InRange(Ago(v), request)).Select(v => new JObject { ["State"] = v["value"], ["TransitionStart"] = Ago(v) }))
+                        ["Transitions"] = new JArray(States(t["states"], request).Select(v => new JObject { ["State"] = v.State, ["TransitionStart"] = v.Start }))
                     }))
                 },
                 ["ParetoData"] = new JObject
                 {
-                    ["Tags"] = new JArray(tags.Where(t => t["states"] != null).Select(t => new JObject { ["FQN"] = t["Fqn"], ["States"] = TimeInState(t["states"]) }))
+                    ["Tags"] = new JArray(tags.Where(t => t["states"] != null).Select(t => new JObject { ["FQN"] = t["Fqn"], ["States"] = TimeInState(States(t["states"], request), Bound(request["End"], DateTime.UtcNow)) }))
                 }
             };
         }
 
-        private static JArray TimeInState(JToken states)
+        /// <summary>The time in each state over the range, the longest first, with its share and the running total.</summary>
+        private static JArray TimeInState(List<(string State, DateTime Start)> states, DateTime rangeEnd)
         {
-            var ordered = states.OrderBy(Ago).ToList();
             var durations = new Dictionary<string, double>();
-            for (var i = 0; i < ordered.Count; i++)
+            for (var i = 0; i < states.Count; i++)
             {
-                var end = i + 1 < ordered.Count ? Ago(ordered[i + 1]) : DateTime.UtcNow;
-                var state = (string)ordered[i]["value"];
-                durations[state] = (durations.TryGetValue(state, out var d) ? d : 0) + (end - Ago(ordered[i])).TotalMilliseconds;
+                var end = i + 1 < states.Count ? states[i + 1].Start : (rangeEnd < DateTime.UtcNow ? rangeEnd : DateTime.UtcNow);
+                var state = states[i].State;
+                durations[state] = (durations.TryGetValue(state, out var d) ? d : 0) + (end - states[i].Start).TotalMilliseconds;
             }
 
             var total = durations.Values.Sum();

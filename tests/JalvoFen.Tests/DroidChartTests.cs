@@ -65,7 +65,7 @@ namespace JalvoFen.Tests
 
             app.Send("tap Show quick view button text");
             var screen = app.WaitFor("[0] Boiler1.Temperature | 88.1");
-            Assert.Contains("[1] Pump1.State | 81.8 in state | Running", screen);
+            Assert.Contains("[1] Pump1.State | 75 in state | Running", screen);
         }
     }
 

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace JalvoFen.Tests
 {
-    /// <summary>Content search, tag information and deleting content, from the app's launcher through the host's test API, against the local server.</summary>
+    /// <summary>Content search, tag information, editing and deleting content, from the app's launcher through the host's test API, against the local server.</summary>
     [Collection("app")]
     public class DroidEditJobTests
     {
@@ -27,6 +27,41 @@ namespace JalvoFen.Tests
 
             Assert.DoesNotContain("[1]", app.WaitFor("[0] Line 1 overview"));
             Assert.Equal(before + 1, Searches());
+        }
+
+        [Fact]
+        public void SavedContentIsEditedInPlaceAndReopensWithItsTimeFrame()
+        {
+            JToken Line1() => host.Server.Data["content"].Single(c => (string)c["Id"] == "content-line1");
+            var seeded = Line1().DeepClone();
+            var count = host.Server.Data["content"].Count();
+            try
+            {
+                using var app = new DroidApp(host);
+                app.Send("tap Line 1 overview");
+                app.WaitFor("TALDATRAReportDetailsActivity");
+                app.Send("menu TimeFilterMenuItem");
+                app.Send("tap 1");
+                app.WaitFor("#title2 \"Today\"");
+                app.Send("menu SaveContentMenuItem");
+                app.WaitFor("#autosaveContentName \"Line 1 overview\"");
+                app.Send("type autosaveContentName Line 1 today");
+                app.Send("tap " + app.Get<ILocalizationService>().Localize("SaveContentButton"));
+                DroidApp.Until(() => (string)Line1()["ReportNameLine1"] == "Line 1 today");
+                Assert.Equal(count, host.Server.Data["content"].Count());
+
+                // Back on the list (reloaded), it opens on the time frame it was saved with.
+                app.Send("back");
+                app.Send("tap alertsTabButton");
+                app.Send("tap contentTabButton");
+                app.WaitFor("[1] Line 1 today");
+                app.Send("tap Line 1 today");
+                Assert.Contains("#title2 \"Today\"", app.WaitFor("#title1 \"Line 1 today\""));
+            }
+            finally
+            {
+                Line1().Replace(seeded);
+            }
         }
 
         [Fact]

@@ -308,6 +308,7 @@ namespace JalvoFen.ViewModel
             Model.Layout layout = new Model.Layout();
             if (this.GetcontentV3Results.EntityId.ToString().ToLower() != "00000000-0000-0000-0000-000000000000")
             {
+                contentUpsert.upsert.SourceEntityId = sourceEntityId;
                 contentUpsert.upsert.Name = this.GetcontentV3Results.Name;
                 contentUpsert.upsert.AssetId = this.GetcontentV3Results.Links?.FirstOrDefault()?.DestinationEntityId.ToString();
                 
