@@ -31,7 +31,7 @@ namespace JalvoFenServer
         private readonly object gate = new object();
         private readonly byte[] signingKey = RandomNumberGenerator.GetBytes(32);
         private readonly string dataFile;
-        private readonly Dictionary<string, JObject> refreshTokens = new Dictionary<string, JObject>();
+        private readonly Dictionary<string, (JObject User, string Region)> refreshTokens = new Dictionary<string, (JObject, string)>();
         private HttpListener listener;
         private JObject data;
 
@@ -77,7 +77,7 @@ namespace JalvoFenServer
             try { listener?.Stop(); listener?.Close(); } catch (ObjectDisposedException) { }
         }
 
-        /// <summary>A signed access token for the user, with the tenant and region claims TokenParsingService reads.</summary>
+        /// <summary>A signed access token for the user, with the tenant and region claims TokenParsingService reads (the region by its name, which the app shows).</summary>
         public string CreateAccessToken(string email, string tenantId, string region)
         {
             string B64(byte[] bytes) => Convert.ToBase64String(bytes).TrimEnd('=').Replace('+', '-').Replace('/', '_');
@@ -176,7 +176,11 @@ namespace JalvoFenServer
             context.Response.Close();
         }
 
-        /// <summary>/oauth/token: the password-realm grant checks the user's password; the refresh grant trades a known refresh token for a new access token, for the tenant the scope names.</summary>
+        /// <summary>
+        /// /oauth/token: the password-realm grant checks the user's password and signs the token with the region of the
+        /// connection signed in to (the realm: the user's own region among those it serves, else the first where the user has
+        /// a tenant); the refresh grant trades a known refresh token for a new access token in that region, for the tenant the scope names.
+        /// </summary>
         private (int, JToken) Token(string body)
         {
             var grant = JObject.Parse(body);
@@ -189,10 +193,19 @@ namespace JalvoFenServer
                     return (403, new JObject { ["error"] = "invalid_grant", ["error_description"] = "Wrong email or password." });
                 }
 
-                var tenant = (string)user["tenants"][0];
+                var connection = data["authenticationConnections"].FirstOrDefault(c => (string)c["Auth0Connection"] == (string)grant["realm"]);
+                var regions = data["regions"].Where(r => (string)r["ConnectionId"] == (string)connection?["ConnectionId"]).ToList();
+                var tenants = UserTenants(user);
+                var region = regions.FirstOrDefault(r => (string)r["Id"] == (string)user["region"]) ?? regions.FirstOrDefault(r => tenants.Any(t => (string)t["Region"] == (string)r["Id"]));
+                if (region == null)
+                {
+                    return (403, new JObject { ["error"] = "invalid_grant", ["error_description"] = "Wrong email or password." });
+                }
+
+                var tenant = tenants.Select(t => (string)t["TenantId"]).FirstOrDefault(t => RegionOf(t) == (string)region["Id"]) ?? (string)user["tenants"][0];
                 var refreshToken = Guid.NewGuid().ToString("N");
-                refreshTokens[refreshToken] = user;
-                return (200, new JObject { ["access_token"] = CreateAccessToken((string)user["email"], tenant, (string)user["region"]), ["refresh_token"] = refreshToken });
+                refreshTokens[refreshToken] = (user, (string)region["Name"]);
+                return (200, new JObject { ["access_token"] = CreateAccessToken((string)user["email"], tenant, (string)region["Name"]), ["refresh_token"] = refreshToken });
             }
 
             if (grantType == "refresh_token")
@@ -203,14 +216,14 @@ namespace JalvoFenServer
                     return (500, new JObject { ["error"] = "temporarily_unavailable" });
                 }
 
-                if (!refreshTokens.TryGetValue((string)grant["refresh_token"] ?? "", out var user))
+                if (!refreshTokens.TryGetValue((string)grant["refresh_token"] ?? "", out var signedIn))
                 {
                     return (401, new JObject { ["error"] = "invalid_grant", ["error_description"] = "Unknown or revoked refresh token." });
                 }
 
                 var scopeTenant = ((string)grant["scope"] ?? "").Split(' ').FirstOrDefault(s => s.StartsWith("tenantid:"))?.Substring("tenantid:".Length);
-                var tenant = user["tenants"].Values<string>().Contains(scopeTenant) ? scopeTenant : (string)user["tenants"][0];
-                return (200, new JObject { ["access_token"] = CreateAccessToken((string)user["email"], tenant, (string)user["region"]) });
+                var tenant = signedIn.User["tenants"].Values<string>().Contains(scopeTenant) ? scopeTenant : (string)signedIn.User["tenants"][0];
+                return (200, new JObject { ["access_token"] = CreateAccessToken((string)signedIn.User["email"], tenant, signedIn.Region) });
             }
 
             return (400, new JObject { ["error"] = "unsupported_grant_type" });
@@ -219,6 +232,13 @@ namespace JalvoFenServer
         private IEnumerable<JObject> Users() => data["users"].Children<JObject>();
 
         private JObject User(JObject claims) => Users().First(u => (string)u["email"] == (string)claims[EmailClaim]);
+
+        private List<JToken> UserTenants(JObject user) => data["tenants"].Where(t => user["tenants"].Values<string>().Contains((string)t["TenantId"])).ToList();
+
+        private string RegionOf(string tenantId) => (string)data["tenants"].FirstOrDefault(t => (string)t["TenantId"] == tenantId)?["Region"];
+
+        /// <summary>The classic reports or content of the token's tenant.</summary>
+        private IEnumerable<JToken> OfTenant(string key, JObject claims) => List(key).Where(c => (string)c["TenantId"] == (string)claims[TenantClaim]);
 
         private JArray List(string key) => (JArray)(data[key] ?? (data[key] = new JArray()));
 
@@ -248,16 +268,15 @@ namespace JalvoFenServer
                     definition["DoNothing"] = !force && !offer;
                     return (200, definition);
                 case "GetUserTenants":
-                    var userTenants = User(claims)["tenants"].Values<string>().ToList();
-                    return (200, new JArray(data["tenants"].Where(t => userTenants.Contains((string)t["TenantId"]) && (string)t["Region"] == Query("regionId"))));
+                    return (200, new JArray(UserTenants(User(claims)).Where(t => (string)t["Region"] == Query("regionId"))));
                 case "GetUserDetails":
                     var details = (JObject)User(claims)["details"].DeepClone();
                     var tenantId = (string)claims[TenantClaim];
                     details["TenantId"] = tenantId;
                     details["TenantName"] = data["tenants"].FirstOrDefault(t => (string)t["TenantId"] == tenantId)?["TenantName"];
                     return (200, details);
-                case "GetReportList": return (200, new JObject { ["Reports"] = data["reports"] });
-                case "GetContentV3ReportList": return (200, new JObject { ["Reports"] = data["content"] });
+                case "GetReportList": return (200, new JObject { ["Reports"] = new JArray(OfTenant("reports", claims)) });
+                case "GetContentV3ReportList": return (200, new JObject { ["Reports"] = new JArray(OfTenant("content", claims)) });
                 case "GetAlertList": return (200, new JObject { ["Alerts"] = data["alerts"] });
                 case "GetMultiTagAlertList": return (200, new JObject { ["multiTagAlerts"] = data["multiTagAlerts"] });
                 case "GetAlertsCount":
@@ -366,13 +385,13 @@ namespace JalvoFenServer
                 case "AddContent":
                 case "UpdateContent":
                 case "ImportContent":
-                    // Stored with the time frame it was saved with (TimePreset: the time frame's number; its range when custom).
+                    // Stored in the token's tenant, with the time frame it was saved with (TimePreset: the time frame's number; its range when custom).
                     var upsert = (JObject)(Body()["upsert"] ?? Body());
                     var id = (string)upsert["SourceEntityId"];
                     if (string.IsNullOrEmpty(id)) id = Guid.NewGuid().ToString();
                     var layoutInfo = upsert["LayoutInfo"];
                     var saved = new JObject { ["Id"] = id, ["SourceEntityId"] = id, ["ReportNameLine1"] = upsert["Name"], ["Type"] = "Chart", ["ContentType"] = upsert["ContentType"], ["DefaultDisplay"] = "CompositeChart", ["Location"] = upsert["Location"],
-                        ["ContentTimeFrameType"] = int.TryParse((string)layoutInfo?["TimePreset"], out var timePreset) ? timePreset : null, ["ContentStartTime"] = layoutInfo?["StartTime"], ["ContentEndTime"] = layoutInfo?["EndTime"],
+                        ["ContentTimeFrameType"] = int.TryParse((string)layoutInfo?["TimePreset"], out var timePreset) ? timePreset : null, ["ContentStartTime"] = layoutInfo?["StartTime"], ["ContentEndTime"] = layoutInfo?["EndTime"], ["TenantId"] = claims[TenantClaim],
                         ["CreatedBy"] = claims[EmailClaim], ["AssetId"] = upsert["AssetId"], ["SharedMode"] = upsert["SharedMode"], ["tags"] = new JArray(layoutInfo?["TagDetails"]?.Select(t => t["TagName"]) ?? Enumerable.Empty<JToken>()) };
                     var previous = List("content").FirstOrDefault(c => (string)c["SourceEntityId"] == id);
                     if (previous != null) previous.Replace(saved); else List("content").Add(saved);
@@ -394,9 +413,9 @@ namespace JalvoFenServer
                     return removed.Any() ? (200, new JValue(Query("sourceEntityId"))) : (404, new JObject());
                 case "GetContentSearchResults":
                 case "GetEntitySearchResults":
-                    // Over all the user's list (classic reports and content), by name; at most the top asked for.
+                    // Over all the user's list (classic reports and content of the tenant), by name; at most the top asked for.
                     var search = Query("searchText") ?? (string)Body()["query"] ?? "";
-                    var found = data["reports"].Concat(data["content"]).Where(c => ((string)c["ReportNameLine1"]).IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0);
+                    var found = OfTenant("reports", claims).Concat(OfTenant("content", claims)).Where(c => ((string)c["ReportNameLine1"]).IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0);
                     return (200, new JObject { ["Reports"] = new JArray((int?)Body()["top"] > 0 ? found.Take((int)Body()["top"]) : found) });
                 case "GetAssetList":
                     var assetQuery = (string)Body()["query"] ?? "";

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace JalvoFen.Tests
 {
-    /// <summary>Content search, tag information, editing and deleting content, from the app's launcher through the host's test API, against the local server.</summary>
+    /// <summary>Content search, tag search, tag information, editing and deleting content, from the app's launcher through the host's test API, against the local server.</summary>
     [Collection("app")]
     public class DroidEditJobTests
     {
@@ -27,6 +27,21 @@ namespace JalvoFen.Tests
 
             Assert.DoesNotContain("[1]", app.WaitFor("[0] Line 1 overview"));
             Assert.Equal(before + 1, Searches());
+        }
+
+        [Fact]
+        public void TagSearchWithOneMatchOffersItForANewAlert()
+        {
+            using var app = new DroidApp(host);
+            app.Send("tap alertsTabButton");
+            app.Send("tap addAlertButton");
+            app.WaitFor("[2] North.Boiler2.Pressure");
+            app.Send("type searchBar Boiler2");
+
+            Assert.DoesNotContain("[1] ", app.WaitFor("[0] North.Boiler2.Pressure"));
+            app.Send("tap North.Boiler2.Pressure");
+            app.Send("tap Add");
+            app.WaitFor("[0] North.Boiler2.Pressure | ");
         }
 
         [Fact]
@@ -81,7 +96,7 @@ namespace JalvoFen.Tests
         [Fact]
         public void ContentIsDeletedFromItsScreenOnceConfirmed()
         {
-            var spare = new JObject { ["Id"] = "content-spare", ["SourceEntityId"] = "content-spare", ["ReportNameLine1"] = "Spare overview", ["ContentType"] = 1, ["tags"] = new JArray("North.Boiler1.Temperature") };
+            var spare = new JObject { ["Id"] = "content-spare", ["SourceEntityId"] = "content-spare", ["ReportNameLine1"] = "Spare overview", ["ContentType"] = 1, ["TenantId"] = "tenant-north", ["tags"] = new JArray("North.Boiler1.Temperature") };
             ((JArray)host.Server.Data["content"]).Add(spare);
             try
             {

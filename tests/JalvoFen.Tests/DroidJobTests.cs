@@ -32,11 +32,13 @@ namespace JalvoFen.Tests
         {
             using var app = new DroidApp(host, signIn: false);
             Assert.Contains("== LoginActivity", app.Screen);
-            app.SignIn(tenant: "1");
+            app.SignIn(tenant: "1", shows: "[0] Packing line | South Plant");
 
-            Assert.Contains("Line 1 overview | North Plant", app.Screen);
+            Assert.DoesNotContain("Line 1 overview", app.Screen);
             Assert.Contains(host.Server.Data["termsAnswers"], a => (string)a["Answer"] == "AcceptTermsAndConditions");
-            Assert.Contains("TextView #tenantTextView \"South Plant\"", app.Send("tap settingsTabButton"));
+            var settings = app.Send("tap settingsTabButton");
+            Assert.Contains("TextView #tenantTextView \"South Plant\"", settings);
+            Assert.Contains("TextView #regionTextView \"North America\"", settings);
         }
 
         [Fact]
@@ -212,16 +214,19 @@ namespace JalvoFen.Tests
             }
         }
 
-        public void SignIn(string tenant)
+        /// <summary>Signs in to the first region, in the tenant at that row of the list, and waits for its content list.</summary>
+        public void SignIn(string tenant, string shows = "[1] Line 1 overview")
         {
             Send("type emailEditText ana.operator@plant.example");
             Send("type passwordEditText Operator#1");
             Send("tap loginButton");
+            WaitFor("[1] Europe");
+            Send("tap North America");
             WaitFor("#AcceptLayout");
             Send("tap AcceptLayout");
             WaitFor("dialog:");
             Send("tap " + tenant);
-            WaitFor("[1] Line 1 overview");
+            WaitFor(shows);
         }
 
         public void Dispose()

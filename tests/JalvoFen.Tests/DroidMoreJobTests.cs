@@ -63,35 +63,22 @@ namespace JalvoFen.Tests
             app.Send("tap settingsTabButton");
             app.Send("tap downloadAllButton");
             app.WaitFor("| " + app.Get<ILocalizationService>().Localize("AllContentDownloaded"));
-            Assert.Equal(before + 1, Fetches());
+            Assert.Equal(before + 3, Fetches());
         }
 
         [Fact]
         public void DashboardAndGraphicContentOpenAsSignedInPortalPages()
         {
-            var added = new[]
-            {
-                new JObject { ["Id"] = "dashboard-energy", ["SourceEntityId"] = "dashboard-energy", ["ReportNameLine1"] = "Energy dashboard", ["ContentType"] = 2 },
-                new JObject { ["Id"] = "graphic-boiler", ["SourceEntityId"] = "graphic-boiler", ["ReportNameLine1"] = "Boiler graphic", ["ContentType"] = 1, ["InSightContentChartType"] = "Graphic Chart" }
-            };
-            foreach (var content in added) ((JArray)host.Server.Data["content"]).Add(content);
-            try
-            {
-                using var app = new DroidApp(host);
-                app.Send("tap Energy dashboard");
-                app.WaitFor("== DashboardActivity");
-                Assert.Equal(host.Server.BaseAddress + "/framework/dashboard/dashboard-energy?mobileMode=true&platform=ANDROID#HideNavigation", SignedInPage(app));
+            using var app = new DroidApp(host);
+            app.Send("tap Energy dashboard");
+            app.WaitFor("== DashboardActivity");
+            Assert.Equal(host.Server.BaseAddress + "/framework/dashboard/dashboard-energy?mobileMode=true&platform=ANDROID#HideNavigation", SignedInPage(app));
 
-                app.Send("back");
-                app.Send("tap Boiler graphic");
-                app.WaitFor("== FrameworkContentActivity");
-                Assert.Equal(host.Server.BaseAddress + "/framework/content/graphic-boiler?mobileMode=true#HideNavigation", SignedInPage(app));
-                Assert.Contains(host.Server.Data["LogUserEvent"], e => (string)e["UserEvent"] == "OpenCIMV3Content");
-            }
-            finally
-            {
-                foreach (var content in added) content.Remove();
-            }
+            app.Send("back");
+            app.Send("tap Boiler graphic");
+            app.WaitFor("== FrameworkContentActivity");
+            Assert.Equal(host.Server.BaseAddress + "/framework/content/graphic-boiler?mobileMode=true#HideNavigation", SignedInPage(app));
+            Assert.Contains(host.Server.Data["LogUserEvent"], e => (string)e["UserEvent"] == "OpenCIMV3Content");
         }
 
         [Fact]

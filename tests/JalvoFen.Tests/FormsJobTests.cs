@@ -120,8 +120,8 @@ namespace JalvoFen.Tests
                 await Until(() => Top is SearchTags);
                 var page = Top;
                 var list = page.FindByName<ListView>("TagsListView");
-                await Until(() => ((IList)list.ItemsSource)?.Count == 2);
-                page.FindByName<SearchBar>("searchBar").Text = "Boiler";
+                await Until(() => ((IList)list.ItemsSource)?.Count == 4);
+                page.FindByName<SearchBar>("searchBar").Text = "Boiler1";
                 await Until(() => ((IList)list.ItemsSource)?.Count == 1);
                 list.NotifyRowTapped(0, Cell(list, 0));
                 Tap(Tappable(page, "Add"));

@@ -22,7 +22,7 @@ namespace JalvoFen.Tests
             {
                 var cached = await data.RetrieveReportList();
                 Assert.Equal(DataAccessState.LoadedCachedData, cached.DataAccessState);
-                Assert.Equal(2, cached.Data.Reports.Count);
+                Assert.Equal(4, cached.Data.Reports.Count);
             }
             finally
             {

@@ -93,7 +93,7 @@ namespace JalvoFen.Tests
             login.Callback = result.SetResult;
             login.UserName = "ana.operator@plant.example";
             login.Password = Password;
-            if (!await login.LogIn()) throw new InvalidOperationException(login.ErrorMessage);
+            if (!await login.LogIn() && !(login.Regions.Count > 1 && login.SelectRegion(login.Regions[0]))) throw new InvalidOperationException(login.ErrorMessage);
             return await result.Task;
         }
     }
