@@ -31,6 +31,7 @@ namespace JalvoFen.ViewModel.TALDATRA
         private bool isloading;
         private bool isAddTagButtonEnable;
         private System.Drawing.Color addTagTextColor = System.Drawing.Color.LightGray;
+        private int searches;
 
         public SearchTagListViewModel(IInternetConnectivityService internetConnectivityService, IAnalytics analyticsService, ILocalizationService localizationService,
             IDataAccessService dataAccessService, IContentService contentService, List<string> tags, ContentType contentType)
@@ -110,11 +111,13 @@ namespace JalvoFen.ViewModel.TALDATRA
 
         /// <summary>
         /// Asks the server for the tags that match the text (best ranked first); the list then
-        /// offers them for ticking.
+        /// offers them for ticking. Only the latest search's result is shown (typing then pressing
+        /// search asks twice; the page trims each list it is told of once).
         /// </summary>
         public async Task GetTagSearchResult(string query)
         {
             SearchText = query ?? string.Empty;
+            var search = ++searches;
             if (!await internetConnectivityService.IsConnected())
             {
                 await DisplayErrorMessage(localizationService.Localize("NoNetworkErrorMessage"));
@@ -126,6 +129,11 @@ namespace JalvoFen.ViewModel.TALDATRA
             {
                 analyticsService.TrackEvent("SearchTags");
                 var result = await dataAccessService.GetTagListResult("Tag", SearchText);
+                if (search != searches)
+                {
+                    return;
+                }
+
                 TagsSuggestList = result ?? new TagSuggestList();
                 ListViewModel = new MultiSelectViewModel(TagsSuggestList.value.ToList());
                 foreach (var item in ListViewModel.ItemMultiSource.Where(i => SelectedTags.Contains(i.TagSuggestItem.Value)))
