@@ -54,6 +54,9 @@ namespace JalvoFen.Tests
             }
 
             Assert.InRange(Left(comment), 380, 400);
+
+            // The legend gives each tag's value at the cursor: the state tag's state then.
+            app.WaitFor("[1] [x] | Pump1.State | Running");
         }
 
         [Fact]
