@@ -99,13 +99,15 @@ namespace JalvoFen.Tests
         }
 
         [Fact]
-        public void CommentIsWrittenOnItsScreen()
+        public void CommentIsWrittenOnItsScreenWithTheVisibilityPicked()
         {
             using var app = new DroidApp(host);
-            var comment = new CommentViewModel { FQN = "North.Boiler1.Temperature", TimeStampUTC = DateTime.UtcNow.AddMinutes(-2), IsPrivate = true };
+            var comment = new CommentViewModel { FQN = "North.Boiler1.Temperature", TimeStampUTC = DateTime.UtcNow.AddMinutes(-2) };
             app.OnUi(() => app.Get<INavigationService>().NavigateTo(NavigationKeys.CommentKey, comment));
-            app.WaitFor("CommentActivity");
+            var onlyMe = app.Get<ILocalizationService>().Localize("VisibleOnlyToMe");
+            Assert.Single(app.WaitFor("CommentActivity").Split('\n'), l => l.EndsWith("] " + onlyMe));
 
+            app.Send("type visibilitySpinner " + onlyMe);
             app.Send("type commentEditText Pump noise checked");
             app.Send("tap saveButton");
             app.WaitFor("== MainActivity");

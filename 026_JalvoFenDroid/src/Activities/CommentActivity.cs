@@ -29,7 +29,7 @@ namespace JalvoFen.Droid.Activities
             SetContentView(Resource.Layout.Comment);
             Title = LocalizationService.Localize("Comment");
 
-            viewModel = JsonConvert.DeserializeObject<CommentViewModel>(Intent.GetStringExtra(NavigationService.NavigationParameterIntentExtraName));
+            viewModel = JsonConvert.DeserializeObject<CommentViewModel>(Intent.GetStringExtra(NavigationService.NavigationParameterIntentExtraName), new JsonSerializerSettings { ObjectCreationHandling = ObjectCreationHandling.Replace });
 
             FindViewById<TextView>(Resource.Id.tagTextView).Text = string.Join(", ", viewModel.TagShortDisplayNames);
             FindViewById<TextView>(Resource.Id.timeTextView).Text = viewModel.TimeStampLocal;
