@@ -88,13 +88,18 @@ namespace JalvoFen.Tests
         }
 
         [Fact]
-        public void AlertListOpensAnAlertsTagsAndTheTagSearchForANewOne()
+        public void AlertListOpensAnAlertsTagsAgainAndTheTagSearchForANewOne()
         {
             using var app = new DroidApp(host);
             Assert.Contains("[0] Boiler overheat | /North Plant", app.Send("tap alertsTabButton") + app.WaitFor("Boiler overheat"));
             Assert.Contains("TextView #title1 \"Boiler overheat\"", app.Send("tap alertListView:0") + app.WaitFor("TALDATRAReportDetailsActivity"));
-
             app.Send("back");
+
+            // Opened again, it is left for the alert list again (which stays below it).
+            app.Send("tap alertListView:0");
+            app.WaitFor("TALDATRAReportDetailsActivity");
+            app.Send("back");
+            app.WaitFor("== MainActivity");
             Assert.Contains("SearchTags", app.Send("tap addAlertButton") + app.WaitFor("FormsPageActivity"));
         }
 

@@ -9,7 +9,7 @@ namespace JalvoFen.Droid.Activities
 {
     /// <summary>
     /// Base of the app's screens: while one is created or shown it is the current activity that the
-    /// services show their dialogs and navigate from.
+    /// services show their dialogs and navigate from, and its key the navigation's current page.
     /// </summary>
     public class BaseActivity : AppCompatActivity
     {
@@ -29,6 +29,8 @@ namespace JalvoFen.Droid.Activities
         {
             base.OnResume();
             IOCManager.Container.Resolve<ActivityService>().CurrentActivity = this;
+            var navigationService = (NavigationService)IOCManager.Container.Resolve<GalaSoft.MvvmLight.Views.INavigationService>();
+            navigationService.CurrentPageKey = navigationService.KeyOf(GetType());
         }
     }
 }

@@ -1,6 +1,7 @@
 using GalaSoft.MvvmLight.Views;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 using Newtonsoft.Json;
 using System.Globalization;
@@ -26,9 +27,20 @@ namespace JalvoFen.Droid.Services
         }
 
         /// <summary>
-        /// Set just before StartActivity; it is not updated by GoBack.
+        /// Set just before StartActivity, and by each screen as it is shown again (BaseActivity).
         /// </summary>
         public string CurrentPageKey { get; set; }
+
+        /// <summary>
+        /// The key that opens the activity type, or null.
+        /// </summary>
+        public string KeyOf(Type activityType)
+        {
+            lock (pagesByKey)
+            {
+                return pagesByKey.FirstOrDefault(p => p.Value == activityType).Key;
+            }
+        }
 
         /// <summary>
         /// Finishes the current activity; throws if there is none.
