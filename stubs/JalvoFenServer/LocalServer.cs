@@ -376,11 +376,12 @@ namespace JalvoFenServer
                 case "GetTagList":
                     var text = Query("query") ?? "";
                     var top = int.TryParse(Query("top"), out var count) ? count : 32;
-                    // The typed text comes first, as the entry that searches for it.
+                    // The typed text comes first, as the entry that searches for it (the tag search page drops the first entry), then the tags
+                    // whose name holds it, each as the page writes a tag entry itself (FieldName fqn).
                     return (200, new JObject
                     {
                         ["value"] = new JArray(new[] { new JObject { ["FieldName"] = "Search", ["Value"] = text, ["Type"] = "Search" } }.Concat(data["tags"].Where(t => ((string)t["Fqn"]).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0).Take(top)
-                            .Select(t => new JObject { ["FieldName"] = "Tag", ["Value"] = t["Fqn"], ["Type"] = "Tag", ["Location"] = t["Location"], ["Count"] = 1, ["SearchRanking"] = 1 })))
+                            .Select(t => new JObject { ["FieldName"] = "fqn", ["Value"] = t["Fqn"], ["Type"] = "Tag", ["Location"] = t["Location"], ["Count"] = 1, ["SearchRanking"] = 1 })))
                     });
                 case "AddContent":
                 case "UpdateContent":
