@@ -24,12 +24,14 @@ namespace JalvoFenServer
         private const string TenantClaim = "https://connect.melnovo.com/claims/solution";
         private const string DemoTenantClaim = "https://online.galleto.com/claims/tenantid";
         private const string RegionClaim = "https://connect.melnovo.com/claims/region";
+        /// <summary>The hours back from now of the time frames that are a span (by the number the app gives a time frame).</summary>
+        private static readonly Dictionary<int, double> TimeFrameHours = new Dictionary<int, double> { [2] = 0.5, [3] = 1, [4] = 4, [5] = 8, [6] = 12, [7] = 72, [8] = 168, [9] = 720, [19] = 2160, [20] = 24 };
         private static readonly HashSet<string> PublicPaths = new HashSet<string> { "RetrieveRegionsInformation", "GetMobileConfiguration", "GetDemoAccount", "GetTermsAndConditions", "ResetPassword", "token" };
 
         private readonly object gate = new object();
         private readonly byte[] signingKey = RandomNumberGenerator.GetBytes(32);
         private readonly string dataFile;
-        private readonly Dictionary<string, JObject> refreshTokens = new Dictionary<string, JObject>();
+        private readonly Dictionary<string, (JObject User, string Region)> refreshTokens = new Dictionary<string, (JObject, string)>();
         private HttpListener listener;
         private JObject data;
 
@@ -75,7 +77,7 @@ namespace JalvoFenServer
             try { listener?.Stop(); listener?.Close(); } catch (ObjectDisposedException) { }
         }
 
-        /// <summary>A signed access token for the user, with the tenant and region claims TokenParsingService reads.</summary>
+        /// <summary>A signed access token for the user, with the tenant and region claims TokenParsingService reads (the region by its name, which the app shows).</summary>
         public string CreateAccessToken(string email, string tenantId, string region)
         {
             string B64(byte[] bytes) => Convert.ToBase64String(bytes).TrimEnd('=').Replace('+', '-').Replace('/', '_');
@@ -163,16 +165,22 @@ namespace JalvoFenServer
             Reply(context, status, result);
         }
 
+        /// <summary>Sends the result as JSON; a text result (the terms' HTML, a URL, an id) is the body itself, as the client reads text results.</summary>
         private static void Reply(HttpListenerContext context, int status, JToken result)
         {
-            var bytes = Encoding.UTF8.GetBytes(result?.ToString(Formatting.None) ?? "");
+            var text = result?.Type == JTokenType.String;
+            var bytes = Encoding.UTF8.GetBytes(text ? (string)result : result?.ToString(Formatting.None) ?? "");
             context.Response.StatusCode = status;
-            context.Response.ContentType = "application/json";
+            context.Response.ContentType = text ? "text/html" : "application/json";
             context.Response.OutputStream.Write(bytes, 0, bytes.Length);
             context.Response.Close();
         }
 
-        /// <summary>/oauth/token: the password-realm grant checks the user's password; the refresh grant trades a known refresh token for a new access token, for the tenant the scope names.</summary>
+        /// <summary>
+        /// /oauth/token: the password-realm grant checks the user's password and signs the token with the region of the
+        /// connection signed in to (the realm: the user's own region among those it serves, else the first where the user has
+        /// a tenant); the refresh grant trades a known refresh token for a new access token in that region, for the tenant the scope names.
+        /// </summary>
         private (int, JToken) Token(string body)
         {
             var grant = JObject.Parse(body);
@@ -185,10 +193,19 @@ namespace JalvoFenServer
                     return (403, new JObject { ["error"] = "invalid_grant", ["error_description"] = "Wrong email or password." });
                 }
 
-                var tenant = (string)user["tenants"][0];
+                var connection = data["authenticationConnections"].FirstOrDefault(c => (string)c["Auth0Connection"] == (string)grant["realm"]);
+                var regions = data["regions"].Where(r => (string)r["ConnectionId"] == (string)connection?["ConnectionId"]).ToList();
+                var tenants = UserTenants(user);
+                var region = regions.FirstOrDefault(r => (string)r["Id"] == (string)user["region"]) ?? regions.FirstOrDefault(r => tenants.Any(t => (string)t["Region"] == (string)r["Id"]));
+                if (region == null)
+                {
+                    return (403, new JObject { ["error"] = "invalid_grant", ["error_description"] = "Wrong email or password." });
+                }
+
+                var tenant = tenants.Select(t => (string)t["TenantId"]).FirstOrDefault(t => RegionOf(t) == (string)region["Id"]) ?? (string)user["tenants"][0];
                 var refreshToken = Guid.NewGuid().ToString("N");
-                refreshTokens[refreshToken] = user;
-                return (200, new JObject { ["access_token"] = CreateAccessToken((string)user["email"], tenant, (string)user["region"]), ["refresh_token"] = refreshToken });
+                refreshTokens[refreshToken] = (user, (string)region["Name"]);
+                return (200, new JObject { ["access_token"] = CreateAccessToken((string)user["email"], tenant, (string)region["Name"]), ["refresh_token"] = refreshToken });
             }
 
             if (grantType == "refresh_token")
@@ -199,14 +216,14 @@ namespace JalvoFenServer
                     return (500, new JObject { ["error"] = "temporarily_unavailable" });
                 }
 
-                if (!refreshTokens.TryGetValue((string)grant["refresh_token"] ?? "", out var user))
+                if (!refreshTokens.TryGetValue((string)grant["refresh_token"] ?? "", out var signedIn))
                 {
                     return (401, new JObject { ["error"] = "invalid_grant", ["error_description"] = "Unknown or revoked refresh token." });
                 }
 
                 var scopeTenant = ((string)grant["scope"] ?? "").Split(' ').FirstOrDefault(s => s.StartsWith("tenantid:"))?.Substring("tenantid:".Length);
-                var tenant = user["tenants"].Values<string>().Contains(scopeTenant) ? scopeTenant : (string)user["tenants"][0];
-                return (200, new JObject { ["access_token"] = CreateAccessToken((string)user["email"], tenant, (string)user["region"]) });
+                var tenant = signedIn.User["tenants"].Values<string>().Contains(scopeTenant) ? scopeTenant : (string)signedIn.User["tenants"][0];
+                return (200, new JObject { ["access_token"] = CreateAccessToken((string)signedIn.User["email"], tenant, signedIn.Region) });
             }
 
             return (400, new JObject { ["error"] = "unsupported_grant_type" });
@@ -215,6 +232,13 @@ namespace JalvoFenServer
         private IEnumerable<JObject> Users() => data["users"].Children<JObject>();
 
         private JObject User(JObject claims) => Users().First(u => (string)u["email"] == (string)claims[EmailClaim]);
+
+        private List<JToken> UserTenants(JObject user) => data["tenants"].Where(t => user["tenants"].Values<string>().Contains((string)t["TenantId"])).ToList();
+
+        private string RegionOf(string tenantId) => (string)data["tenants"].FirstOrDefault(t => (string)t["TenantId"] == tenantId)?["Region"];
+
+        /// <summary>The classic reports or content of the token's tenant.</summary>
+        private IEnumerable<JToken> OfTenant(string key, JObject claims) => List(key).Where(c => (string)c["TenantId"] == (string)claims[TenantClaim]);
 
         private JArray List(string key) => (JArray)(data[key] ?? (data[key] = new JArray()));
 
@@ -244,16 +268,15 @@ namespace JalvoFenServer
                     definition["DoNothing"] = !force && !offer;
                     return (200, definition);
                 case "GetUserTenants":
-                    var userTenants = User(claims)["tenants"].Values<string>().ToList();
-                    return (200, new JArray(data["tenants"].Where(t => userTenants.Contains((string)t["TenantId"]) && (string)t["Region"] == Query("regionId"))));
+                    return (200, new JArray(UserTenants(User(claims)).Where(t => (string)t["Region"] == Query("regionId"))));
                 case "GetUserDetails":
                     var details = (JObject)User(claims)["details"].DeepClone();
                     var tenantId = (string)claims[TenantClaim];
                     details["TenantId"] = tenantId;
                     details["TenantName"] = data["tenants"].FirstOrDefault(t => (string)t["TenantId"] == tenantId)?["TenantName"];
                     return (200, details);
-                case "GetReportList": return (200, new JObject { ["Reports"] = data["reports"] });
-                case "GetContentV3ReportList": return (200, new JObject { ["Reports"] = data["content"] });
+                case "GetReportList": return (200, new JObject { ["Reports"] = new JArray(OfTenant("reports", claims)) });
+                case "GetContentV3ReportList": return (200, new JObject { ["Reports"] = new JArray(OfTenant("content", claims)) });
                 case "GetAlertList": return (200, new JObject { ["Alerts"] = data["alerts"] });
                 case "GetMultiTagAlertList": return (200, new JObject { ["multiTagAlerts"] = data["multiTagAlerts"] });
                 case "GetAlertsCount":
@@ -353,35 +376,50 @@ namespace JalvoFenServer
                 case "GetTagList":
                     var text = Query("query") ?? "";
                     var top = int.TryParse(Query("top"), out var count) ? count : 32;
-                    // The typed text comes first, as the entry that searches for it.
+                    // The typed text comes first, as the entry that searches for it (the tag search page drops the first entry), then the tags
+                    // whose name holds it, each as the page writes a tag entry itself (FieldName fqn).
                     return (200, new JObject
                     {
                         ["value"] = new JArray(new[] { new JObject { ["FieldName"] = "Search", ["Value"] = text, ["Type"] = "Search" } }.Concat(data["tags"].Where(t => ((string)t["Fqn"]).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0).Take(top)
-                            .Select(t => new JObject { ["FieldName"] = "Tag", ["Value"] = t["Fqn"], ["Type"] = "Tag", ["Location"] = t["Location"], ["Count"] = 1, ["SearchRanking"] = 1 })))
+                            .Select(t => new JObject { ["FieldName"] = "fqn", ["Value"] = t["Fqn"], ["Type"] = "Tag", ["Location"] = t["Location"], ["Count"] = 1, ["SearchRanking"] = 1 })))
                     });
                 case "AddContent":
                 case "UpdateContent":
                 case "ImportContent":
+                    // Stored in the token's tenant, with the time frame it was saved with (TimePreset: the time frame's number; its range when custom).
                     var upsert = (JObject)(Body()["upsert"] ?? Body());
                     var id = (string)upsert["SourceEntityId"];
                     if (string.IsNullOrEmpty(id)) id = Guid.NewGuid().ToString();
-                    List("content").Where(c => (string)c["SourceEntityId"] == id).ToList().ForEach(c => c.Remove());
-                    List("content").Add(new JObject { ["Id"] = id, ["SourceEntityId"] = id, ["ReportNameLine1"] = upsert["Name"], ["Type"] = "Chart", ["ContentType"] = upsert["ContentType"], ["DefaultDisplay"] = "CompositeChart", ["Location"] = upsert["Location"],
-                        ["CreatedBy"] = claims[EmailClaim], ["AssetId"] = upsert["AssetId"], ["SharedMode"] = upsert["SharedMode"], ["tags"] = new JArray(upsert["LayoutInfo"]?["TagDetails"]?.Select(t => t["TagName"]) ?? Enumerable.Empty<JToken>()) });
+                    var layoutInfo = upsert["LayoutInfo"];
+                    var saved = new JObject { ["Id"] = id, ["SourceEntityId"] = id, ["ReportNameLine1"] = upsert["Name"], ["Type"] = "Chart", ["ContentType"] = upsert["ContentType"], ["DefaultDisplay"] = "CompositeChart", ["Location"] = upsert["Location"],
+                        ["ContentTimeFrameType"] = int.TryParse((string)layoutInfo?["TimePreset"], out var timePreset) ? timePreset : null, ["ContentStartTime"] = layoutInfo?["StartTime"], ["ContentEndTime"] = layoutInfo?["EndTime"], ["TenantId"] = claims[TenantClaim],
+                        ["CreatedBy"] = claims[EmailClaim], ["AssetId"] = upsert["AssetId"], ["SharedMode"] = upsert["SharedMode"], ["tags"] = new JArray(layoutInfo?["TagDetails"]?.Select(t => t["TagName"]) ?? Enumerable.Empty<JToken>()) };
+                    var previous = List("content").FirstOrDefault(c => (string)c["SourceEntityId"] == id);
+                    if (previous != null) previous.Replace(saved); else List("content").Add(saved);
                     return (200, new JValue(id));
                 case "GetContentV3":
-                    var entity = data["content"].FirstOrDefault(c => (string)c["SourceEntityId"] == Query("sourceEntityId"));
-                    return entity == null ? (404, new JObject()) : (200, new JObject { ["EntityId"] = Guid.TryParse((string)entity["SourceEntityId"], out var guid) ? guid : Guid.Empty, ["Name"] = entity["ReportNameLine1"], ["CreatedBy"] = entity["CreatedBy"] });
+                    var entity = data["content"].FirstOrDefault(c => (string)c["SourceEntityId"] == Query("sourceEntityId") || EntityId(c) == Query("sourceEntityId"));
+                    return entity == null ? (404, new JObject()) : (200, new JObject { ["EntityId"] = EntityId(entity), ["Name"] = entity["ReportNameLine1"], ["CreatedBy"] = entity["CreatedBy"] });
+                case "GetTagEntityList":
+                    // The entities of the tags named (one page holding them all).
+                    var tagEntities = Body().Values<string>().Select(TagInformation).Where(t => t != null).Select(t => new JObject
+                    {
+                        ["entityId"] = NameGuid((string)t["Fqn"]).ToString(), ["entityUrl"] = BaseAddress + "/api/v3/tags/" + Uri.EscapeDataString((string)t["Fqn"]), ["entityDefinitionId"] = Guid.Empty.ToString(),
+                        ["entityDefinitionUrl"] = BaseAddress + "/api/v3/definitions/tag", ["scope"] = "Public", ["name"] = t["Fqn"]
+                    }).ToList();
+                    return (200, new JObject { ["totalRecords"] = tagEntities.Count, ["totalPages"] = 1, ["requestedPageSize"] = tagEntities.Count, ["currentPageSize"] = tagEntities.Count, ["currentPageNumber"] = 1, ["items"] = new JArray(tagEntities) });
                 case "DeleteContentV3":
                     var removed = List("content").Where(c => (string)c["SourceEntityId"] == Query("sourceEntityId")).ToList();
                     removed.ForEach(c => c.Remove());
                     return removed.Any() ? (200, new JValue(Query("sourceEntityId"))) : (404, new JObject());
                 case "GetContentSearchResults":
                 case "GetEntitySearchResults":
-                    var search = Query("searchText") ?? (string)Body()["Query"] ?? "";
-                    return (200, new JObject { ["Reports"] = new JArray(data["content"].Where(c => ((string)c["ReportNameLine1"]).IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0)) });
+                    // Over all the user's list (classic reports and content of the tenant), by name; at most the top asked for.
+                    var search = Query("searchText") ?? (string)Body()["query"] ?? "";
+                    var found = OfTenant("reports", claims).Concat(OfTenant("content", claims)).Where(c => ((string)c["ReportNameLine1"]).IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0);
+                    return (200, new JObject { ["Reports"] = new JArray((int?)Body()["top"] > 0 ? found.Take((int)Body()["top"]) : found) });
                 case "GetAssetList":
-                    var assetQuery = (string)Body()["Query"] ?? "";
+                    var assetQuery = (string)Body()["query"] ?? "";
                     return (200, new JObject { ["Result"] = new JArray(data["assets"].Where(a => ((string)a["Name"]).IndexOf(assetQuery, StringComparison.OrdinalIgnoreCase) >= 0).Select(a => new JObject { ["Id"] = a["Id"], ["Name"] = a["Name"] })) });
                 case "GetAssetAlertCount":
                     var assetAlerts = data["alerts"].Concat(data["multiTagAlerts"]).Where(a => AtAsset(a, Body())).ToList();
@@ -434,9 +472,8 @@ namespace JalvoFenServer
         private JToken ClassicReport(string name, JObject report, JToken request)
         {
             var now = DateTime.UtcNow;
-            var hours = new Dictionary<int, double> { [2] = 0.5, [3] = 1, [4] = 4, [5] = 8, [6] = 12, [7] = 72, [8] = 168, [9] = 720, [19] = 2160, [20] = 24 };
             var custom = request["Start"]?.Type == JTokenType.Date;
-            var start = custom ? ((DateTime)request["Start"]).ToUniversalTime() : now.AddHours(-(hours.TryGetValue((int?)request["TimeFilter"] ?? -1, out var h) ? h : 1));
+            var start = custom ? ((DateTime)request["Start"]).ToUniversalTime() : now.AddHours(-(TimeFrameHours.TryGetValue((int?)request["TimeFilter"] ?? -1, out var h) ? h : 1));
             var end = custom ? ((DateTime)request["End"]).ToUniversalTime() : now;
             var fqns = (request["TagFQNs"] ?? report["CustomTagFQNs"]).Values<string>().ToList();
             var tags = fqns.Select(f => data["tags"].FirstOrDefault(t => (string)t["Fqn"] == f)).Where(t => t != null).ToList();
@@ -482,8 +519,10 @@ namespace JalvoFenServer
         private static string EntityId(JToken content)
         {
             var id = (string)content["SourceEntityId"];
-            return (Guid.TryParse(id, out var guid) ? guid : new Guid(MD5.HashData(Encoding.UTF8.GetBytes(id)))).ToString();
+            return (Guid.TryParse(id, out var guid) ? guid : NameGuid(id)).ToString();
         }
+
+        private static Guid NameGuid(string name) => new Guid(MD5.HashData(Encoding.UTF8.GetBytes(name)));
 
         private static DateTime CommentTime(JToken comment) => comment["minutesAgo"] != null ? Ago(comment) : (DateTime)comment["Time"];
 
@@ -495,11 +534,20 @@ namespace JalvoFenServer
             return result;
         }
 
-        private static bool InRange(DateTime time, JToken request)
+        private static bool InRange(DateTime time, JToken request) => time.ToUniversalTime() >= Bound(request["Start"], DateTime.MinValue) && time.ToUniversalTime() <= Bound(request["End"], DateTime.MaxValue);
+
+        /// <summary>A range's start or end as UTC (a date or its text), else the value given.</summary>
+        private static DateTime Bound(JToken value, DateTime otherwise) =>
+            (value?.Type == JTokenType.Date ? (DateTime)value : DateTime.TryParse((string)value, null, System.Globalization.DateTimeStyles.AdjustToUniversal, out var time) ? time : otherwise).ToUniversalTime();
+
+        /// <summary>A state tag's states over the range: the one in effect at its start (from there), then the changes inside it.</summary>
+        private static List<(string State, DateTime Start)> States(JToken states, JToken request)
         {
-            var start = request["Start"]?.Type == JTokenType.Date ? (DateTime)request["Start"] : DateTime.TryParse((string)request["Start"], null, System.Globalization.DateTimeStyles.AdjustToUniversal, out var s) ? s : DateTime.MinValue;
-            var end = request["End"]?.Type == JTokenType.Date ? (DateTime)request["End"] : DateTime.TryParse((string)request["End"], null, System.Globalization.DateTimeStyles.AdjustToUniversal, out var e) ? e : DateTime.MaxValue;
-            return time.ToUniversalTime() >= start.ToUniversalTime() && time.ToUniversalTime() <= end.ToUniversalTime();
+            var start = Bound(request["Start"], DateTime.MinValue);
+            var ordered = states.OrderBy(Ago).ToList();
+            var before = ordered.LastOrDefault(v => Ago(v) < start);
+            return (before == null ? Enumerable.Empty<(string, DateTime)>() : new[] { ((string)before["value"], start) })
+                .Concat(ordered.Where(v => InRange(Ago(v), request)).Select(v => ((string)v["value"], Ago(v)))).ToList();
         }
 
         private JObject TagInformation(string fqn)
@@ -509,6 +557,7 @@ namespace JalvoFenServer
             var information = (JObject)tag.DeepClone();
             information.Remove("values");
             information.Remove("states");
+            information["IsExpression"] = information["IsExpression"] ?? false;
             return information;
         }
 
@@ -526,8 +575,11 @@ namespace JalvoFenServer
             var fqns = content != null ? content["tags"].Values<string>().ToList() : request["TagInfos"].Select(t => (string)t["Fqn"]).ToList();
             if (content != null && request["Start"]?.Type == JTokenType.Null)
             {
-                request["Start"] = DateTime.UtcNow.AddHours(-1).ToString("o");
-                request["End"] = DateTime.UtcNow.ToString("o");
+                // The content's saved time frame: today, yesterday, its own range when custom, else that many hours back (an hour when none).
+                var now = DateTime.Now;
+                var frame = (int?)content["ContentTimeFrameType"] ?? -1;
+                request["Start"] = frame == 0 ? now.Date : frame == 1 ? now.Date.AddDays(-1) : frame == 16 ? content["ContentStartTime"] : now.AddHours(-(TimeFrameHours.TryGetValue(frame, out var hours) ? hours : 1));
+                request["End"] = frame == 1 ? now.Date : frame == 16 ? content["ContentEndTime"] : now;
             }
 
             var tags = fqns.Select(f => data["tags"].FirstOrDefault(t => (string)t["Fqn"] == f)).Where(t => t != null).ToList();
@@ -563,25 +615,25 @@ namespace JalvoFenServer
                     {
                         ["FQN"] = t["Fqn"],
                         ["HasTooManyData"] = false,
-                        ["Transitions"] = new JArray(t["states"].Where(v => InRange(Ago(v), request)).Select(v => new JObject { ["State"] = v["value"], ["TransitionStart"] = Ago(v) }))
+                        ["Transitions"] = new JArray(States(t["states"], request).Select(v => new JObject { ["State"] = v.State, ["TransitionStart"] = v.Start }))
                     }))
                 },
                 ["ParetoData"] = new JObject
                 {
-                    ["Tags"] = new JArray(tags.Where(t => t["states"] != null).Select(t => new JObject { ["FQN"] = t["Fqn"], ["States"] = TimeInState(t["states"]) }))
+                    ["Tags"] = new JArray(tags.Where(t => t["states"] != null).Select(t => new JObject { ["FQN"] = t["Fqn"], ["States"] = TimeInState(States(t["states"], request), Bound(request["End"], DateTime.UtcNow)) }))
                 }
             };
         }
 
-        private static JArray TimeInState(JToken states)
+        /// <summary>The time in each state over the range, the longest first, with its share and the running total.</summary>
+        private static JArray TimeInState(List<(string State, DateTime Start)> states, DateTime rangeEnd)
         {
-            var ordered = states.OrderBy(Ago).ToList();
             var durations = new Dictionary<string, double>();
-            for (var i = 0; i < ordered.Count; i++)
+            for (var i = 0; i < states.Count; i++)
             {
-                var end = i + 1 < ordered.Count ? Ago(ordered[i + 1]) : DateTime.UtcNow;
-                var state = (string)ordered[i]["value"];
-                durations[state] = (durations.TryGetValue(state, out var d) ? d : 0) + (end - Ago(ordered[i])).TotalMilliseconds;
+                var end = i + 1 < states.Count ? states[i + 1].Start : (rangeEnd < DateTime.UtcNow ? rangeEnd : DateTime.UtcNow);
+                var state = states[i].State;
+                durations[state] = (durations.TryGetValue(state, out var d) ? d : 0) + (end - states[i].Start).TotalMilliseconds;
             }
 
             var total = durations.Values.Sum();

@@ -54,6 +54,9 @@ namespace JalvoFen.Tests
             }
 
             Assert.InRange(Left(comment), 380, 400);
+
+            // The legend gives each tag's value at the cursor: the state tag's state then.
+            app.WaitFor("[1] [x] | Pump1.State | Running");
         }
 
         [Fact]
@@ -65,7 +68,7 @@ namespace JalvoFen.Tests
 
             app.Send("tap Show quick view button text");
             var screen = app.WaitFor("[0] Boiler1.Temperature | 88.1");
-            Assert.Contains("[1] Pump1.State | 81.8 in state | Running", screen);
+            Assert.Contains("[1] Pump1.State | 75 in state | Running", screen);
         }
     }
 

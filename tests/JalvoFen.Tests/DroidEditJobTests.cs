@@ -6,7 +6,7 @@ using Xunit;
 
 namespace JalvoFen.Tests
 {
-    /// <summary>Content search, tag information and deleting content, from the app's launcher through the host's test API, against the local server.</summary>
+    /// <summary>Content search, tag search, tag information, editing and deleting content, from the app's launcher through the host's test API, against the local server.</summary>
     [Collection("app")]
     public class DroidEditJobTests
     {
@@ -30,6 +30,56 @@ namespace JalvoFen.Tests
         }
 
         [Fact]
+        public void TagSearchWithOneMatchOffersItForANewAlert()
+        {
+            using var app = new DroidApp(host);
+            app.Send("tap alertsTabButton");
+            app.Send("tap addAlertButton");
+            app.WaitFor("[2] North.Boiler2.Pressure");
+            app.Send("type searchBar Boiler2");
+
+            Assert.DoesNotContain("[1] ", app.WaitFor("[0] North.Boiler2.Pressure"));
+            app.Send("tap North.Boiler2.Pressure");
+            app.Send("tap Add");
+            app.WaitFor("[0] North.Boiler2.Pressure | ");
+        }
+
+        [Fact]
+        public void SavedContentIsEditedInPlaceAndReopensWithItsTimeFrame()
+        {
+            JToken Line1() => host.Server.Data["content"].Single(c => (string)c["Id"] == "content-line1");
+            var seeded = Line1().DeepClone();
+            var count = host.Server.Data["content"].Count();
+            try
+            {
+                using var app = new DroidApp(host);
+                app.Send("tap Line 1 overview");
+                app.WaitFor("TALDATRAReportDetailsActivity");
+                app.Send("menu TimeFilterMenuItem");
+                app.Send("tap 1");
+                app.WaitFor("#title2 \"Today\"");
+                app.Send("menu SaveContentMenuItem");
+                app.WaitFor("#autosaveContentName \"Line 1 overview\"");
+                app.Send("type autosaveContentName Line 1 today");
+                app.Send("tap " + app.Get<ILocalizationService>().Localize("SaveContentButton"));
+                DroidApp.Until(() => (string)Line1()["ReportNameLine1"] == "Line 1 today");
+                Assert.Equal(count, host.Server.Data["content"].Count());
+
+                // Back on the list (reloaded), it opens on the time frame it was saved with.
+                app.Send("back");
+                app.Send("tap alertsTabButton");
+                app.Send("tap contentTabButton");
+                app.WaitFor("[1] Line 1 today");
+                app.Send("tap Line 1 today");
+                Assert.Contains("#title2 \"Today\"", app.WaitFor("#title1 \"Line 1 today\""));
+            }
+            finally
+            {
+                Line1().Replace(seeded);
+            }
+        }
+
+        [Fact]
         public void QuickViewTagLongPressOpensItsInformation()
         {
             using var app = new DroidApp(host);
@@ -46,7 +96,7 @@ namespace JalvoFen.Tests
         [Fact]
         public void ContentIsDeletedFromItsScreenOnceConfirmed()
         {
-            var spare = new JObject { ["Id"] = "content-spare", ["SourceEntityId"] = "content-spare", ["ReportNameLine1"] = "Spare overview", ["ContentType"] = 1, ["tags"] = new JArray("North.Boiler1.Temperature") };
+            var spare = new JObject { ["Id"] = "content-spare", ["SourceEntityId"] = "content-spare", ["ReportNameLine1"] = "Spare overview", ["ContentType"] = 1, ["TenantId"] = "tenant-north", ["tags"] = new JArray("North.Boiler1.Temperature") };
             ((JArray)host.Server.Data["content"]).Add(spare);
             try
             {

@@ -30,11 +30,13 @@ namespace JalvoFen.Tests
         {
             using var app = new DroidApp(host, signIn: false);
             Assert.Contains("== LoginActivity", app.Screen);
-            app.SignIn(tenant: "1");
+            app.SignIn(tenant: "1", shows: "[0] Packing line | South Plant");
 
-            Assert.Contains("Line 1 overview | North Plant", app.Screen);
+            Assert.DoesNotContain("Line 1 overview", app.Screen);
             Assert.Contains(host.Server.Data["termsAnswers"], a => (string)a["Answer"] == "AcceptTermsAndConditions");
-            Assert.Contains("TextView #tenantTextView \"South Plant\"", app.Send("tap settingsTabButton"));
+            var settings = app.Send("tap settingsTabButton");
+            Assert.Contains("TextView #tenantTextView \"South Plant\"", settings);
+            Assert.Contains("TextView #regionTextView \"North America\"", settings);
         }
 
         [Fact]
@@ -80,24 +82,31 @@ namespace JalvoFen.Tests
         }
 
         [Fact]
-        public void AlertListOpensAnAlertsTagsAndTheTagSearchForANewOne()
+        public void AlertListOpensAnAlertsTagsAgainAndTheTagSearchForANewOne()
         {
             using var app = new DroidApp(host);
             Assert.Contains("[0] Boiler overheat | /North Plant", app.Send("tap alertsTabButton") + app.WaitFor("Boiler overheat"));
             Assert.Contains("TextView #title1 \"Boiler overheat\"", app.Send("tap alertListView:0") + app.WaitFor("TALDATRAReportDetailsActivity"));
-
             app.Send("back");
+
+            // Opened again, it is left for the alert list again (which stays below it).
+            app.Send("tap alertListView:0");
+            app.WaitFor("TALDATRAReportDetailsActivity");
+            app.Send("back");
+            app.WaitFor("== MainActivity");
             Assert.Contains("SearchTags", app.Send("tap addAlertButton") + app.WaitFor("FormsPageActivity"));
         }
 
         [Fact]
-        public void CommentIsWrittenOnItsScreen()
+        public void CommentIsWrittenOnItsScreenWithTheVisibilityPicked()
         {
             using var app = new DroidApp(host);
-            var comment = new CommentViewModel { FQN = "North.Boiler1.Temperature", TimeStampUTC = DateTime.UtcNow.AddMinutes(-2), IsPrivate = true };
+            var comment = new CommentViewModel { FQN = "North.Boiler1.Temperature", TimeStampUTC = DateTime.UtcNow.AddMinutes(-2) };
             app.OnUi(() => app.Get<INavigationService>().NavigateTo(NavigationKeys.CommentKey, comment));
-            app.WaitFor("CommentActivity");
+            var onlyMe = app.Get<ILocalizationService>().Localize("VisibleOnlyToMe");
+            Assert.Single(app.WaitFor("CommentActivity").Split('\n'), l => l.EndsWith("] " + onlyMe));
 
+            app.Send("type visibilitySpinner " + onlyMe);
             app.Send("type commentEditText Pump noise checked");
             app.Send("tap saveButton");
             app.WaitFor("== MainActivity");
@@ -206,16 +215,19 @@ namespace JalvoFen.Tests
             }
         }
 
-        public void SignIn(string tenant)
+        /// <summary>Signs in to the first region, in the tenant at that row of the list, and waits for its content list.</summary>
+        public void SignIn(string tenant, string shows = "[1] Line 1 overview")
         {
             Send("type emailEditText ana.operator@plant.example");
             Send("type passwordEditText Operator#1");
             Send("tap loginButton");
+            WaitFor("[1] Europe");
+            Send("tap North America");
             WaitFor("#AcceptLayout");
             Send("tap AcceptLayout");
             WaitFor("dialog:");
             Send("tap " + tenant);
-            WaitFor("[1] Line 1 overview");
+            WaitFor(shows);
         }
 
         public void Dispose()
