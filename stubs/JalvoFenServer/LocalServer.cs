@@ -298,7 +298,13 @@ namespace JalvoFenServer
                     // The alert is placed where its asset is (the asset's location without its closing '/').
                     var alertAsset = data["assets"]?.FirstOrDefault(a => (string)a["Id"] == (string)alert["AssetID"]);
                     if (string.IsNullOrEmpty((string)alert["Location"]) && alertAsset != null) alert["Location"] = ((string)alertAsset["Location"]).TrimEnd('/');
-                    List("multiTagAlerts").Where(a => (string)a["Name"] == (string)alert["Name"]).ToList().ForEach(a => a.Remove());
+                    // A stored alert is known by its behaviour id (its edit page reads it back by that id): a new one gets one, an edited one keeps its own.
+                    var behaviorId = (string)alert["BehaviorId"];
+                    var replaced = List("multiTagAlerts").Where(a => (string)a["Name"] == (string)alert["Name"] || (behaviorId != null && (string)a["BehaviorId"] == behaviorId)).ToList();
+                    alert["BehaviorId"] = behaviorId ?? (string)replaced.FirstOrDefault()?["BehaviorId"] ?? Guid.NewGuid().ToString();
+                    // An edited alert keeps its state, which is the back end's (evaluated, suspended or resumed), not the edit page's.
+                    foreach (var stateName in new[] { "IsActive", "IsSuspended" }) if (replaced.Any()) alert[stateName] = replaced[0][stateName];
+                    replaced.ForEach(a => a.Remove());
                     List("multiTagAlerts").Add(alert);
                     return (200, new JValue((string)alert["Name"]));
                 case "DeleteMutliTagsAlert":
@@ -311,7 +317,11 @@ namespace JalvoFenServer
                     if (target == null) return (404, new JObject());
                     foreach (var property in state.Properties()) target[property.Name] = property.Value;
                     return ok;
-                case "GetAlertsBehaviour": return (200, data["multiTagAlerts"].FirstOrDefault(a => (string)a["BehaviorId"] == Query("behaviourId")) ?? new JObject());
+                case "GetAlertsBehaviour":
+                    var behaviour = data["multiTagAlerts"].FirstOrDefault(a => (string)a["BehaviorId"] == Query("behaviourId"))?.DeepClone() ?? new JObject();
+                    // Each of its tags comes with the tag's metadata, which the edit page reads.
+                    foreach (var tagAlert in behaviour["Alerts"] ?? new JArray()) tagAlert["TagMetadata"] ??= TagInformation((string)tagAlert["RowName"]);
+                    return (200, behaviour);
                 case "GetTagMetadata": return (200, new JObject { ["Tags"] = new JArray(Body().Values<string>().Select(TagInformation).Where(t => t != null)) });
                 case "GetTagMetadataForAlert":
                     var multiTagAlert = data["multiTagAlerts"].FirstOrDefault(a => (string)a["Name"] == Query("alertId"));

@@ -98,6 +98,24 @@ namespace JalvoFen.Tests
         }
 
         [Fact]
+        public void AlertIsEditedFromTheListWithItsStoredSettingsAndKeepsItsState()
+        {
+            using var app = new DroidApp(host);
+            app.Send("tap alertsTabButton");
+            app.WaitFor("Boiler overheat");
+            app.Send("longtap Boiler overheat");
+            app.Send("tap Edit alert");
+            Assert.Contains("Label \"1 selected\"", app.WaitFor("greater than | Value - | 85"));
+            app.Send("tap more_menu_vertical.png");
+            app.Send("tap Pop up save");
+            app.WaitFor("SaveMultiTagAlert");
+            app.Send("tap Alert save");
+
+            app.WaitFor("[0] Boiler overheat | /North Plant | Alert activated");
+            Assert.Single(host.Server.Data["multiTagAlerts"], a => (string)a["Name"] == "Boiler overheat");
+        }
+
+        [Fact]
         public void CommentIsWrittenOnItsScreenWithTheVisibilityPicked()
         {
             using var app = new DroidApp(host);
