@@ -92,7 +92,8 @@ namespace JalvoFen.Droid
         private void ShowFor(Intent intent)
         {
             var alertLocation = intent?.GetStringExtra(AlertLocationExtra);
-            Show(alertLocation == null ? new ReportListFragment() : (AndroidX.Fragment.App.Fragment)new AlertListFragment { Location = alertLocation });
+            // An empty location (after an alert is saved, deleted, suspended or resumed) is the whole alert list.
+            Show(alertLocation == null ? new ReportListFragment() : (AndroidX.Fragment.App.Fragment)new AlertListFragment { Location = alertLocation == string.Empty ? null : alertLocation });
         }
 
         private void Show(AndroidX.Fragment.App.Fragment fragment)

@@ -187,7 +187,8 @@ namespace JalvoFen.Tests
                 save.FindByName<Entry>("saveContentName").Text = "Boiler and pump";
                 Descendants(save).OfType<Button>().Single(b => b.Text == alert.AlertSave).SendClicked();
             });
-            app.WaitFor("#alertListView");
+            // Saved, it is in the alert list shown next.
+            app.WaitFor("] Boiler and pump | /North Plant");
             var saved = host.Server.Data["multiTagAlerts"].Single(a => (string)a["Name"] == "Boiler and pump");
             Assert.Equal(new[] { "gt 90", "eq 0.0" }, saved["alertSettings"].Select(s => (string)s["Operator"] + " " + (string)s["Value"]));
 
