@@ -93,6 +93,17 @@ namespace MimenoServer
                 if (ok) Keep(c, "TargetPortfolio", a, new JsonObject(funds.Select(f => KeyValuePair.Create(f["FundId"].ToString(), (JsonNode)(double)f["DesiredHoldingPercent"]))));
                 return Json(new JsonObject { ["Success"] = ok });
             }));
+            // A fund of the target replaced: its target share goes to the replacement; a fund not in the target, or an unknown replacement, is refused.
+            On("POST", I + "replacefund", true, c => ForAccount(c, c.Body?["InvestmentAccountId"]?.ToString(), a =>
+            {
+                var target = c.Data["TargetPortfolio"]?[a]?.AsObject();
+                var (from, to) = (c.Body["FundId"]?.ToString() ?? "", Fund(c.Body["ReplacementFundId"]?.ToString()));
+                if (target?[from] == null || to == null) return Results.BadRequest("unknown fund");
+                var share = (double)target[from];
+                target.Remove(from);
+                target[to["FundId"].ToString()] = ((double?)target[to["FundId"].ToString()] ?? 0) + share;
+                return JsonText($"{Fund(from)?["Name"] ?? from} replaced by {to["Name"]}");
+            }));
             On("GET", I + "fundallocation", true, c => ForAccount(c, c.Q("investmentSource"), a => Json(Nodes(Holdings(c, a).Where(f => (decimal)f["CurrentHoldingAmount"] > 0)
                 .GroupBy(f => f["AssetClass"]?.ToString()).Select(g => new JsonObject { ["AssetClass"] = g.Key, ["Percent"] = g.Sum(f => (double)f["CurrentHoldingPercent"]) })))));
             On("GET", I + "funddetails/([^/]+)/([^/]+)", true, c => ForAccount(c, c.P(1), a =>

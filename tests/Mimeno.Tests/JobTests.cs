@@ -160,6 +160,22 @@ namespace Mimeno.Tests
         }
 
         [Fact]
+        public async Task ReplaceFund()
+        {
+            await F.SignInAsync();
+            var investments = F.Domains.Investments;
+            var replace = new ReplacementFundRequest { InvestmentAccountId = "I-1001", FundId = "F2", ReplacementFundId = "F9" };
+            Assert.Empty(await investments.ReplaceFundAsync(replace));
+            replace.ReplacementFundId = "F1";
+            Assert.Equal("Bond Index replaced by Total Market Index", await investments.ReplaceFundAsync(replace));
+            var target = (await investments.GetTargetedFundsAsync("I-1001")).Funds.Single();
+            Assert.Equal(("F1", 100d), (target.FundId, target.DesiredHoldingPercent));
+            // The seeded target back for the other tests.
+            var seeded = new List<FundDto> { new FundDto { FundId = "F1", DesiredHoldingPercent = 60 }, new FundDto { FundId = "F2", DesiredHoldingPercent = 40 } };
+            Assert.True((await investments.SaveTargetPortfolioAsync(new TargetPortfolioSaveRequest { InvestmentAccountId = "I-1001", Funds = seeded })).Success);
+        }
+
+        [Fact]
         public async Task Messages()
         {
             var memberId = await F.SignInAsync();

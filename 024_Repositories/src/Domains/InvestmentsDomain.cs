@@ -314,12 +314,11 @@ namespace Repositories.Domains
 
         public async Task<string> ReplaceFundAsync(ReplacementFundRequest request)
         {
-               // The second flag is false for ReplaceFund and PotentialMemberPortfolio, unlike the
-               // defaults used elsewhere.
+               // A write: the first flag (cacheResult) is false, so each request reaches the service.
                return await CheckCacheAsync(() => 
                {
                    return _investmentService.ReplaceFundAsync(request);
-               }, "ReplaceFund", true, false, false);
+               }, "ReplaceFund", false, false, false);
         }
 
         public async Task<MemberPortfolio> PotentialMemberPortfolioAsync()
