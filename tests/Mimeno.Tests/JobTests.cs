@@ -141,9 +141,11 @@ namespace Mimeno.Tests
         {
             await F.SignInAsync();
             var investments = F.Domains.Investments;
-            var saved = await investments.SaveTradesAsync(new TradeSaveRequest { InvestmentAccountId = "I-1001", NewTrades = new[] { new TradeForSave { FundId = "F1", Amount = 250m } } });
-            var trade = (await investments.GetPendingTradesAsync("I-1001")).FundTrades.Single(t => t.TradeId == saved.SaveTradeResults.Single().TradeId);
-            Assert.Equal("Total Market Index", trade.Fund.Name);
+            // The same order placed twice is two trades.
+            var order = new TradeSaveRequest { InvestmentAccountId = "I-1001", NewTrades = new[] { new TradeForSave { FundId = "F1", Amount = 250m } } };
+            var ids = new[] { await investments.SaveTradesAsync(order), await investments.SaveTradesAsync(order) }.Select(s => s.SaveTradeResults.Single().TradeId);
+            var trades = (await investments.GetPendingTradesAsync("I-1001")).FundTrades.Where(t => ids.Contains(t.TradeId));
+            Assert.Equal(new[] { "Total Market Index", "Total Market Index" }, trades.Select(t => t.Fund.Name));
             Assert.Equal(5120.10, await investments.GetInvestmentBalanceAsync("I-1001"));
         }
 

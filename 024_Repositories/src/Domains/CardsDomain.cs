@@ -9,8 +9,8 @@ using Repository.Domains;
 namespace Repositories.Domains
 {
     /// <summary>
-    /// Routes card calls through the shared cache. Some calls keep the helper's default cache
-    /// setting, and the card list lets the caller choose.
+    /// Routes card calls through the shared cache. The writes reach the service every time
+    /// (cacheResult false), and the card list lets the caller choose.
     /// </summary>
     public class CardsDomain : DomainBase, ICardService
     {
@@ -26,7 +26,7 @@ namespace Repositories.Domains
             return await CheckCacheAsync(async () =>
             {
                 return await _cardService.RequestNewCard(request);
-            }, nameof(RequestNewCard));
+            }, nameof(RequestNewCard), cacheResult: false);
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace Repositories.Domains
             return await CheckCacheAsync(async () =>
             {
                 return await _cardService.RequestReplacementCard(request);
-            }, nameof(RequestReplacementCard));
+            }, nameof(RequestReplacementCard), cacheResult: false);
         }
 
         public async Task<bool> ActivateCard(string cardId, string lastFour)
@@ -54,7 +54,7 @@ namespace Repositories.Domains
             return await CheckCacheAsync(async () =>
             {
                 return await _cardService.ActivateCard(cardId, lastFour);
-            }, $"{nameof(ActivateCard)}:{cardId}");
+            }, $"{nameof(ActivateCard)}:{cardId}", cacheResult: false);
         }
     }
 }

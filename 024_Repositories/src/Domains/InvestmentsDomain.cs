@@ -66,23 +66,21 @@ namespace Repositories.Domains
 
         public async Task<TradeSaveResponse> SaveTradesAsync(TradeSaveRequest tradeRequests)
         {
-            // The key is built from InvestmentAccountId alone. Two different trade requests for
-            // one account share a key, and a null request throws here before any call is made.
+            // Each order reaches the service (useCache false); a null request throws here before
+            // any call is made.
             var key = "SaveTrades:" + tradeRequests.InvestmentAccountId;
             return await CheckCacheAsync(() =>
             {
                 return _investmentService.SaveTradesAsync(tradeRequests);
-            }, key);
+            }, key, useCache: false);
         }
 
         public async Task<CancelTradeResultResponse> CancelTradesAsync(CancelTradeRequest[] cancelTradeRequests)
         {
-            // This uses a fixed key that ignores the requests, so every cancel call maps to the
-            // same entry.
             return await CheckCacheAsync(() =>
             {
                 return _investmentService.CancelTradesAsync(cancelTradeRequests);
-            }, "CancelTrades");
+            }, "CancelTrades", useCache: false);
         }
 
         public async Task<FundDetailResponse> GetFundDetailsAsync(string investmentAccountId, string fundId)
@@ -158,11 +156,10 @@ namespace Repositories.Domains
 
         public async Task<TargetPortfolioResponse> SaveTargetPortfolioAsync(TargetPortfolioSaveRequest request)
         {
-            // This uses a fixed key with no request data, so every save shares one key.
             return await CheckCacheAsync(() =>
             {
                 return _investmentService.SaveTargetPortfolioAsync(request);
-            }, "SaveTargetPortfolio");
+            }, "SaveTargetPortfolio", useCache: false);
         }
 
         public async Task<GetAutoInvestInfoResponse> GetAutoInvestInfoAsync(string investmentAccountId)
@@ -291,14 +288,14 @@ namespace Repositories.Domains
 
         public async Task<HttpResponseMessage>DownloadFundFileAsync(string investmentSource, string fundId, DateTime startDate, DateTime endDate)
         {
-            // The whole HttpResponseMessage goes through the cache check. The dates follow the
+            // The response (its content is read by the caller) is not cached. The dates follow the
             // same culture-formatted key rule as the history calls.
             var key = $"DownloadFundFile:{investmentSource}:{fundId}:{startDate}:{endDate}";
             return await CheckCacheAsync(() =>
             {
                 return _investmentService.DownloadFundFileAsync(investmentSource, fundId, startDate, endDate);
             },
-            key: key);
+            key: key, useCache: false);
         }
 
         public async Task<ProposedRebalanceDto> GetProposedPortfolioTradeAsync(string investmentAccountId, decimal amount, bool sell)

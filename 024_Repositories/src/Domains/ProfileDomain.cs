@@ -300,12 +300,10 @@ namespace Repositories.Domains
 
         public async Task<bool> UpdateSecurityQuestionAsync(QuestionAndAnswerRequest request)
         {
-            // Unlike the other writes, this update passes a key. It goes through CheckCacheAsync
-            // the same way the reads do.
             return await CheckCacheAsync(() =>
             {
                 return _profileService.UpdateSecurityQuestionAsync(request);
-            }, "UpdateSecurityQuestionAsync");
+            }, "UpdateSecurityQuestionAsync", cacheResult: false);
         }
 
         public async Task<CommunicationPreferences> GetMemberPhoneNumbersAsync()
@@ -320,10 +318,8 @@ namespace Repositories.Domains
         {
             return await CheckCacheAsync(() =>
             {
-                // This passes a key together with forceDispatcher: true. The argument in between
-                // keeps its default.
                 return _profileService.UpdatePhoneNumbersAndEmailAsync(preferences);
-            }, "UpdatePhoneNumbersAndEmailAsync",  forceDispatcher: true);
+            }, "UpdatePhoneNumbersAndEmailAsync", cacheResult: false, forceDispatcher: true);
         }
 
         public async Task<bool> UpdateEmailAddressAsync(CommunicationPreferences preferences)
@@ -333,7 +329,7 @@ namespace Repositories.Domains
                 // This takes the same argument type as UpdatePhoneNumbersAndEmailAsync but passes
                 // no forceDispatcher.
                 return _profileService.UpdateEmailAddressAsync(preferences);
-            }, "UpdateEmailAddressAsync");
+            }, "UpdateEmailAddressAsync", cacheResult: false);
         }
 
         public async Task<bool> UpdatePhoneNumbersAsync(CommunicationPreferences preferences)
@@ -341,7 +337,7 @@ namespace Repositories.Domains
             return await CheckCacheAsync(() =>
             {
                 return _profileService.UpdatePhoneNumbersAsync(preferences);
-            }, "UpdatePhoneNumbersAsync", forceDispatcher: true);
+            }, "UpdatePhoneNumbersAsync", cacheResult: false, forceDispatcher: true);
         }
 
         public async Task<bool> UpdateNotificationOptionsAsync(NotificationOptionsDto notificationOptions)
@@ -349,7 +345,7 @@ namespace Repositories.Domains
             return await CheckCacheAsync(() =>
             {
                 return _profileService.UpdateNotificationOptionsAsync(notificationOptions);
-            }, "UpdateNotificationOptionsAsync");
+            }, "UpdateNotificationOptionsAsync", cacheResult: false);
         }
 
         public async Task<MemberMiscInfoDto> GetMiscMemberInfoAsync(string memberId)
