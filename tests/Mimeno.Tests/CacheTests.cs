@@ -23,7 +23,6 @@ namespace Mimeno.Tests
         {
             await F.SignInAsync();
             await F.Domains.Accounts.GetAdditionalResourcesAsync();
-            await F.CachedAsync<ResourcesResponse>("GetAdditionalResources");
             Assert.Equal("Disability", Assert.Single((await F.Domains.Accounts.GetAdditionalResourcesAsync()).Resources).Name);
             Assert.Equal(1, F.Count("GET api/product/resources"));
             await F.Domains.ClearCacheAsync(false);
@@ -36,14 +35,11 @@ namespace Mimeno.Tests
         {
             await F.SignInAsync();
             Assert.True(await F.Domains.Accounts.ShouldShowEnhancedInterestRates("H-1001"));
-            for (var i = 0; i < 100 && await F.Resolve<ICacheStorage>().CheckCacheNullableAsync<bool>("ShouldShowEnhancedRates") == null; i++)
-                await Task.Delay(50);
             Assert.True(await F.Domains.Accounts.ShouldShowEnhancedInterestRates("H-1001"));
             Assert.Equal(1, F.Count("GET api/member/hasEnhancedRates/H-1001"));
 
             var recurring = new RecurringContributionDto { Amount = 50m, Frequency = "Monthly" };
             Assert.True(await F.Domains.Contributions.EditRecurringContributionAsync(recurring));
-            await Task.Delay(200);
             Assert.True(await F.Domains.Contributions.EditRecurringContributionAsync(recurring));
             Assert.Equal(2, F.Count("POST api/contribution/recurring"));
         }
@@ -53,8 +49,6 @@ namespace Mimeno.Tests
         {
             await F.SignInAsync();
             Assert.Equal("Digital thermometer (FSA eligible)", await F.Domains.ScanningDomain.LookupItem("0123456789012"));
-            for (var i = 0; i < 100 && await F.Resolve<ICacheStorage>().CheckCacheAsync("LookupItem:0123456789012") == null; i++)
-                await Task.Delay(50);
             Assert.Equal("Digital thermometer (FSA eligible)", await F.Domains.ScanningDomain.LookupItem("0123456789012"));
             Assert.Equal(1, F.Count("GET api/barcode/lookupItem/0123456789012"));
         }

@@ -66,13 +66,6 @@ namespace Mimeno.Tests
             SignedIn = user;
             return login.MemberId;
         }
-
-        /// <summary>Waits for the cache write that DomainBase starts without awaiting.</summary>
-        public async Task CachedAsync<T>(string key) where T : class, new()
-        {
-            for (var i = 0; i < 100 && await Resolve<ICacheStorage>().CheckCacheAsync<T>(key) == null; i++)
-                await Task.Delay(50);
-        }
     }
 
     [CollectionDefinition("Mimeno")]

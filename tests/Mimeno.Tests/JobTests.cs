@@ -232,7 +232,6 @@ namespace Mimeno.Tests
             var robin = new BeneficiaryApiDto { Name = "Robin Doe", Relationship = "Spouse", Percentage = 50 };
             await profile.SaveBeneficiaryInfoAsync(new[] { robin });
             Assert.Contains(await profile.GetBeneficiaryInfoAsync(), b => b.Name == "Robin Doe");
-            await F.CachedAsync<List<BeneficiaryApiDto>>("GetBeneficiaryInfo");
             await profile.DeleteBeneficiaryInfoAsync(new[] { robin });
             await F.Domains.ClearCacheAsync(false);
             Assert.DoesNotContain(await profile.GetBeneficiaryInfoAsync(), b => b.Name == "Robin Doe");

@@ -70,7 +70,7 @@ namespace Repository.Domains
 
                 //save cache so we only call this once every xx minutes
                 if (cacheResult && useCache && !isSensitiveRequest)
-                    SaveCache(cacheData, key);
+                    await SaveCache(cacheData, key);
 
                 return cacheData ?? new T();
             }
@@ -113,7 +113,7 @@ namespace Repository.Domains
 
                 //save cache so we only call this once every xx minutes
                 if (cacheResult)
-                    SaveCache(cacheData, key);
+                    await SaveCache(cacheData, key);
 
                 return await Task.FromResult(cacheData);
             }
@@ -148,7 +148,7 @@ namespace Repository.Domains
 
                 //save cache so we only call this once every xx minutes
                 if (cacheResult)
-                    SaveCache(cacheData, key);
+                    await SaveCache(cacheData, key);
 
                 return cacheData.Value;
             }
@@ -180,7 +180,7 @@ namespace Repository.Domains
                 cacheData = await serviceCall();
 
                 //save cache so we only call this once every xx minutes
-                SaveCache(cacheData, key);
+                await SaveCache(cacheData, key);
 
                 return cacheData.Value;
             }
@@ -212,7 +212,7 @@ namespace Repository.Domains
                 cacheData = await serviceCall();
 
                 //save cache so we only call this once every xx minutes
-                SaveCache(cacheData, key);
+                await SaveCache(cacheData, key);
 
                 return cacheData.Value;
             }
@@ -250,7 +250,7 @@ namespace Repository.Domains
 
                 //save cache so we only call this once every xx minutes
                 if (cacheResult)
-                    SaveCache(cacheData, key);
+                    await SaveCache(cacheData, key);
 
                 return cacheData;
             }
@@ -282,7 +282,7 @@ namespace Repository.Domains
                 cacheData = await serviceCall();
 
                 //save cache so we only call this once every xx minutes
-                SaveCache(cacheData, key);
+                await SaveCache(cacheData, key);
 
                 return cacheData;
             }
@@ -364,15 +364,15 @@ namespace Repository.Domains
         /// </summary>
         /// <param name="cacheData">Cache data.</param>
         /// <param name="key">Key.</param>
-        private void SaveCache(object cacheData, string key)
+        private async Task SaveCache(object cacheData, string key)
         {
             // A null result or blank key is never stored, so the next call asks the service again.
             if (string.IsNullOrWhiteSpace(key) || cacheData == null)
                 return;
 
-            // This is not awaited. A read made straight after may still miss, and save errors
-            // never reach the caller.
-            Task.Run(() => Cache.SaveToCacheAsync(key, ExpirationTime, cacheData));
+            // Awaited (on a pool thread), so a read or a clear made straight after sees the entry;
+            // a save error goes to CheckCacheAsync's catch, as a failed call does.
+            await Task.Run(() => Cache.SaveToCacheAsync(key, ExpirationTime, cacheData));
         }
 
         private async Task ExecuteApiCallAsync(bool throwException, Func<Task> apiCall)
