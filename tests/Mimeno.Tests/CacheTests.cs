@@ -37,6 +37,7 @@ namespace Mimeno.Tests
             Assert.True(await F.Domains.Accounts.ShouldShowEnhancedInterestRates("H-1001"));
             Assert.True(await F.Domains.Accounts.ShouldShowEnhancedInterestRates("H-1001"));
             Assert.Equal(1, F.Count("GET api/member/hasEnhancedRates/H-1001"));
+            Assert.False(await F.Domains.Accounts.ShouldShowEnhancedInterestRates("I-1001"));
 
             var recurring = new RecurringContributionDto { Amount = 50m, Frequency = "Monthly" };
             Assert.True(await F.Domains.Contributions.EditRecurringContributionAsync(recurring));

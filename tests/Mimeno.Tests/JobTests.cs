@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using Mimeno.Product.Mobile.Models;
 using Mimeno.Product.Mobile.Models.Beneficiaries;
 using Mimeno.Product.Mobile.Models.Cards;
+using Mimeno.Product.Mobile.Models.Communication;
 using Mimeno.Product.Mobile.Models.Contribution;
 using Mimeno.Product.Mobile.Models.Document;
 using Mimeno.Product.Mobile.Models.Enums;
@@ -256,6 +257,19 @@ namespace Mimeno.Tests
             await agreements.AgreementActionAsync(phi.AgreementType, phi.Version, "Accepted");
             Assert.Contains(await agreements.GetSignedAgreementsAsync(), a => a.ObjectType == "PHIAgreement" && a.Version == "2.1");
             Assert.True(F.Resolve<ICacheService>().Get<bool>("phiActioned"));
+        }
+
+        [Fact]
+        public async Task PushRegistrations()
+        {
+            await F.SignInAsync();
+            var push = F.Domains.PushNotifications;
+            foreach (var device in new[] { "phone", "tablet" })
+                Assert.True(await push.RegisterDeviceAsync(new PushNotificationRegistrationRequest { DeviceId = device, Platform = "Android", Handle = "h-" + device }));
+            var registrations = await push.GetRegistrationsAsync();
+            Assert.Equal(new[] { "phone", "tablet" }, registrations.Select(r => r.DeviceId));
+            foreach (var r in registrations)
+                Assert.Equal(r.DeviceId, (await push.GetRegistrationAsync(r.RegistrationId)).DeviceId);
         }
 
         [Fact]

@@ -61,11 +61,9 @@ namespace Repositories.Domains
 
         public async Task<bool> ShouldShowEnhancedInterestRates(string subAccountId)
         {
-            // The key does not include subAccountId, so one cached answer is returned for every
-            // sub-account until it expires.
             return await CheckCacheAsync
             (
-                () => _accountService.ShouldShowEnhancedInterestRates(subAccountId), "ShouldShowEnhancedRates", cacheResult: true, throwException: false
+                () => _accountService.ShouldShowEnhancedInterestRates(subAccountId), $"ShouldShowEnhancedRates:{subAccountId}", cacheResult: true, throwException: false
             );
         }
 
@@ -73,7 +71,7 @@ namespace Repositories.Domains
         {
             return await CheckCacheAsync
             (
-                () => _accountService.MemberHasSelectedEnhancedRates(subAccountId), "MemberHasSelectedEnhancedRates", cacheResult: true, throwException: false
+                () => _accountService.MemberHasSelectedEnhancedRates(subAccountId), $"MemberHasSelectedEnhancedRates:{subAccountId}", cacheResult: true, throwException: false
             );
         }
     }

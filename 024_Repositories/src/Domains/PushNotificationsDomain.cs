@@ -16,8 +16,8 @@ using Repository.Domains;
 namespace Repositories.Domains
 {
     /// <summary>
-    /// Registration reads and writes are forwarded through CheckCacheAsync. Reads pass a fixed key,
-    /// and the register and delete calls pass none.
+    /// Registration reads and writes are forwarded through CheckCacheAsync. Reads pass a key (a
+    /// single registration's holds its id), and the register and delete calls pass none.
     /// </summary>
     public class PushNotificationsDomain : DomainBase, IPushNotificationService
     {
@@ -57,12 +57,10 @@ namespace Repositories.Domains
 
         public async Task<PushNotificationRegistrationResponse> GetRegistrationAsync(string registrationId)
         {
-            // The key "GetRegistrationAsync" does not include registrationId. Every id shares this
-            // one key.
             return await CheckCacheAsync(() =>
             {
                 return _pushNotificationService.GetRegistrationAsync(registrationId);
-            }, "GetRegistrationAsync");
+            }, $"GetRegistrationAsync:{registrationId}");
         }
 
 
