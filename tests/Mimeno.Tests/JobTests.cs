@@ -87,7 +87,7 @@ namespace Mimeno.Tests
         {
             var memberId = await F.SignInAsync();
             var cards = F.Domains.Cards;
-            var before = await cards.GetCards(memberId, false);
+            var before = await cards.GetCards(memberId);
             Assert.True(await cards.RequestNewCard(new NewCardRequest { MemberId = memberId }));
             var added = (await cards.GetCards(memberId, false)).Single(c => before.All(b => b.CardId != c.CardId));
             Assert.True(added.IsInactive);

@@ -38,7 +38,7 @@ namespace Repositories.Domains
             return await CheckCacheAsync(async () =>
             {
                 return await _cardService.GetCards(memberId, true);
-            }, $"{nameof(GetCards)}:{memberId}", useCache);
+            }, $"{nameof(GetCards)}:{memberId}", useCache: useCache);
         }
 
         public async Task<bool> RequestReplacementCard(ReplacementCardRequest request)
