@@ -312,11 +312,19 @@ namespace JalvoFenServer
                     existing.ForEach(a => a.Remove());
                     return existing.Any() ? ok : (404, new JObject());
                 case "UpdateAlertEnabledState":
-                    var state = (JObject)Body();
-                    var target = List("multiTagAlerts").FirstOrDefault(a => (string)a["Name"] == (string)state["Name"]);
-                    if (target == null) return (404, new JObject());
-                    foreach (var property in state.Properties()) target[property.Name] = property.Value;
-                    return ok;
+                    // The body names the alerts by behaviour id under what is done to them: {"Suspend":[id…]} or {"Resume":[id…]}.
+                    var changed = false;
+                    foreach (var property in ((JObject)Body()).Properties())
+                    {
+                        foreach (var target in List("multiTagAlerts").Where(a => property.Value.Values<string>().Contains((string)a["BehaviorId"])))
+                        {
+                            target["IsSuspended"] = property.Name == "Suspend";
+                            target["IsActive"] = property.Name != "Suspend";
+                            changed = true;
+                        }
+                    }
+
+                    return changed ? ok : (404, new JObject());
                 case "GetAlertsBehaviour":
                     var behaviour = data["multiTagAlerts"].FirstOrDefault(a => (string)a["BehaviorId"] == Query("behaviourId"))?.DeepClone() ?? new JObject();
                     // Each of its tags comes with the tag's metadata, which the edit page reads.

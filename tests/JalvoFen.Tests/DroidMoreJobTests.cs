@@ -112,6 +112,25 @@ namespace JalvoFen.Tests
             Assert.Contains("intent: android.intent.action.VIEW https://exchange.example/insight-operational-saasplatform", app.Send("tap buttonLayoutToastButton"));
         }
 
+        [Fact]
+        public void AlertIsSuspendedThenActivatedAgain()
+        {
+            using var app = new DroidApp(host);
+            app.Send("tap alertsTabButton");
+            foreach (var (action, button, state) in new[] { ("Suspend alert", "Alert suspend button", "Alert suspended"), ("Activate alert", "Alert activate button", "Alert activated") })
+            {
+                app.WaitFor("[0] Boiler overheat | /North Plant");
+                app.Send("longtap Boiler overheat");
+                app.Send("tap Edit alert");
+                app.WaitFor("greater than | Value - | 85");
+                app.Send("tap more_menu_vertical.png");
+                app.Send("tap " + action);
+                app.WaitFor(button);
+                app.Send("tap " + button);
+                app.WaitFor("[0] Boiler overheat | /North Plant | " + state);
+            }
+        }
+
         /// <summary>Sends the command, then waits until the events it causes (toasts, intents) have the text (at most 20 s).</summary>
         private static void Events(DroidApp app, string line, string text)
         {
