@@ -4,7 +4,6 @@ using Android.OS;
 using Android.Widget;
 using Autofac;
 using JalvoFen.Droid.Activities;
-using JalvoFen.Droid.Activities.ReportDetails.TALDATRA;
 using JalvoFen.Droid.Activities.ReportList;
 using JalvoFen.Droid.Services;
 using JalvoFen.Interfaces;
@@ -47,9 +46,9 @@ namespace JalvoFen.Droid
 
             if (Intent?.Action == LauncherShortcutManager.ShortcutAction && Intent.HasExtra(LauncherShortcutManager.ContentIdExtra))
             {
-                var intent = new Intent(this, typeof(TALDATRAReportDetailsActivity));
-                intent.PutExtra(LauncherShortcutManager.ContentIdExtra, Intent.GetStringExtra(LauncherShortcutManager.ContentIdExtra));
-                StartActivity(intent);
+                // As the content list opens it: by the content's type (a chart, a dashboard, a graphic).
+                System.Enum.TryParse(Intent.GetStringExtra(LauncherShortcutManager.ContentTypeExtra), out Model.ContentType contentType);
+                await IOCManager.Container.Resolve<IContentService>().OpenContent(Intent.GetStringExtra(LauncherShortcutManager.ContentIdExtra), contentType);
             }
 
             await IOCManager.Container.Resolve<UpdateService>().HandleUpdate();

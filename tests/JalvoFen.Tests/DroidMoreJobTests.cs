@@ -131,6 +131,19 @@ namespace JalvoFen.Tests
             }
         }
 
+        [Fact]
+        public void ADashboardsLauncherShortcutOpensTheDashboard()
+        {
+            using var app = new DroidApp(host);
+            app.Send("tap Energy dashboard");
+            app.WaitFor("== DashboardActivity");
+            app.Send("back");
+            app.WaitFor("== MainActivity");
+
+            app.Send("shortcut Energy dashboard");
+            app.WaitFor("== DashboardActivity");
+        }
+
         /// <summary>Sends the command, then waits until the events it causes (toasts, intents) have the text (at most 20 s).</summary>
         private static void Events(DroidApp app, string line, string text)
         {
