@@ -25,7 +25,7 @@ namespace JalvoFenServer
         private const string DemoTenantClaim = "https://online.galleto.com/claims/tenantid";
         private const string RegionClaim = "https://connect.melnovo.com/claims/region";
         /// <summary>The hours back from now of the time frames that are a span (by the number the app gives a time frame).</summary>
-        private static readonly Dictionary<int, double> TimeFrameHours = new Dictionary<int, double> { [2] = 0.5, [3] = 1, [4] = 4, [5] = 8, [6] = 12, [7] = 72, [8] = 168, [9] = 720, [19] = 2160, [20] = 24 };
+        private static readonly Dictionary<int, double> TimeFrameHours = new Dictionary<int, double> { [2] = 0.5, [3] = 1, [4] = 4, [5] = 8, [6] = 12, [19] = 2160, [20] = 24 };
         private static readonly HashSet<string> PublicPaths = new HashSet<string> { "RetrieveRegionsInformation", "GetMobileConfiguration", "GetDemoAccount", "GetTermsAndConditions", "ResetPassword", "token" };
 
         private readonly object gate = new object();
@@ -581,23 +581,29 @@ namespace JalvoFenServer
 
         /// <summary>
         /// The tags of the content (or of the request), their values in the time range, and the state transitions and time in state of string tags.
-        /// A range reaching further back than the user's subscription keeps history (HistoryDays) starts there instead, and the data says it was cropped.
+        /// A range reaching further back than the user's subscription keeps history (HistoryDays) starts there instead (one that ends before then too
+        /// is the whole history kept), and the data says it was cropped.
         /// </summary>
         private JObject TagData(JToken request, string contentId, JObject claims)
         {
-            var historyDays = (double?)data["subscriptions"]?[(string)User(claims)["details"]["SubscriptionType"] ?? ""]?["HistoryDays"];
-            var cropped = historyDays != null && ((DateTime?)request["Start"])?.ToUniversalTime() < DateTime.UtcNow.AddDays(-historyDays.Value);
-            if (cropped) request["Start"] = DateTime.UtcNow.AddDays(-historyDays.Value).ToString("o");
-
             var content = contentId == null ? null : data["content"].FirstOrDefault(c => (string)c["SourceEntityId"] == contentId || (string)c["Id"] == contentId || EntityId(c) == contentId);
             var fqns = content != null ? content["tags"].Values<string>().ToList() : request["TagInfos"].Select(t => (string)t["Fqn"]).ToList();
             if (content != null && request["Start"]?.Type == JTokenType.Null)
             {
-                // The content's saved time frame: today, yesterday, its own range when custom, else that many hours back (an hour when none).
-                var now = DateTime.Now;
+                // The content's saved time frame, its range worked out as the app does; its own range when custom.
                 var frame = (int?)content["ContentTimeFrameType"] ?? -1;
-                request["Start"] = frame == 0 ? now.Date : frame == 1 ? now.Date.AddDays(-1) : frame == 16 ? content["ContentStartTime"] : now.AddHours(-(TimeFrameHours.TryGetValue(frame, out var hours) ? hours : 1));
-                request["End"] = frame == 1 ? now.Date : frame == 16 ? content["ContentEndTime"] : now;
+                var range = TimeFrameRange(frame, DateTime.Now);
+                request["Start"] = frame == 16 ? content["ContentStartTime"] : range.Start;
+                request["End"] = frame == 16 ? content["ContentEndTime"] : range.End;
+            }
+
+            var historyDays = (double?)data["subscriptions"]?[(string)User(claims)["details"]["SubscriptionType"] ?? ""]?["HistoryDays"];
+            var horizon = DateTime.UtcNow.AddDays(-(historyDays ?? 0));
+            var cropped = historyDays != null && Bound(request["Start"], DateTime.MaxValue) < horizon;
+            if (cropped)
+            {
+                request["Start"] = horizon.ToString("o");
+                if (Bound(request["End"], DateTime.UtcNow) <= horizon) request["End"] = DateTime.UtcNow.ToString("o");
             }
 
             var tags = fqns.Select(f => data["tags"].FirstOrDefault(t => (string)t["Fqn"] == f)).Where(t => t != null).ToList();
@@ -641,6 +647,29 @@ namespace JalvoFenServer
                     ["Tags"] = new JArray(tags.Where(t => t["states"] != null).Select(t => new JObject { ["FQN"] = t["Fqn"], ["States"] = TimeInState(States(t["states"], request), Bound(request["End"], DateTime.UtcNow)) }))
                 }
             };
+        }
+
+        /// <summary>
+        /// A time frame's range (local time) by the app's rules (TALDATRAContentDetails.UpdateContentTimeFrame): "last N days" counts today
+        /// as one of them, weeks start on Monday, months on the 1st; a frame that is a span is that many hours back (an hour when none).
+        /// </summary>
+        private static (DateTime Start, DateTime End) TimeFrameRange(int frame, DateTime now)
+        {
+            var monday = now.Date.AddDays(-(((int)now.DayOfWeek + 6) % 7));
+            var firstOfMonth = now.Date.AddDays(1 - now.Day);
+            switch (frame)
+            {
+                case 0: return (now.Date, now); // Today
+                case 1: return (now.Date.AddDays(-1), now.Date); // Yesterday
+                case 7: return (now.Date.AddDays(-2), now); // Last 3 days
+                case 8: return (now.Date.AddDays(-6), now); // Last 7 days
+                case 9: return (now.Date.AddDays(-29), now); // Last 30 days
+                case 10: return (monday, now); // This week
+                case 11: return (monday.AddDays(-7), monday); // Last week
+                case 12: return (firstOfMonth, now); // This month
+                case 13: return (firstOfMonth.AddMonths(-1), firstOfMonth); // Last month
+                default: return (now.AddHours(-(TimeFrameHours.TryGetValue(frame, out var hours) ? hours : 1)), now);
+            }
         }
 
         /// <summary>The time in each state over the range, the longest first, with its share and the running total.</summary>

@@ -45,7 +45,7 @@ namespace JalvoFen.Tests
         }
 
         [Fact]
-        public void SavedContentIsEditedInPlaceAndReopensWithItsTimeFrame()
+        public void SavedContentIsEditedInPlaceAndReopensOnItsTimeFramesRange()
         {
             JToken Line1() => host.Server.Data["content"].Single(c => (string)c["Id"] == "content-line1");
             var seeded = Line1().DeepClone();
@@ -56,22 +56,26 @@ namespace JalvoFen.Tests
                 app.Send("tap Line 1 overview");
                 app.WaitFor("TALDATRAReportDetailsActivity");
                 app.Send("menu TimeFilterMenuItem");
-                app.Send("tap 1");
-                app.WaitFor("#title2 \"Today\"");
+                app.Send("tap 5");
+                app.WaitFor("#title2 \"Last week\"");
                 app.Send("menu SaveContentMenuItem");
                 app.WaitFor("#autosaveContentName \"Line 1 overview\"");
-                app.Send("type autosaveContentName Line 1 today");
+                app.Send("type autosaveContentName Line 1 last week");
                 app.Send("tap " + app.Get<ILocalizationService>().Localize("SaveContentButton"));
-                DroidApp.Until(() => (string)Line1()["ReportNameLine1"] == "Line 1 today");
+                DroidApp.Until(() => (string)Line1()["ReportNameLine1"] == "Line 1 last week");
                 Assert.Equal(count, host.Server.Data["content"].Count());
 
-                // Back on the list (reloaded), it opens on the time frame it was saved with.
+                // Back on the list (reloaded), it opens on the time frame it was saved with: last week's range (ending on Monday), its state tag charted.
                 app.Send("back");
                 app.Send("tap alertsTabButton");
                 app.Send("tap contentTabButton");
-                app.WaitFor("[1] Line 1 today");
-                app.Send("tap Line 1 today");
-                Assert.Contains("#title2 \"Today\"", app.WaitFor("#title1 \"Line 1 today\""));
+                app.WaitFor("[1] Line 1 last week");
+                app.Send("tap Line 1 last week");
+                Assert.Contains("#title2 \"Last week\"", app.WaitFor("#title1 \"Line 1 last week\""));
+                var lastWeek = new Model.TALDATRAContentDetails();
+                lastWeek.UpdateContentTimeFrame(TimeframeType.LastWeek);
+                Assert.DoesNotContain("Unexpected error", app.WaitFor("Pump1.State | Running"));
+                Assert.Equal(lastWeek.EndTime, app.Get<ICurrentlySelectedService>().TALDATRADataService.CurrentContentDetails.EndTime?.ToUniversalTime());
             }
             finally
             {
