@@ -144,6 +144,24 @@ namespace JalvoFen.Tests
             app.WaitFor("== DashboardActivity");
         }
 
+        [Fact]
+        public void AStateTagsGanttChartTurnsToParetoOverTheSameRange()
+        {
+            using var app = new DroidApp(host);
+            app.Send("tap reportListView:1");
+            app.WaitFor("TALDATRAReportDetailsActivity");
+            app.Send("tap Show quick view button text");
+            app.WaitFor("[0] Boiler1.Temperature");
+            app.Send("tap Boiler1.Temperature");
+            app.Send("tap Show chart view button text");
+            app.WaitFor(app.Get<ILocalizationService>().Localize("ChartSwitchPareto"));
+
+            app.Send("tap chartToggleTimingButton");
+            app.WaitFor("#paretoTimerangeHeaderText");
+            app.Send("wait 1000");
+            Assert.Contains("#title2 \"Last hour\"", app.Screen);
+        }
+
         /// <summary>Sends the command, then waits until the events it causes (toasts, intents) have the text (at most 20 s).</summary>
         private static void Events(DroidApp app, string line, string text)
         {

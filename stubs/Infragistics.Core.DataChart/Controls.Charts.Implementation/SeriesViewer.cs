@@ -95,14 +95,34 @@ namespace Infragistics.Controls.Charts.Implementation
                 var old = _windowRect;
                 _windowRect = value;
                 this.WindowRectChanged?.Invoke(this, new RectChangedEventArgs(old, value));
-                this.ActualWindowRect = Clamp(value);
+                // A window set in one go (its position, then its scale, back to back) is one change of the window in effect:
+                // on the UI thread it takes effect once that thread's current work is done (before the chart is next drawn),
+                // or as soon as it is read.
+                var ui = System.Threading.SynchronizationContext.Current;
+                if (ui == null)
+                    this.ActualWindowRect = Clamp(value);
+                else if (!_windowPending)
+                {
+                    _windowPending = true;
+                    ui.Post(_ => this.ApplyWindowRect(), null);
+                }
             }
+        }
+
+        private bool _windowPending;
+
+        private void ApplyWindowRect()
+        {
+            if (!_windowPending)
+                return;
+            _windowPending = false;
+            this.ActualWindowRect = Clamp(_windowRect);
         }
 
         /// <summary>The zoom window in effect: the WindowRect kept inside the unit square.</summary>
         public Rect ActualWindowRect
         {
-            get { return _actualWindowRect; }
+            get { this.ApplyWindowRect(); return _actualWindowRect; }
             internal set
             {
                 var old = _actualWindowRect;
