@@ -67,6 +67,24 @@ namespace JalvoFen.Tests
         }
 
         [Fact]
+        public void ContentOpensAgainAfterItFailedOnce()
+        {
+            using var app = new DroidApp(host);
+            var tag = (JObject)host.Server.Data["tags"].Single(t => (string)t["Fqn"] == "North.Pump1.State");
+            var states = tag["states"];
+            tag["states"] = new JArray();
+            app.Send("tap reportListView:1");
+            app.WaitFor("dialog: JalvoFen | " + app.Get<ILocalizationService>().Localize("UnexpectedErrorMessage"));
+            tag["states"] = states;
+            app.Send("tap OK");
+            app.Send("back");
+            app.WaitFor("== MainActivity");
+
+            app.Send("tap reportListView:1");
+            Assert.DoesNotContain("dialog:", app.WaitFor("[1] [x] | Pump1.State | Running"));
+        }
+
+        [Fact]
         public void StarredContentIsAFavouriteAndOpenedContentARecent()
         {
             using var app = new DroidApp(host);

@@ -81,7 +81,7 @@ namespace AndroidX.Fragment.App
         }
         internal void PerformResume() { if (IsResumed) return; OnStart(); OnResume(); IsResumed = true; child?.Resume(); }
         internal void PerformPause() { if (!IsResumed) return; child?.Pause(); OnPause(); OnStop(); IsResumed = false; }
-        internal void PerformDestroy() { PerformPause(); if (View != null) OnDestroyView(); OnDestroy(); OnDetach(); View = null; Activity = null; }
+        internal void PerformDestroy() { PerformPause(); child?.Destroy(); if (View != null) OnDestroyView(); OnDestroy(); OnDetach(); View = null; Activity = null; }
     }
 
     public partial class DialogFragment : Fragment
@@ -138,6 +138,8 @@ namespace AndroidX.Fragment.App
         internal void Commit(List<Action> undo, bool addToBackStack) { if (addToBackStack) backStack.Push(undo); }
         internal void Resume() { foreach (var f in fragments.ToArray()) f.PerformResume(); }
         internal void Pause() { foreach (var f in fragments.ToArray()) f.PerformPause(); }
+        /// <summary>The activity (or parent fragment) ends: its fragments, a pager's pages among them, are destroyed with it.</summary>
+        internal void Destroy() { foreach (var f in fragments.ToArray()) Remove(f, null); backStack.Clear(); }
     }
 
     public class FragmentTransaction : Java.Lang.Object
@@ -163,6 +165,7 @@ namespace AndroidX.Fragment.App
         public FragmentManager SupportFragmentManager => manager ??= new FragmentManager(this);
         protected override void OnResume() { base.OnResume(); SupportFragmentManager.Resume(); }
         protected override void OnPause() { SupportFragmentManager.Pause(); base.OnPause(); }
+        protected override void OnDestroy() { base.OnDestroy(); manager?.Destroy(); }
         public override void OnBackPressed() { if (!SupportFragmentManager.PopBackStackImmediate()) base.OnBackPressed(); }
         public override bool OnCreateOptionsMenu(IMenu menu)
         {
