@@ -61,6 +61,7 @@ namespace AndroidHost
             if (id != null) parts.Add("#" + id);
             if (v is TextView t) { if (!string.IsNullOrEmpty(t.Text)) parts.Add(Quote(t.Text)); else if (!string.IsNullOrEmpty(t.Hint)) parts.Add("hint " + Quote(t.Hint)); }
             if (v is ICheckable c) parts.Add(c.Checked ? "[x]" : "[ ]");
+            if (ImageName(v) is string image) parts.Add(image);
             if (v is ProgressBar p && !p.Indeterminate) parts.Add($"{p.Progress}/{p.Max}");
             if (v is Android.Webkit.WebView w) parts.Add(w.Url ?? (w.Html == null ? "" : "html " + w.Html.Length + " chars"));
             if (v is Android.Webkit.WebView js && js.JavascriptInterfaceNames.Count > 0) parts.Add("(js " + string.Join(" ", js.JavascriptInterfaceNames) + ")");
@@ -70,6 +71,9 @@ namespace AndroidHost
             if (v.HasOnClickListeners && !(v is Button)) parts.Add("(tap)");
             return string.Join(" ", parts);
         }
+
+        /// <summary>The name of the drawable an image view shows.</summary>
+        static string ImageName(View v) => ((v as ImageView)?.Drawable as Android.Graphics.Drawables.ResourceDrawable)?.Name;
 
         static string Quote(string s) => "\"" + s.Replace("\n", "\\n") + "\"";
 
@@ -123,7 +127,7 @@ namespace AndroidHost
         View FindView(string name)
         {
             var all = ShownViews();
-            return all.FirstOrDefault(v => IdName(v.Id) == name) ?? all.FirstOrDefault(v => v is TextView t && t.Text == name) ?? all.FirstOrDefault(v => v.ContentDescription == name);
+            return all.FirstOrDefault(v => IdName(v.Id) == name) ?? all.FirstOrDefault(v => v is TextView t && t.Text == name) ?? all.FirstOrDefault(v => v.ContentDescription == name) ?? all.FirstOrDefault(v => ImageName(v) == name);
         }
 
         IEnumerable<IMenuItem> MenuItems(Activity a)

@@ -36,14 +36,12 @@ namespace JalvoFen.Tests
             Assert.Equal(5, series.Single(s => s.Name == "North.Boiler1.Temperature").ItemsSource.Cast<object>().Count());
             Assert.Contains(series, s => s.Name == "North.Pump1.State" && s.ItemsSource.Cast<object>().Any());
 
-            // With the chart laid out at a screen's size (the host lays out no views), the refresh that follows centres
-            // the cursor and puts the seeded comment (half an hour ago: the middle) and alarm on the chart.
+            // With the chart laid out at its share of the screen, the refresh centres the cursor and puts the seeded
+            // comment (half an hour ago: the middle) and alarm on the chart.
             var chart = app.Chart();
-            app.OnUi(() => chart.Layout(0, 0, 800, 480));
-            app.Send("menu RefreshMenuItem");
             int Left(View v) => ((FrameLayout.LayoutParams)v.LayoutParameters).LeftMargin;
             View cursor = null, comment = null;
-            for (var until = System.DateTime.UtcNow.AddSeconds(20); comment == null || Left(cursor) != 400 || !chart.Series.Any(s => s.Name == "alarm-1"); System.Threading.Thread.Sleep(50))
+            for (var until = System.DateTime.UtcNow.AddSeconds(20); comment == null || Left(cursor) != chart.Width / 2 || !chart.Series.Any(s => s.Name == "alarm-1"); System.Threading.Thread.Sleep(50))
             {
                 Assert.True(System.DateTime.UtcNow < until, app.Screen);
                 app.OnUi(() =>
@@ -53,7 +51,7 @@ namespace JalvoFen.Tests
                 });
             }
 
-            Assert.InRange(Left(comment), 380, 400);
+            Assert.InRange(Left(comment), chart.Width / 2 - 20, chart.Width / 2);
 
             // The legend gives each tag's value at the cursor: the state tag's state then.
             app.WaitFor("[1] [x] | Pump1.State | Running");

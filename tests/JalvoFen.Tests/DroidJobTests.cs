@@ -85,6 +85,17 @@ namespace JalvoFen.Tests
         }
 
         [Fact]
+        public void CommentOpensFromItsIconOnTheChart()
+        {
+            using var app = new DroidApp(host);
+            app.Send("tap reportListView:1");
+            app.WaitFor("ImageButton ic_comment");
+            app.Send("tap ic_comment");
+
+            Assert.Contains("EditText #commentEditText \"Burner adjusted\"", app.WaitFor("== CommentActivity"));
+        }
+
+        [Fact]
         public void StarredContentIsAFavouriteAndOpenedContentARecent()
         {
             using var app = new DroidApp(host);

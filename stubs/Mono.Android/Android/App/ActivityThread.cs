@@ -136,6 +136,16 @@ namespace Android.App
             if (a.State != Activity.LifeState.Resumed) a.PerformResume();
         }
 
+        /// <summary>A frame, after each piece of the main thread's work: the top activity's views are laid out on the
+        /// display (1080×1920), each at its share, as a device's layout pass does.</summary>
+        internal static void LayOut()
+        {
+            var a = Current;
+            if (a?.ContentView == null || a.State != Activity.LifeState.Resumed) return;
+            var display = a.Resources.DisplayMetrics;
+            a.ContentView.LayOut(0, 0, display.WidthPixels, display.HeightPixels);
+        }
+
         /// <summary>What the back key does: a shown dialog is cancelled, else the top activity's OnBackPressed runs.</summary>
         public static void Back()
         {

@@ -53,7 +53,7 @@ namespace Android.OS
             SynchronizationContext.SetSynchronizationContext(new LooperSynchronizationContext());
             foreach (var action in queue.GetConsumingEnumerable())
             {
-                try { action(); }
+                try { action(); Android.App.ActivityThread.LayOut(); }
                 catch (Exception e) { Android.App.ActivityThread.ReportError(e); }
             }
         }

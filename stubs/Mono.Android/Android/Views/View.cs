@@ -163,6 +163,24 @@ namespace Android.Views
         }
         protected virtual void OnLayout(bool changed, int left, int top, int right, int bottom) { }
         protected virtual void OnSizeChanged(int w, int h, int oldw, int oldh) { }
+
+        /// <summary>A device's layout pass, plainly: the view is measured to the frame its parent gives it and takes it (laid
+        /// out again when the frame changes), then a group shares its room among its children.</summary>
+        internal void LayOut(int l, int t, int r, int b)
+        {
+            Measure(MeasureSpec.MakeMeasureSpec(r - l, MeasureSpecMode.Exactly), MeasureSpec.MakeMeasureSpec(b - t, MeasureSpecMode.Exactly));
+            if (l != Left || t != Top || r - l != width || b - t != height) Layout(l, t, r, b);
+            (this as ViewGroup)?.LayOutChildren();
+        }
+
+        /// <summary>What the view measures with wrap_content: its minimum size (a group's: what its children take).</summary>
+        internal virtual (int Width, int Height) ContentSize()
+        {
+            int unspecified = MeasureSpec.MakeMeasureSpec(0, MeasureSpecMode.Unspecified);
+            Measure(unspecified, unspecified);
+            return (measuredWidth, measuredHeight);
+        }
+
         protected virtual void OnDraw(Canvas canvas) { }
         protected virtual void DispatchDraw(Canvas canvas) { }
         public virtual void Draw(Canvas canvas) { OnDraw(canvas); DispatchDraw(canvas); }
@@ -289,6 +307,55 @@ namespace Android.Views
             foreach (var c in children.ToArray()) c.Attach(attached);
         }
         protected override void OnLayout(bool changed, int l, int t, int r, int b) { }
+
+        /// <summary>The children shown (not gone) in their order.</summary>
+        internal List<View> ShownChildren() => children.FindAll(c => c.Visibility != ViewStates.Gone);
+
+        /// <summary>A child's size along one axis in room: its fixed size, all of room for match_parent, what it measures
+        /// (no more than room) for wrap_content.</summary>
+        internal static int Share(View child, bool horizontal, int room)
+        {
+            int size = Param(child, horizontal);
+            return size >= 0 ? size : size == LayoutParams.MatchParent ? Math.Max(0, room) : Math.Max(0, Math.Min(Wanted(child, horizontal), room));
+        }
+
+        /// <summary>The size a child asks for along one axis: its fixed size, else what it measures.</summary>
+        internal static int Wanted(View child, bool horizontal)
+        {
+            int size = Param(child, horizontal);
+            return size >= 0 ? size : horizontal ? child.ContentSize().Width : child.ContentSize().Height;
+        }
+
+        static int Param(View child, bool horizontal) =>
+            child.LayoutParameters == null ? LayoutParams.WrapContent : horizontal ? child.LayoutParameters.Width : child.LayoutParameters.Height;
+
+        /// <summary>A child's margins: left, top, right, bottom.</summary>
+        internal static (int L, int T, int R, int B) Margins(View child) =>
+            child.LayoutParameters is MarginLayoutParams m ? (m.LeftMargin, m.TopMargin, m.RightMargin, m.BottomMargin) : (0, 0, 0, 0);
+
+        /// <summary>As a FrameLayout lays out: each child at its margins inside the padding, at its share of the room.</summary>
+        internal virtual void LayOutChildren()
+        {
+            int w = Width - PaddingLeft - PaddingRight, h = Height - PaddingTop - PaddingBottom;
+            foreach (var c in ShownChildren())
+            {
+                var m = Margins(c);
+                int x = PaddingLeft + m.L, y = PaddingTop + m.T;
+                c.LayOut(x, y, x + Share(c, true, w - m.L - m.R), y + Share(c, false, h - m.T - m.B));
+            }
+        }
+
+        internal override (int Width, int Height) ContentSize()
+        {
+            int w = 0, h = 0;
+            foreach (var c in ShownChildren())
+            {
+                var m = Margins(c);
+                w = Math.Max(w, Wanted(c, true) + m.L + m.R);
+                h = Math.Max(h, Wanted(c, false) + m.T + m.B);
+            }
+            return (w + PaddingLeft + PaddingRight, h + PaddingTop + PaddingBottom);
+        }
 
         public class ChildViewAddedEventArgs : EventArgs { public ChildViewAddedEventArgs(View parent, View child) { Parent = parent; Child = child; } public View Parent { get; } public View Child { get; } }
         public class ChildViewRemovedEventArgs : EventArgs { public ChildViewRemovedEventArgs(View parent, View child) { Parent = parent; Child = child; } public View Parent { get; } public View Child { get; } }

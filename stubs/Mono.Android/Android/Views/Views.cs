@@ -187,6 +187,8 @@ namespace Android.Views
         static ViewGroup.LayoutParams Params(XElement e, Android.Content.Res.ResourceTable table)
         {
             int Size(string v) => v == "match_parent" || v == "fill_parent" ? -1 : v == "wrap_content" || v == null ? -2 : (int)Android.Content.Res.Resources.App.ParseDimension(v.StartsWith("@") ? table.Resolve(v) : v);
+            var weight = Attr(e, "layout_weight");
+            if (weight != null) return new Android.Widget.LinearLayout.LayoutParams(Size(Attr(e, "layout_width")), Size(Attr(e, "layout_height"))) { Weight = float.Parse(weight, System.Globalization.CultureInfo.InvariantCulture) };
             var lp = new ViewGroup.MarginLayoutParams(Size(Attr(e, "layout_width")), Size(Attr(e, "layout_height")));
             return lp;
         }

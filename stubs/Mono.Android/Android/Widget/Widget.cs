@@ -142,11 +142,56 @@ namespace Android.Widget
         protected LinearLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public Orientation Orientation { get; set; }
 
+        /// <summary>As a LinearLayout lays out: the children one after the other along its orientation, each at its share of
+        /// the room left; the room no child takes goes to the weighted ones, by weight.</summary>
+        internal override void LayOutChildren()
+        {
+            bool vertical = Orientation == Orientation.Vertical;
+            int room = vertical ? Height - PaddingTop - PaddingBottom : Width - PaddingLeft - PaddingRight, across = vertical ? Width - PaddingLeft - PaddingRight : Height - PaddingTop - PaddingBottom;
+            var shown = ShownChildren();
+            var sizes = new int[shown.Count];
+            float weights = 0;
+            int used = 0;
+            for (int i = 0; i < shown.Count; i++)
+            {
+                var m = Margins(shown[i]);
+                float weight = (shown[i].LayoutParameters as LayoutParams)?.Weight ?? 0;
+                weights += weight;
+                int size = vertical ? shown[i].LayoutParameters?.Height ?? 0 : shown[i].LayoutParameters?.Width ?? 0;
+                sizes[i] = weight > 0 ? Math.Max(0, size) : Share(shown[i], !vertical, room - used - (vertical ? m.T + m.B : m.L + m.R));
+                used += sizes[i] + (vertical ? m.T + m.B : m.L + m.R);
+            }
+            int left = Math.Max(0, room - used), at = vertical ? PaddingTop : PaddingLeft;
+            for (int i = 0; i < shown.Count; i++)
+            {
+                var c = shown[i];
+                var m = Margins(c);
+                float weight = (c.LayoutParameters as LayoutParams)?.Weight ?? 0;
+                if (weight > 0) sizes[i] += (int)(left * weight / weights);
+                if (vertical) { int x = PaddingLeft + m.L; c.LayOut(x, at + m.T, x + Share(c, true, across - m.L - m.R), at + m.T + sizes[i]); at += m.T + sizes[i] + m.B; }
+                else { int y = PaddingTop + m.T; c.LayOut(at + m.L, y, at + m.L + sizes[i], y + Share(c, false, across - m.T - m.B)); at += m.L + sizes[i] + m.R; }
+            }
+        }
+
+        internal override (int Width, int Height) ContentSize()
+        {
+            bool vertical = Orientation == Orientation.Vertical;
+            int along = 0, across = 0;
+            foreach (var c in ShownChildren())
+            {
+                var m = Margins(c);
+                along += vertical ? Wanted(c, false) + m.T + m.B : Wanted(c, true) + m.L + m.R;
+                across = Math.Max(across, vertical ? Wanted(c, true) + m.L + m.R : Wanted(c, false) + m.T + m.B);
+            }
+            return vertical ? (across + PaddingLeft + PaddingRight, along + PaddingTop + PaddingBottom) : (along + PaddingLeft + PaddingRight, across + PaddingTop + PaddingBottom);
+        }
+
         public new class LayoutParams : MarginLayoutParams
         {
             public LayoutParams(int width, int height) : base(width, height) { }
             public LayoutParams(ViewGroup.LayoutParams p) : base(p) { }
             public GravityFlags Gravity { get; set; }
+            internal float Weight { get; set; }
         }
     }
 
