@@ -33,6 +33,7 @@ namespace AndroidHost
                 case "menu": return target == null ? "which menu item?" : Menu(target);
                 case "shortcut": return Shortcut(target);
                 case "push": return target == null ? "push KEY=VALUE ..." : Push(target);
+                case "pull": return target == null ? "pull what?" : Pull(target);
                 default: return "unknown command: " + verb + "\n" + Help;
             }
         }
@@ -122,6 +123,22 @@ namespace AndroidHost
             var groups = new List<ViewGroup>();
             for (var p = v.Parent as ViewGroup; p != null; p = p.Parent as ViewGroup) groups.Insert(0, p);
             foreach (var g in groups) g.OnInterceptTouchEvent(down);
+        }
+
+        /// <summary>A finger pulling down from the view's top to its bottom, then let go (pull to refresh): the view takes the
+        /// touch, else the first view around it that does.</summary>
+        string Pull(string target)
+        {
+            var v = FindView(target);
+            if (v == null) return "no view " + target;
+            for (var x = v; x != null; x = x.Parent as View)
+                if (x.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Down, x.Width / 2f, 0, 0)))
+                {
+                    x.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Move, x.Width / 2f, x.Height, 0));
+                    x.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Up, x.Width / 2f, x.Height, 0));
+                    return null;
+                }
+            return "nothing happens on a pull of " + target;
         }
 
         /// <summary>A tab of a tab layout on screen, by its text.</summary>

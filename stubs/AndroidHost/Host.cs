@@ -16,7 +16,7 @@ namespace AndroidHost
 {
     public sealed partial class Host : IDisposable
     {
-        public const string Help = "commands: tap ID | doubletap ID | longtap ID | type ID TEXT | menu ID | back | shortcut [N] | push KEY=VALUE... | js NAME.METHOD ARGS | screen | wait MS | quit  (ID: view id, AutomationId, x:Name, text, LIST:ROW, ID:ROW of a view in a row, or notification:N)";
+        public const string Help = "commands: tap ID | doubletap ID | longtap ID | type ID TEXT | menu ID | back | shortcut [N] | push KEY=VALUE... | pull ID | js NAME.METHOD ARGS | screen | wait MS | quit  (ID: view id, AutomationId, x:Name, text, LIST:ROW, ID:ROW of a view in a row, or notification:N)";
         static readonly XNamespace android = "http://schemas.android.com/apk/res/android";
         static Host current;
         readonly Thread ui;

@@ -96,6 +96,23 @@ namespace JalvoFen.Tests
         }
 
         [Fact]
+        public void ContentListPulledToRefreshShowsAContentRenamedSince()
+        {
+            var line1 = host.Server.Data["content"].Single(c => (string)c["Id"] == "content-line1");
+            using var app = new DroidApp(host);
+            line1["ReportNameLine1"] = "Line 1 renamed";
+            try
+            {
+                app.Send("pull pullToRefresh");
+                app.WaitFor("[1] Line 1 renamed");
+            }
+            finally
+            {
+                line1["ReportNameLine1"] = "Line 1 overview";
+            }
+        }
+
+        [Fact]
         public void StarredContentIsAFavouriteAndOpenedContentARecent()
         {
             using var app = new DroidApp(host);

@@ -392,10 +392,21 @@ namespace AndroidX.SwipeRefreshLayout.Widget
 {
     public class SwipeRefreshLayout : ViewGroup
     {
+        float downY;
         public SwipeRefreshLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public bool Refreshing { get; set; }
         public event EventHandler Refresh;
         public void SetColorSchemeResources(params int[] colorResIds) { }
+
+        /// <summary>A finger pulling the layout down: let go past the spinner's distance (64 dp, the spinner following the
+        /// finger at half its speed), the spinner shows and Refresh is raised, as the library's layout does.</summary>
+        public override bool OnTouchEvent(MotionEvent e)
+        {
+            if (!Enabled || Refreshing) return false;
+            if (e.ActionMasked == MotionEventActions.Down) downY = e.GetY();
+            else if (e.ActionMasked == MotionEventActions.Up && (e.GetY() - downY) / 2 > 64 * Resources.DisplayMetrics.Density) { Refreshing = true; Refresh?.Invoke(this, EventArgs.Empty); }
+            return true;
+        }
     }
 }
 
