@@ -76,10 +76,10 @@ namespace AndroidHost
                     }
             }
             if (v == null) return "no view " + view;
-            // ID:N of a view that each row of a list holds: the one in row N.
+            // ID:N of a view that each row of a list holds: the one in row N (of an image shown more than once: the Nth).
             if (row >= 0 && !(v is AdapterView || v is RecyclerView))
             {
-                v = ShownViews().Where(x => IdName(x.Id) == view).ElementAtOrDefault(row);
+                v = ShownViews().Where(x => IdName(x.Id) == view || ImageName(x) == view).ElementAtOrDefault(row);
                 if (v == null) return "no " + view + " in row " + row;
                 row = -1;
             }
