@@ -67,6 +67,52 @@ namespace JalvoFen.Tests
         }
 
         [Fact]
+        public void ContentOpensAgainAfterItFailedOnce()
+        {
+            using var app = new DroidApp(host);
+            var tag = (JObject)host.Server.Data["tags"].Single(t => (string)t["Fqn"] == "North.Pump1.State");
+            var states = tag["states"];
+            tag["states"] = new JArray();
+            app.Send("tap reportListView:1");
+            app.WaitFor("dialog: JalvoFen | " + app.Get<ILocalizationService>().Localize("UnexpectedErrorMessage"));
+            tag["states"] = states;
+            app.Send("tap OK");
+            app.Send("back");
+            app.WaitFor("== MainActivity");
+
+            app.Send("tap reportListView:1");
+            Assert.DoesNotContain("dialog:", app.WaitFor("[1] [x] | Pump1.State | Running"));
+        }
+
+        [Fact]
+        public void CommentOpensFromItsIconOnTheChart()
+        {
+            using var app = new DroidApp(host);
+            app.Send("tap reportListView:1");
+            app.WaitFor("ImageButton ic_comment");
+            app.Send("tap ic_comment");
+
+            Assert.Contains("EditText #commentEditText \"Burner adjusted\"", app.WaitFor("== CommentActivity"));
+        }
+
+        [Fact]
+        public void ContentListPulledToRefreshShowsAContentRenamedSince()
+        {
+            var line1 = host.Server.Data["content"].Single(c => (string)c["Id"] == "content-line1");
+            using var app = new DroidApp(host);
+            line1["ReportNameLine1"] = "Line 1 renamed";
+            try
+            {
+                app.Send("pull pullToRefresh");
+                app.WaitFor("[1] Line 1 renamed");
+            }
+            finally
+            {
+                line1["ReportNameLine1"] = "Line 1 overview";
+            }
+        }
+
+        [Fact]
         public void StarredContentIsAFavouriteAndOpenedContentARecent()
         {
             using var app = new DroidApp(host);
