@@ -39,12 +39,13 @@ namespace AndroidHost
 
         string Tap(string target, string kind)
         {
-            // A posted notification: a tap sends its content intent.
+            // A posted notification: a tap sends its content intent (and removes it, when it cancels itself).
             if (target.StartsWith("notification:") && int.TryParse(target.Substring(13), out var id))
             {
                 Notification n;
                 lock (NotificationManager.Posted) NotificationManager.Posted.TryGetValue(id, out n);
                 if (n == null) return "no notification " + id;
+                if ((n.Flags & NotificationFlags.AutoCancel) != 0) lock (NotificationManager.Posted) NotificationManager.Posted.Remove(id);
                 n.ContentIntent?.Send();
                 return null;
             }

@@ -160,7 +160,9 @@ namespace JalvoFen.Tests
             app.WaitFor("| Boiler 1 temperature above 90 degC");
             app.Send("tap notification:0");
 
-            Assert.Contains("#title1 \"North.Boiler1.Temperature\"", app.WaitFor("TALDATRAReportDetailsActivity"));
+            var screen = app.WaitFor("TALDATRAReportDetailsActivity");
+            Assert.Contains("#title1 \"North.Boiler1.Temperature\"", screen);
+            Assert.DoesNotContain("notification:0", screen);
             Assert.Equal(TimeframeType.Last24Hours, app.Get<ICurrentlySelectedService>().Report.ContentTimeFrameType);
             DroidApp.Until(() => host.Server.Data["LogUserEvent"]?.Any(e => (string)e["UserEvent"] == "AlertNotificationAccessed") == true);
         }

@@ -304,6 +304,7 @@ namespace Android.App
         public string ContentTitle { get; internal set; }
         public string ContentText { get; internal set; }
         public PendingIntent ContentIntent { get; internal set; }
+        public NotificationFlags Flags { get; set; }
 
         public class Builder : Java.Lang.Object
         {
@@ -314,11 +315,15 @@ namespace Android.App
             public Builder SetContentText(string text) { n.ContentText = text; return this; }
             public Builder SetContentIntent(PendingIntent intent) { n.ContentIntent = intent; return this; }
             public Builder SetSmallIcon(int icon) => this;
-            public Builder SetAutoCancel(bool autoCancel) => this;
+            /// <summary>Auto-cancel: a tap on the notification removes it.</summary>
+            public Builder SetAutoCancel(bool autoCancel) { n.Flags = autoCancel ? n.Flags | NotificationFlags.AutoCancel : n.Flags & ~NotificationFlags.AutoCancel; return this; }
             public Builder SetPriority(int pri) => this;
             public Notification Build() => n;
         }
     }
+
+    [Flags]
+    public enum NotificationFlags { AutoCancel = 16 }
 
     public enum NotificationImportance { Max = 5 }
 
