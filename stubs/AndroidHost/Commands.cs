@@ -59,7 +59,8 @@ namespace AndroidHost
                 if (index >= 0) { dialog.Click(index); return null; }
             }
             var a = Top;
-            if (a is FormsAppCompatActivity f && f.FormsApplication != null) return TapForms(f, target, kind);
+            // A shown dialog takes the touches: the views under it (a Forms page's too) get none.
+            if (a is FormsAppCompatActivity f && f.FormsApplication != null && ActivityThread.Dialogs.Count == 0) return TapForms(f, target, kind);
             var (view, row) = Split(target);
             var v = FindView(view);
             var tab = v == null ? TabNamed(view) : null;
@@ -67,7 +68,7 @@ namespace AndroidHost
             if (v == null && row < 0)
             {
                 // A list row shown with this text (or one of its parts).
-                var lists = ActivityThread.Dialogs.Select(d => d.ContentView).Append(Top?.ContentView).Where(r => r != null).SelectMany(Views).Where(x => x.IsShown);
+                var lists = TouchableViews();
                 foreach (var list in lists)
                     for (int i = 0; i < RowCount(list); i++)
                     {
@@ -75,11 +76,11 @@ namespace AndroidHost
                         if (text == target || text.Split(" | ").Contains(target)) return TapRow(list, i, kind);
                     }
             }
-            if (v == null) return "no view " + view;
+            if (v == null) return "no view " + view + (ActivityThread.Dialogs.Count > 0 ? " in the dialog shown" : "");
             // ID:N of a view that each row of a list holds: the one in row N.
             if (row >= 0 && !(v is AdapterView || v is RecyclerView))
             {
-                v = ShownViews().Where(x => IdName(x.Id) == view).ElementAtOrDefault(row);
+                v = TouchableViews().Where(x => IdName(x.Id) == view).ElementAtOrDefault(row);
                 if (v == null) return "no " + view + " in row " + row;
                 row = -1;
             }
@@ -128,8 +129,7 @@ namespace AndroidHost
         /// <summary>A tab of a tab layout on screen, by its text.</summary>
         Google.Android.Material.Tabs.TabLayout.Tab TabNamed(string text)
         {
-            var roots = ActivityThread.Dialogs.Select(d => d.ContentView).Append(Top?.ContentView).Where(r => r != null);
-            return roots.SelectMany(Views).OfType<Google.Android.Material.Tabs.TabLayout>().Where(t => t.IsShown)
+            return TouchableViews().OfType<Google.Android.Material.Tabs.TabLayout>()
                 .SelectMany(t => Enumerable.Range(0, t.TabCount).Select(t.GetTabAt)).FirstOrDefault(t => t.Text == text);
         }
 

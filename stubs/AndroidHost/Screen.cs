@@ -120,9 +120,16 @@ namespace AndroidHost
             return roots.SelectMany(Views).Where(v => v.IsShown).ToList();
         }
 
+        /// <summary>The views a finger reaches: a shown dialog takes the touches (the last shown), else those shown.</summary>
+        List<View> TouchableViews()
+        {
+            var dialog = ActivityThread.Dialogs.LastOrDefault();
+            return dialog == null ? ShownViews() : Views(dialog.ContentView).Where(v => v.IsShown).ToList();
+        }
+
         View FindView(string name)
         {
-            var all = ShownViews();
+            var all = TouchableViews();
             return all.FirstOrDefault(v => IdName(v.Id) == name) ?? all.FirstOrDefault(v => v is TextView t && t.Text == name) ?? all.FirstOrDefault(v => v.ContentDescription == name);
         }
 
