@@ -1,4 +1,5 @@
-// Stand-in for Rg.Plugins.Popup: popup pages kept in a stack over the app's pages (Appearing/Disappearing as on a device).
+// Stand-in for Rg.Plugins.Popup: popup pages kept in a stack over the app's pages (Appearing/Disappearing as on a device),
+// each shown in a layer over the activity's window that takes the back key.
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Rg.Plugins.Popup.Animations;
@@ -13,6 +14,9 @@ namespace Rg.Plugins.Popup.Pages
 
         /// <summary>A tap outside the popup's content: true lets the popup close.</summary>
         protected virtual bool OnBackgroundClicked() => true;
+
+        /// <summary>The back key on the popup: false lets the popup close.</summary>
+        protected override bool OnBackButtonPressed() => false;
     }
 }
 
@@ -61,6 +65,7 @@ namespace Rg.Plugins.Popup.Services
     sealed partial class PopupNavigationImpl : IPopupNavigation
     {
         readonly List<PopupPage> stack = new List<PopupPage>();
+        readonly Dictionary<PopupPage, PopupLayer> layers = new Dictionary<PopupPage, PopupLayer>();
 
         public IReadOnlyList<PopupPage> PopupStack => stack.ToArray();
 
@@ -71,6 +76,7 @@ namespace Rg.Plugins.Popup.Services
             // On screen, the popup has its platform (its alerts show).
             page.IsPlatformEnabled = true;
             page.SendAppearing();
+            layers[page] = PopupLayer.Show(page);
             return Task.CompletedTask;
         }
 
@@ -80,9 +86,10 @@ namespace Rg.Plugins.Popup.Services
             return Task.CompletedTask;
         }
 
-        void Remove(PopupPage page)
+        internal void Remove(PopupPage page)
         {
             if (!stack.Remove(page)) return;
+            if (layers.Remove(page, out var layer)) layer?.Close();
             page.SendDisappearing();
             if (page.Parent == Application.Current) page.Parent = null;
         }

@@ -94,6 +94,27 @@ namespace JalvoFen.Tests
         }
 
         [Fact]
+        public void AlertMenuClosedWithBackOpensAgainAndAsksToConfirmSuspend()
+        {
+            using var app = new DroidApp(host);
+            var text = app.Get<ILocalizationService>();
+            app.Send("tap alertsTabButton");
+            app.WaitFor("Boiler overheat");
+            app.Send("longtap Boiler overheat");
+            app.Send("tap Edit alert");
+            app.WaitFor("more_menu_vertical.png");
+            app.Send("tap more_menu_vertical.png");
+            Assert.Contains("AddMultiTagAlert", app.Send("back"));
+
+            app.Send("tap more_menu_vertical.png");
+            app.Send("tap " + text.Localize("SuspendAlert"));
+            app.WaitFor("dialog: " + text.Localize("SuspendAlertConfirmationTitle"));
+            // The dialog takes the taps: the page's menu under it doesn't open.
+            Assert.DoesNotContain("AlertMenu", app.Send("tap more_menu_vertical.png"));
+            app.Send("tap " + text.Localize("AlertCancelButton"));
+        }
+
+        [Fact]
         public void ContentIsDeletedFromItsScreenOnceConfirmed()
         {
             var spare = new JObject { ["Id"] = "content-spare", ["SourceEntityId"] = "content-spare", ["ReportNameLine1"] = "Spare overview", ["ContentType"] = 1, ["TenantId"] = "tenant-north", ["tags"] = new JArray("North.Boiler1.Temperature") };

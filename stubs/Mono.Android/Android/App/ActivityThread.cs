@@ -136,12 +136,15 @@ namespace Android.App
             if (a.State != Activity.LifeState.Resumed) a.PerformResume();
         }
 
-        /// <summary>What the back key does: a shown dialog is cancelled, else the top activity's OnBackPressed runs.</summary>
+        /// <summary>What the back key does: a shown dialog is cancelled, else the windows over the top activity (the last
+        /// shown first) may take it (a popup closes), else the top activity's OnBackPressed runs.</summary>
         public static void Back()
         {
             Dialog d;
             lock (Dialogs) d = Dialogs.LastOrDefault();
             if (d != null) { if (d.Cancelable) d.Cancel(); return; }
+            var back = new Android.Views.KeyEvent(Android.Views.KeyEventActions.Up, Android.Views.Keycode.Back);
+            if (Android.Views.WindowManager.Shown(Current).Reverse().Any(w => w.DispatchKeyEvent(back))) return;
             Current?.OnBackPressed();
         }
 

@@ -121,6 +121,9 @@ namespace Android.Views
 
         public virtual bool OnTouchEvent(MotionEvent e) => false;
 
+        /// <summary>A key for this view's window: true when the view takes it.</summary>
+        public virtual bool DispatchKeyEvent(KeyEvent e) => false;
+
         public bool RequestFocus() { SetFocused(true); return true; }
         void SetFocused(bool value)
         {

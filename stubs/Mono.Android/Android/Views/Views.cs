@@ -33,6 +33,18 @@ namespace Android.Views
 
     public class InputEvent : Java.Lang.Object { }
 
+    public enum Keycode { Back = 4 }
+
+    public enum KeyEventActions { Down = 0, Up = 1 }
+
+    /// <summary>A key pressed (Down) or let go (Up); the host sends the back key to the windows over the activity first.</summary>
+    public class KeyEvent : InputEvent
+    {
+        public KeyEvent(KeyEventActions action, Keycode code) { Action = action; KeyCode = code; }
+        public KeyEventActions Action { get; }
+        public Keycode KeyCode { get; }
+    }
+
     public sealed partial class MotionEvent : InputEvent
     {
         float x, y;
