@@ -5,6 +5,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.Json;
 using Android.App;
 using Android.Content;
 using Android.Graphics;
@@ -133,21 +134,61 @@ namespace Android.Content.PM
         }
     }
 
-    /// <summary>The launcher's shortcuts of the app: dynamic ones (replaced as a set) and pinned ones.</summary>
+    /// <summary>The launcher's shortcuts of the app: dynamic ones (replaced as a set) and pinned ones, which the launcher keeps
+    /// across the app's starts: in shortcuts.json of the app's data folder.</summary>
     public partial class ShortcutManager : Java.Lang.Object
     {
-        readonly List<ShortcutInfo> dynamicShortcuts = new List<ShortcutInfo>();
-        readonly List<ShortcutInfo> pinnedShortcuts = new List<ShortcutInfo>();
         public int MaxShortcutCountPerActivity => 4;
-        public bool SetDynamicShortcuts(IList<ShortcutInfo> shortcuts) { lock (dynamicShortcuts) { dynamicShortcuts.Clear(); dynamicShortcuts.AddRange(shortcuts.Take(MaxShortcutCountPerActivity)); } return true; }
-        public void RemoveAllDynamicShortcuts() { lock (dynamicShortcuts) dynamicShortcuts.Clear(); }
+        public bool SetDynamicShortcuts(IList<ShortcutInfo> shortcuts) { Change(false, list => { list.Clear(); list.AddRange(shortcuts.Take(MaxShortcutCountPerActivity)); }); return true; }
+        public void RemoveAllDynamicShortcuts() => Change(false, list => list.Clear());
         public Intent CreateShortcutResultIntent(ShortcutInfo shortcut) => new Intent().PutExtra("shortcut_id", shortcut?.Id);
         public bool RequestPinShortcut(ShortcutInfo shortcut, IntentSender resultIntent)
         {
             if (shortcut == null) return false;
-            lock (pinnedShortcuts) { pinnedShortcuts.RemoveAll(s => s.Id == shortcut.Id); pinnedShortcuts.Add(shortcut); }
+            Change(true, list => { list.RemoveAll(s => s.Id == shortcut.Id); list.Add(shortcut); });
             resultIntent?.PendingIntent.Send();
             return true;
+        }
+
+        static string FilePath => System.IO.Path.Combine(ActivityThread.DataDirectory(null), "shortcuts.json");
+
+        List<ShortcutInfo> Load(bool pinned)
+        {
+            lock (this)
+                return File.Exists(FilePath) ? JsonDocument.Parse(File.ReadAllText(FilePath)).RootElement.GetProperty(pinned ? "Pinned" : "Dynamic").EnumerateArray().Select(Read).ToList() : new List<ShortcutInfo>();
+        }
+
+        void Change(bool pinned, Action<List<ShortcutInfo>> change)
+        {
+            lock (this)
+            {
+                var lists = new[] { Load(false), Load(true) };
+                change(lists[pinned ? 1 : 0]);
+                File.WriteAllText(FilePath, JsonSerializer.Serialize(new { Dynamic = lists[0].Select(Write), Pinned = lists[1].Select(Write) }));
+            }
+        }
+
+        // A shortcut's intents keep their class, action, flags and text and flag extras (what a launcher's persistable bundle takes).
+        static object Write(ShortcutInfo s) => new
+        {
+            s.Id, s.ShortLabel, s.LongLabel, Icon = s.Icon?.ResId,
+            Intents = s.Intents.Select(i => new { Component = i.ComponentType?.FullName, i.Action, Flags = (int)i.Flags, Extras = i.Extras?.values.Where(e => e.Value is string || e.Value is bool).ToDictionary(e => e.Key, e => e.Value) }),
+        };
+
+        static ShortcutInfo Read(JsonElement e)
+        {
+            var intents = e.GetProperty("Intents").EnumerateArray().Select(x =>
+            {
+                var component = x.GetProperty("Component").GetString();
+                var intent = new Intent(null, component == null ? null : ActivityThread.AppAssembly.GetType(component) ?? Type.GetType(component)) { Action = x.GetProperty("Action").GetString(), Flags = (ActivityFlags)x.GetProperty("Flags").GetInt32() };
+                if (x.GetProperty("Extras").ValueKind == JsonValueKind.Object)
+                    foreach (var extra in x.GetProperty("Extras").EnumerateObject())
+                        if (extra.Value.ValueKind == JsonValueKind.String) intent.PutExtra(extra.Name, extra.Value.GetString()); else intent.PutExtra(extra.Name, extra.Value.GetBoolean());
+                return intent;
+            }).ToArray();
+            var builder = new ShortcutInfo.Builder(null, e.GetProperty("Id").GetString()).SetShortLabel(e.GetProperty("ShortLabel").GetString()).SetLongLabel(e.GetProperty("LongLabel").GetString()).SetIntents(intents);
+            if (e.GetProperty("Icon").ValueKind == JsonValueKind.Number) builder.SetIcon(Icon.CreateWithResource(null, e.GetProperty("Icon").GetInt32()));
+            return builder.Build();
         }
     }
 }

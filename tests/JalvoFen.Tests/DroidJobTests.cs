@@ -192,9 +192,10 @@ namespace JalvoFen.Tests
         private readonly AndroidHost.Host device;
 
         /// <param name="firstUse">A device where the app starts for the first time (its first-use tour shows); else the tour was seen.</param>
-        public DroidApp(Host host, bool signIn = true, bool firstUse = false)
+        /// <param name="folder">The data folder of an earlier run (the same device again); else a new one.</param>
+        public DroidApp(Host host, bool signIn = true, bool firstUse = false, string folder = null)
         {
-            var folder = Path.Combine(Host.Folder, "droid-" + Guid.NewGuid().ToString("N"));
+            Folder = folder ??= Path.Combine(Host.Folder, "droid-" + Guid.NewGuid().ToString("N"));
             Android.OS.Looper.MainLooper.Quit();
             GalaSoft.MvvmLight.Messaging.Messenger.OverrideDefault(new GalaSoft.MvvmLight.Messaging.Messenger());
             Environment.SetEnvironmentVariable("XAMARIN_ESSENTIALS_APPDATA", Path.Combine(folder, "essentials"));
@@ -207,6 +208,8 @@ namespace JalvoFen.Tests
         }
 
         public string Screen => device.Screen();
+
+        public string Folder { get; }
 
         public T Get<T>() => IOCManager.Container.Resolve<T>();
 

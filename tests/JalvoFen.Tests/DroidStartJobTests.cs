@@ -67,10 +67,17 @@ namespace JalvoFen.Tests
         [Fact]
         public void OpenedContentBecomesALauncherShortcutThatStartsTheAppOnIt()
         {
-            using var app = new DroidApp(host);
-            app.Send("tap Line 1 overview");
-            app.WaitFor("TALDATRAReportDetailsActivity");
-            app.Send("back");
+            string folder;
+            using (var first = new DroidApp(host))
+            {
+                first.Send("tap Line 1 overview");
+                first.WaitFor("TALDATRAReportDetailsActivity");
+                first.Send("back");
+                folder = first.Folder;
+            }
+
+            // The launcher keeps it: in a new run of the app it starts it on that content.
+            using var app = new DroidApp(host, signIn: false, folder: folder);
             Assert.Contains("shortcut 0: Line 1 overview", app.Send("shortcut"));
 
             app.Send("shortcut 0");
