@@ -194,11 +194,13 @@ namespace AndroidHost
             var n = NameOf(e);
             if (n != null) parts.Add("#" + n);
             if (e is XF.Page p && !string.IsNullOrEmpty(p.Title)) parts.Add(Quote(p.Title));
-            foreach (var prop in new[] { "Text", "Value", "IsToggled", "IsChecked", "Date", "Source", "Progress" })
+            foreach (var prop in new[] { "Text", "Value", "IsToggled", "Date", "Source", "Progress" })
             {
                 var v = Value(Prop(e, prop));
                 if (v != null && v != "\"\"") { parts.Add(v); break; }
             }
+            // A check box's state, beside its text.
+            if (Value(Prop(e, "IsChecked")) is string isChecked) parts.Add(isChecked);
             if (e is XF.Label l && l.Text == null && l.FormattedText != null) parts.Add(Quote(l.FormattedText.ToString()));
             if (e is XF.Entry en && string.IsNullOrEmpty(en.Text) && !string.IsNullOrEmpty(en.Placeholder)) parts.Add("hint " + Quote(en.Placeholder));
             if (e is XF.Picker pk) parts.Add(pk.SelectedIndex >= 0 && pk.SelectedIndex < pk.Items.Count ? Quote(pk.Items[pk.SelectedIndex]) : "(none)");
@@ -229,6 +231,15 @@ namespace AndroidHost
             if (!plainLayout) sb.AppendLine(pad + Describe(e)); else depth--;
             if (e is XF.TabbedPage tabs) sb.AppendLine(pad + "  tabs: " + string.Join(" ", tabs.Children.Select(c => c == tabs.CurrentPage ? $"[*{c.Title}]" : $"[{c.Title}]")));
             if (e is XF.Page pg) foreach (var item in pg.ToolbarItems) sb.AppendLine(pad + "  toolbar: [" + item.Text + "]");
+            // A chart's series as it plots them: label, number of points, first and last values (each item's YBindingPath).
+            if (e is XF.View && Prop(e, "Series") is IEnumerable series)
+                foreach (var s in series)
+                {
+                    var points = (Prop(s, "ItemsSource") as IEnumerable)?.Cast<object>().ToList() ?? new List<object>();
+                    var path = Prop(s, "YBindingPath") as string;
+                    sb.AppendLine(pad + $"  series {Quote(Prop(s, "Label") as string ?? "")}: {points.Count} points" +
+                        (points.Count > 0 && path != null ? $", first {Value(Prop(points[0], path))}, last {Value(Prop(points[^1], path))}" : ""));
+                }
             if (e is XF.ListView list)
             {
                 var headers = GroupHeaders(list);

@@ -85,12 +85,15 @@ public class JobTests
         phone.Send("tap Log");
         phone.Send("tap Log_ListView:0");
         phone.Send("tap VIEW");
-        phone.WaitFor("LogChart");
+        var rpm = lines.Skip(3).Select(l => l.Split(',')[1]).ToList();
+        Assert.Contains($"series \"{phone.Vm.m_BtDataList[1].m_strShortTitle}\": {rpm.Count} points, first {rpm[0]}, last {rpm[^1]}", phone.WaitFor("LogChart"));
         var series = phone.Field<Syncfusion.SfChart.XForms.SfChart>("Chart_Graph").Series.Cast<Syncfusion.SfChart.XForms.LineSeries>().ToList();
         Assert.Equal(new[] { 1, 12, 6, 7, 17, 9 }.Select(i => phone.Vm.m_BtDataList[i].m_strShortTitle), series.Select(s => s.Label));
         Assert.Equal(lines.Skip(3).Select(l => double.Parse(l.Split(',')[1])), series[0].Points.Select(p => (double)p.Y));
         Assert.True(series[0].YAxis.OpposedPosition);
         Assert.Null(series[1].YAxis);
+        // A double tap offers the channels to chart, those charted checked.
+        Assert.Contains("#chkLogItem1 \"01.Module::ENGINE SPEED [ᴹE/SPEED]\" [x]", phone.Send("doubletap Chart_Graph"));
     }
 
     [Fact]
