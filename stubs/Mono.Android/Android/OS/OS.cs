@@ -50,7 +50,7 @@ namespace Android.OS
         {
             var queue = main.queue;
             main.thread = Thread.CurrentThread;
-            SynchronizationContext.SetSynchronizationContext(new LooperSynchronizationContext());
+            SynchronizationContext.SetSynchronizationContext(new LooperSynchronizationContext(queue));
             foreach (var action in queue.GetConsumingEnumerable())
             {
                 try { action(); }
@@ -66,13 +66,18 @@ namespace Android.OS
             old.CompleteAdding();
         }
 
+        /// <summary>The context of one Loop: what its work awaits comes back to that Loop, and ends with it (as a process's
+        /// work ends with the process), not in the next app's Loop.</summary>
         sealed class LooperSynchronizationContext : SynchronizationContext
         {
-            public override void Post(SendOrPostCallback d, object state) => main.Post(() => d(state));
+            readonly BlockingCollection<Action> queue;
+            public LooperSynchronizationContext(BlockingCollection<Action> queue) { this.queue = queue; }
+            bool Add(Action action) { try { queue.Add(action); return true; } catch (InvalidOperationException) { return false; } }
+            public override void Post(SendOrPostCallback d, object state) => Add(() => d(state));
             public override void Send(SendOrPostCallback d, object state)
             {
                 if (Thread.CurrentThread == main.thread) d(state);
-                else { var done = new ManualResetEventSlim(); main.Post(() => { try { d(state); } finally { done.Set(); } }); done.Wait(); }
+                else { var done = new ManualResetEventSlim(); if (Add(() => { try { d(state); } finally { done.Set(); } })) done.Wait(); }
             }
             public override SynchronizationContext CreateCopy() => this;
         }
