@@ -102,7 +102,11 @@ namespace Mimeno.Tests
             await F.SignInAsync();
             var expenses = F.Domains.Expenses;
             var saved = await expenses.SaveExpenseAsync(new AddExpenseData { Amount = 33.10m, ExpenseType = "Dental", ProviderName = "Smile Dental", ServiceStartDate = new DateTime(2026, 11, 3), DependentName = "Jane Doe" });
-            var listed = (await expenses.GetExpensesAsync(false)).Single(c => c.ClaimId == saved.ClaimId);
+            var second = await expenses.SaveExpenseAsync(new AddExpenseData { Amount = 33.10m, ExpenseType = "Vision", ProviderName = "Clear Sight", ServiceStartDate = new DateTime(2026, 11, 3), DependentName = "Jane Doe" });
+            Assert.NotEqual(saved.ClaimId, second.ClaimId);
+            var claims = await expenses.GetExpensesAsync(false);
+            var listed = claims.Single(c => c.ClaimId == saved.ClaimId);
+            Assert.Equal("Clear Sight", claims.Single(c => c.ClaimId == second.ClaimId).Provider);
             Assert.Equal("11/03/2026", listed.ClaimDate);
             Assert.Empty(await expenses.GetExpensesAsync(new DateTime(2026, 11, 4), new DateTime(2026, 11, 30), ""));
             var detail = await expenses.GetCompleteExpenseDetailAsync("C100");

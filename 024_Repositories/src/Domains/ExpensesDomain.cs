@@ -55,22 +55,18 @@ namespace Repositories.Domains
         }
         public async Task<ExpenseDetail> SaveExpenseAsync(AddExpenseData data)
         {
-            // The key holds only the amount, so two different expenses with the same amount share
-            // a key under the default caching options.
             var cacheKey = $"SaveExpense:{data.Amount}";
-            return await CheckCacheAsync(() => _expenseService.SaveExpenseAsync(data), cacheKey);
+            return await CheckCacheAsync(() => _expenseService.SaveExpenseAsync(data), cacheKey, false);
         }
         public async Task<ExpenseDetail> UpdateExpenseAsync(UpdateExpenseData data)
         {
-            // Keyed by claimid alone, so only the claim, not the other updated fields, tells calls
-            // apart.
             var cacheKey = $"UpdateExpense:{data.claimid}";
-            return await CheckCacheAsync(() => _expenseService.UpdateExpenseAsync(data), cacheKey);
+            return await CheckCacheAsync(() => _expenseService.UpdateExpenseAsync(data), cacheKey, false);
         }
         public async Task<NotImplementedException> AddJournalEntryAsync(JournalEntry data)
         {
             var cacheKey = $"AddJournalEntry:{data.note}";
-            return await CheckCacheAsync(() => _expenseService.AddJournalEntryAsync(data), cacheKey);
+            return await CheckCacheAsync(() => _expenseService.AddJournalEntryAsync(data), cacheKey, false);
         }
 
         public async Task<List<ExpenseDocumentation>> GetDocumentDetailsAsync(string expenseId)
