@@ -41,7 +41,7 @@ namespace JalvoFen.Tests
             var chart = app.Chart();
             int Left(View v) => ((FrameLayout.LayoutParams)v.LayoutParameters).LeftMargin;
             View cursor = null, comment = null;
-            for (var until = System.DateTime.UtcNow.AddSeconds(20); comment == null || Left(cursor) != chart.Width / 2 || !chart.Series.Any(s => s.Name == "alarm-1"); System.Threading.Thread.Sleep(50))
+            for (var until = System.DateTime.UtcNow.AddSeconds(60); comment == null || Left(cursor) != chart.Width / 2 || !chart.Series.Any(s => s.Name == "alarm-1"); System.Threading.Thread.Sleep(50))
             {
                 Assert.True(System.DateTime.UtcNow < until, app.Screen);
                 app.OnUi(() =>

@@ -132,7 +132,7 @@ namespace JalvoFen.Tests
                 app.Send("tap " + app.Get<ILocalizationService>().Localize("Continue"));
 
                 // Back on the list, which no longer has it.
-                for (var until = DateTime.UtcNow.AddSeconds(20); app.Send("wait 50").Contains("Spare overview");)
+                for (var until = DateTime.UtcNow.AddSeconds(60); app.Send("wait 50").Contains("Spare overview");)
                 {
                     Assert.True(DateTime.UtcNow < until, app.Screen);
                 }

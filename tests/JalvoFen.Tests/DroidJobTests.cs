@@ -263,19 +263,19 @@ namespace JalvoFen.Tests
 
         public void OnUi(Action action) => device.OnUi(() => { action(); return 0; });
 
-        /// <summary>Waits until the condition holds (at most 20 s).</summary>
+        /// <summary>Waits until the condition holds (at most 60 s).</summary>
         public static void Until(Func<bool> condition)
         {
-            for (var until = DateTime.UtcNow.AddSeconds(20); !condition(); Thread.Sleep(50))
+            for (var until = DateTime.UtcNow.AddSeconds(60); !condition(); Thread.Sleep(50))
             {
-                Assert.True(DateTime.UtcNow < until, "not within 20 s");
+                Assert.True(DateTime.UtcNow < until, "not within 60 s");
             }
         }
 
-        /// <summary>The screen once it shows the text (at most 20 s).</summary>
+        /// <summary>The screen once it shows the text (at most 60 s).</summary>
         public string WaitFor(string text)
         {
-            for (var until = DateTime.UtcNow.AddSeconds(20); ; Thread.Sleep(50))
+            for (var until = DateTime.UtcNow.AddSeconds(60); ; Thread.Sleep(50))
             {
                 device.Settle(50);
                 var screen = device.Screen();

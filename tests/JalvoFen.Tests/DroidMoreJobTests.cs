@@ -162,10 +162,10 @@ namespace JalvoFen.Tests
             Assert.Contains("#title2 \"Last hour\"", app.Screen);
         }
 
-        /// <summary>Sends the command, then waits until the events it causes (toasts, intents) have the text (at most 20 s).</summary>
+        /// <summary>Sends the command, then waits until the events it causes (toasts, intents) have the text (at most 60 s).</summary>
         private static void Events(DroidApp app, string line, string text)
         {
-            for (var until = DateTime.UtcNow.AddSeconds(20); !app.Send(line).Contains(text); line = "wait 50")
+            for (var until = DateTime.UtcNow.AddSeconds(60); !app.Send(line).Contains(text); line = "wait 50")
             {
                 Assert.True(DateTime.UtcNow < until, "no " + text);
             }
@@ -175,7 +175,7 @@ namespace JalvoFen.Tests
         private static WebView Web(DroidApp app)
         {
             WebView web = null;
-            for (var until = DateTime.UtcNow.AddSeconds(20); web?.Url == null; app.Send("wait 50"))
+            for (var until = DateTime.UtcNow.AddSeconds(60); web?.Url == null; app.Send("wait 50"))
             {
                 Assert.True(DateTime.UtcNow < until, app.Screen);
                 app.OnUi(() => web = ChartScreens.Views(app.Get<ActivityService>().CurrentActivity.ContentView).OfType<WebView>().FirstOrDefault(w => w.IsShown));

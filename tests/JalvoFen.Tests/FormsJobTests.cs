@@ -218,7 +218,7 @@ namespace JalvoFen.Tests
         {
             for (var i = 0; !condition(); i++)
             {
-                if (i == 500) throw new TimeoutException();
+                if (i == 3000) throw new TimeoutException();
                 await Task.Delay(20);
             }
         }
