@@ -63,6 +63,7 @@ namespace AndroidHost
             if (v is ICheckable c) parts.Add(c.Checked ? "[x]" : "[ ]");
             if (ImageName(v) is string image) parts.Add(image);
             if (v is ProgressBar p && !p.Indeterminate) parts.Add($"{p.Progress}/{p.Max}");
+            if (v is Spinner sp && sp.SelectedItemPosition >= 0) parts.Add($"picked [{sp.SelectedItemPosition}]");
             if (v is Android.Webkit.WebView w) parts.Add(w.Url ?? (w.Html == null ? "" : "html " + w.Html.Length + " chars"));
             if (v is Android.Webkit.WebView js && js.JavascriptInterfaceNames.Count > 0) parts.Add("(js " + string.Join(" ", js.JavascriptInterfaceNames) + ")");
             if (v is Google.Android.Material.Tabs.TabLayout tabs)
