@@ -40,13 +40,14 @@ namespace AndroidHost
 
         string Tap(string target, string kind)
         {
-            // A posted notification: a tap sends its content intent (and removes it, when it cancels itself).
-            if (target.StartsWith("notification:") && int.TryParse(target.Substring(13), out var id))
+            // The Nth posted notification listed: a tap sends its content intent (and removes it, when it cancels itself).
+            if (target.StartsWith("notification:") && int.TryParse(target.Substring(13), out var nth))
             {
-                Notification n;
-                lock (NotificationManager.Posted) NotificationManager.Posted.TryGetValue(id, out n);
-                if (n == null) return "no notification " + id;
-                if ((n.Flags & NotificationFlags.AutoCancel) != 0) lock (NotificationManager.Posted) NotificationManager.Posted.Remove(id);
+                KeyValuePair<(string, int), Notification> posted = default;
+                lock (NotificationManager.Posted) if (nth >= 0 && nth < NotificationManager.Posted.Count) posted = NotificationManager.Posted.GetAt(nth);
+                var n = posted.Value;
+                if (n == null) return "no notification " + nth;
+                if ((n.Flags & NotificationFlags.AutoCancel) != 0) lock (NotificationManager.Posted) NotificationManager.Posted.Remove(posted.Key);
                 n.ContentIntent?.Send();
                 return null;
             }

@@ -46,7 +46,8 @@ namespace AndroidHost
                 }
                 if (d.ContentView != null) Print(sb, d.ContentView, 1);
             }
-            lock (NotificationManager.Posted) foreach (var n in NotificationManager.Posted) sb.AppendLine($"notification:{n.Key} {n.Value.ContentTitle} | {n.Value.ContentText}");
+            int shown = 0;
+            lock (NotificationManager.Posted) foreach (var n in NotificationManager.Posted.Values) sb.AppendLine($"notification:{shown++} {n.ContentTitle} | {n.ContentText}");
             return sb.ToString().TrimEnd();
         });
 

@@ -204,11 +204,14 @@ namespace JalvoFen.Tests
 
             app.Send("push TypeOfAlert=TAG RowName=North.Boiler1.Temperature Message=Boiler 1 temperature above 90 degC");
             app.WaitFor("| Boiler 1 temperature above 90 degC");
-            app.Send("tap notification:0");
+            app.Send("push TypeOfAlert=TAG RowName=North.Boiler2.Pressure Message=Boiler 2 pressure above 12 bar");
+            Assert.Contains("notification:0 JalvoFen | Boiler 1 temperature above 90 degC", app.WaitFor("notification:1 JalvoFen | Boiler 2 pressure above 12 bar"));
+            app.Send("tap notification:1");
 
             var screen = app.WaitFor("TALDATRAReportDetailsActivity");
-            Assert.Contains("#title1 \"North.Boiler1.Temperature\"", screen);
-            Assert.DoesNotContain("notification:0", screen);
+            Assert.Contains("#title1 \"North.Boiler2.Pressure\"", screen);
+            Assert.Contains("notification:0 JalvoFen | Boiler 1 temperature above 90 degC", screen);
+            Assert.DoesNotContain("notification:1", screen);
             Assert.Equal(TimeframeType.Last24Hours, app.Get<ICurrentlySelectedService>().Report.ContentTimeFrameType);
             DroidApp.Until(() => host.Server.Data["LogUserEvent"]?.Any(e => (string)e["UserEvent"] == "AlertNotificationAccessed") == true);
         }

@@ -336,13 +336,13 @@ namespace Android.App
         public void EnableLights(bool lights) { }
     }
 
-    /// <summary>Keeps the notifications posted, by id; the host prints them.</summary>
+    /// <summary>Keeps the notifications posted, in the order posted, by tag and id (a new one with the same pair replaces the old); the host prints them.</summary>
     public class NotificationManager : Java.Lang.Object
     {
-        public static readonly Dictionary<int, Notification> Posted = new Dictionary<int, Notification>();
-        public void Notify(int id, Notification notification) { lock (Posted) Posted[id] = notification; }
-        public void Notify(string tag, int id, Notification notification) => Notify(id, notification);
-        public void Cancel(int id) { lock (Posted) Posted.Remove(id); }
+        public static readonly OrderedDictionary<(string Tag, int Id), Notification> Posted = new OrderedDictionary<(string Tag, int Id), Notification>();
+        public void Notify(int id, Notification notification) => Notify(null, id, notification);
+        public void Notify(string tag, int id, Notification notification) { lock (Posted) Posted[(tag, id)] = notification; }
+        public void Cancel(int id) { lock (Posted) Posted.Remove((null, id)); }
         public void CreateNotificationChannel(NotificationChannel channel) { }
     }
 
