@@ -87,12 +87,16 @@ namespace JalvoFen.Droid
         }
 
         /// <summary>
-        /// Closes the Forms page on top, if the screen on top shows one.
+        /// Closes the Forms page on top, if the screen on top shows one; the screen under it is the
+        /// current one as this returns, so the caller goes on from there.
         /// </summary>
         private static void Close()
         {
-            var activity = ActivityService.CurrentActivity as FormsPageActivity;
-            activity?.RunOnUiThread(activity.Finish);
+            if (ActivityService.CurrentActivity is FormsPageActivity activity)
+            {
+                activity.Finish();
+                ActivityService.CurrentActivity = activity.Under;
+            }
         }
     }
 }

@@ -45,6 +45,22 @@ namespace JalvoFen.Tests
         }
 
         [Fact]
+        public void ContentWithAddedTagsIsLeftForTheList()
+        {
+            using var app = new DroidApp(host);
+            app.Send("tap Line 1 overview");
+            app.WaitFor("TALDATRAReportDetailsActivity");
+            app.Send("tap Show quick view button text");
+            app.Send("tap report_details_tag_add");
+            app.WaitFor("[2] North.Boiler2.Pressure");
+            app.Send("tap North.Boiler2.Pressure");
+            app.Send("tap Add");
+            app.WaitFor("[2] Boiler2.Pressure | ");
+
+            Assert.Contains("== MainActivity", app.Send("back"));
+        }
+
+        [Fact]
         public void SavedContentIsEditedInPlaceAndReopensOnItsTimeFramesRange()
         {
             JToken Line1() => host.Server.Data["content"].Single(c => (string)c["Id"] == "content-line1");

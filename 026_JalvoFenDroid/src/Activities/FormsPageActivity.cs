@@ -20,9 +20,15 @@ namespace JalvoFen.Droid.Activities
         /// </summary>
         internal static readonly Queue<Xamarin.Forms.Page> PendingPages = new Queue<Xamarin.Forms.Page>();
 
+        /// <summary>
+        /// The screen the page was shown over.
+        /// </summary>
+        internal Activity Under { get; private set; }
+
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
+            Under = IOCManager.Container.Resolve<ActivityService>().CurrentActivity;
             IOCManager.Container.Resolve<ActivityService>().CurrentActivity = this;
 
             Xamarin.Forms.Page page;
