@@ -84,6 +84,28 @@ namespace JalvoFen.Tests
         }
 
         [Fact]
+        public void EditedContentKeepsItsAsset()
+        {
+            JToken Line1() => host.Server.Data["content"].Single(c => (string)c["Id"] == "content-line1");
+            var seeded = Line1().DeepClone();
+            try
+            {
+                using var app = new DroidApp(host);
+                app.Send("tap Line 1 overview");
+                app.WaitFor("TALDATRAReportDetailsActivity");
+                app.Send("menu SaveContentMenuItem");
+                app.WaitFor("#linkToAsset \"Boiler 1\"");
+                app.Send("tap " + app.Get<ILocalizationService>().Localize("SaveContentButton"));
+                DroidApp.Until(() => Line1()["CreatedBy"] != null);
+                Assert.Equal((string)seeded["AssetId"], (string)Line1()["AssetId"]);
+            }
+            finally
+            {
+                Line1().Replace(seeded);
+            }
+        }
+
+        [Fact]
         public void QuickViewTagLongPressOpensItsInformation()
         {
             using var app = new DroidApp(host);

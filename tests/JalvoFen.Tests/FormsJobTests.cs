@@ -59,11 +59,11 @@ namespace JalvoFen.Tests
                 var cell = Cell(list, 0);
                 Tap(Descendants(cell.View).OfType<ToggleButton>().Single());
                 list.NotifyRowTapped(0, cell);
-                await Until(() => Top is AssetDetailsPage && Get<IMostRecentlyUsedService>().MostRecentReportsList.RecentItems.FirstOrDefault()?.Id == "asset-boiler1");
+                await Until(() => Top is AssetDetailsPage && Get<IMostRecentlyUsedService>().MostRecentReportsList.RecentItems.FirstOrDefault()?.Id == "0d5e2c8a-4b71-4f3e-9a26-b18c7e5f3a90");
             });
 
             Assert.Equal("Boiler 1", ((AssetDetailsViewModel)Top.BindingContext).AssetItem.Name);
-            Assert.Contains((await Get<IFavoriteReportsService>().GetFavorites()).FavoritesItems, f => f.Id == "asset-boiler1" && f.Type == FavoriteType.Asset);
+            Assert.Contains((await Get<IFavoriteReportsService>().GetFavorites()).FavoritesItems, f => f.Id == "0d5e2c8a-4b71-4f3e-9a26-b18c7e5f3a90" && f.Type == FavoriteType.Asset);
         }
 
         [Fact]
@@ -157,7 +157,7 @@ namespace JalvoFen.Tests
 
             var saved = host.Server.Data["content"].Single(c => (string)c["ReportNameLine1"] == "Boiler watch");
             saved.Remove();
-            Assert.Equal(new[] { "asset-boiler1", "/North Plant", "74" }, new[] { "AssetId", "Location", "SharedMode" }.Select(k => (string)saved[k]));
+            Assert.Equal(new[] { "0d5e2c8a-4b71-4f3e-9a26-b18c7e5f3a90", "/North Plant", "74" }, new[] { "AssetId", "Location", "SharedMode" }.Select(k => (string)saved[k]));
         }
 
         [Fact]
