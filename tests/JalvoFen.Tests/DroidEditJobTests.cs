@@ -61,7 +61,7 @@ namespace JalvoFen.Tests
         }
 
         [Fact]
-        public void SavedContentIsEditedInPlaceAndReopensOnItsTimeFramesRange()
+        public void SavedContentIsEditedInPlaceWithItsAssetAndReopensOnItsTimeFramesRange()
         {
             JToken Line1() => host.Server.Data["content"].Single(c => (string)c["Id"] == "content-line1");
             var seeded = Line1().DeepClone();
@@ -75,11 +75,12 @@ namespace JalvoFen.Tests
                 app.Send("tap 5");
                 app.WaitFor("#title2 \"Last week\"");
                 app.Send("menu SaveContentMenuItem");
-                app.WaitFor("#autosaveContentName \"Line 1 overview\"");
+                Assert.Contains("#linkToAsset \"Boiler 1\"", app.WaitFor("#autosaveContentName \"Line 1 overview\""));
                 app.Send("type autosaveContentName Line 1 last week");
                 app.Send("tap " + app.Get<ILocalizationService>().Localize("SaveContentButton"));
                 DroidApp.Until(() => (string)Line1()["ReportNameLine1"] == "Line 1 last week");
                 Assert.Equal(count, host.Server.Data["content"].Count());
+                Assert.Equal((string)seeded["AssetId"], (string)Line1()["AssetId"]);
 
                 // Back on the list (reloaded), it opens on the time frame it was saved with: last week's range (ending on Monday), its state tag charted.
                 app.Send("back");
@@ -92,28 +93,6 @@ namespace JalvoFen.Tests
                 lastWeek.UpdateContentTimeFrame(TimeframeType.LastWeek);
                 Assert.DoesNotContain("Unexpected error", app.WaitFor("Pump1.State | Running"));
                 Assert.Equal(lastWeek.EndTime, app.Get<ICurrentlySelectedService>().TALDATRADataService.CurrentContentDetails.EndTime?.ToUniversalTime());
-            }
-            finally
-            {
-                Line1().Replace(seeded);
-            }
-        }
-
-        [Fact]
-        public void EditedContentKeepsItsAsset()
-        {
-            JToken Line1() => host.Server.Data["content"].Single(c => (string)c["Id"] == "content-line1");
-            var seeded = Line1().DeepClone();
-            try
-            {
-                using var app = new DroidApp(host);
-                app.Send("tap Line 1 overview");
-                app.WaitFor("TALDATRAReportDetailsActivity");
-                app.Send("menu SaveContentMenuItem");
-                app.WaitFor("#linkToAsset \"Boiler 1\"");
-                app.Send("tap " + app.Get<ILocalizationService>().Localize("SaveContentButton"));
-                DroidApp.Until(() => Line1()["CreatedBy"] != null);
-                Assert.Equal((string)seeded["AssetId"], (string)Line1()["AssetId"]);
             }
             finally
             {
