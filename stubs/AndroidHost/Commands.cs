@@ -210,6 +210,8 @@ namespace AndroidHost
             {
                 case XF.Button b: b.SendClicked(); if (taps == 2) b.SendClicked(); return null;
                 case XF.ImageButton ib: ib.SendClicked(); return null;
+                // A touch gives an entry or editor focus, as the keyboard comes up.
+                case XF.InputView input: input.Focus(); return null;
                 case XF.Switch s: s.IsToggled = !s.IsToggled; return null;
                 case XF.CheckBox c: c.IsChecked = !c.IsChecked; return null;
                 case XF.Page p when p.Parent is XF.TabbedPage t: t.CurrentPage = p; return null;

@@ -417,8 +417,8 @@ namespace JalvoFenServer
                     return (200, new JValue(id));
                 case "GetContentV3":
                     var entity = data["content"].FirstOrDefault(c => (string)c["SourceEntityId"] == Query("sourceEntityId") || EntityId(c) == Query("sourceEntityId"));
-                    // A content linked to an asset has one link, the asset its destination.
-                    return entity == null ? (404, new JObject()) : (200, new JObject { ["EntityId"] = EntityId(entity), ["Name"] = entity["ReportNameLine1"], ["CreatedBy"] = entity["CreatedBy"],
+                    // A content linked to an asset has one link, the asset its destination. A content not saved yet is an empty entity.
+                    return entity == null ? (200, new JObject()) : (200, new JObject { ["EntityId"] = EntityId(entity), ["Name"] = entity["ReportNameLine1"], ["CreatedBy"] = entity["CreatedBy"],
                         ["links"] = new JArray(new[] { (string)entity["AssetId"] }.Where(a => !string.IsNullOrEmpty(a)).Select(a => new JObject { ["sourceEntityId"] = EntityId(entity), ["destinationEntityId"] = a })) });
                 case "GetTagEntityList":
                     // The entities of the tags named (one page holding them all).

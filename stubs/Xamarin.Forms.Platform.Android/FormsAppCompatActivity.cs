@@ -32,8 +32,30 @@ namespace Xamarin.Forms.Platform.Android
             application.ModalPushed += (s, e) => ActivityThread.Post(UpdateVisiblePages);
             application.ModalPopped += (s, e) => ActivityThread.Post(UpdateVisiblePages);
             application.PropertyChanged += (s, e) => { if (e.PropertyName == nameof(FormsApplication.MainPage)) ActivityThread.Post(UpdateVisiblePages); };
+            TakeFocusRequests(application);
+            application.DescendantAdded += (s, e) => TakeFocusRequests(e.Element);
             MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, args) => { if (Shows(page)) ShowAlert(args); });
             MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (page, args) => { if (Shows(page)) ShowActionSheet(args); });
+        }
+
+        VisualElement focused;
+
+        /// <summary>Focus() and Unfocus() of the app's elements are answered as their renderers do: one element of the
+        /// screen has focus at a time, and only an enabled, visible one takes it.</summary>
+        void TakeFocusRequests(Element element)
+        {
+            if (element is VisualElement ve) { ve.FocusChangeRequested -= OnFocusChangeRequested; ve.FocusChangeRequested += OnFocusChangeRequested; }
+            foreach (var child in ((IElementController)element).LogicalChildren) TakeFocusRequests(child);
+        }
+
+        void OnFocusChangeRequested(object sender, VisualElement.FocusRequestArgs args)
+        {
+            var element = (VisualElement)sender;
+            if (args.Focus && (!element.IsEnabled || !element.IsVisible)) return;
+            args.Result = true;
+            if (!args.Focus) { if (focused == element) focused = null; }
+            else if (focused != element) { focused?.Unfocus(); focused = element; }
+            ((IElementController)element).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, args.Focus);
         }
 
         /// <summary>A page of this activity's app (its pages, modals and popups have the app as their last parent); a page

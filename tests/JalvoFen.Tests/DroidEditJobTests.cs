@@ -101,6 +101,36 @@ namespace JalvoFen.Tests
         }
 
         [Fact]
+        public void NewContentIsSavedWithTheAssetPickedOnItsSavePage()
+        {
+            JToken Saved() => host.Server.Data["content"].SingleOrDefault(c => (string)c["ReportNameLine1"] == "Boiler 2 watch");
+            try
+            {
+                using var app = new DroidApp(host);
+                app.Send("push TypeOfAlert=TAG RowName=North.Boiler2.Pressure Message=Boiler 2 pressure above 12 bar");
+                app.WaitFor("notification:0");
+                app.Send("tap notification:0");
+                app.WaitFor("#title1 \"North.Boiler2.Pressure\"");
+                app.Send("menu SaveContentMenuItem");
+                app.WaitFor("#autosaveContentName");
+                app.Send("tap linkToAsset");
+                app.Send("type autosearchBar Boiler");
+                app.WaitFor("[0] Boiler 1");
+                app.Send("tap Boiler 1");
+                app.WaitFor("#linkToAsset \"Boiler 1\"");
+                app.Send("type autosaveContentName Boiler 2 watch");
+                app.Send("tap " + app.Get<ILocalizationService>().Localize("SaveContentButton"));
+
+                DroidApp.Until(() => Saved() != null);
+                Assert.Equal((string)host.Server.Data["assets"][0]["Id"], (string)Saved()["AssetId"]);
+            }
+            finally
+            {
+                Saved()?.Remove();
+            }
+        }
+
+        [Fact]
         public void QuickViewTagLongPressOpensItsInformation()
         {
             using var app = new DroidApp(host);

@@ -214,6 +214,12 @@ namespace JalvoFen.Tests
             Assert.DoesNotContain("notification:1", screen);
             Assert.Equal(TimeframeType.Last24Hours, app.Get<ICurrentlySelectedService>().Report.ContentTimeFrameType);
             DroidApp.Until(() => host.Server.Data["LogUserEvent"]?.Any(e => (string)e["UserEvent"] == "AlertNotificationAccessed") == true);
+
+            // The other notification, tapped over that tag's screen, starts the app's task again on its own tag.
+            app.Send("tap notification:0");
+            app.WaitFor("#title1 \"North.Boiler1.Temperature\"");
+            app.Send("back");
+            app.WaitFor("[1] Line 1 overview");
         }
 
         [Fact]

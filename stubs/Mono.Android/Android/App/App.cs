@@ -296,7 +296,12 @@ namespace Android.App
         TaskStackBuilder(Context context) { this.context = context; }
         public static TaskStackBuilder Create(Context context) => new TaskStackBuilder(context);
         public TaskStackBuilder AddNextIntent(Intent nextIntent) { intents.Add(nextIntent); return this; }
-        public void StartActivities() { foreach (var i in intents) context.StartActivity(i); }
+        /// <summary>As Android's does: the first intent is the root of a new task, which replaces the task that was there.</summary>
+        public void StartActivities()
+        {
+            if (intents.Count > 0) intents[0] = new Intent(intents[0]).AddFlags(ActivityFlags.NewTask | ActivityFlags.ClearTask);
+            foreach (var i in intents) context.StartActivity(i);
+        }
     }
 
     public class Notification : Java.Lang.Object
