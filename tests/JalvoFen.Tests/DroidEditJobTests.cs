@@ -123,6 +123,9 @@ namespace JalvoFen.Tests
 
                 DroidApp.Until(() => Saved() != null);
                 Assert.Equal((string)host.Server.Data["assets"][0]["Id"], (string)Saved()["AssetId"]);
+                app.WaitFor("#title1 \"Boiler 2 watch\"");
+                app.Send("tap Show quick view button text");
+                Assert.DoesNotContain("[1] Boiler2.Pressure", app.WaitFor("[0] Boiler2.Pressure"));
             }
             finally
             {

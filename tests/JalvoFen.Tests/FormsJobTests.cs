@@ -135,6 +135,9 @@ namespace JalvoFen.Tests
         public async Task SaveContentStoresItsNameAssetAndSharing()
         {
             using var app = new DroidApp(host);
+            // The content screen the page is opened from.
+            Get<ICurrentlySelectedService>().Setup();
+            Get<ICurrentlySelectedService>().TALDATRADataService.CurrentContentDetails = new TALDATRAContentDetails();
             var upsert = new ContentUpsert();
             upsert.upsert.LayoutInfo.TagDetails.Add(new TagDetail { TagName = "North.Boiler1.Temperature" });
             var added = new TaskCompletionSource<bool>();

@@ -636,9 +636,9 @@ namespace JalvoFen.ViewModel
                     currentlySelectedService.Report.Name1 = currentlySelectedService.TALDATRADataService.CurrentContentDetails.Title;
                     foreach (var tag in taldatraDataService.CurrentContentDetails.Tags)
                     {
-                        // Tag FQNs are appended only when the list already exists. Existing
-                        // entries are not cleared, so repeated adds can duplicate FQNs.
-                        if (currentlySelectedService.Report.CustomTagFQNs != null)
+                        // Tag FQNs are appended only when the list already exists, and only
+                        // those it does not hold yet, so each tag is listed once.
+                        if (currentlySelectedService.Report.CustomTagFQNs != null && !currentlySelectedService.Report.CustomTagFQNs.Contains(tag.Fqn))
                         {
                             currentlySelectedService.Report.CustomTagFQNs.Add(tag.Fqn);
                         }

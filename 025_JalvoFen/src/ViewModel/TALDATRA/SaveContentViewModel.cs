@@ -285,7 +285,10 @@ namespace JalvoFen.ViewModel.TALDATRA
                 upsert.SharedMode = (int)(Visibleto1 == ArrayShared[1] ? ShareType.MyTeam : ShareType.OnlyMe);
                 if (string.IsNullOrEmpty(upsert.SourceEntityId))
                 {
-                    await dataAccessService.AddContentDetails(ContentDetails);
+                    // The screen it was saved from becomes the new content (ContentRefershForAddEvent).
+                    var currentContent = IOCManager.Container.Resolve<ICurrentlySelectedService>().TALDATRADataService.CurrentContentDetails;
+                    currentContent.ContentId = await dataAccessService.AddContentDetails(ContentDetails);
+                    currentContent.Title = upsert.Name;
                     Messenger.Default.Send(MessengerMessage.NewContentAdded);
                 }
                 else

@@ -233,6 +233,8 @@ namespace JalvoFen.Droid.Activities.ReportDetails.TALDATRA
                     else
                     {
                         waitingIndicator.Hide();
+                        // A refresh can follow a new name (a content saved from this screen).
+                        titleTextView.Text = Title = ViewModel.Title;
                         ShowTimeFrame();
                     }
                 }
