@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
@@ -73,7 +74,7 @@ namespace Mimeno.Product.Mobile.Services.Account
                 return 0;
             }
 
-            return Convert.ToDouble(balance.Replace("$", ""));
+            return Convert.ToDouble(balance.Replace("$", ""), CultureInfo.InvariantCulture);
         }
 
         /// <summary>
