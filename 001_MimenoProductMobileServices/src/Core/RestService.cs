@@ -124,8 +124,7 @@ namespace Mimeno.Product.Mobile.Services.Core
             return response;
         }
         /// <summary>
-        /// Returns the raw response and throws on a non-success status. It blocks on SendAsync
-        /// although it is declared async.
+        /// Returns the raw response and throws on a non-success status.
         /// </summary>
         public async Task<System.Net.Http.HttpResponseMessage> GetAsync(string resource, string url = "/api/")
         {
@@ -142,9 +141,7 @@ namespace Mimeno.Product.Mobile.Services.Core
             try
             {
                 performanceService.StartTimer(uri.OriginalString);
-                // Synchronous wait. It is used throughout this class, so callers must not depend
-                // on these methods yielding the calling thread.
-                result = _client.SendAsync(request).GetAwaiter().GetResult();
+                result = await _client.SendAsync(request);
                 result.EnsureSuccessStatusCode();
                 performanceService.EndTimer(uri.OriginalString);
             }
@@ -210,7 +207,7 @@ namespace Mimeno.Product.Mobile.Services.Core
             try
             {
                 performanceService.StartTimer(uri.OriginalString);
-                response = _client.SendAsync(request).GetAwaiter().GetResult();
+                response = await _client.SendAsync(request);
                 response.EnsureSuccessStatusCode();
                 performanceService.EndTimer(uri.OriginalString);
             }
@@ -261,7 +258,7 @@ namespace Mimeno.Product.Mobile.Services.Core
             try
             {
                 performanceService.StartTimer(uri.OriginalString);
-                response = _client.SendAsync(request).GetAwaiter().GetResult();
+                response = await _client.SendAsync(request);
                 response.EnsureSuccessStatusCode();
                 performanceService.EndTimer(uri.OriginalString);
             }
@@ -328,7 +325,7 @@ namespace Mimeno.Product.Mobile.Services.Core
             try
             {
                 performanceService.StartTimer(uri.OriginalString);
-                response = _client.SendAsync(request).GetAwaiter().GetResult();
+                response = await _client.SendAsync(request);
                 response.EnsureSuccessStatusCode();
                 performanceService.EndTimer(uri.OriginalString);
                 if (saveCookies)
@@ -419,7 +416,7 @@ namespace Mimeno.Product.Mobile.Services.Core
 
             try
             {
-                response = _client.SendAsync(request).GetAwaiter().GetResult();
+                response = await _client.SendAsync(request);
                 response.EnsureSuccessStatusCode();
             }
             catch (Exception)
@@ -437,7 +434,7 @@ namespace Mimeno.Product.Mobile.Services.Core
             {
                 Method = HttpMethod.Put,
                 RequestUri = new Uri(url + resource, UriKind.Relative),
-                Content = new StringContent(content),
+                Content = new StringContent(content, Encoding.UTF8, "application/json"),
             };
 
             var result = new System.Net.Http.HttpResponseMessage();
@@ -473,7 +470,7 @@ namespace Mimeno.Product.Mobile.Services.Core
             try
             {
                 performanceService.StartTimer(uri.OriginalString);
-                response = _client.SendAsync(request).GetAwaiter().GetResult();
+                response = await _client.SendAsync(request);
                 performanceService.EndTimer(uri.OriginalString);
             }
             catch (Exception)
