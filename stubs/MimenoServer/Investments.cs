@@ -18,8 +18,8 @@ namespace MimenoServer
 
         private static JsonArray Nodes(IEnumerable<JsonNode> items) => new JsonArray(items.ToArray());
 
-        // Dates in the query are the device's short dates (ToShortDateString); the stand-in runs on the same machine.
-        private static DateTime QDate(string text) => DateTime.Parse(text, CultureInfo.CurrentCulture);
+        // Dates in the query are written month-first (M/d/yyyy) whatever the device culture.
+        private static DateTime QDate(string text) => DateTime.Parse(text, CultureInfo.InvariantCulture);
 
         // The last price on or before the date; a fund with no price list has its recent price.
         private decimal Price(string fundId, DateTime date) =>
@@ -172,7 +172,7 @@ namespace MimenoServer
             On("GET", I + "trades/proposedportfoliotrades/([^/]+)/([^/]+)/([^/]+)", true, c => ForAccount(c, c.P(1), a =>
             {
                 var sell = bool.Parse(c.P(3));
-                var amount = decimal.Parse(c.P(2), CultureInfo.CurrentCulture) * (sell ? -1 : 1);
+                var amount = decimal.Parse(c.P(2), CultureInfo.InvariantCulture) * (sell ? -1 : 1);
                 return Json(new JsonObject
                 {
                     ["Trades"] = Nodes(Holdings(c, a).Select(f => (f, weight: (decimal)(double)f[sell ? "CurrentHoldingPercent" : "DesiredHoldingPercent"]))

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
@@ -152,6 +153,9 @@ namespace Mimeno.Tests
             var trades = (await investments.GetPendingTradesAsync("I-1001")).FundTrades.Where(t => ids.Contains(t.TradeId));
             Assert.Equal(new[] { "Total Market Index", "Total Market Index" }, trades.Select(t => t.Fund.Name));
             Assert.Equal(5120.10, await investments.GetInvestmentBalanceAsync("I-1001"));
+            // A phone whose decimal mark is a comma reads the same balance.
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            Assert.Equal(5120.10, await F.Resolve<IInvestmentService>().GetInvestmentBalanceAsync("I-1001"));
         }
 
         [Fact]

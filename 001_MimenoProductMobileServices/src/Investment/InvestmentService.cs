@@ -3,6 +3,7 @@ using Mimeno.Product.Mobile.Models.Investment;
 using Mimeno.Product.Mobile.Services.Interfaces;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Headers;
@@ -11,8 +12,8 @@ using System.Threading.Tasks;
 namespace Mimeno.Product.Mobile.Services.Investment
 {
     /// <summary>
-    /// Client for investment accounts, trades, portfolios and fund data. Dates are written with
-    /// ToShortDateString, so their format follows the current culture.
+    /// Client for investment accounts, trades, portfolios and fund data. Dates are written
+    /// month-first (M/d/yyyy) whatever the device culture.
     /// </summary>
     public class InvestmentService : IInvestmentService
     {
@@ -24,14 +25,14 @@ namespace Mimeno.Product.Mobile.Services.Investment
         }
 
         /// <summary>
-        /// The date format is culture-dependent. For example, 3 April 2024 gives "4/3/2024" in
-        /// en-US but "03/04/2024" in en-GB, so the server must accept the device's format.
+        /// Dates are written month-first regardless of the device culture, so 3 April 2024 gives
+        /// "4/3/2024".
         /// </summary>
         public async Task<InvestmentHistoryDto> GetInvestmentHistoryAsync(string accountId, DateTime startDate, DateTime endDate) =>
-            await _restService.GetAsync<InvestmentHistoryDto>($"investments/history?accountid={accountId}&startdate={startDate.ToShortDateString()}&enddate={endDate.ToShortDateString()}", true, "/api/");
+            await _restService.GetAsync<InvestmentHistoryDto>($"investments/history?accountid={accountId}&startdate={startDate.ToString("M/d/yyyy", CultureInfo.InvariantCulture)}&enddate={endDate.ToString("M/d/yyyy", CultureInfo.InvariantCulture)}", true, "/api/");
 
         public async Task<List<BalanceOverTimeDto>> GetBalanceOverTimeAsync(string accountId, DateTime startDate, DateTime endDate, bool getAll = false) =>
-            await _restService.GetAsync<List<BalanceOverTimeDto>>($"investments/balanceOverTime?investmentaccountid={accountId}&startdate={startDate.ToShortDateString()}&enddate={endDate.ToShortDateString()}&getall={getAll}", true, "/api/");
+            await _restService.GetAsync<List<BalanceOverTimeDto>>($"investments/balanceOverTime?investmentaccountid={accountId}&startdate={startDate.ToString("M/d/yyyy", CultureInfo.InvariantCulture)}&enddate={endDate.ToString("M/d/yyyy", CultureInfo.InvariantCulture)}&getall={getAll}", true, "/api/");
 
         /// <summary>
         /// A null or empty id gives 0 without a network call.
@@ -42,7 +43,7 @@ namespace Mimeno.Product.Mobile.Services.Investment
                 return 0;
 
             var result = await _restService.GetAsync($"investments/balance?investmentSource={accountId}",  "/api/");
-            return Convert.ToDouble(await result.Content.ReadAsStringAsync());
+            return Convert.ToDouble(await result.Content.ReadAsStringAsync(), CultureInfo.InvariantCulture);
         }
 
         public async Task<TradeSaveResponse> SaveTradesAsync(TradeSaveRequest tradeRequests) =>
@@ -59,7 +60,7 @@ namespace Mimeno.Product.Mobile.Services.Investment
             await _restService.GetAsync<InvestmentAccountDetail>($"investments/{investmentAccountId}", true, "/api/");
 
         public async Task<HistoryDetailResponse> GetInvestmentHistoryDetailsAsync(string investmentAccountId, string fundId, DateTime startDate, DateTime endDate) =>
-            await _restService.GetAsync<HistoryDetailResponse>($"investments/history/details?accountid={investmentAccountId}&fundid={fundId}&startdate={startDate.ToShortDateString()}&enddate={endDate.ToShortDateString()}", true, "/api/");
+            await _restService.GetAsync<HistoryDetailResponse>($"investments/history/details?accountid={investmentAccountId}&fundid={fundId}&startdate={startDate.ToString("M/d/yyyy", CultureInfo.InvariantCulture)}&enddate={endDate.ToString("M/d/yyyy", CultureInfo.InvariantCulture)}", true, "/api/");
 
         public async Task<TradeInfoResponse> GetPendingTradesAsync(string investmentAccountId, bool cancelled = false) =>
             await _restService.GetAsync<TradeInfoResponse>($"investments/trades/{investmentAccountId}?cancelled={cancelled}", true, "/api/");
@@ -110,7 +111,7 @@ namespace Mimeno.Product.Mobile.Services.Investment
         }
 
         public async Task<PortfolioPerformanceDto> GetPortfolioPerformanceAsync(string investmentSource, DateTime startDate, DateTime endDate) =>
-            await _restService.GetAsync<PortfolioPerformanceDto>($"investments/portfolioperformance?investmentSource={investmentSource}&startDate={startDate.ToShortDateString()}&endDate={endDate.ToShortDateString()}", true, "/api/");
+            await _restService.GetAsync<PortfolioPerformanceDto>($"investments/portfolioperformance?investmentSource={investmentSource}&startDate={startDate.ToString("M/d/yyyy", CultureInfo.InvariantCulture)}&endDate={endDate.ToString("M/d/yyyy", CultureInfo.InvariantCulture)}", true, "/api/");
 
         public async Task<List<AssetClassDto>> GetFundAllocationAsync(string investmentSource)
         {
@@ -125,16 +126,16 @@ namespace Mimeno.Product.Mobile.Services.Investment
             await _restService.GetAsync<AdminFeeDetails>($"investments/getInvestmentFees/{investmentAccountId}", true, "/api/");
 
         public async Task<RateOfReturnDto> GetRateOfReturnAsync(string investmentAccountId, DateTime startDate, DateTime endDate) =>
-            await _restService.GetAsync<RateOfReturnDto>($"investments/rateOfReturn?investmentAccountId={investmentAccountId}&startDate={startDate.ToShortDateString()}&endDate={endDate.ToShortDateString()}", true, "/api/");
+            await _restService.GetAsync<RateOfReturnDto>($"investments/rateOfReturn?investmentAccountId={investmentAccountId}&startDate={startDate.ToString("M/d/yyyy", CultureInfo.InvariantCulture)}&endDate={endDate.ToString("M/d/yyyy", CultureInfo.InvariantCulture)}", true, "/api/");
 
         /// <summary>
         /// The fundId argument is not put into the request path.
         /// </summary>
         public async Task<HttpResponseMessage> DownloadFundFileAsync(string investmentSource, string fundId, DateTime startDate, DateTime endDate) =>
-            await _restService.GetAsync($"investments/downloadFile?investmentSource={investmentSource}&startDate={startDate.ToShortDateString()}&endDate={endDate.ToShortDateString()}",  "/api/");
+            await _restService.GetAsync($"investments/downloadFile?investmentSource={investmentSource}&startDate={startDate.ToString("M/d/yyyy", CultureInfo.InvariantCulture)}&endDate={endDate.ToString("M/d/yyyy", CultureInfo.InvariantCulture)}",  "/api/");
 
         public async Task<ProposedRebalanceDto> GetProposedPortfolioTradeAsync(string investmentAccountId, decimal amount, bool sell) =>
-            await _restService.GetAsync<ProposedRebalanceDto>($"investments/trades/proposedportfoliotrades/{investmentAccountId}/{amount}/{sell}", true, "/api/");
+            await _restService.GetAsync<ProposedRebalanceDto>($"investments/trades/proposedportfoliotrades/{investmentAccountId}/{amount.ToString(CultureInfo.InvariantCulture)}/{sell}", true, "/api/");
 
         public async Task<string> ReplaceFundAsync(ReplacementFundRequest request) =>
             (await _restService.PostAsync<string>("investments/replaceFund", request, "/api/", true)).Data;
@@ -161,9 +162,8 @@ namespace Mimeno.Product.Mobile.Services.Investment
         #region Private Methods
 
         /// <summary>
-        /// The token is taken from an HTML page by finding the ng-init marker and then reading a
-        /// fixed 260 characters after it. If the marker is missing, IndexOf returns -1, and
-        /// Substring then starts just before the marker's length.
+        /// The token is taken from an HTML page by finding the ng-init marker and then reading up
+        /// to the closing quote after it. If the marker or the quote is missing, null is returned.
         /// </summary>
         private async Task<string> GetAntiForgeryTokenAsync()
         {
@@ -172,9 +172,14 @@ namespace Mimeno.Product.Mobile.Services.Investment
             var response = await _restService.GetAsync("Member/ManageIndividuals", "");
             var body = await response.Content.ReadAsStringAsync();
             var start = "ng-init=\"vm.antiForgeryToken='";
-            var index = body.IndexOf(start);
+            var index = body.IndexOf(start, StringComparison.Ordinal);
+            if (index < 0)
+                return null;
             Console.WriteLine($"{index}");
-            var token = body.Substring(index + start.Length, 260);
+            var end = body.IndexOf('\'', index + start.Length);
+            if (end < 0)
+                return null;
+            var token = body.Substring(index + start.Length, end - (index + start.Length));
             return token;
         }
 

@@ -49,18 +49,21 @@ namespace Mimeno.Product.Mobile.Services.Profile
         }
         /// <summary>
         /// Loads the ManageIndividuals page as text and cuts the token out of its ng-init
-        /// attribute. The token is assumed to be exactly 260 characters long.
+        /// attribute, up to the closing quote after it. If the marker or the quote is missing, null
+        /// is returned.
         /// </summary>
         private async Task<string> GetAntiForgeryTokenAsync()
         {
             var responseString = await (await _restService.GetAsync("Member/ManageIndividuals")).Content.ReadAsStringAsync();
             var antiForgeryCodeString = "ng-init=\"vm.antiForgeryToken='";
-            // If the marker is missing, IndexOf returns -1, so the Substring start becomes the
-            // marker length minus one. The call then returns unrelated text or throws when fewer
-            // than 260 characters remain.
-            var startIndex = responseString.IndexOf(antiForgeryCodeString);
+            var startIndex = responseString.IndexOf(antiForgeryCodeString, StringComparison.Ordinal);
+            if (startIndex < 0)
+                return null;
             System.Console.WriteLine($"{startIndex}");
-            var result = responseString.Substring(startIndex + antiForgeryCodeString.Length, 260);
+            var endIndex = responseString.IndexOf('\'', startIndex + antiForgeryCodeString.Length);
+            if (endIndex < 0)
+                return null;
+            var result = responseString.Substring(startIndex + antiForgeryCodeString.Length, endIndex - (startIndex + antiForgeryCodeString.Length));
             return result;
         }
     }

@@ -172,16 +172,21 @@ namespace Mimeno.Product.Mobile.Services.Profile.ExternalAccounts
         }
 
         /// <summary>
-        /// Same token scrape as in AccountIndividualsService: the token is assumed to be 260
-        /// characters long and the marker is assumed to be present.
+        /// Same token scrape as in AccountIndividualsService: the token runs from the marker to the
+        /// closing quote after it, and null is returned if the marker or the quote is missing.
         /// </summary>
         private async Task<string> GetAntiForgeryTokenAsync()
         {
             string responseString = await (await _restService.GetAsync("Member/ManageIndividuals")).Content.ReadAsStringAsync();
             string antiForgeryCodeString = "ng-init=\"vm.antiForgeryToken='";
-            int startIndex = responseString.IndexOf(antiForgeryCodeString);
+            int startIndex = responseString.IndexOf(antiForgeryCodeString, StringComparison.Ordinal);
+            if (startIndex < 0)
+                return null;
             Console.WriteLine($"{startIndex}");
-            string result = responseString.Substring(startIndex + antiForgeryCodeString.Length, 260);
+            int endIndex = responseString.IndexOf('\'', startIndex + antiForgeryCodeString.Length);
+            if (endIndex < 0)
+                return null;
+            string result = responseString.Substring(startIndex + antiForgeryCodeString.Length, endIndex - (startIndex + antiForgeryCodeString.Length));
             return result;
         }
 
