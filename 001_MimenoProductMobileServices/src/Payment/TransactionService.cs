@@ -83,17 +83,13 @@ namespace Mimeno.Product.Mobile.Services.Payment
 
                 List<ExpenseDetail> allExpenses = new List<ExpenseDetail>();
 
-                // Groups are fetched in parallel, blocking on .Result inside each worker. The lock
-                // keeps the concurrent AddRange calls from corrupting the list. The order of
-                // expenses across groups is not fixed.
-                Parallel.ForEach(allLinkedClaims, group =>
+                // Groups are fetched concurrently and awaited together. The results are added
+                // to the list one group at a time, in group order.
+                var responses = await Task.WhenAll(allLinkedClaims.Select(group => _expenseService.GetExpenseDetailsAsync(group)));
+                foreach (var response in responses)
                 {
-                    var response = _expenseService.GetExpenseDetailsAsync(group).Result;
-                    lock (allExpenses)
-                    {
-                        allExpenses.AddRange(response);
-                    }
-                });
+                    allExpenses.AddRange(response);
+                }
 
                 transactionDetail.Expenses = new ObservableCollection<ExpenseDetail>(allExpenses);
             }
