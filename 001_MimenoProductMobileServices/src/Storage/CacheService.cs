@@ -38,15 +38,14 @@ namespace Mimeno.Product.Mobile.Services.Storage
 
         public bool Contains(string key)
         {
-            // Answers from the key list, not the cache, so it stays true after the entry has been
+            // Answers from the cache itself, so it is false once the entry has been
             // evicted or cleared.
-            return _cachedKeys.Contains(key);
+            return _cache.TryGetValue(key, out _);
         }
 
         public void ClearAll()
         {
-            // Removes entries but does not empty the key list, so Contains still returns true for
-            // cleared keys.
+            // Removes entries but does not empty the key list.
             foreach (var key in _cachedKeys)
             {
                 try
