@@ -419,6 +419,10 @@ namespace Mimeno.Product.Mobile.Models.Account
         /// </summary>
         private string GetTrimmedAccountName(string name)
         {
+            if (name == null)
+            {
+                return name;
+            }
             try
             {
                 // " AM " is searched first, so a name containing both markers is split at the AM
