@@ -15,7 +15,13 @@ namespace Mimeno.Product.Mobile.Models.Account
         /// <value>
         /// The date.
         /// </value>
-        public DateTime Date;
+        public DateTime Date
+        {
+            get { return date; }
+            set { date = value; OnPropertyChanged(); }
+        }
+
+        private DateTime date;
 
         /// <summary>
         /// Gets or sets the balance.
@@ -23,7 +29,13 @@ namespace Mimeno.Product.Mobile.Models.Account
         /// <value>
         /// The balance.
         /// </value>
-        public decimal Balance;
+        public decimal Balance
+        {
+            get { return balance; }
+            set { balance = value; OnPropertyChanged(); }
+        }
+
+        private decimal balance;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
