@@ -233,9 +233,9 @@ namespace Infragistics.XamarinForms.Controls.Gauges
 		#region GetValueForPoint
 		double IXamBulletGraphImplementation.GetValueForPoint(Xamarin.Forms.Point point)
 		{
-			// The point is converted from Xamarin.Forms coordinates to the native point type
-			// before the native lookup.
-			return this.NativeElement.GetValueForPoint( APIConverter.Convert( XFAPIConverter.ConvertInternal(point) ) );
+			// The point is converted from Xamarin.Forms coordinates to the native point type, in
+			// pixel units, before the native lookup.
+			return this.NativeElement.GetValueForPoint( XFAPIConverter.ToPixelUnits( APIConverter.Convert( XFAPIConverter.ConvertInternal(point) ) ) );
 		}
 		#endregion // GetValueForPoint
 

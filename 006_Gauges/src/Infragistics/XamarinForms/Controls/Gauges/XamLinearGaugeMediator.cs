@@ -201,18 +201,18 @@ namespace Infragistics.XamarinForms.Controls.Gauges {
         }
         
         /// <summary>
-        /// The point is converted from XF coordinates to the native point type before hit-testing.
+        /// The point is converted from XF coordinates to the native point type, in pixel units, before hit-testing.
         /// </summary>
         double IXamLinearGaugeImplementation.GetValueForPoint(Xamarin.Forms.Point point) {
-            return this.NativeElement.GetValueForPoint(Infragistics.Core.APIConverter.Convert(Infragistics.XamarinForms.Controls.XFAPIConverter.ConvertInternal(point)));
+            return this.NativeElement.GetValueForPoint(Infragistics.XamarinForms.Controls.XFAPIConverter.ToPixelUnits(Infragistics.Core.APIConverter.Convert(Infragistics.XamarinForms.Controls.XFAPIConverter.ConvertInternal(point))));
         }
         
         bool IXamLinearGaugeImplementation.NeedleContainsPoint(Xamarin.Forms.Point point) {
-            return this.NativeElement.NeedleContainsPoint(Infragistics.Core.APIConverter.Convert(Infragistics.XamarinForms.Controls.XFAPIConverter.ConvertInternal(point)));
+            return this.NativeElement.NeedleContainsPoint(Infragistics.XamarinForms.Controls.XFAPIConverter.ToPixelUnits(Infragistics.Core.APIConverter.Convert(Infragistics.XamarinForms.Controls.XFAPIConverter.ConvertInternal(point))));
         }
         
         bool IXamLinearGaugeImplementation.NeedleContainsPoint(Xamarin.Forms.Point point, bool isFinger) {
-            return this.NativeElement.NeedleContainsPoint(Infragistics.Core.APIConverter.Convert(Infragistics.XamarinForms.Controls.XFAPIConverter.ConvertInternal(point)), isFinger);
+            return this.NativeElement.NeedleContainsPoint(Infragistics.XamarinForms.Controls.XFAPIConverter.ToPixelUnits(Infragistics.Core.APIConverter.Convert(Infragistics.XamarinForms.Controls.XFAPIConverter.ConvertInternal(point))), isFinger);
         }
         
         /// <summary>

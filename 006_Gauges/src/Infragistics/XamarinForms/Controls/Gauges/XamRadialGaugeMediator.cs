@@ -216,8 +216,8 @@ namespace Infragistics.XamarinForms.Controls.Gauges
 
 		double IXamRadialGaugeImplementation.GetValueForPoint(Xamarin.Forms.Point point)
 		{
-			// No pixel conversion here, unlike NeedleContainsPoint.
-			return this.NativeElement.GetValueForPoint(point.ConvertInternal().Convert());
+			// Converted to pixel units, as in NeedleContainsPoint.
+			return this.NativeElement.GetValueForPoint(point.ConvertInternal().Convert().ToPixelUnits());
 		}
 		bool IXamRadialGaugeImplementation.NeedleContainsPoint(Xamarin.Forms.Point point)
 		{
