@@ -36,6 +36,15 @@ namespace Infragistics.Tests
             Assert.Equal(new[] { 11.0, 6.0 }, median.IndicatorColumn);
         }
 
+        [Fact]
+        public void DetrendedPriceOscillatorIsTheCloseLessTheAverageHalfAPeriodAndOneBack()
+        {
+            var dpo = new DetrendedPriceOscillatorIndicator { Period = 2, HighMemberPath = "High", LowMemberPath = "Low", CloseMemberPath = "Close" };
+            dpo.ItemsSource = Bars(1, 3, 5, 9, 13);
+            // period 2 looks back 2 / 2 + 1 = 2 items; SMA(2): 1, 2, 4, 7, 11
+            Assert.Equal(new[] { 0.0, 0.0, 4.0, 7.0, 9.0 }, dpo.IndicatorColumn);
+        }
+
         private class RoundedComparer : IEqualityComparer<double>
         {
             public bool Equals(double a, double b) { return System.Math.Abs(a - b) < 1e-9; }

@@ -33,7 +33,7 @@ namespace Infragistics.Controls.Charts.Implementation.CalculationStrategies
             }
 
             // Fill Data
-            for (int i = 1; i < Math.Min(lagPeriod + 1, result.Count); i++)
+            for (int i = 0; i < Math.Min(lagPeriod, result.Count); i++)
             {
                 var lagOffset = i % lagPeriod;
                 result[i] = 0.0;
@@ -42,7 +42,7 @@ namespace Infragistics.Controls.Charts.Implementation.CalculationStrategies
             }
 
             // Second Part
-            for (int i = lagPeriod + 1; i < result.Count; i++)
+            for (int i = lagPeriod; i < result.Count; i++)
             {
                 var lagOffset = i % lagPeriod;
                 result[i] = values[i] - lag[lagOffset];
