@@ -322,7 +322,7 @@ namespace Infragistics.Controls.Charts.Implementation
 					{
 						ContentControl marker = this.VisibleMarkers[i];
 						DataTemplate mct = marker.ContentTemplate;
-						if ( !seenDataTemplates.ContainsKey( mct ) )
+						if ( mct != null && !seenDataTemplates.ContainsKey( mct ) )
 						{
 							seenDataTemplates.Add( mct, mct );
 							if ( mct != null && mct.PassStarting != null )
@@ -339,7 +339,7 @@ namespace Infragistics.Controls.Charts.Implementation
 								dataTemplateMeasureInfo.Data = marker.Content;
 								dataTemplateMeasureInfo.Width = marker.Width;
 								dataTemplateMeasureInfo.Height = marker.Height;
-								if ( mct.Measure != null )
+								if ( mct != null && mct.Measure != null )
 								{
 									dataTemplateMeasureInfo.Data = marker.Content;
 									mct.Measure( dataTemplateMeasureInfo );
