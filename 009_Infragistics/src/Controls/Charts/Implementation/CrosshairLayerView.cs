@@ -101,15 +101,16 @@ namespace Infragistics.Controls.Charts.Implementation
 		}
 
 		/// <summary>
-		/// The geometry is rebuilt only when there is none yet or the left or right end moves. A
-		/// call that changes only y with the same ends keeps the old line at its previous height.
+		/// The geometry is rebuilt only when there is none yet or the height, left or right end moves. A
+		/// call that changes nothing keeps the old line.
 		/// </summary>
 		public void SetLineHeight( Path line, double y, double left, double right )
 		{
 			var geometry = line.Data as LineGeometry;
 			if ( line.Data == null || 
 				geometry.EndPoint.X != right ||
-				geometry.StartPoint.X != left )
+				geometry.StartPoint.X != left ||
+				geometry.StartPoint.Y != y )
 			{
 
 				LineGeometry lineG = new LineGeometry()
