@@ -1165,9 +1165,9 @@ namespace Infragistics.Controls.Charts.Implementation
 				else
 				{
 					// With a callouts source, a single layer covers the whole chart. It has no
-					// target series and uses the first adapter data series for its member paths.
+					// target series and uses the first adapter data series, if any, for its member paths.
 					var calloutLayer = this.CreateCalloutLayer();
-					this.SetCalloutMemberPaths(calloutLayer, null, this.DataAdapter.DataSeries[i - 1]);
+					this.SetCalloutMemberPaths(calloutLayer, null, this.DataAdapter.DataSeries.Count > 0 ? this.DataAdapter.DataSeries[i - 1] : null);
 					calloutLayer.Name = namePrefix + calloutLayer.GetType().Name + i.ToString();
 
 					list.Add(calloutLayer);
