@@ -437,19 +437,19 @@ namespace Infragistics.Controls.Charts.Implementation
                 for (int j = startIndex; j < count; j++)
                 {
                     double[] unscaledValuesBucket = useArray ? unscaledValuesBucketArray[j] : unscaledValues[j];
-                    unscaledValuesBucket[i] = GetScaledValue(unscaledValuesBucket[i], p);
+                    unscaledValuesBucket[bucketIndexes[i]] = GetScaledValue(unscaledValuesBucket[bucketIndexes[i]], p);
                 }
             }
         }
 
         public override double GetUnscaledValue(double scaledValue, Rect windowRect, Rect viewportRect)
         {
-            return this.GetUnscaledValue(scaledValue, new ScalerParams(windowRect, this.ViewportRect, this.IsInverted, this.GetCurrentEffectiveViewport()));
+            return this.GetUnscaledValue(scaledValue, new ScalerParams(windowRect, viewportRect, this.IsInverted, this.GetCurrentEffectiveViewport()));
         }
 
         internal override double GetUnscaledValue(double scaledValue, Rect windowRect, Rect viewportRect, CategoryMode categoryMode)
         {
-            return this.GetUnscaledValue(scaledValue, new ScalerParams(windowRect, this.ViewportRect, this.IsInverted, this.GetCurrentEffectiveViewport()));
+            return this.GetUnscaledValue(scaledValue, new ScalerParams(windowRect, viewportRect, this.IsInverted, this.GetCurrentEffectiveViewport()));
         }
 
         public override double GetUnscaledValue(double scaledValue, ScalerParams p)
