@@ -277,10 +277,9 @@ namespace Infragistics.Controls.Charts.Implementation
 
 			this.RenderOverride();
 
-			// Restore is skipped when the previous rendered rectangle was empty, yet Save may
-			// still have run above; on the first render with a ratio other than 1, the saved state
-			// is not popped here.
-			if ( !this._renderedRect.IsEmpty && this.Model.ActualPixelScalingRatio != 1.0 )
+			// Restore runs under the same ratio condition as Save above, so every saved state is
+			// popped here.
+			if ( this.Model.ActualPixelScalingRatio != 1.0 )
 			{
 				if ( null != OverlayContext && this.OverlayContext.ShouldRender )
 				{
@@ -478,9 +477,9 @@ namespace Infragistics.Controls.Charts.Implementation
 			if (ActiveSlice == null && oldActiveSlice != null)
 			{
 				MouseEventArgs args = new MouseEventArgs() { Position = p };
-				// ActiveSlice is null in this branch, so the leave notification passes null rather
-				// than the slice that was left.
-				this.Model.ItemMouseLeft( ActiveSlice, args );
+				// ActiveSlice is null in this branch, so the leave notification passes the slice
+				// that was left.
+				this.Model.ItemMouseLeft( oldActiveSlice, args );
 			}
 			else if (ActiveSlice != null)
 			{
