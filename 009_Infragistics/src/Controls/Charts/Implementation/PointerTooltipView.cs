@@ -144,6 +144,7 @@ namespace Infragistics.Controls.Charts.Implementation
             // EnsureShown again.
             if (this.Model.Visibility == Portable.Components.UI.Visibility.Visible && !this._shown)
             {
+                this.Container.EnsureShown();
                 this.GroupedContainer.EnsureShown();
                 this._shown = true;
             }
@@ -278,6 +279,10 @@ namespace Infragistics.Controls.Charts.Implementation
                 this.GroupedContainer = null;
             }
 
+            this._shown = false;
+            this._lastCanvasWidth = 0;
+            this._lastCanvasHeight = 0;
+
             var customContent = (BaseCustomContent)Model.Content;
             if (customContent != null)
             {
@@ -299,6 +304,8 @@ namespace Infragistics.Controls.Charts.Implementation
             {
                 this.GroupedContainer.EnsureHidden();
             }
+
+            this._shown = false;
 
             var customContent = (BaseCustomContent)Model.Content;
             if (customContent != null)
