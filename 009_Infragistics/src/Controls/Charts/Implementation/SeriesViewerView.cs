@@ -175,6 +175,7 @@ namespace Infragistics.Controls.Charts.Implementation
 					surface.Surface.ClearRectangle( 0, 0, width, height );
 					
 				}
+				first = false;
 				s.RenderThumbnail( new Rect( 0, 0, width, height ), surface );
 			}
 		}
@@ -658,6 +659,7 @@ namespace Infragistics.Controls.Charts.Implementation
 				this.MainContext = null;
 				this.HitContext = null;
 				EventProxy = null;
+				this.Container = null;
 				return;
 			}
 			this.Container = container;
