@@ -220,7 +220,7 @@ namespace Infragistics.Controls.Charts.Implementation
 		/// </summary>
 		private void HandleInvalidated(Infragistics.Portable.IRenderer renderContext)
 		{
-			if (!this.MainContext.ShouldRender)
+			if (this.MainContext.ShouldRender)
 			{
 				if (double.IsNaN(this._owner.FontHeight) || this._owner.FontHeight == 0)
 				{
