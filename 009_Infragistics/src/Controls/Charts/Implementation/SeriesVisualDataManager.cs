@@ -26,8 +26,8 @@ namespace Infragistics.Controls.Charts.Implementation
 
         /// <summary>
         /// Appends the source's shapes and markers to whatever the target already holds instead of
-        /// replacing them. The pixel array is shared by reference, not copied, and PixelHeight is
-        /// left unchanged.
+        /// replacing them. The pixel array is shared by reference, not copied, and its width and
+        /// height are copied with it.
         /// </summary>
         public void CopyVisualData(object target, object source)
         {
@@ -44,6 +44,7 @@ namespace Infragistics.Controls.Charts.Implementation
             }
             sTarget.Pixels = sSource.Pixels;
             sTarget.PixelWidth = sSource.PixelWidth;
+            sTarget.PixelHeight = sSource.PixelHeight;
         }
 
         public object CreateFragmentVisualData(Series series, Portable.Rect viewport, string typeName, string name)
