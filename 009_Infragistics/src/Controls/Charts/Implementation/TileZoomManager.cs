@@ -280,6 +280,7 @@ namespace Infragistics.Controls.Charts.Implementation
                     // This is reached only after a cache miss, so Dictionary.Add never sees a
                     // duplicate key.
                     this.TileCache.AddTile(actualTile);
+                    this._hasContent = true;
                 }
                 // ExistingTiles holds the previous frame's tiles. A tile still visible moves to
                 // PersistentTiles, a tile not seen before goes to NewTiles, and whatever is left
@@ -318,10 +319,10 @@ namespace Infragistics.Controls.Charts.Implementation
 
             Rect effectiveWindow = this.GetEffectiveWindow();
             double effectiveWidth = 1.0 / effectiveWindow.Width;
-            double effectiveHeight = effectiveWindow.Height;
+            double effectiveHeight = 1.0 / effectiveWindow.Height;
             if (effectiveWindow.Width > effectiveWindow.Height)
             {
-                effectiveWidth = effectiveWindow.Width;
+                effectiveWidth = 1.0 / effectiveWindow.Width;
                 effectiveHeight = 1.0 / effectiveWindow.Height;
             }
 
@@ -504,7 +505,8 @@ namespace Infragistics.Controls.Charts.Implementation
 
         public void ClearTileCache()
         {
-            // Skips destroying content until a window change has happened since the last clear.
+            // Skips destroying content until a tile has been cached or a window change has
+            // happened since the last clear.
             if (this._hasContent == false)
             {
                 return;
