@@ -476,7 +476,7 @@ namespace Infragistics.Controls.Charts.Implementation
         {
             // A sort built before the column changed size would index past the data, so the result
             // is -1 until it is built again.
-            if (this.DateTimeColumn == null || this.SortedDateTimeIndices.Count != this.DateTimeColumn.Count)
+            if (this.DateTimeColumn == null || ((ISortingAxis)this).SortedIndices == null || this.SortedDateTimeIndices.Count != this.DateTimeColumn.Count)
             {
                 return -1;
             }
@@ -536,7 +536,7 @@ namespace Infragistics.Controls.Charts.Implementation
         /// </summary>
         protected int LastVisibleIndex(DateTime toDate)
         {
-            if (this.DateTimeColumn == null || this.SortedDateTimeIndices.Count != this.DateTimeColumn.Count)
+            if (this.DateTimeColumn == null || ((ISortingAxis)this).SortedIndices == null || this.SortedDateTimeIndices.Count != this.DateTimeColumn.Count)
             {
                 return -1;
             }
