@@ -99,6 +99,14 @@ namespace Infragistics.Tests
         }
     
         [Fact]
+        public void TimeAxisInfersTheFirstGapWhenTheSpacingIsIrregular()
+        {
+            var start = new DateTime(2020, 1, 1);
+            var hours = new[] { 0, 1, 3, 6, 10 };
+            Assert.Equal(TimeSpan.FromHours(1), TimeXAxis.InferInterval(i => start.AddHours(hours[i]), hours.Length));
+        }
+    
+        [Fact]
         public void TimeAxisLabelTakesTheWidestFormatThatFitsTheVisibleRange()
         {
             var formats = new List<TimeAxisLabelFormat>

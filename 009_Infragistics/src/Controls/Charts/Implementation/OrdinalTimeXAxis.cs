@@ -420,8 +420,7 @@ namespace Infragistics.Controls.Charts.Implementation
 
         public override void GetScaledValueList(IList<double> unscaledValues, int startIndex, int count, ScalerParams p)
         {
-            // Here count is treated as an end index, not a number of items.
-            for (int i = startIndex; i < count; i++)
+            for (int i = startIndex; i < startIndex + count; i++)
             {
                 unscaledValues[i] = GetScaledValue(unscaledValues[i], p);
             }
@@ -434,7 +433,7 @@ namespace Infragistics.Controls.Charts.Implementation
 
             for (int i = 0; i < bucketIndexes.Count; i++)
             {
-                for (int j = startIndex; j < count; j++)
+                for (int j = startIndex; j < startIndex + count; j++)
                 {
                     double[] unscaledValuesBucket = useArray ? unscaledValuesBucketArray[j] : unscaledValues[j];
                     unscaledValuesBucket[bucketIndexes[i]] = GetScaledValue(unscaledValuesBucket[bucketIndexes[i]], p);
@@ -471,7 +470,7 @@ namespace Infragistics.Controls.Charts.Implementation
 
         public override void GetUnscaledValueList(IList<double> scaledValues, int startIndex, int count, ScalerParams p)
         {
-            for (int i = startIndex; i < count; i++)
+            for (int i = startIndex; i < startIndex + count; i++)
             {
                 scaledValues[i] = this.GetUnscaledValue(scaledValues[i], p);
             }

@@ -869,7 +869,7 @@ namespace Infragistics.Controls.Charts.Implementation
         /// always differs and is applied.
         /// </summary>
         private DateTime _actualMinimumValue = DateTime.MaxValue;
-        private const string ActualMinimumValuePropertyName = "ActualMinimumValue";
+        internal const string ActualMinimumValuePropertyName = "ActualMinimumValue";
 
 
         [DontObfuscate]

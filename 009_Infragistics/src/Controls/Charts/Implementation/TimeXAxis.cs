@@ -201,9 +201,8 @@ namespace Infragistics.Controls.Charts.Implementation
             // afterwards so single calls are unaffected.
             this.ScaledValueCursor = 0;
 
-            // The loop bound is count itself rather than startIndex plus count, so it only covers
-            // the requested range when startIndex is zero.
-            for (int i = startIndex; i < count; i++)
+            // The loop bound is startIndex plus count, so it covers exactly the requested range.
+            for (int i = startIndex; i < startIndex + count; i++)
             {
                 unscaledValues[i] = this.GetScaledValue(unscaledValues[i], p);
             }
@@ -332,7 +331,8 @@ namespace Infragistics.Controls.Charts.Implementation
             {
                 // The omitted total depends on the actual range, because repeats and breaks
                 // outside the range are left out, so it must be recomputed whenever the range
-                // maximum changes.
+                // minimum or maximum changes.
+                case ActualMinimumValuePropertyName:
                 case ActualMaximumValuePropertyName:
                     this.CalculateOmission();
                     break;
@@ -1198,12 +1198,12 @@ namespace Infragistics.Controls.Charts.Implementation
 
             if (lowerBoundIndex < 0)
             {
-                return upperBoundIndex;
+                return this.SortedDateTimeIndices[upperBoundIndex];
             }
 
             if (upperBoundIndex >= sr.SortedIndices.Count)
             {
-                return lowerBoundIndex;
+                return this.SortedDateTimeIndices[lowerBoundIndex];
             }
 
             DateTime lowerBoundDate = sortedListView[lowerBoundIndex];
@@ -1343,8 +1343,8 @@ namespace Infragistics.Controls.Charts.Implementation
         private TimeSpan InferredInterval { get; set; }
         internal static TimeSpan InferInterval(Func<int,DateTime> timeAt, int count)
         {
-            // Only the first five sorted points are sampled; index 0 is compared with itself,
-            // which records one zero gap.
+            // Only the first five sorted points are sampled; each is compared with the one before
+            // it.
             int maxIterates = Math.Min(5, count);
 
             DateTime today = timeAt(0);
@@ -1354,7 +1354,7 @@ namespace Infragistics.Controls.Charts.Implementation
             int max = 0;
             TimeSpan maxInterval = TimeSpan.Zero;
 
-            for(int i = 0; i < maxIterates; i++)
+            for(int i = 1; i < maxIterates; i++)
             {
                 DateTime tomorrow = timeAt(i);
                 TimeSpan span = tomorrow - today;
@@ -1365,7 +1365,7 @@ namespace Infragistics.Controls.Charts.Implementation
                 
                 intervals[span] = intervals[span] + 1;
                 // Ties keep the gap seen first, so with five sampled points and all gaps different
-                // the zero self gap wins.
+                // the first gap wins.
                 if(intervals[span] > max)
                 {
                     max = intervals[span];
