@@ -2888,12 +2888,12 @@ namespace Infragistics.Controls.Charts.Implementation
 			switch( propertyName )
 			{
 				case XAxisLabelTextStylePropertyName:
-					// This writes LabelSettings directly instead of going through
-					// ApplyLabelSetting, so it does not create or seed the settings object.
-					this.GetXAxis().LabelSettings.TextStyle = this.XAxisLabelTextStyle;
+					// Label text styles go through ApplyLabelSetting, which creates and seeds the
+					// label settings when they are absent.
+					this.ApplyLabelSetting( this.GetXAxis( ), (AxisLabelSettings settings) => { settings.TextStyle = this.XAxisLabelTextStyle; } );
 					break;
 				case YAxisLabelTextStylePropertyName:
-					this.GetYAxis().LabelSettings.TextStyle = this.YAxisLabelTextStyle;
+					this.ApplyLabelSetting( this.GetYAxis( ), (AxisLabelSettings settings) => { settings.TextStyle = this.YAxisLabelTextStyle; } );
 					break;
 				case XAxisTitleTextStylePropertyName:
 					// Title text styles go through ApplyTitleSetting, which creates and seeds the
