@@ -147,12 +147,12 @@ namespace Infragistics.Portable.Charts.VisualData
         }
 
         /// <summary>
-        /// Converts only Viewport and Appearance. TextPlotArea is left in whatever units it already
-        /// had.
+        /// Converts Viewport, TextPlotArea and Appearance from device pixels.
         /// </summary>
         public void ScaleFromDevicePixels(VisualDataPixelScalingOptions options)
         {
             this.Viewport = this.Viewport == null ? null : this.Viewport.FromPixelUnits();
+            this.TextPlotArea = this.TextPlotArea == null ? null : this.TextPlotArea.FromPixelUnits();
             this.Appearance.ScaleFromDevicePixels(options);
         }
         #endregion // Methods
