@@ -239,6 +239,11 @@ namespace Infragistics.Portable.Charts.VisualData
 			for (int i = 0; i < list.Count; i++)
 			{
 				var l = list[i];
+				if (i != 0)
+				{
+					sb.Append(", ");
+				}
+
 				sb.AppendLine("[");
 				for (int j = 0; j < l.Count; j++)
 				{
@@ -249,8 +254,7 @@ namespace Infragistics.Portable.Charts.VisualData
 
 					sb.Append("{ x: " + l[j].X + ", y: " + l[j].Y + "}");
 				}
-				// Inner arrays are not separated by commas, so output with more than one list is
-				// not valid JSON.
+				// Inner arrays are separated by commas, each one after the first preceded by one.
 				sb.AppendLine("]");
 			}
 
