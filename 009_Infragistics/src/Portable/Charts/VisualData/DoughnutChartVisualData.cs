@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Globalization;
 using Infragistics.Portable.VisualData;
 using Infragistics.Portable.Runtime;
 
@@ -125,12 +126,12 @@ namespace Infragistics.Portable.Charts.VisualData
 			// A NaN coordinate marks the origin as unset, and then the key is omitted.
 			if (!double.IsNaN(this.ExplodedOrigin.X) && !double.IsNaN(this.ExplodedOrigin.Y))
 			{
-				beginTag(); this._output.Append("explodedOrigin: "); this._output.AppendLine("{ x: " + this.ExplodedOrigin.X.ToString() + ", y: " + this.ExplodedOrigin.Y.ToString() + "}");
+				beginTag(); this._output.Append("explodedOrigin: "); this._output.AppendLine("{ x: " + this.ExplodedOrigin.X.ToString(CultureInfo.InvariantCulture) + ", y: " + this.ExplodedOrigin.Y.ToString(CultureInfo.InvariantCulture) + "}");
 			}
 
 			if (!double.IsNaN(this.Origin.X) && !double.IsNaN(this.Origin.Y))
 			{
-				beginTag(); this._output.Append("origin: "); this._output.AppendLine("{ x: " + this.Origin.X.ToString() + ", y: " + this.Origin.Y.ToString() + "}");
+				beginTag(); this._output.Append("origin: "); this._output.AppendLine("{ x: " + this.Origin.X.ToString(CultureInfo.InvariantCulture) + ", y: " + this.Origin.Y.ToString(CultureInfo.InvariantCulture) + "}");
 			}
 			// Index is an int, so this test is always true and index is always written.
 			if (!double.IsNaN(this.Index))
@@ -139,7 +140,7 @@ namespace Infragistics.Portable.Charts.VisualData
 			}
 			if (!double.IsNaN(this.Radius))
 			{
-				beginTag(); this._output.Append("radius: ");this._output.AppendLine(this.Radius.ToString());
+				beginTag(); this._output.Append("radius: ");this._output.AppendLine(this.Radius.ToString(CultureInfo.InvariantCulture));
 			}
 			
 			{
@@ -148,12 +149,12 @@ namespace Infragistics.Portable.Charts.VisualData
 			
 			if (!double.IsNaN(this.StartAngle))
 			{
-				beginTag(); this._output.Append("startAngle: "); this._output.AppendLine(this.StartAngle.ToString());
+				beginTag(); this._output.Append("startAngle: "); this._output.AppendLine(this.StartAngle.ToString(CultureInfo.InvariantCulture));
 			}
 			
 			if (!double.IsNaN(this.EndAngle))
 			{
-				beginTag(); this._output.Append("endAngle: "); this._output.AppendLine(this.EndAngle.ToString());
+				beginTag(); this._output.Append("endAngle: "); this._output.AppendLine(this.EndAngle.ToString(CultureInfo.InvariantCulture));
 			}
 
 			this._output.AppendLine("}");
