@@ -68,9 +68,8 @@ namespace Infragistics.Portable.Charts.VisualData
 
             if (this.Label != null)
             {
-                // The label is written between quotes as is, without escaping; a quote in the text
-                // breaks the output.
-                sb.AppendLine("label: \"" + this.Label + "\", ");
+                // The label is written between quotes, with backslashes and quotes escaped.
+                sb.AppendLine("label: \"" + this.Label.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\", ");
             }
 
             if (this.Appearance != null)
