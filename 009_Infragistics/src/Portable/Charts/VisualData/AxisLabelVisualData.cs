@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.VisualData;
 
@@ -63,9 +64,9 @@ namespace Infragistics.Portable.Charts.VisualData
 
             retVal.AppendLine(@"{");
 
-            retVal.AppendLine(@"position: " + @"{ x: " + this.Position.X + ", " + @"y: " + this.Position.Y + @"},");
-            retVal.AppendLine(@"size: " + @"{ width: " + this.Size.Width + ", " + @"height: " + this.Size.Height + @"},");
-            retVal.AppendLine(@"labelPosition: " + this.LabelPosition + @",");
+            retVal.AppendLine(@"position: " + @"{ x: " + this.Position.X.ToString(CultureInfo.InvariantCulture) + ", " + @"y: " + this.Position.Y.ToString(CultureInfo.InvariantCulture) + @"},");
+            retVal.AppendLine(@"size: " + @"{ width: " + this.Size.Width.ToString(CultureInfo.InvariantCulture) + ", " + @"height: " + this.Size.Height.ToString(CultureInfo.InvariantCulture) + @"},");
+            retVal.AppendLine(@"labelPosition: " + this.LabelPosition.ToString(CultureInfo.InvariantCulture) + @",");
             retVal.AppendLine(@"appearance: " + (this.Appearance != null ? this.Appearance.Serialize() : "null"));
 
             retVal.AppendLine(@"}");

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.VisualData;
 
@@ -118,7 +119,7 @@ namespace Infragistics.Portable.Charts.VisualData
 
             retVal.AppendLine(@"name: """ + this.Name + @""",");
             retVal.AppendLine(@"type: """ + this.Type + @""", ");
-            retVal.AppendLine(@"tickMarksLength: """ + this.TickMarksLength.ToString() + @""", ");
+            retVal.AppendLine(@"tickMarksLength: """ + this.TickMarksLength.ToString(CultureInfo.InvariantCulture) + @""", ");
             retVal.AppendLine(@"viewport: " + this.Viewport.Serialize() + ", ");
             retVal.AppendLine(@"labelsViewport: " + this.LabelsViewport.Serialize() + ", ");
 

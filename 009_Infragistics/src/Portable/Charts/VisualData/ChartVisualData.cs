@@ -1,6 +1,7 @@
 using Infragistics.Portable.VisualData;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using Infragistics.Portable.Charts.Primitives;
 using Infragistics.Portable.Data;
 using Infragistics.Portable.Runtime;
@@ -156,12 +157,12 @@ namespace Infragistics.Portable.Charts.VisualData
 			// The name sits in single quotes without escaping; a quote in the name breaks the
 			// output.
 			sb.AppendLine("name: '" + this.Name + "',");
-			sb.AppendLine("width: " + this.Width + ",");
-			sb.AppendLine("height: " + this.Height + ",");
+			sb.AppendLine("width: " + this.Width.ToString(CultureInfo.InvariantCulture) + ",");
+			sb.AppendLine("height: " + this.Height.ToString(CultureInfo.InvariantCulture) + ",");
 			// PlotArea, ContentArea and CentralArea must all be set or this line throws.
-			sb.AppendLine("plotArea: { left: " + PlotArea.Left + ", top: " + PlotArea.Top + ", width: " + PlotArea.Width + ", height: " + PlotArea.Height + "}, ");
-			sb.AppendLine("contentArea: { left: " + ContentArea.Left + ", top: " + ContentArea.Top + ", width: " + ContentArea.Width + ", height: " + ContentArea.Height + "}, ");
-			sb.AppendLine("centralArea: { left: " + CentralArea.Left + ", top: " + CentralArea.Top + ", width: " + CentralArea.Width + ", height: " + CentralArea.Height + "}, ");
+			sb.AppendLine("plotArea: { left: " + PlotArea.Left.ToString(CultureInfo.InvariantCulture) + ", top: " + PlotArea.Top.ToString(CultureInfo.InvariantCulture) + ", width: " + PlotArea.Width.ToString(CultureInfo.InvariantCulture) + ", height: " + PlotArea.Height.ToString(CultureInfo.InvariantCulture) + "}, ");
+			sb.AppendLine("contentArea: { left: " + ContentArea.Left.ToString(CultureInfo.InvariantCulture) + ", top: " + ContentArea.Top.ToString(CultureInfo.InvariantCulture) + ", width: " + ContentArea.Width.ToString(CultureInfo.InvariantCulture) + ", height: " + ContentArea.Height.ToString(CultureInfo.InvariantCulture) + "}, ");
+			sb.AppendLine("centralArea: { left: " + CentralArea.Left.ToString(CultureInfo.InvariantCulture) + ", top: " + CentralArea.Top.ToString(CultureInfo.InvariantCulture) + ", width: " + CentralArea.Width.ToString(CultureInfo.InvariantCulture) + ", height: " + CentralArea.Height.ToString(CultureInfo.InvariantCulture) + "}, ");
 			sb.AppendLine("isViewportScaled: " + ((this.IsViewportScaled) ? "true" : "false") + ", ");
 			sb.AppendLine("axes: [");
 			for (int i = 0; i < this.Axes.Count; i++)
@@ -201,7 +202,7 @@ namespace Infragistics.Portable.Charts.VisualData
 				sb.AppendLine(", subtitle: " + this.Subtitle.Serialize());
 			}
 
-            sb.Append(", dipScalingRatio: " + this.DipScalingRatio.ToString());
+            sb.Append(", dipScalingRatio: " + this.DipScalingRatio.ToString(CultureInfo.InvariantCulture));
 
 			sb.AppendLine("}");
 
@@ -252,7 +253,7 @@ namespace Infragistics.Portable.Charts.VisualData
 						sb.Append(", ");
 					}
 
-					sb.Append("{ x: " + l[j].X + ", y: " + l[j].Y + "}");
+					sb.Append("{ x: " + l[j].X.ToString(CultureInfo.InvariantCulture) + ", y: " + l[j].Y.ToString(CultureInfo.InvariantCulture) + "}");
 				}
 				// Inner arrays are separated by commas, each one after the first preceded by one.
 				sb.AppendLine("]");

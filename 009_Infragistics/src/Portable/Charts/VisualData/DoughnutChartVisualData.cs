@@ -319,7 +319,7 @@ namespace Infragistics.Portable.Charts.VisualData
 			{
 				this.beginTag();
 				this._output.Append("labelExtent: ");
-				this._output.AppendLine(this.LabelExtent.ToString());
+				this._output.AppendLine(this.LabelExtent.ToString(CultureInfo.InvariantCulture));
 			}
 
 			if (this.LabelsPosition != null)
@@ -346,7 +346,7 @@ namespace Infragistics.Portable.Charts.VisualData
             {
                 this.beginTag();
                 this._output.Append("leaderLineMargin: ");
-                this._output.AppendLine(this.LeaderLineMargin.ToString());
+                this._output.AppendLine(this.LeaderLineMargin.ToString(CultureInfo.InvariantCulture));
             }
 
 
@@ -461,28 +461,28 @@ namespace Infragistics.Portable.Charts.VisualData
 			{
 				beginTag();
 				this._output.Append("width: ");
-				this._output.AppendLine(this.Width.ToString());
+				this._output.AppendLine(this.Width.ToString(CultureInfo.InvariantCulture));
 			}
 
 			if (!double.IsNaN(this.Height))
 			{
 				this.beginTag();
 				this._output.Append("height: ");
-				this._output.AppendLine(this.Height.ToString());
+				this._output.AppendLine(this.Height.ToString(CultureInfo.InvariantCulture));
 			}
 			if (!double.IsNaN(this.HoleRadius))
 			{
 				this.beginTag();
 				this._output.Append("holeRadius: ");
-				this._output.AppendLine(this.HoleRadius.ToString());
+				this._output.AppendLine(this.HoleRadius.ToString(CultureInfo.InvariantCulture));
 			}
 
 			if (this.Viewport != null)
 			{
 				this.beginTag();
 				this._output.AppendLine("viewport: {");
-				this._output.Append("left: " + this.Viewport.Left + ", top: " + this.Viewport.Top +
-					", width: " + this.Viewport.Width + ", height: " + this.Viewport.Height);
+				this._output.Append("left: " + this.Viewport.Left.ToString(CultureInfo.InvariantCulture) + ", top: " + this.Viewport.Top.ToString(CultureInfo.InvariantCulture) +
+					", width: " + this.Viewport.Width.ToString(CultureInfo.InvariantCulture) + ", height: " + this.Viewport.Height.ToString(CultureInfo.InvariantCulture));
 				this._output.AppendLine("}");
 			}
 
@@ -503,7 +503,7 @@ namespace Infragistics.Portable.Charts.VisualData
 			// before it.
 			if (!this._firstTag)
 				this._output.Append(", ");
-			this._output.Append("dipScalingRatio: " +	this.DipScalingRatio.ToString());
+			this._output.Append("dipScalingRatio: " +	this.DipScalingRatio.ToString(CultureInfo.InvariantCulture));
 
 
 			this._output.AppendLine("}");

@@ -2,6 +2,7 @@ using Infragistics.Portable.Data;
 using Infragistics.Portable.VisualData;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Portable.Charts.VisualData
@@ -341,7 +342,7 @@ namespace Infragistics.Portable.Charts.VisualData
                 {
                     // The comma goes after each point but the last, so an empty array gives
                     // "slicePoints: [ ]".
-                    sb.AppendLine("{ x: " + SlicePoints[ii].X + ", y: " + this.SlicePoints[ii].Y + " }");
+                    sb.AppendLine("{ x: " + SlicePoints[ii].X.ToString(CultureInfo.InvariantCulture) + ", y: " + this.SlicePoints[ii].Y.ToString(CultureInfo.InvariantCulture) + " }");
 
                     if (ii < this.SlicePoints.Length - 1)
                     {
@@ -354,22 +355,22 @@ namespace Infragistics.Portable.Charts.VisualData
 
             if (this.InnerLabelBounds != null)
             {
-                sb.AppendLine("innerLabelBounds: { left: " + InnerLabelBounds.Left + ", top: " + this.InnerLabelBounds.Top + ", width: " + this.InnerLabelBounds.Width + ", height: " + this.InnerLabelBounds.Height + "}, ");
+                sb.AppendLine("innerLabelBounds: { left: " + InnerLabelBounds.Left.ToString(CultureInfo.InvariantCulture) + ", top: " + this.InnerLabelBounds.Top.ToString(CultureInfo.InvariantCulture) + ", width: " + this.InnerLabelBounds.Width.ToString(CultureInfo.InvariantCulture) + ", height: " + this.InnerLabelBounds.Height.ToString(CultureInfo.InvariantCulture) + "}, ");
             }
 
             if (this.OuterLabelBounds != null)
             {
-                sb.AppendLine("outerLabelBounds: { left: " + OuterLabelBounds.Left + ", top: " + this.OuterLabelBounds.Top + ", width: " + this.OuterLabelBounds.Width + ", height: " + this.OuterLabelBounds.Height + "}, ");
+                sb.AppendLine("outerLabelBounds: { left: " + OuterLabelBounds.Left.ToString(CultureInfo.InvariantCulture) + ", top: " + this.OuterLabelBounds.Top.ToString(CultureInfo.InvariantCulture) + ", width: " + this.OuterLabelBounds.Width.ToString(CultureInfo.InvariantCulture) + ", height: " + this.OuterLabelBounds.Height.ToString(CultureInfo.InvariantCulture) + "}, ");
             }
 
             if (this.InnerLabelPosition != null)
             {
-                sb.AppendLine("innerLabelPosition: { x: " + this.InnerLabelPosition.X + ", y: " + this.InnerLabelPosition.Y + "}, ");
+                sb.AppendLine("innerLabelPosition: { x: " + this.InnerLabelPosition.X.ToString(CultureInfo.InvariantCulture) + ", y: " + this.InnerLabelPosition.Y.ToString(CultureInfo.InvariantCulture) + "}, ");
             }
 
             if (this.OuterLabelPosition != null)
             {
-                sb.AppendLine("outerLabelPosition: { x: " + this.OuterLabelPosition.X + ", y: " + this.OuterLabelPosition.Y + "}, ");
+                sb.AppendLine("outerLabelPosition: { x: " + this.OuterLabelPosition.X.ToString(CultureInfo.InvariantCulture) + ", y: " + this.OuterLabelPosition.Y.ToString(CultureInfo.InvariantCulture) + "}, ");
             }
 
             // isSelected is always present and last, so it carries no trailing comma.
@@ -518,10 +519,10 @@ namespace Infragistics.Portable.Charts.VisualData
             }
 
             sb.AppendLine("viewport: {");
-            sb.Append("left: " + this.Viewport.Left + ", top: " + this.Viewport.Top + ", width: " + this.Viewport.Width + ", height: " + this.Viewport.Height);
+            sb.Append("left: " + this.Viewport.Left.ToString(CultureInfo.InvariantCulture) + ", top: " + this.Viewport.Top.ToString(CultureInfo.InvariantCulture) + ", width: " + this.Viewport.Width.ToString(CultureInfo.InvariantCulture) + ", height: " + this.Viewport.Height.ToString(CultureInfo.InvariantCulture));
             sb.AppendLine("},");
 
-            sb.Append("dipScalingRatio: " + this.DipScalingRatio.ToString());
+            sb.Append("dipScalingRatio: " + this.DipScalingRatio.ToString(CultureInfo.InvariantCulture));
 
             sb.AppendLine("}");
 

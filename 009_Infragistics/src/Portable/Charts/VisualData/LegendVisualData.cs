@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Infragistics.Portable.VisualData;
 using System.Text;
 using System;
+using System.Globalization;
 using Infragistics.Portable.Data;
 using Infragistics.Portable.Runtime;
 
@@ -86,10 +87,10 @@ namespace Infragistics.Portable.Charts.VisualData
             // before serializing or the lambda reads a null rectangle.
             Func<RectData, string> rectToString = (RectData rect) =>
             {
-                return "{ left: " + rect.Left + ", top: " + rect.Top + ", width: " + rect.Width + ", height: " + rect.Height + "}";
+                return "{ left: " + rect.Left.ToString(CultureInfo.InvariantCulture) + ", top: " + rect.Top.ToString(CultureInfo.InvariantCulture) + ", width: " + rect.Width.ToString(CultureInfo.InvariantCulture) + ", height: " + rect.Height.ToString(CultureInfo.InvariantCulture) + "}";
             };
 
-            // Keys are unquoted and numbers use the current culture, so the text is JSON-like
+            // Keys are unquoted and numbers use the invariant culture; the text is JSON-like
             // rather than strict JSON.
             sb.AppendFormat("bounds: {0},\r\n", rectToString(this.Bounds));
             sb.AppendFormat("badgeBounds: {0},\r\n", rectToString(this.BadgeBounds));
@@ -156,8 +157,8 @@ namespace Infragistics.Portable.Charts.VisualData
         {            
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("{");
-            sb.AppendLine("width: " + this.Width + ",");
-            sb.AppendLine("height: " + this.Height + ",");
+            sb.AppendLine("width: " + this.Width.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.AppendLine("height: " + this.Height.ToString(CultureInfo.InvariantCulture) + ",");
             sb.AppendLine("items: [");
             // A separator goes before every item but the first, so an empty list yields an empty
             // array.

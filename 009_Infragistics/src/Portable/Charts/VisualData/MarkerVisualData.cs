@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.VisualData;
 
@@ -67,17 +68,17 @@ namespace Infragistics.Portable.Charts.VisualData
         /// </summary>
         public string Serialize()
         {
-            return "{ x: " + this.X + ", " +
-                "y: " + this.Y + ", " +
+            return "{ x: " + this.X.ToString(CultureInfo.InvariantCulture) + ", " +
+                "y: " + this.Y.ToString(CultureInfo.InvariantCulture) + ", " +
                 "index: "  + this.Index + ", " +
                 "markerAppearance: " + (this.MarkerAppearance != null ? this.MarkerAppearance.Serialize() : "null") + ", " +
                 "markerType: \"" + this.MarkerType + "\", " +
                 "isVisible: " + (this.IsVisible ? "true" : "false") + ", " +
                 "bounds: { " +
-                "left: " + this.Bounds.Left + ", " +
-                "top:" + this.Bounds.Top + ", " +
-                "width:" + this.Bounds.Width + ", " +
-                "height: " + this.Bounds.Height + "} }";
+                "left: " + this.Bounds.Left.ToString(CultureInfo.InvariantCulture) + ", " +
+                "top:" + this.Bounds.Top.ToString(CultureInfo.InvariantCulture) + ", " +
+                "width:" + this.Bounds.Width.ToString(CultureInfo.InvariantCulture) + ", " +
+                "height: " + this.Bounds.Height.ToString(CultureInfo.InvariantCulture) + "} }";
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Infragistics.Portable.VisualData;
 using System.Text;
+using System.Globalization;
 using Infragistics.Portable.Data;
 using Infragistics.Portable.Runtime;
 
@@ -135,12 +136,12 @@ namespace Infragistics.Portable.Charts.VisualData
         {
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("{");
-            // The name is written unquoted, so a null name gives an empty value.
-            sb.AppendLine("name: " + this.Name + ",");
-            sb.AppendLine("leaderLineMargin: " + this.LeaderLineMargin + ",");
-            sb.AppendLine("radiusFactor: " + this.RadiusFactor + ",");
-            sb.AppendLine("width: " + this.Width + ",");
-            sb.AppendLine("height: " + this.Height + ",");
+            // The name is written quoted, so a null name gives an empty string.
+            sb.AppendLine("name: \"" + this.Name + "\",");
+            sb.AppendLine("leaderLineMargin: " + this.LeaderLineMargin.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.AppendLine("radiusFactor: " + this.RadiusFactor.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.AppendLine("width: " + this.Width.ToString(CultureInfo.InvariantCulture) + ",");
+            sb.AppendLine("height: " + this.Height.ToString(CultureInfo.InvariantCulture) + ",");
             sb.AppendLine("isViewportScaled: " + ((this.IsViewportScaled) ? "true" : "false") + ", ");
             sb.AppendLine("slices: [");
             for (int i = 0; i < this.Slices.Count; i++)
@@ -155,8 +156,8 @@ namespace Infragistics.Portable.Charts.VisualData
             }
             sb.AppendLine("],");
             // Viewport must be non-null here or serializing throws.
-            sb.AppendLine("viewport: { left: " + Viewport.Left + ", top: " + Viewport.Top + ", width: " + Viewport.Width + ", height: " + Viewport.Height + "}");
-            sb.Append(", dipScalingRatio: " + this.DipScalingRatio.ToString());
+            sb.AppendLine("viewport: { left: " + Viewport.Left.ToString(CultureInfo.InvariantCulture) + ", top: " + Viewport.Top.ToString(CultureInfo.InvariantCulture) + ", width: " + Viewport.Width.ToString(CultureInfo.InvariantCulture) + ", height: " + Viewport.Height.ToString(CultureInfo.InvariantCulture) + "}");
+            sb.Append(", dipScalingRatio: " + this.DipScalingRatio.ToString(CultureInfo.InvariantCulture));
             sb.AppendLine("}");
 
             return sb.ToString();

@@ -1,6 +1,7 @@
 using Infragistics.Portable.Data;
 using Infragistics.Portable.VisualData;
 using System.Text;
+using System.Globalization;
 using Infragistics.Portable.Runtime;
 
 namespace Infragistics.Portable.Charts.VisualData
@@ -213,10 +214,10 @@ namespace Infragistics.Portable.Charts.VisualData
                 }
             }
 
-            sb.AppendLine("labelAngle: " + this.LabelAngle + ", ");
+            sb.AppendLine("labelAngle: " + this.LabelAngle.ToString(CultureInfo.InvariantCulture) + ", ");
 
             // Always written last and without a trailing comma, closing the object.
-            sb.AppendLine("labelBounds: { left: " + LabelBounds.Left + ", top: " + LabelBounds.Top + ", width: " + LabelBounds.Width + ", height: " + LabelBounds.Height + "}");
+            sb.AppendLine("labelBounds: { left: " + LabelBounds.Left.ToString(CultureInfo.InvariantCulture) + ", top: " + LabelBounds.Top.ToString(CultureInfo.InvariantCulture) + ", width: " + LabelBounds.Width.ToString(CultureInfo.InvariantCulture) + ", height: " + LabelBounds.Height.ToString(CultureInfo.InvariantCulture) + "}");
             sb.AppendLine("}");
 
             return sb.ToString();

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.VisualData;
 
@@ -55,11 +56,11 @@ namespace Infragistics.Portable.Charts.VisualData
 
             retVal.AppendLine(@"{");
 
-            retVal.AppendLine(@"left: " + this.Left + @",");
-            retVal.AppendLine(@"top: " + this.Top + @",");
+            retVal.AppendLine(@"left: " + this.Left.ToString(CultureInfo.InvariantCulture) + @",");
+            retVal.AppendLine(@"top: " + this.Top.ToString(CultureInfo.InvariantCulture) + @",");
 
-            retVal.AppendLine(@"marginLeft: " + this.MarginLeft + @",");
-            retVal.AppendLine(@"marginTop: " + this.MarginTop + @",");
+            retVal.AppendLine(@"marginLeft: " + this.MarginLeft.ToString(CultureInfo.InvariantCulture) + @",");
+            retVal.AppendLine(@"marginTop: " + this.MarginTop.ToString(CultureInfo.InvariantCulture) + @",");
 
             retVal.AppendLine(@"background: " + this.Background.Serialize() + @",");
 
@@ -169,14 +170,14 @@ namespace Infragistics.Portable.Charts.VisualData
             StringBuilder retVal = new StringBuilder();
             retVal.AppendLine(@"{");
 
-            retVal.AppendLine(@"offsetX: " + this.OffsetX + @", ");
-            retVal.AppendLine(@"offsetY: " + this.OffsetY + @", ");
+            retVal.AppendLine(@"offsetX: " + this.OffsetX.ToString(CultureInfo.InvariantCulture) + @", ");
+            retVal.AppendLine(@"offsetY: " + this.OffsetY.ToString(CultureInfo.InvariantCulture) + @", ");
             retVal.AppendLine(@"boxShape: " + this.BoxShape.Serialize() + @", ");
             retVal.AppendLine(@"pointerFillShape: " + this.PointerFillShape.Serialize() + @", ");
 
             // Viewport must be set, and so must BoxShape, PointerFillShape and
             // PointerOutlineShape.
-            retVal.AppendLine(@"viewport: " + @"{ left: " + this.Viewport.Left + ", " + @"top: " + this.Viewport.Top + ", " + @"width: " + this.Viewport.Width + ", " + @"height: " + this.Viewport.Height + @"}, ");
+            retVal.AppendLine(@"viewport: " + @"{ left: " + this.Viewport.Left.ToString(CultureInfo.InvariantCulture) + ", " + @"top: " + this.Viewport.Top.ToString(CultureInfo.InvariantCulture) + ", " + @"width: " + this.Viewport.Width.ToString(CultureInfo.InvariantCulture) + ", " + @"height: " + this.Viewport.Height.ToString(CultureInfo.InvariantCulture) + @"}, ");
             retVal.AppendLine(@"pointerOutlineShape: " + this.PointerOutlineShape.Serialize() + @", ");
             retVal.AppendLine(@"categoryNames: [" + temp + @"]");
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.VisualData;
 
@@ -103,10 +104,10 @@ namespace Infragistics.Portable.Charts.VisualData
 
             retVal.AppendLine(@"name: """ + this.Name + @""",");
             retVal.AppendLine(@"type: """ + this.Type + @""", ");
-            retVal.AppendLine(@"opacity: " + this.Opacity + ", ");
+            retVal.AppendLine(@"opacity: " + this.Opacity.ToString(CultureInfo.InvariantCulture) + ", ");
             // Viewport is written inline here rather than via RectData.Serialize, and it must not
             // be null.
-            retVal.AppendLine(@"viewport: " + @"{ left: " + this.Viewport.Left + ", " + @"top: " + this.Viewport.Top + ", " + @"width: " + this.Viewport.Width + ", " + @"height: " + this.Viewport.Height + @"}, ");
+            retVal.AppendLine(@"viewport: " + @"{ left: " + this.Viewport.Left.ToString(CultureInfo.InvariantCulture) + ", " + @"top: " + this.Viewport.Top.ToString(CultureInfo.InvariantCulture) + ", " + @"width: " + this.Viewport.Width.ToString(CultureInfo.InvariantCulture) + ", " + @"height: " + this.Viewport.Height.ToString(CultureInfo.InvariantCulture) + @"}, ");
 
             retVal.AppendLine(@"shapes: [");
 

@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace Infragistics.Portable.Charts.VisualData
 {
     internal static class VisualDataSerializer
@@ -8,10 +9,10 @@ namespace Infragistics.Portable.Charts.VisualData
         /// </summary>
         public static string Serialize(this Rect rect)
         {
-            string retVal = "{ left: " + rect.Left + ", " + 
-                "top: " + rect.Top + ", " + 
-                "width: " + rect.Width + ", " +
-                "height: " + rect.Height + " }";
+            string retVal = "{ left: " + rect.Left.ToString(CultureInfo.InvariantCulture) + ", " + 
+                "top: " + rect.Top.ToString(CultureInfo.InvariantCulture) + ", " + 
+                "width: " + rect.Width.ToString(CultureInfo.InvariantCulture) + ", " +
+                "height: " + rect.Height.ToString(CultureInfo.InvariantCulture) + " }";
 
             return retVal;
         }
