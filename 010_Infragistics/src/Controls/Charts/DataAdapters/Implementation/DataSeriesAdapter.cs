@@ -540,11 +540,12 @@ namespace Infragistics.Controls.Charts.DataAdapters.Implementation
         }
         private void CacheProvider(IDataSourceLocalDataProvider provider, IDataSourceLocalDataProvider parentProvider, bool listenOnSub)
         {
-            // Dictionary.Add throws if the same ItemsSource is cached twice in one run. A provider
+            // Caching the same ItemsSource twice in one run keeps a single entry. A provider
             // with no ItemsSource is not cached but is still subscribed.
             if (provider.ItemsSource != null)
-                _cachedProviders.Add(provider.ItemsSource, provider);
+                _cachedProviders[provider.ItemsSource] = provider;
 
+            provider.SchemaChanged -= Provider_SchemaChanged;
             provider.SchemaChanged += Provider_SchemaChanged;
 
             if(parentProvider != null)
