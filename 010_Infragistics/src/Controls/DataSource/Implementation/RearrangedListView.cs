@@ -1084,8 +1084,10 @@ namespace Infragistics.Controls.DataSource.Implementation
 				bool injected = false;
 				for (int i = sectionStart; i < pinnedEnd; ++i)
 				{
-					// The pinned rows start after a single header row when headers are emitted.
-					int location = ShouldEmitSectionHeaders ? i + 1 : i;
+					// The pinned rows start after the header rows, when emitted, and the top summary rows.
+					int location = i + section.SummaryTopCount;
+					if (ShouldEmitSectionHeaders)
+						location += section.GetHeaderCount();
 
 					DataSourceSpecialRow row = _view[location] as DataSourceSpecialRow;
 
@@ -1116,7 +1118,7 @@ namespace Infragistics.Controls.DataSource.Implementation
 						if (comparisonIndex <= pinnedKeyIndex)
 							continue;
 					}
-					shiftedRowLocation = InjectShiftedRowAtLocation(section, i, targetRow);
+					shiftedRowLocation = InjectShiftedRowAtLocation(section, i + section.SummaryTopCount, targetRow);
 
 					injected = true;
 					break;
@@ -1684,7 +1686,7 @@ namespace Infragistics.Controls.DataSource.Implementation
 					if (ShouldEmitSectionFooters)
 					{
 						int footersInjected = InjectFooters(newIndex + (headersInjected - 1), newItem, groupNames, sectionNames);
-						if (footersInjected > 1)
+						if (footersInjected > 0)
 						{
 							newSection.SectionEndIndex += footersInjected;
 						}
@@ -2502,7 +2504,7 @@ namespace Infragistics.Controls.DataSource.Implementation
 
 				SectionData section = _sectionMap.GetSection(index);
 
-				int start = section.SectionStartIndex;
+				int start = section.SectionStartIndex + section.SummaryTopCount;
 
 				if (ShouldEmitSectionHeaders)
 					start += section.GetHeaderCount();
@@ -2623,7 +2625,8 @@ namespace Infragistics.Controls.DataSource.Implementation
 			{
 				_view.RemoveAt(viewIndex);
 
-				_updateNotifier.NotifyRemoveItem(viewIndex, oldItem);
+				if (_updateNotifier != null)
+					_updateNotifier.NotifyRemoveItem(viewIndex, oldItem);
 
 				SectionData section = UpdateSectionsOnRemoval(viewIndex, oldItem);
 
@@ -2637,7 +2640,8 @@ namespace Infragistics.Controls.DataSource.Implementation
 			if (vCurrent.Equals(oldItem))
 			{
 				_view.RemoveAt(viewIndex);
-				_updateNotifier.NotifyRemoveItem(viewIndex, oldItem);
+				if (_updateNotifier != null)
+					_updateNotifier.NotifyRemoveItem(viewIndex, oldItem);
 
 				SectionData section = UpdateSectionsOnRemoval(viewIndex, oldItem);
 
