@@ -545,7 +545,7 @@ namespace Infragistics.Controls.DataSource.Implementation
 		}
 
 		/// <summary>
-		/// Only earlier sections are scanned. For every level whose key value matches one of them,
+		/// Only earlier sections are scanned. For every level whose key value, and every key value above it, matches one of them,
 		/// this section's header at that level is dropped, because that header is already shown by
 		/// the earlier section. The last matching section in list order becomes the parent. Key
 		/// values match on reference or on Equals, so two null values also match.
@@ -557,6 +557,13 @@ namespace Infragistics.Controls.DataSource.Implementation
 				SectionData other = _sectionInformation[i];
 				for (int j = 0; j < section.SectionKeyNames.Length; j++)
 				{
+					if (!(other.SectionKeyValues[j] == section.SectionKeyValues[j] ||
+						(other.SectionKeyValues[j] != null && other.SectionKeyValues[j].Equals(section.SectionKeyValues[j]))
+						))
+					{
+						break;
+					}
+
 					// A level whose header was already dropped on the other section cannot supply
 					// a parent header.
 					if (other.HeaderExpansionKeys[j] == null)
@@ -564,13 +571,8 @@ namespace Infragistics.Controls.DataSource.Implementation
 						continue;
 					}
 
-					if (other.SectionKeyValues[j] == section.SectionKeyValues[j] ||
-						(other.SectionKeyValues[j] != null && other.SectionKeyValues[j].Equals(section.SectionKeyValues[j]))
-						)
-					{
-						section.ParentSection = i;
-						section.HeaderExpansionKeys[j] = null;
-					}
+					section.ParentSection = i;
+					section.HeaderExpansionKeys[j] = null;
 				}
 			}
 		}
