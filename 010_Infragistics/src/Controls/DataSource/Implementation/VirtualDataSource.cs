@@ -291,8 +291,11 @@ namespace Infragistics.Controls.DataSource.Implementation
                 case VirtualDataSource.ActualDataProviderPropertyName:
                     // A new provider inherits the requested page size and hands loaded pages back
                     // here.
-                    this.ActualDataProvider.PageSizeRequested = this.PageSizeRequested;
-                    this.ActualDataProvider.PageLoaded = DataProvider_PageLoaded;
+                    if (this.ActualDataProvider != null)
+                    {
+                        this.ActualDataProvider.PageSizeRequested = this.PageSizeRequested;
+                        this.ActualDataProvider.PageLoaded = DataProvider_PageLoaded;
+                    }
                     this.QueueAutoRefresh();
                     break;
 
@@ -864,7 +867,7 @@ namespace Infragistics.Controls.DataSource.Implementation
                 if (ShouldEmitSectionFooters)
                 {
                     if (index <= section.SectionEndIndex &&
-                        index >= section.SectionEndIndex - section.HeaderStates.Length - section.SummaryBottomCount)
+                        index > section.SectionEndIndex - section.HeaderStates.Length - section.SummaryBottomCount)
                     {
                         shouldShowVirtual = true;
                     }
@@ -1597,7 +1600,7 @@ namespace Infragistics.Controls.DataSource.Implementation
 
                         this.OnRowExpansionChanged(rowIndex, oldValue, state);
                     }
-                    else if (state != this.IsSectionExpandedDefault)
+                    else if (!this._expansionStates.ContainsKey(sectionKey) && state != this.IsSectionExpandedDefault)
                     {
                         this._expansionStates.Add(sectionKey, state);
                         doRefresh = true;
