@@ -271,7 +271,7 @@ namespace Infragistics.Core.Controls.DataSource
         /// </summary>
         protected virtual bool IsFilteringSupportedOverride
         {
-            get { return this.Implementation.IsGroupingSupported; }
+            get { return this.Implementation.IsFilteringSupported; }
         }
         /// <summary>
         /// The engine reads these explicit members, so a derived class changes the engine's view by
