@@ -321,7 +321,7 @@ namespace Infragistics.Core.Controls.DataSource
 
 			// currentCount is treated as the count after removal: an average of 5 over 3 items,
 			// minus 7 with currentCount 2, gives (5*3-7)/2 = 4.
-			double result = (GetValueAsDouble(previousResult.Value) * (currentCount + 1) - number) / currentCount;
+			double result = currentCount == 0 ? 0 : (GetValueAsDouble(previousResult.Value) * (currentCount + 1) - number) / currentCount;
 
 			return new DefaultSummaryResult(this.PropertyName, SummaryOperand.Average, GetExpectedTypeFromDouble(result));
 		}
