@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using Infragistics.Portable.Runtime;
@@ -108,15 +109,15 @@ namespace Infragistics.Core.Controls.DataSource
 			}
 			else
 			{
-				// Grouping supplies its own parentheses. Not writes the keyword, a space and a
-				// line break before its operand.
+				// Grouping supplies its own parentheses. Not writes the keyword and a space
+				// before its operand.
 				if (expression.Operator == FilterExpressionOperatorType.Grouping)
 				{
 					_sb.Append("(");
 				}
 				else
 				{
-					_sb.AppendLine(operatorString + " ");
+					_sb.Append(operatorString + " ");
 				}
 
 				// A unary node may carry its operand on either side; Left is used when both are
@@ -274,6 +275,9 @@ namespace Infragistics.Core.Controls.DataSource
 				return result;
 			}
 
+			if (value is IFormattable)
+				return ((IFormattable)value).ToString(null, CultureInfo.InvariantCulture);
+
 			return value.ToString();
 		}
 
@@ -305,7 +309,8 @@ namespace Infragistics.Core.Controls.DataSource
 				sb.Append("D");
 			}
 
-			sb.Append("T");
+			if (value.Days == 0 || value.Hours > 0 || value.Minutes > 0 || value.Seconds > 0 || value.Milliseconds > 0)
+				sb.Append("T");
 			if (value.Hours > 0)
 			{
 				sb.Append(value.Hours);
@@ -319,7 +324,7 @@ namespace Infragistics.Core.Controls.DataSource
 			}
 
 
-			if (value.Seconds > 0 || value.Milliseconds > 0 || value.Hours > 0 || value.Minutes > 0)
+			if (value.Seconds > 0 || value.Milliseconds > 0 || value.Hours > 0 || value.Minutes > 0 || value.Days == 0)
 			{
 				sb.Append(value.Seconds);
 
