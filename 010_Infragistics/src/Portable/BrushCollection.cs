@@ -115,8 +115,8 @@ namespace Infragistics.Portable
         /// </summary>
         public override bool Equals([SwiftParameterLabel("other")]object obj)
         {
-            if (obj == null) return false;
-            BrushCollection other = (BrushCollection)obj;
+            BrushCollection other = obj as BrushCollection;
+            if (other == null) return false;
 
             if (other.Count != this.Count)
             {
