@@ -138,7 +138,7 @@ namespace Infragistics.Portable
             }
             else
             {
-                brushColor = brush.Color;
+                brushColor = brush != null ? brush.Color : Infragistics.Portable.Graphics.Media.Color.FromArgb(0, 0, 0, 0);
             }
 
             double[] lSat = brushColor.GetAHSL();
