@@ -735,8 +735,7 @@ namespace Infragistics.Controls
             {
                 this._lastFont = this._font;
                 // The font string is "family;size", separated by a semicolon. A missing or
-                // unparsable size leaves fontSizeArg at 10 or 0, but the size applied below is
-                // fixed at 10 either way.
+                // unparsable size leaves fontSizeArg at 10.
                 string[] fontParams = this._font.Split(';');
                 string fontFamilyArg = "Helvetica";
                 double fontSizeArg = 10;
@@ -745,12 +744,12 @@ namespace Infragistics.Controls
                 {
                     fontFamilyArg = fontParams[0];
                 }
-                if (fontParams.Length > 1)
+                if (fontParams.Length > 1 && !double.TryParse(fontParams[1], out fontSizeArg))
                 {
-                    double.TryParse(fontParams[1], out fontSizeArg);
+                    fontSizeArg = 10;
                 }
                 this._fontFamily = fontFamilyArg;
-                this._fontSize = 10;
+                this._fontSize = fontSizeArg;
 
                 Paint p = this.GetPaint(new Brush() { Fill = "black" }, 1, this._globalAlpha);
 

@@ -101,6 +101,7 @@ namespace Infragistics.Portable.Controls
             // only valid until the next GetPaint call.
             SKPaint p2 = _p;
             p2.IsAntialias = true;
+            p2.Shader = null;
 
 			p2.Color = GetSkiaColor(fill, opacity, globalOpacity);
             return p2;
@@ -137,6 +138,7 @@ namespace Infragistics.Portable.Controls
             }
             SKPaint p2 = _p;
             p2.IsAntialias = true;
+            p2.Shader = null;
 
 			p2.Color = GetSkiaColor(fill, opacity, globalOpacity);
             return p2;
@@ -1133,15 +1135,9 @@ namespace Infragistics.Portable.Controls
             if (line.Visibility != Visibility.Visible) {
                 return;
             }
-            if (line.Fill != null) {
-                _context.DrawLine((float)line.X1, (float)line.Y1, (float)line.X2, (float)line.Y2, GetPaint(line.Fill, line.Opacity, _globalAlpha));
-            }
-			   if (line.Stroke != null) {
-				_context.DrawLine((float)line.X1, (float)line.Y1, (float)line.X2, (float)line.Y2, GetStrokePaint(line.Stroke, line.StrokeThickness, line.Opacity, _globalAlpha));
-            }
-            // _trackBounds is not set by this method, so it keeps whatever value the last shape
-            // drawn left behind. The bounds are also computed only after both draws, so they
-            // cannot affect this line's gradient.
+            _trackBounds = (line.Fill != null && line.Fill.IsGradient || (line.Stroke != null && line.Stroke.IsGradient));
+            // The bounds are computed before both draws, so the line's gradient spans its own
+            // extent.
             if (_trackBounds) {
                 // Bounds are reset to empty sentinels before merging, so the result is exactly the
                 // line's own extent.
@@ -1164,6 +1160,13 @@ namespace Infragistics.Portable.Controls
                 this._minY = pMinY < curMinY ? pMinY : curMinY;
                 this._maxX = pMaxX > curMaxX ? pMaxX : curMaxX;
                 this._maxY = pMaxY > curMaxY ? pMaxY : curMaxY;
+                _validBounds = true;
+            }
+            if (line.Fill != null) {
+                _context.DrawLine((float)line.X1, (float)line.Y1, (float)line.X2, (float)line.Y2, GetPaint(line.Fill, line.Opacity, _globalAlpha));
+            }
+			   if (line.Stroke != null) {
+				_context.DrawLine((float)line.X1, (float)line.Y1, (float)line.X2, (float)line.Y2, GetStrokePaint(line.Stroke, line.StrokeThickness, line.Opacity, _globalAlpha));
             }
         }
 
@@ -1271,9 +1274,8 @@ namespace Infragistics.Portable.Controls
                         }
                     }
                     _fontFamily = newFam;
-                    // Size is set to a fixed 10 here. The size parsed into newStyle is not
-                    // applied.
-                    _fontSize = 10;
+                    // The size parsed into newStyle is applied.
+                    _fontSize = newStyle;
 					Brush brush = new Brush() { Fill = "black" };
 					// SetFont changes the typeface and size on the shared solid paint _p. It does
 					// not update _fontPaint, which is what RenderTextBlock and MeasureTextWidth
