@@ -287,6 +287,10 @@ namespace Infragistics.Portable.Controls
                         startZoom = true;
                         break;
 
+                    case TouchGestureState.Hold:
+                        endHold = true;
+                        goto case TouchGestureState.PendingPan;
+
                     case TouchGestureState.PendingPan:
                         stopHold = true;
                         newState = TouchGestureState.Zoom;
@@ -368,8 +372,8 @@ namespace Infragistics.Portable.Controls
                 _pendingX = touchPoints[0].X;
                 _pendingY = touchPoints[0].Y;
             }
-            // Check pending pan translations while still in PendingPan
-            if (newState == TouchGestureState.PendingPan &&
+            // Check pending pan translations while still in PendingPan or Hold
+            if ((newState == TouchGestureState.PendingPan || newState == TouchGestureState.Hold) &&
                 !Double.IsNaN(_pendingX) && !Double.IsNaN(_pendingY))
             {
                 _checkPanDisplacementX = touchPoints[0].X;
@@ -378,6 +382,7 @@ namespace Infragistics.Portable.Controls
                 if (Math.Abs(touchPoints[0].X - _pendingX) > _holdSlopDistance ||
                     Math.Abs(touchPoints[0].Y - _pendingY) > _holdSlopDistance)
                 {
+                    endHold = newState == TouchGestureState.Hold;
                     stopHold = true;
                     startPan = true;
                     newState = TouchGestureState.Pan;
@@ -471,10 +476,9 @@ namespace Infragistics.Portable.Controls
             // update the state now.
             CurrentState = newState;
 
-            // Fires every zoom frame, but for a pan only when it starts straight from None in one
-            // frame.
-            if ((originalState == TouchGestureState.None && newState == TouchGestureState.Pan) ||
-                newState == TouchGestureState.Zoom)
+            // Fires once when a pan or zoom begins from a state that was neither pan nor zoom.
+            if (originalState != TouchGestureState.Pan && originalState != TouchGestureState.Zoom &&
+                (newState == TouchGestureState.Pan || newState == TouchGestureState.Zoom))
             {
                 if (ManipulationStarting != null)
                     ManipulationStarting(this, GetGestureArgs());
@@ -537,7 +541,7 @@ namespace Infragistics.Portable.Controls
 
             // ManipulationEnding only fires here if the gesture really returned to None; a started
             // fling ends the manipulation later in UpdateFling.
-            if ((endZoom || isMoving) && CurrentState == TouchGestureState.None)
+            if (endZoom && CurrentState == TouchGestureState.None)
             {
                 if (ManipulationEnding != null)
                     ManipulationEnding(this, GetGestureArgs());
@@ -624,6 +628,8 @@ namespace Infragistics.Portable.Controls
 
         private void StartHold()
         {
+            _holding = false;
+            CurrentState = TouchGestureState.Hold;
             if (HoldStarting != null)
                 HoldStarting(this, GetGestureArgs());
         }
