@@ -6,7 +6,7 @@ namespace Infragistics.Portable
 	internal class PolygonUtil
 	{
 		/// <summary>
-		/// Even-odd ray casting toward +X. A null list, or one with fewer than 4 points, always
+		/// Even-odd ray casting toward +X. A null list, or one with fewer than 3 points, always
 		/// returns false.
 		/// </summary>
 		public static bool PolygonContainsPoint(IList<Point> points, Point pt)
@@ -17,7 +17,7 @@ namespace Infragistics.Portable
 			}
 
 			int sides = points.Count;
-			if (sides < 4)
+			if (sides < 3)
 			{
 				return false;
 			}
