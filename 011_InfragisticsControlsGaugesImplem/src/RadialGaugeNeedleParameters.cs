@@ -65,6 +65,7 @@ namespace Infragistics.Controls.Gauges.Implementation
             rv.BaseFeatureExtent = this.BaseFeatureExtent;
             rv.PointFeatureWidth = this.PointFeatureWidth;
             rv.PointFeatureExtent = this.PointFeatureExtent;
+            rv.FeaturePointExtent = this.FeaturePointExtent;
             rv.NeedleShape = this.NeedleShape;
             rv.CapShape = this.CapShape;
             rv.CapWidth = this.CapWidth;
