@@ -208,8 +208,14 @@ namespace Infragistics.Controls.Gauges.Implementation
 
             // These assignments raise OnRangeBrushesChanged and OnRangeOutlinesChanged, which the
             // flag above turns into no-ops.
-            this.LinearGauge.RangeBrushes = this._rangeBrushes;
-            this.LinearGauge.RangeOutlines = this._rangeOutlines;
+            if (this._userRangeBrushes == null)
+            {
+                this.LinearGauge.RangeBrushes = this._rangeBrushes;
+            }
+            if (this._userRangeOutlines == null)
+            {
+                this.LinearGauge.RangeOutlines = this._rangeOutlines;
+            }
 
             this._ignoreBrushChanged = false;
         }
