@@ -236,15 +236,17 @@ namespace Infragistics.Controls.Gauges.Implementation
         /// <summary>
         /// The gauge's range brush collections are replaced with fresh default collections inside
         /// the ignore flag, so the change handlers do not record them as user values. This runs on
-        /// every style update, so defaults replace the collections each time.
+        /// every style update, so defaults replace any collection the user has not set each time.
         /// </summary>
         void GetDefaultColors()
         {
             _ignoreBrushChanged = true;
             _rangeBrushes = GetDefaultRangeBrushes();
             _rangeOutlines = GetDefaultRangeOutlines();
-            Gauge.RangeBrushes = _rangeBrushes;
-            Gauge.RangeOutlines = _rangeOutlines;
+            if (_userRangeBrushes == null)
+                Gauge.RangeBrushes = _rangeBrushes;
+            if (_userRangeOutlines == null)
+                Gauge.RangeOutlines = _rangeOutlines;
             _ignoreBrushChanged = false;
         }
 
