@@ -159,8 +159,8 @@ namespace Infragistics.Controls.Charts
             {
                 _relativeParams = new FrameLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
                 // Fixed sizes from existing params carry over, so the tooltip keeps them when
-                // placed relatively; view is dereferenced before its null check.
-                if (view.LayoutParameters != null)
+                // placed relatively, when a view is present.
+                if (view != null && view.LayoutParameters != null)
                 {
                     if (view.LayoutParameters.Width >= 0 || view.LayoutParameters.Height >= 0)
                     {
