@@ -36,7 +36,7 @@ namespace Infragistics.Controls.Charts
 		/// handled the insert. "false" and the default action will occur. 
 		/// Invoked right before update.
 		/// </summary>
-		public bool OnInsertingChild(ViewGroup existingContainer, View child, int index, LegendSettings settings)
+		public virtual bool OnInsertingChild(ViewGroup existingContainer, View child, int index, LegendSettings settings)
 		{
 			return false;
 		}
@@ -47,7 +47,7 @@ namespace Infragistics.Controls.Charts
 		/// handled the removal. "false" and the default action will occur. 
 		/// Invoked right before update.
 		/// </summary>
-		public bool OnRemovingChildAtIndex(ViewGroup existingContainer, View child, int index, LegendSettings settings)
+		public virtual bool OnRemovingChildAtIndex(ViewGroup existingContainer, View child, int index, LegendSettings settings)
 		{
 			return false;
 		}
@@ -58,7 +58,7 @@ namespace Infragistics.Controls.Charts
 		/// handled the removal. "false" and the default action will occur. 
 		/// Invoked right before update.
 		/// </summary>
-		public bool OnRemovingChild(ViewGroup existingContainer, View child, LegendSettings settings)
+		public virtual bool OnRemovingChild(ViewGroup existingContainer, View child, LegendSettings settings)
 		{
 			return false;
 		}
@@ -69,7 +69,7 @@ namespace Infragistics.Controls.Charts
 		/// so that the larger framework does not do it. Implementations can choose to
 		/// handle or not handle as a situation requires.
 		/// </summary>
-		public bool OnAddingChild(ViewGroup existingContainer, View child, LegendSettings settings)
+		public virtual bool OnAddingChild(ViewGroup existingContainer, View child, LegendSettings settings)
 		{
 			return false;
 		}
