@@ -27,14 +27,15 @@ namespace Infragistics.Controls.Charts
         #region Touch Events
 
         /// <summary>
-        /// The base view gets the event first; only events it leaves unhandled reach the event
-        /// proxy, so a base that consumes a touch hides it from the chart engine.
+        /// The event proxy and the base view both get every event; it counts as consumed when
+        /// either consumes it.
         /// </summary>
         public override bool OnTouchEvent(MotionEvent e)
         {
+            bool handled = this.EventProxy.OnTouchEvent(e);
             if (base.OnTouchEvent(e))
                 return true;
-            return this.EventProxy.OnTouchEvent(e);
+            return handled;
         }
 
         internal Infragistics.Controls.AndroidEventProxy EventProxy{ get; private set;}

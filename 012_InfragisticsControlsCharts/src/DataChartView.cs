@@ -24,14 +24,15 @@ namespace Infragistics.Controls.Charts
 		#region Touch Events
 
 		/// <summary>
-		/// Touches the base view leaves unhandled go to the chart engine through the event proxy. A
-		/// view made for a chart hosted in another chart view has no proxy; its host takes the touches.
+		/// Touches go to the chart engine through the event proxy and to the base view. A view
+		/// made for a chart hosted in another chart view has no proxy; its host takes the touches.
 		/// </summary>
 		public override bool OnTouchEvent(MotionEvent e)
 		{
+			bool handled = this.EventProxy != null && this.EventProxy.OnTouchEvent(e);
 			if (base.OnTouchEvent(e))
 				return true;
-			return this.EventProxy != null && this.EventProxy.OnTouchEvent(e);
+			return handled;
 		}
 
 		internal Infragistics.Controls.AndroidEventProxy EventProxy { get; private set; }

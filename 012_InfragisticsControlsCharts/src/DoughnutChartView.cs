@@ -626,9 +626,9 @@ namespace Infragistics.Controls.Charts
 		
 		public override bool OnTouchEvent(MotionEvent e)
 		{
-			// The base view gets the event first. The proxy only sees it when the base returns
-			// false.
-			return (base.OnTouchEvent(e) || this.EventProxy.OnTouchEvent(e));
+			// Both the proxy and the base view see every event, whatever either one returns.
+			var proxyHandled = this.EventProxy.OnTouchEvent(e);
+			return (base.OnTouchEvent(e) || proxyHandled);
 		}
 		
 		protected override int SuggestedMinimumHeight

@@ -92,17 +92,18 @@ namespace Infragistics.Controls.Charts
         #endregion // Name
 
         /// <summary>
-        /// The base view gets the touch first. Only events it does not consume are passed to the
-        /// event proxy, which drives the chart's own gestures such as slice selection.
+        /// The base view and the event proxy, which drives the chart's own gestures such as
+        /// slice selection, both get every touch.
         /// </summary>
         public override bool OnTouchEvent(Android.Views.MotionEvent e)
         {
+			bool handled = EventProxy.OnTouchEvent(e);
 			if (base.OnTouchEvent(e))
 			{
 				return true;
 			}
 
-            return EventProxy.OnTouchEvent(e);
+            return handled;
         }
 
         #region EventProxy

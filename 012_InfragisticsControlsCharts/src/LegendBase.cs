@@ -40,18 +40,18 @@ namespace Infragistics.Controls.Charts
 		private AndroidEventProxy _eventProxy;
 
 		/// <summary>
-		/// The FrameLayout's own handling goes first. Only touches it leaves unhandled reach the
-		/// event proxy.
+		/// The FrameLayout's own handling and the event proxy both see every touch.
 		/// </summary>
 		public override bool OnTouchEvent(Android.Views.MotionEvent e)
 		{
 			
+			bool handled = _eventProxy.OnTouchEvent(e);
 			if (base.OnTouchEvent(e))
 			{
 				return true;
 			}
 
-			return _eventProxy.OnTouchEvent(e);
+			return handled;
 		}
 		
 		#endregion

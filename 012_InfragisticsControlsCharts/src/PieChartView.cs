@@ -45,12 +45,13 @@ namespace Infragistics.Controls.Charts
         /// <returns>true if the event has been consumed; false if no user handled this action</returns>
         public override bool OnTouchEvent(MotionEvent e)
         {
+            bool handled = this.EventProxy.OnTouchEvent(e);
             if (base.OnTouchEvent(e))
             {
                 return true;
             }
 
-            return this.EventProxy.OnTouchEvent(e);
+            return handled;
         }
 
 

@@ -37,13 +37,14 @@ namespace Infragistics.Controls.Charts
 
 		public override bool OnTouchEvent(MotionEvent e)
 		{
-			// The base handler goes first; the proxy sees only touches it did not consume.
+			// The proxy and the base handler both see every touch.
+			bool handled = _eventProxy.OnTouchEvent(e);
 			if (base.OnTouchEvent(e))
 			{
 				return true;
 			}
 
-			return _eventProxy.OnTouchEvent(e);
+			return handled;
 		}
 
 		protected override void OnDraw(Canvas canvas)
