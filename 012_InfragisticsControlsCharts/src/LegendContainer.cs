@@ -55,7 +55,11 @@ namespace Infragistics.Controls.Charts
 				this.EnsureView();
 				for (var i = 0; i < this._content.Count; i++)
 				{
-					this.AddChildContent(this._content[i]);
+					var child = (Android.Views.View)this._content[i].NativeContent;
+					if (_customContainer == null || !this._customContainer.OnAddingChild(this._view, child, this._settings))
+					{
+						this._view.AddView(child);
+					}
 				}
 				
 				
