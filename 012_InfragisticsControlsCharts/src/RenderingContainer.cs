@@ -179,13 +179,7 @@ namespace Infragistics.Controls.Charts
 		{
 			if (_container != null && _container.Parent != null)
 			{
-				// Hiding also destroys the drawing view, so showing it again reuses a destroyed
-				// proxy.
-				if (_view != null)
-				{
-					_view.Destroy();
-				}
-
+				// Hiding keeps the drawing view alive; it is destroyed only in DestroyCore.
                 try
                 {
 					_wm.RemoveView(_container);
@@ -196,9 +190,8 @@ namespace Infragistics.Controls.Charts
 
 		protected override void EnsureShownCore()
 		{
-			// Checks the drawing view's parent, which is the container, so this is true until the
-			// container is attached.
-			if (_view != null && _view.Parent == null)
+			// Checks the container's parent, which is set only while the window is attached.
+			if (_view != null && _container.Parent == null)
 			{
                 try
                 {
@@ -224,7 +217,7 @@ namespace Infragistics.Controls.Charts
 			_params.X = (int)x;
 			_params.Y = (int)y;
 
-			if (view != null && view.Parent != null)
+			if (view != null && _container.Parent != null)
 			{
 				// The container is the window; moving the inner view would have no effect.
 				_wm.UpdateViewLayout(_container, _params);

@@ -29,5 +29,15 @@ namespace Infragistics.Tests
             Assert.Equal(3, ((Infragistics.Controls.Charts.Implementation.LineSeries)engine).ValueColumn.Count);
             Assert.True(y.ActualMinimumValue <= 3 && y.ActualMaximumValue >= 40);
         }
+
+        [Fact]
+        public void ShownRenderingContainerIsAddedToTheWindow()
+        {
+            var container = new RenderingContainer(Android.App.Application.Context);
+            var window = (Android.Views.View)container.CurrentContent;
+            container.EnsureShown();
+            try { Assert.Contains(window, Android.Views.WindowManager.Shown(null)); }
+            finally { new Android.Views.WindowManager().RemoveView(window); }
+        }
     }
 }
