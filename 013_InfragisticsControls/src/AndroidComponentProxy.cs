@@ -276,17 +276,20 @@ namespace Infragistics.Controls
 			// A second call does nothing. The finalizer goes through here too.
 			if (_disposed) return;
 
-			if (_layers != null)
+			if (disposing)
 			{
-				foreach (var layer in _layers)
+				if (_layers != null)
 				{
-					if (layer != null) layer.Dispose();
+					foreach (var layer in _layers)
+					{
+						if (layer != null) layer.Dispose();
+					}
 				}
-			}
 
-			if (_eventProxy != null)
-			{
-				_eventProxy.Destroy();
+				if (_eventProxy != null)
+				{
+					_eventProxy.Destroy();
+				}
 			}
 
 			_disposed = true;
