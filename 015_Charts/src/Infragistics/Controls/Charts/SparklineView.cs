@@ -30,12 +30,13 @@ namespace Infragistics.Controls.Charts
 		#region Methods
 		public override bool OnTouchEvent(Android.Views.MotionEvent e)
 		{
-			// The base view gets the first chance at the touch, and the event proxy only sees
-			// touches the base view did not consume.
+			// The event proxy and the base view both see every touch, and the touch counts as
+			// consumed when either of them consumes it.
+			bool handled = EventProxy.OnTouchEvent(e);
 			if (base.OnTouchEvent(e))
 				return true;
 
-			return EventProxy.OnTouchEvent(e);
+			return handled;
 		}
 
 		internal AndroidEventProxy EventProxy { get; private set; }
