@@ -13,7 +13,7 @@ namespace Infragistics.XamarinForms
 
         /// <summary>
         /// Empty is encoded as infinite position with negative-infinite size. IsEmpty only tests
-        /// the width for infinity.
+        /// the width for negative infinity.
         /// </summary>
         private double _x;
         private double _y;
@@ -253,7 +253,7 @@ namespace Infragistics.XamarinForms
         {
             get
             {
-                return Double.IsInfinity(this._width);
+                return Double.IsNegativeInfinity(this._width);
             }
         }
 

@@ -37,5 +37,13 @@ namespace Infragistics.XF.Tests
             var back = (LinearGradientBrush)XFAPIConverter.ConvertInternal(engine);
             Assert.Equal(XColor.White, back.GradientStops[1].Color);
         }
+
+        [Fact]
+        public void RectWithUnboundedWidthIsNotEmpty()
+        {
+            var unbounded = new Rect(0, 0, double.PositiveInfinity, 10);
+            Assert.False(unbounded.IsEmpty);
+            Assert.True(unbounded.Contains(500, 5));
+        }
     }
 }
