@@ -39,8 +39,8 @@ namespace Infragistics.XamarinForms.Controls.Charts
 			return ((Infragistics.Controls.Charts.NumericAxisBase)this.NativeElement).UnscaleValue(unscaledValue);
 		}
 		/// <summary>
-		/// The native result is in pixel units and is converted back to cross-platform units.
-		/// Callers that feed it into GetUnscaledValue must account for that conversion.
+		/// The native result is in pixel units and is converted back to cross-platform units;
+		/// GetUnscaledValue converts its input to pixel units again.
 		/// </summary>
 		double INumericRadiusAxisImplementation.GetScaledValue( double unscaledValue )
 		{
@@ -48,7 +48,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 		}
 		double INumericRadiusAxisImplementation.GetUnscaledValue( double scaledValue )
 		{
-			return this.NativeElement.GetUnscaledValue(scaledValue);
+			return this.NativeElement.GetUnscaledValue(Infragistics.XamarinForms.Controls.XFAPIConverter.ToPixelUnits(scaledValue));
 		}
 		protected override void OnElementChanged(TElement oldElement, TElement newElement)
 		{
