@@ -336,7 +336,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 			{
 				// The previous legend is held through a weak reference, so it may already be
 				// collected; in that case there is nothing to unhook.
-				if ( this.NativeElement.Legend != null && this.XamarinFormElement.PreviousLegend != null )
+				if ( this.XamarinFormElement.PreviousLegend != null )
 				{
 					ItemLegend oldLegend;
 					if (this.XamarinFormElement.PreviousLegend.TryGetTarget(out oldLegend))
