@@ -189,6 +189,12 @@ namespace Infragistics.XamarinForms.Controls.Charts
 			if (oldElement != null)
 			{
 				((INotifyPropertyChanged)oldElement).PropertyChanged -= this.OnElementPropertyChanged;
+				LegendBase oldLegend;
+				if (_previousLegend != null && _previousLegend.TryGetTarget(out oldLegend))
+					oldLegend.NativeLegendProvided -= Legend_NativeLegendProvided;
+				_previousLegend = null;
+				NativeElement.ChartToolTipUpdating -= NativeElement_ChartToolTipUpdating;
+				_currentTemplate = null;
 			}
 			// Detaching uses oldElement as its condition while attaching uses newElement, so a
 			// swap from one element to another unhooks the native handler once and hooks it again
@@ -267,7 +273,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 					LegendBase legend;
 					// The old legend is only unhooked if it is still alive; a legend that has
 					// already been collected has no handlers left to remove.
-					if (NativeElement.Legend != null && _previousLegend != null && _previousLegend.TryGetTarget(out legend))
+					if (_previousLegend != null && _previousLegend.TryGetTarget(out legend))
 						legend.NativeLegendProvided -= Legend_NativeLegendProvided;
 
 					// The handler below replaces NativeElement.Legend whenever the Forms legend
@@ -301,9 +307,8 @@ namespace Infragistics.XamarinForms.Controls.Charts
 					NativeElement.ItemsSource = ((Series)(object)XamarinFormElement).ItemsSource;
 					break;
 				case ("Legend"):
-					// This dereferences Legend with no null check, so setting Legend to null
-					// throws here before OnElementPropertyChangedImpl runs.
-					NativeElement.Legend = (Infragistics.Controls.Charts.LegendBase)((Series)(object)XamarinFormElement).Legend.FromXfToNativeObject();
+					// A null Legend clears the native legend.
+					NativeElement.Legend = ((Series)(object)XamarinFormElement).Legend == null ? null : (Infragistics.Controls.Charts.LegendBase)((Series)(object)XamarinFormElement).Legend.FromXfToNativeObject();
 					break;
 				case ("LegendItemVisibility"):
 					NativeElement.LegendItemVisibility = ((Series)(object)XamarinFormElement).LegendItemVisibility;
@@ -478,7 +483,16 @@ namespace Infragistics.XamarinForms.Controls.Charts
 			// If an existing content control is still available
 			if (content != null)
 			{
-				// The same content is reused for every hover, and only the data item changes.
+				// The same content is reused for every hover; its view is rebuilt only when the
+				// resolved template differs from the one it was built with.
+				DataTemplate selected = _currentTemplate is DataTemplateSelector ? ((DataTemplateSelector)_currentTemplate).SelectTemplate(args.CurrentData.Implementation.ToXFExternalObject(), XamarinFormElement) : _currentTemplate;
+				if (selected != null && content.CurrentTemplate != selected)
+				{
+					var tree = selected.CreateContent();
+					if (tree is View)
+						content.Content = (View)tree;
+					content.CurrentTemplate = selected;
+				}
 				_tooltipContent.Content.BindingContext = args.CurrentData;
 				args.CurrentView = renderer;
 				return;
