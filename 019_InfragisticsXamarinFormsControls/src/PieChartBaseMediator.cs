@@ -514,8 +514,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
             if (propertyName == "Legend")
             {
                 // when legend was set after the DataChart, need to wireup Native/Xf connection
-                if (this.NativeElement.Legend != null && 
-                    this.XamarinFormElement.PreviousLegend != null &&
+                if (this.XamarinFormElement.PreviousLegend != null &&
                     this.XamarinFormElement.PreviousLegend.TryGetTarget(out var legendCached))
                 {
                     // remove

@@ -488,8 +488,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
                 {
 					// The previous legend is held weakly, so a legend that has been dropped can be
 					// collected. If it is already gone, there is nothing left to unhook.
-					if (this.NativeElement.Legend != null && 
-                        this.XamarinFormElement.PreviousLegend != null && 
+					if (this.XamarinFormElement.PreviousLegend != null && 
                         this.XamarinFormElement.PreviousLegend.TryGetTarget(out var previousValue))
                     {
                         previousValue.NativeLegendProvided -= this.Legend_NativeLegendProvided;

@@ -395,9 +395,9 @@ namespace Infragistics.XamarinForms.Controls.Charts
 			{
 				case "Legend":
 					Infragistics.XamarinForms.Controls.Charts.ItemLegend previousLegend;
-					// The old legend is unhooked only when a native legend was set and the weak
-					// reference still resolves. A legend already collected needs no unhooking.
-					if (NativeElement.Legend != null && _xamarinFormElement.PreviousLegend != null &&
+					// The old legend is unhooked only when the weak reference still resolves. A
+					// legend already collected needs no unhooking.
+					if (_xamarinFormElement.PreviousLegend != null &&
 						_xamarinFormElement.PreviousLegend.TryGetTarget(out previousLegend))
 					{
 						previousLegend.NativeLegendProvided -= Legend_NativeLegendProvided;
