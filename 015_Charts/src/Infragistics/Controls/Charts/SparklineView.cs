@@ -393,7 +393,7 @@ namespace Infragistics.Controls.Charts
 		}
 
 		[Infragistics.Portable.Runtime.JsonAPITreatAsRefAttribute]
-		[Infragistics.Portable.Runtime.TSWidgetMemberNameAttribute("sataSource")]
+		[Infragistics.Portable.Runtime.TSWidgetMemberNameAttribute("dataSource")]
 		public System.Collections.IEnumerable ItemsSource
 		{
 			get

@@ -514,7 +514,7 @@ namespace Infragistics.XamarinForms.Controls.Charts
 			}
 		}
 		[JsonAPITreatAsRef()]
-		[TSWidgetMemberName("sataSource")]
+		[TSWidgetMemberName("dataSource")]
 		/// <summary>
 		/// Gets or sets the value of the <see cref="XamSparkline.ItemsSource"/> property.
 		/// </summary> 
