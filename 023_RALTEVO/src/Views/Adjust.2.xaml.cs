@@ -50,22 +50,22 @@ namespace RALTEVO.Views
             // boost, 6 fuel, 7 duty, 8 flat boost, 9 extra) and its position (Idx00 to Idx0D).
             Value value = new Value();
 
-            // The control value is converted to int before it is scaled, so any fraction is
-            // dropped before the multiply. For example, 12 becomes 1200.
-            value.Adjust5Idx00 = txtAdjBoost_1.Value.ToType<int>() * 100;  //소수점 세자리이므로 100배
-            value.Adjust5Idx01 = txtAdjBoost_2.Value.ToType<int>() * 100;
-            value.Adjust5Idx02 = txtAdjBoost_3.Value.ToType<int>() * 100;
-            value.Adjust5Idx03 = txtAdjBoost_4.Value.ToType<int>() * 100;
-            value.Adjust5Idx04 = txtAdjBoost_5.Value.ToType<int>() * 100;
-            value.Adjust5Idx05 = txtAdjBoost_6.Value.ToType<int>() * 100;
-            value.Adjust5Idx06 = txtAdjBoost_7.Value.ToType<int>() * 100;
-            value.Adjust5Idx07 = txtAdjBoost_8.Value.ToType<int>() * 100;
-            value.Adjust5Idx08 = txtAdjBoost_9.Value.ToType<int>() * 100;
-            value.Adjust5Idx09 = txtAdjBoost_10.Value.ToType<int>() * 100;
-            value.Adjust5Idx0A = txtAdjBoost_11.Value.ToType<int>() * 100;
-            value.Adjust5Idx0B = txtAdjBoost_12.Value.ToType<int>() * 100;
-            value.Adjust5Idx0C = txtAdjBoost_13.Value.ToType<int>() * 100;
-            value.Adjust5Idx0D = txtAdjBoost_14.Value.ToType<int>() * 100;
+            // The control value is scaled before it is rounded to int, so up to three decimal
+            // places are kept. For example, 12 becomes 12000.
+            value.Adjust5Idx00 = (int)Math.Round(Convert.ToDouble(txtAdjBoost_1.Value) * 1000);  //소수점 세자리이므로 1000배
+            value.Adjust5Idx01 = (int)Math.Round(Convert.ToDouble(txtAdjBoost_2.Value) * 1000);
+            value.Adjust5Idx02 = (int)Math.Round(Convert.ToDouble(txtAdjBoost_3.Value) * 1000);
+            value.Adjust5Idx03 = (int)Math.Round(Convert.ToDouble(txtAdjBoost_4.Value) * 1000);
+            value.Adjust5Idx04 = (int)Math.Round(Convert.ToDouble(txtAdjBoost_5.Value) * 1000);
+            value.Adjust5Idx05 = (int)Math.Round(Convert.ToDouble(txtAdjBoost_6.Value) * 1000);
+            value.Adjust5Idx06 = (int)Math.Round(Convert.ToDouble(txtAdjBoost_7.Value) * 1000);
+            value.Adjust5Idx07 = (int)Math.Round(Convert.ToDouble(txtAdjBoost_8.Value) * 1000);
+            value.Adjust5Idx08 = (int)Math.Round(Convert.ToDouble(txtAdjBoost_9.Value) * 1000);
+            value.Adjust5Idx09 = (int)Math.Round(Convert.ToDouble(txtAdjBoost_10.Value) * 1000);
+            value.Adjust5Idx0A = (int)Math.Round(Convert.ToDouble(txtAdjBoost_11.Value) * 1000);
+            value.Adjust5Idx0B = (int)Math.Round(Convert.ToDouble(txtAdjBoost_12.Value) * 1000);
+            value.Adjust5Idx0C = (int)Math.Round(Convert.ToDouble(txtAdjBoost_13.Value) * 1000);
+            value.Adjust5Idx0D = (int)Math.Round(Convert.ToDouble(txtAdjBoost_14.Value) * 1000);
 
             // Fuel and duty entries are stored without scaling.
             value.Adjust6Idx00 = txtAdjFuel_1.Value.ToType<int>();
@@ -100,7 +100,7 @@ namespace RALTEVO.Views
 
             // Flat boost is stored with one decimal place, so 2 becomes 20. The six switches after
             // it are stored as 1 or 0.
-            value.Adjust8Idx00 = txtFlatBoost_1.Value.ToType<int>() * 10;  //소수점 한자리이므로 10배
+            value.Adjust8Idx00 = (int)Math.Round(Convert.ToDouble(txtFlatBoost_1.Value) * 10);  //소수점 한자리이므로 10배
             value.Adjust8Idx01 = txtFlatBoost_2.IsToggled ? 1 : 0;
             value.Adjust8Idx02 = txtFlatBoost_3.IsToggled ? 1 : 0;
             value.Adjust8Idx03 = txtFlatBoost_4.IsToggled ? 1 : 0;

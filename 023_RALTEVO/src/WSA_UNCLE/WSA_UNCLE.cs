@@ -53,7 +53,7 @@ namespace RALTEVO.WSA_UNCLE
 namespace RALTEVO.WSA_UNCLE.Model
 {
     /// <summary>
-    /// The user adjustment tables as one set of values: 5 boost (x100), 6 fuel, 7 duty, 8 flat
+    /// The user adjustment tables as one set of values: 5 boost (x1000), 6 fuel, 7 duty, 8 flat
     /// boost (x10) and its six switches, 9 the read-only values, the V value and the PWM bit groups.
     /// </summary>
     public class Value
