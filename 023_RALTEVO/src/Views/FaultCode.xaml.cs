@@ -410,9 +410,12 @@ namespace RALTEVO.Views
                     m_FaultCodeList.Clear();
                 }
 
-                for(int i = 0; i < nCnt; i++)
+                for(int i = 0; i < 10; i++)
                 {
-                    decodeDtc(m_nDtc[i]);
+                    if (m_nDtc[i] != 0)
+                    {
+                        decodeDtc(m_nDtc[i]);
+                    }
                 
                 }
                 // The sources are reassigned because clearDtcInfo sets them to null.
