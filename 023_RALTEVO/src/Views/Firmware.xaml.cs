@@ -97,6 +97,16 @@ namespace RALTEVO.Views
 
             if (viewModel.m_bFirmwareUpdate == false)
             {
+                m_bFwCancel = false;
+                m_bFwProg   = false;
+
+                m_bWaitRx  = false;
+                m_nWaitRx  = 0;
+                m_nRetryTx = 0;
+                m_nStage   = 0;
+                m_nSubStage = 0;
+                btnUpdate.Text = "UPDATE";
+
                 return false;
             }
 
