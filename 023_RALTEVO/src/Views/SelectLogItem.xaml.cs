@@ -144,6 +144,8 @@ namespace RALTEVO.Views
         if (chkLogItem42.IsChecked == true) setLogItem(nIndex++, 42);
         if (chkLogItem43.IsChecked == true) setLogItem(nIndex++, 43);
         if (chkLogItem44.IsChecked == true) setLogItem(nIndex++, 44);
+        if (chkLogItem45.IsChecked == true) setLogItem(nIndex++, 45);
+        if (chkLogItem46.IsChecked == true) setLogItem(nIndex++, 46);
 
         // Persists the in-memory Properties so the selection survives an app restart. The call is
         // not awaited, so the page finishes closing without waiting for the write.
