@@ -143,6 +143,24 @@ public class JobTests
     }
 
     [Fact]
+    public void MethanolSetup_ShowsTheInjectionWithoutPrimingIt()
+    {
+        using var phone = new Phone();
+        phone.Connect();
+        phone.WaitFor("Sysalia_on.png");
+        phone.Send("doubletap methan_v_img");
+        phone.WaitFor("#imgMode1 con_box_green.png");
+        phone.Send("tap btnMode3");
+        phone.WaitFor("#imgMode3 con_box_green.png");
+        phone.Send("back");
+        phone.Send("tap Setting");
+        phone.Send("tap Methanol Injection Setup");
+        // Mode 3 injects on boost: the prime/purge switch follows it on and off, asking the module for nothing.
+        phone.WaitFor("#btnWmi_1 [x]", 20000);
+        phone.WaitFor("#btnWmi_1 [ ]", 20000);
+    }
+
+    [Fact]
     public void Firmware_IsWrittenToTheModule()
     {
         using var phone = new Phone();

@@ -17,6 +17,8 @@ namespace RALTEVO.Views
 		/// </summary>
 		private bool m_pageVisible = false;
 
+		private bool m_bSwitchFromData = false;
+
 		public WmiSetting ()
 		{
 			InitializeComponent ();
@@ -128,6 +130,7 @@ namespace RALTEVO.Views
 					if (_viewModel.bUpdateBtData)
 					{
 						_viewModel.bUpdateBtData = false;
+						m_bSwitchFromData = true;
 						// Entry 6 of the Bluetooth data list drives the prime/purge switch; any
 						// non-zero value counts as active and is shown truncated to an integer,
 						// e.g. 3.7 shows as "Meth Prime/Purge [3]".
@@ -141,6 +144,7 @@ namespace RALTEVO.Views
 							btnWmi_1.IsToggled = false;
 							txtMethPrime.Text = "Meth Prime/Purge";
 						}
+						m_bSwitchFromData = false;
 					}
 				}
 				return true;
@@ -194,7 +198,7 @@ namespace RALTEVO.Views
 			BluetoothDataViewModel _viewModel = (this.BindingContext as BluetoothDataViewModel);
 			if (sender == btnWmi_1)
 			{
-				if (_viewModel != null)
+				if (_viewModel != null && !m_bSwitchFromData)
 				{
 					// A new request is ignored while a prime/purge request is still the active
 					// request code, so one cannot overwrite it.
