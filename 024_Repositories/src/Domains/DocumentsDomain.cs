@@ -75,11 +75,10 @@ namespace Repositories.Domains
 
         public async Task<string> AttachClaimAsync(UpdatedLibraryItem updatedLibraryItem, string claimId)
         {
-            // This write uses the default caching options with a key of item id and claim id, so a
-            // repeat attach of the same pair can be answered from the cache rather than the
-            // service.
+            // This write passes false, false with a key of item id and claim id, so a repeat
+            // attach of the same pair reaches the service.
             var cacheKey = $"AttachClaim:{updatedLibraryItem.LibraryItemId}:{claimId}";
-            return await CheckCacheAsync(() => _documentService.AttachClaimAsync(updatedLibraryItem, claimId), cacheKey);
+            return await CheckCacheAsync(() => _documentService.AttachClaimAsync(updatedLibraryItem, claimId), cacheKey, false, false);
         }
 
         public async Task<bool> UpdateDocumentAsync(string memberId, LibraryItem libraryItem)
