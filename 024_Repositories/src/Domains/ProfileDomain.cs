@@ -139,12 +139,12 @@ namespace Repositories.Domains
         /// <returns></returns>
         public async Task<GiactResponse> VerifyAccount(GiactExternalAccount externalAccount)
         {
-            // This key is fixed and holds nothing from externalAccount. Every account verified
-            // through here shares the single key "GIACTVerify".
+            // The key holds the serialized externalAccount, so each account verified
+            // through here gets its own key.
             return await CheckCacheAsync(() =>
             {
                 return _externalAccountsService.VerifyAccount(externalAccount);
-            }, "GIACTVerify", true);
+            }, $"GIACTVerify:{JsonConvert.SerializeObject(externalAccount)}", true);
         }
         /// <summary>
         ///     Obtains beneficiary info.
@@ -350,12 +350,11 @@ namespace Repositories.Domains
 
         public async Task<MemberMiscInfoDto> GetMiscMemberInfoAsync(string memberId)
         {
-            // The key "GetMiscMemberInfo" does not include memberId. Every member id shares one
-            // key.
+            // The key includes memberId, so each member id gets its own key.
             return await CheckCacheAsync(() =>
             {
                 return _profileService.GetMiscMemberInfoAsync(memberId);
-            }, "GetMiscMemberInfo", true, true, true);
+            }, $"GetMiscMemberInfo:{memberId}", true, true, true);
         }
 
 
@@ -369,20 +368,20 @@ namespace Repositories.Domains
         /// <returns>JsonSecureSso for Wealthview.</returns>
         public async Task<string> GetWealthviewSsoAsync(string destinationUrl)
         {
-            // The key does not include destinationUrl. Different destinations share one key.
+            // The key includes destinationUrl, so different destinations get separate keys.
             return await CheckCacheAsync(() =>
             {
                 return _singleSignOnService.GetWealthviewSsoAsync(destinationUrl);
-            }, "GetWealthviewSsoAsync");
+            }, $"GetWealthviewSsoAsync:{destinationUrl}");
         }
 
         public async Task<string> GetKbSsoLinkAsync(string memberId)
         {
-            // The key does not include memberId. Different members share one key.
+            // The key includes memberId, so different members get separate keys.
             return await CheckCacheAsync(() =>
             {
                 return _singleSignOnService.GetKbSsoLinkAsync(memberId);
-            }, "GetKbSsoLinkAsync");
+            }, $"GetKbSsoLinkAsync:{memberId}");
         }
 
         public async Task<IntercomDataDto> GetIntercomData(MobileOS platform)
