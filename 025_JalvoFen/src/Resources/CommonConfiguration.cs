@@ -392,11 +392,12 @@ namespace JalvoFen.Resources
                     {
                         var regionInformationResponse = await IOCManager.Container.Resolve<IJalvoFenService>().RetrieveRegionsInformation();
 
-                        // Reading the property loads the stored region or the defaults first, so
-                        // the lookup always has an Id.
+                        // Reading the property loads the stored region or the defaults first; the
+                        // defaults carry no Id, so a region may also be matched by its server URL.
                         if (CurrentRegionInformation != null)
                         {
-                            var regionInformation = regionInformationResponse.AvailableRegions.FirstOrDefault(r => r.Id == CurrentRegionInformation.Id);
+                            var regionInformation = regionInformationResponse.AvailableRegions.FirstOrDefault(r => r.Id == CurrentRegionInformation.Id)
+                                ?? regionInformationResponse.AvailableRegions.FirstOrDefault(r => r.ServerBaseUrl == CurrentRegionInformation.ServerBaseUrl);
 
                             // When the current region is no longer offered, both saved settings
                             // stay unchanged.
