@@ -151,8 +151,8 @@ namespace JalvoFen
         public double MinimumForYAxis(TALDATRAChartViewModel chartViewModel)
         {
             // Calculate the min and max for this serie.
-            double min = MinYValue();
-            double max = MaxYValue();
+            double min = Values.Count > 0 ? MinYValue() : 0;
+            double max = Values.Count > 0 ? MaxYValue() : 0;
 
             // Calculate the range for this serie.
             double range = System.Math.Abs(max - min);
@@ -208,8 +208,8 @@ namespace JalvoFen
         public double MaximumForYAxis()
         {
             // Calculate the min and max for this serie.
-            double min = MinYValue();
-            double max = MaxYValue();
+            double min = Values.Count > 0 ? MinYValue() : 0;
+            double max = Values.Count > 0 ? MaxYValue() : 0;
 
             // Calculate the range for this serie.
             double range = System.Math.Abs(max - min);
