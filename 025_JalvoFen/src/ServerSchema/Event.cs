@@ -30,7 +30,7 @@ namespace JalvoFen.ServerSchema
                 EventType evt;
                 // Dots are removed and the name is matched ignoring case. A type that does not
                 // match an enum name gives Unknown.
-                if (Enum.TryParse(this.EventType.Replace(".", string.Empty), true, out evt))
+                if (this.EventType != null && Enum.TryParse(this.EventType.Replace(".", string.Empty), true, out evt))
                 {
                     return evt;
                 }
