@@ -64,9 +64,10 @@ namespace JalvoFen.Services
             {
                 foreach (var assetValue in this.AssetList)
                 {
-                    // Contains is a substring test, not a prefix test. EndsWith leaves out the
+                    // StartsWith with a closing slash is a prefix test on whole segments, whether or not
+                    // the location ends with a slash; the root ("//") matches none. EndsWith leaves out the
                     // item itself.
-                    if (assetValue.Location != null && assetValue.Location.Contains(selectedItem.Location) && !assetValue.Location.EndsWith(selectedItem.Location))
+                    if (assetValue.Location != null && assetValue.Location.StartsWith("/" + selectedItem.Location.Trim('/') + "/", StringComparison.Ordinal) && !assetValue.Location.EndsWith(selectedItem.Location))
                     {
                         var arrayOfLocation = assetValue.Location.Split('/');
                         var selectedItemLocation = selectedItem.Location.Split('/');
@@ -75,7 +76,7 @@ namespace JalvoFen.Services
                             childLocations.Add(assetValue);
                         }
                     }
-                    else if (string.Compare(selectedItem.Location, "/", StringComparison.InvariantCultureIgnoreCase) == 0)
+                    else if (assetValue.Location != null && string.Compare(selectedItem.Location, "/", StringComparison.InvariantCultureIgnoreCase) == 0)
                     {
                         var splitList = assetValue.Location.Trim('/', ' ').Split('/');
                         if (splitList.Length == 1 && !string.IsNullOrEmpty(splitList[0]))
