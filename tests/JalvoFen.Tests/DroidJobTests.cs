@@ -71,17 +71,41 @@ namespace JalvoFen.Tests
         {
             using var app = new DroidApp(host);
             var tag = (JObject)host.Server.Data["tags"].Single(t => (string)t["Fqn"] == "North.Pump1.State");
-            var states = tag["states"];
-            tag["states"] = new JArray();
-            app.Send("tap reportListView:1");
-            app.WaitFor("dialog: JalvoFen | " + app.Get<ILocalizationService>().Localize("UnexpectedErrorMessage"));
-            tag["states"] = states;
+            tag["IsSelected"] = JValue.CreateNull();
+            try
+            {
+                app.Send("tap reportListView:1");
+                app.WaitFor("dialog: JalvoFen | " + app.Get<ILocalizationService>().Localize("UnexpectedErrorMessage"));
+            }
+            finally
+            {
+                tag.Remove("IsSelected");
+            }
             app.Send("tap OK");
             app.Send("back");
             app.WaitFor("== MainActivity");
 
             app.Send("tap reportListView:1");
             Assert.DoesNotContain("dialog:", app.WaitFor("[1] [x] | Pump1.State | Running"));
+        }
+
+        [Fact]
+        public void StateTagWithNoStatesInTheTimeFrameStillCharts()
+        {
+            using var app = new DroidApp(host);
+            var tag = (JObject)host.Server.Data["tags"].Single(t => (string)t["Fqn"] == "North.Pump1.State");
+            var states = tag["states"];
+            tag["states"] = new JArray();
+            try
+            {
+                app.Send("tap reportListView:1");
+                app.WaitFor("[1] [x] | Pump1.State");
+            }
+            finally
+            {
+                tag["states"] = states;
+            }
+            Assert.DoesNotContain("dialog:", app.WaitFor("[0] [x] | Boiler1.Temperature"));
         }
 
         [Fact]

@@ -571,14 +571,16 @@ namespace JalvoFen.Services
             };
 
             // With truncated data, the final label is cleared so no state is claimed up to the end
-            // time. This branch and the else branch both need at least one transition, or they
-            // throw.
+            // time. With no transitions, the final point is left without a label.
             if (hasTooManyData)
             {
                 lastDataPoint.YFormattedValue = string.Empty;
-                oneSerie.Values.Last().YFormattedValue = string.Empty;
+                if (oneSerie.Values.Count > 0)
+                {
+                    oneSerie.Values.Last().YFormattedValue = string.Empty;
+                }
             }
-            else
+            else if (stateTransitions.Count > 0)
             {
                 var lastTransitionValue = stateTransitions.ElementAt(stateTransitions.Count - 1).State ?? "Unknown";
                 lastDataPoint.YFormattedValue = lastTransitionValue;
