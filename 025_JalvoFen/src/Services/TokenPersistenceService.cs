@@ -63,10 +63,9 @@ namespace JalvoFen.Services
         }
 
         /// <summary>
-        /// Async void: the caller returns before the write finishes, and the null-token exception
-        /// is raised on the async path, not to the caller.
+        /// Blocks until the write finishes; the null-token exception is raised to the caller.
         /// </summary>
-        private async void Save(string token, string sharedPreferencesKey)
+        private void Save(string token, string sharedPreferencesKey)
         {
             if(token == null)
             {
@@ -75,7 +74,7 @@ namespace JalvoFen.Services
 
             // Removes the old entry first so only the new value remains under the key.
             Delete(sharedPreferencesKey);
-            await SecureStorage.SetAsync(sharedPreferencesKey, token).ConfigureAwait(false);
+            SecureStorage.SetAsync(sharedPreferencesKey, token).ConfigureAwait(false).GetAwaiter().GetResult();
         }
 
         /// <summary>
@@ -83,7 +82,7 @@ namespace JalvoFen.Services
         /// </summary>
         private async Task<string> Retrieve(string sharedPreferencesKey)
         {
-            string tokenValue = await SecureStorage.GetAsync(sharedPreferencesKey);
+            string tokenValue = await SecureStorage.GetAsync(sharedPreferencesKey).ConfigureAwait(false);
 
             return tokenValue;
         }
