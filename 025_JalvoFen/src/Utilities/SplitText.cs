@@ -277,6 +277,7 @@ namespace JalvoFen.Utilities
                     // The first line gets tokens 0 to split-1, so the word that made the line too
                     // wide moves to line two.
                     this.Line1Text = tokens[0];
+                    split = Math.Max(split, 1);
 
                     this.Line2Text = string.Empty;
                     if (tokens.Length > 1 && tokens.Length > split)
