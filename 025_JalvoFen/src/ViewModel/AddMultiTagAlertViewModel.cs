@@ -971,7 +971,7 @@ namespace JalvoFen.ViewModel
                     else
                     {
                         (from x in currentAlerts
-                         where x.TagMetadata.TagType == TagType.Discrete && (x.Threshold != x.TagMetadata.MessageOff && x.Threshold != x.TagMetadata.MessageOn)
+                         where x.TagMetadata != null && x.TagMetadata.TagType == TagType.Discrete && (x.Threshold != x.TagMetadata.MessageOff && x.Threshold != x.TagMetadata.MessageOn)
                          select x).ToList().ForEach(s => s.Threshold = s.Threshold == "0" ? s.TagMetadata.MessageOff : s.TagMetadata.MessageOn);
 
                         (from s in currentAlerts
@@ -1009,7 +1009,7 @@ namespace JalvoFen.ViewModel
             }
 
             //Get Asset value
-            await this.GetAllAssets().ConfigureAwait(false);
+            await this.GetAllAssets();
             // With no stored asset, the first asset in the list is selected by default. A stored
             // AssetID that is not in the list leaves SelectedAssetValue null.
             if (Assets != null && Assets.Result != null && Assets.Result.Length > 0)
@@ -1272,9 +1272,10 @@ namespace JalvoFen.ViewModel
             JObject alertEnabledPayload = new JObject();
             alertEnabledPayload.Add("Resume", new JArray(MultiTagAlert.BehaviorId));
 
-            // This path has no try/finally. An exception from the token or service call leaves
-            // isLoading true and surfaces through async void.
+            // Failures from the token or service call are tracked, and loading is always cleared.
             isLoading = true;
+            try
+            {
             var accessToken = await logOnService.RetrieveAccessToken();
             var response = await alertService.UpdateEnabledStates(accessToken, alertEnabledPayload);
             // A false response just clears loading, with no message shown.
@@ -1300,7 +1301,15 @@ namespace JalvoFen.ViewModel
                 }
             }
 
-            isLoading = false;
+            }
+            catch (Exception ex)
+            {
+                analyticsService.TrackException("MultiTageViewModel_ActivateAlert: Error occurred while activating the alert " + ex);
+            }
+            finally
+            {
+                isLoading = false;
+            }
         }
         /// <summary>
         /// Suspendeds the alert.
@@ -1313,9 +1322,10 @@ namespace JalvoFen.ViewModel
                 await DisplayErrorMessage(localizationService.Localize("DemoAlertSuspendMessage"));
                 return;
             }
-            // Unlike ActivateAlert, loading is shown before the payload is built, and there is no
-            // exception handling.
+            // Unlike ActivateAlert, loading is shown before the payload is built.
             isLoading = true;
+            try
+            {
             JObject alertEnabledPayload = new JObject();
             // This builds the payload {"Suspend": [BehaviorId]}.
             alertEnabledPayload.Add("Suspend", new JArray(MultiTagAlert.BehaviorId));
@@ -1343,7 +1353,15 @@ namespace JalvoFen.ViewModel
                 }
             }
 
-            isLoading = false;
+            }
+            catch (Exception ex)
+            {
+                analyticsService.TrackException("MultiTageViewModel_SuspendedAlert: Error occurred while suspending the alert " + ex);
+            }
+            finally
+            {
+                isLoading = false;
+            }
         }
         #endregion
 
@@ -1502,7 +1520,7 @@ namespace JalvoFen.ViewModel
                     Top = 500,
                     Filter = searchFilter
                 };
-                var response = await this.dataAccessService.GetSearchSuggestResult(query).ConfigureAwait(false);
+                var response = await this.dataAccessService.GetSearchSuggestResult(query);
                 // A null response keeps the previous Assets value. Exceptions are tracked and
                 // swallowed, so the caller keeps running.
                 if (response != null)
@@ -1660,7 +1678,7 @@ namespace JalvoFen.ViewModel
                 // in the same order.
                 for (int i = 0; i < multiTagAlert.Alerts.Count; i++)
                 {
-                    if (multiTagAlert.Alerts[i].TagMetadata.TagType == TagType.Discrete && multiTagAlert.Alerts[i].DiscreateValues != null)
+                    if (multiTagAlert.Alerts[i].TagMetadata != null && multiTagAlert.Alerts[i].TagMetadata.TagType == TagType.Discrete && multiTagAlert.Alerts[i].DiscreateValues != null)
                     {
                         multiTagAlert.alertSettings[i].Value = multiTagAlert.alertSettings[i].Value.ToLowerInvariant() == multiTagAlert.Alerts[i].DiscreateValues[0].ToLowerInvariant() ? "0" : "1";
                     }
