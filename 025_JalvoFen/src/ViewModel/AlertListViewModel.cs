@@ -292,7 +292,16 @@ namespace JalvoFen.ViewModel
                     await dialogService.ShowMessage(localizationService.Localize("ConfirmationMessageMultiTagsAlertDelete"), localizationService.Localize("Confirmation") + ": " + multiTagAlert.Name, localizationService.Localize("Continue"), localizationService.Localize("Discard"), async (confirmed) => {
                         if (confirmed)
                         {
-                            if (await alertService.DeleteMutliTagsAlert(token, multiTagAlert.Name))
+                            bool deleted = false;
+                            try
+                            {
+                                deleted = await alertService.DeleteMutliTagsAlert(token, multiTagAlert.Name);
+                            }
+                            catch (Exception exception)
+                            {
+                                analyticsService.TrackException("AlertListViewModel_DeleteMultiTagsAlert: Error occurred while deleting the alerts " + exception);
+                            }
+                            if (deleted)
                             {
                                 // Toasts and collection changes go through the main thread,
                                 // because the confirmation callback may run elsewhere.
