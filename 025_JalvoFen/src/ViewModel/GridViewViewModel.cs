@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight;
 using JalvoFen.Interfaces;
@@ -26,6 +27,7 @@ namespace JalvoFen.ViewModel
         private bool enableLongPressOnColumns;
         private IAlertService alertService;
         private IUserPreferencesService userPreferenceService;
+        private readonly ConditionalWeakTable<RowValue, string> originalRowNames = new ConditionalWeakTable<RowValue, string>();
 
         /// <summary>
         /// The analytics and localization services are not null-checked here, yet most methods call
@@ -320,6 +322,18 @@ namespace JalvoFen.ViewModel
                     ReportMetadata.TimeUnit = TimeCalculator.SelectTimeUnits(maxOnDuration);
                 }
 
+                // This runs once per build, starting from the names each row value had before
+                // it was first shortened.
+                var rows2 = rows.Where(r => r.Values != null && r.Values.Count > 0 && r.Values[0] != null && !string.IsNullOrEmpty(r.Values[0].FormattedValue)).ToList();
+                var originalNames = rows2.Select(x => this.originalRowNames.GetValue(x.Values[0], v => v.FormattedValue)).ToList();
+                var cleanedUpHeaders = TagNameGrinder.RemoveCommonParts(originalNames);
+                for (int i = 0; i < rows2.Count; i++)
+                {
+                    // FormattedValue is overwritten in the source rows, so the shared rows
+                    // afterwards carry the shortened names.
+                    rows2[i].Values[0].FormattedValue = cleanedUpHeaders[originalNames[i]];
+                }
+
                 foreach (Row row in rows)
                 {
                     GridRow gridRow;
@@ -392,17 +406,6 @@ namespace JalvoFen.ViewModel
                         }
                     }
 
-                    // This runs once per row, and the lazy query is re-evaluated for every Count
-                    // and ElementAt call.
-                    var rows2 = rows.Where(r => r.Values != null && r.Values.Count > 0 && r.Values[0] != null && !string.IsNullOrEmpty(r.Values[0].FormattedValue));
-                    var cleanedUpHeaders = TagNameGrinder.RemoveCommonParts(rows2.Select(x => x.Values[0].FormattedValue).ToList());
-                    for (int i = 0; i < rows2.Count(); i++)
-                    {
-                        // FormattedValue is overwritten in the source rows, so the shared rows
-                        // afterwards carry the shortened names.
-                        rows2.ElementAt(i).Values[0].FormattedValue = cleanedUpHeaders[rows2.ElementAt(i).Values[0].FormattedValue];
-                    }
-
                     // Selection and colour come from the selection service so a rebuild keeps what
                     // the user had selected.
                     gridRow.IsSelected = this.selectionService.IsRowSelected(gridRow.RowData);
@@ -459,9 +462,8 @@ namespace JalvoFen.ViewModel
             }
             else if (e.PropertyName == "DisplayMessage")
             {
-                // The event uses the name "DisplayMessage", while the property bound by views here
-                // is OfflineMessage.
-                this.RaisePropertyChangedEvent("DisplayMessage");
+                // Re-raised as OfflineMessage, the property bound by views here.
+                this.RaisePropertyChangedEvent("OfflineMessage");
             }
         }
 
