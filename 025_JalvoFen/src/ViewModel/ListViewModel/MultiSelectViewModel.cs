@@ -33,9 +33,9 @@ namespace JalvoFen.ViewModel.ListViewModel
             set
             {
                 itemSelect = value;
-                // Every set appends, with no check for null or a tag already present, so picking
-                // the same tag twice lists it twice.
-                ItemsSelected.Add(value);
+                // Appends the picked tag unless it is null or already present.
+                if (value != null && !ItemsSelected.Contains(value))
+                    ItemsSelected.Add(value);
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("ItemsSelected"));
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("ItemSelect"));
             }
