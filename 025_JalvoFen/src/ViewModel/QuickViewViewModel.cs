@@ -253,6 +253,7 @@ namespace JalvoFen.ViewModel
                 // A new collection replaces the cleared one, so anything still holding the old
                 // instance keeps an empty list.
                 this.Tags = new ObservableCollection<TagViewModel>();
+                this.RaisePropertyChangedEvent("Tags");
                 this.reportDetailsViewModel.TagInfoForRow = this.Tags;
             }
         }
