@@ -378,9 +378,9 @@ namespace JalvoFen.ViewModel
             {
                 foreach (Row row in rows)
                 {
-                    // Rows are matched to tags by the raw name in value 0; a null Values list
-                    // throws here before the null check that follows.
-                    TagViewModel tagVM = this.Tags.FirstOrDefault(t => t.Name == row.Values.ElementAt(0).RawValue);
+                    // Rows are matched to tags by the raw name in value 0; rows with null or empty
+                    // Values are skipped.
+                    TagViewModel tagVM = row.Values != null && row.Values.Any() ? this.Tags.FirstOrDefault(t => t.Name == row.Values.ElementAt(0).RawValue) : null;
                     if (tagVM != null && row.Values != null)
                     {
                         if (this.ReportMetadata.ReportType != "STRINGTAG")

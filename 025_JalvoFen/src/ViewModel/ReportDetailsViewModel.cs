@@ -363,10 +363,9 @@ namespace JalvoFen.ViewModel
             {
                 foreach (var row in Rows)
                 {
-                    if (TagInfoForRow != null)
+                    if (TagInfoForRow != null && row.Values != null && row.Values.Any())
                     {
-                        // ElementAt(0) runs before the null check on row.Values below, so a row
-                        // with null Values throws here.
+                        // Rows with null or empty Values are skipped before the first cell is read.
                         var tag = TagInfoForRow.FirstOrDefault(t => t.Name == row.Values.ElementAt(0).RawValue);
 
                         if (tag != null && row.Values != null)
