@@ -763,10 +763,9 @@ namespace JalvoFen.ViewModel.TALDATRA
         {
             try
             {
-                // ConfigureAwait(false) does not force the rest of this method back onto the
-                // captured context, so the property setters below may raise their change events
-                // from another thread.
-                var response = await dataAccessService.GetAssetAlertCount(assetItem).ConfigureAwait(false);
+                // ConfigureAwait(true) brings the rest of this method back onto the captured
+                // context, so the property setters below raise their change events there.
+                var response = await dataAccessService.GetAssetAlertCount(assetItem).ConfigureAwait(true);
                 assetDetails.assetAlertCountResponse = response;
                 // A null response changes neither IsAlertVisible nor AlertsCount, so the card
                 // keeps whatever it showed before.
@@ -810,7 +809,7 @@ namespace JalvoFen.ViewModel.TALDATRA
                 }
                 else
                 {
-                    response = await dataAccessService.GetAssetStatusBoardTags(assetItem).ConfigureAwait(false);
+                    response = await dataAccessService.GetAssetStatusBoardTags(assetItem).ConfigureAwait(true);
                 }
                 // The status board is filled only when the response is non-null and has at least
                 // one tag. An empty or missing list hides the board indicator and the show-less
@@ -842,10 +841,10 @@ namespace JalvoFen.ViewModel.TALDATRA
         {
             try
             {
-                // This indicator is switched on at the start of the load and is not reset in this
-                // method.
+                // This indicator is switched on at the start of the load and is reset in the
+                // finally block.
                 IsAssociatedContentIndicatorVisible = true;
-                var response = await dataAccessService.GetAssetAssociatedContent(assetItem).ConfigureAwait(false);
+                var response = await dataAccessService.GetAssetAssociatedContent(assetItem).ConfigureAwait(true);
                 assetDetails.assetAssociatedContent = response;
                 assetAssociatedContent = response;
                 // The filter list always receives the full, unpaged set of content, so a search
@@ -878,6 +877,10 @@ namespace JalvoFen.ViewModel.TALDATRA
             catch (Exception ex)
             {
                 analyticsService.TrackException(ex, "AssetDetailsViewModel.GetAssetAssociatedContentAsync: Unable to get Asset Associated Contents.");
+            }
+            finally
+            {
+                IsAssociatedContentIndicatorVisible = false;
             }           
         }
         public async Task GetAssetEfficiencyDetailsAsync()
@@ -885,7 +888,7 @@ namespace JalvoFen.ViewModel.TALDATRA
             try
             {
                 IsEfficiencyIndicatorVisible = true;
-                var response = await dataAccessService.GetAssetEfficiencyDetails(assetItem).ConfigureAwait(false);
+                var response = await dataAccessService.GetAssetEfficiencyDetails(assetItem).ConfigureAwait(true);
                 assetDetails.assetEfficiency = response;
                 // Index 0 of assetEfficiency carries OEE and index 1 carries availability, so the
                 // list needs at least two entries. Fewer entries throw, and the exception is
@@ -1037,9 +1040,8 @@ namespace JalvoFen.ViewModel.TALDATRA
 
         private async Task CreateStatusBoardDataViewModel(TALDATRAContentDetails taldatraContentDetails)
         {
-            // New tags are appended to the current collection, which is never cleared here. When
-            // none is set, the getter supplies a fresh collection that is assigned back below.
-            var localCollectionAssetAllTags = AssetAllTags;
+            // Tags are collected into a new collection on each load, which is assigned below.
+            var localCollectionAssetAllTags = new Collection<TALDATRATagViewModel>();
             foreach (var tag in taldatraContentDetails.Tags)
             {
                 switch (tag.TagType)
@@ -1057,8 +1059,8 @@ namespace JalvoFen.ViewModel.TALDATRA
                 tag.UpdateLastValue();
             }
            
-            // Reassigning the same collection instance raises no change event, because the setter
-            // compares references.
+            // A new collection instance is assigned, so the setter, which compares references,
+            // raises a change event.
             AssetAllTags = localCollectionAssetAllTags.Count > 0 ? localCollectionAssetAllTags : new Collection<TALDATRATagViewModel>();
             // The board always reopens in the collapsed state after a reload.
             IsStatusBoardShowLess = true;
