@@ -110,8 +110,8 @@ namespace JalvoFen.ViewModel.TALDATRA
         {
             if (!IsRefreshing)
             {
-                // OfflineData is not reset here, so after a failure it stays true even when a
-                // later refresh succeeds.
+                // OfflineData is cleared when a refresh succeeds, so a later success replaces an
+                // earlier failure.
                 IsRefreshing = true;
                 analyticsService.TrackEvent("AccessCIMV3Content");
                 try
@@ -119,6 +119,7 @@ namespace JalvoFen.ViewModel.TALDATRA
                     if (await internetConnectivityService.IsConnected())
                     {
                         AccessToken = await logOnService.RetrieveAccessToken();
+                        OfflineData = false;
                         // Not awaited, so the token refresh finishes without waiting for the usage
                         // log.
                         jalvoFenService.LogUserEventAsync(UserEvents.OpenCIMV3Content);
