@@ -71,10 +71,11 @@ namespace JalvoFen.ViewModel.TALDATRA
             {
                 this.ShouldShowAlertConfigurationHint = true;
             }
-
-            // Runs after the check above, so the flag always ends as false whatever the preference
-            // says.
-            this.ShouldShowAlertConfigurationHint = false;
+            else
+            {
+                // Runs only when the preference says the hint was already shown.
+                this.ShouldShowAlertConfigurationHint = false;
+            }
         }
 
         private void AlertService_AlertInstanceConfiguredOrDeleted(object sender, EventArgs e) => this.RaisePropertyChangedEvent("AlertConfigUpdated");
