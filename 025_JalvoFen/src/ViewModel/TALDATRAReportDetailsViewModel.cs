@@ -285,7 +285,7 @@ namespace JalvoFen.ViewModel
             var userPreferencesService = IOC.IOCManager.Container.Resolve<Interfaces.IUserPreferencesService>();
             var tenantName = userPreferencesService.RetrieveStringUserPreference("SelectedTenantName");
 
-            var sessionDetails = await IOC.IOCManager.Container.Resolve<Interfaces.IDataAccessService>().GetUserDetails().ConfigureAwait(false);
+            var sessionDetails = await IOC.IOCManager.Container.Resolve<Interfaces.IDataAccessService>().GetUserDetails();
             var selectedLocations = new List<string>(); 
 
             var contentUpsert = new Model.ContentUpsert();
@@ -443,10 +443,10 @@ namespace JalvoFen.ViewModel
                 tagDetail.IsExpression = tag.IsExpression != null ? tag.IsExpression : false;
                 tagDetail.ExpressionAlias = tag.ExpressionAlias;
 
-                // This matches FQNs by substring, so any selected FQN that contains this tag's FQN
-                // also marks the tag as selected. Every match writes the same values, so the
+                // This matches FQNs exactly, so only a selected FQN equal to this tag's FQN
+                // marks the tag as selected. Every match writes the same values, so the
                 // number of matches does not change the result.
-                var SelectedTaglist = taldatraDataService.TALDATRASelectionService.SelectedTags.Where(x => x.Contains(tag.Fqn));
+                var SelectedTaglist = taldatraDataService.TALDATRASelectionService.SelectedTags.Where(x => x == tag.Fqn);
                 foreach (var tag1 in SelectedTaglist)
                 {
                     tagDetail.IsSelected = true;
@@ -485,7 +485,7 @@ namespace JalvoFen.ViewModel
                     {
                         try
                         {
-                            var response = await accessService.DeleteContentV3(deleteContent.delete.URL[0].ToString()).ConfigureAwait(false);
+                            var response = await accessService.DeleteContentV3(deleteContent.delete.URL[0].ToString());
                             result = response;
 
                             // The broadcast is sent before leaving the screen so that listeners
@@ -544,7 +544,7 @@ namespace JalvoFen.ViewModel
             var getcontentResultitem = new Model.ContentV3EntityResponse();
             try
             {
-                getcontentResultitem = await accessService.GetContentV3(sourceEntityId).ConfigureAwait(false);
+                getcontentResultitem = await accessService.GetContentV3(sourceEntityId);
             }
             catch (Exception ex)
             {
