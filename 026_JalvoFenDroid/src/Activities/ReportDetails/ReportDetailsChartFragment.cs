@@ -44,7 +44,7 @@ namespace JalvoFen.Droid.Activities.ReportDetails
             {
                 base.UserVisibleHint = value;
 
-                if (value)
+                if (value && chartViewModel != null)
                 {
                     // The view-model subscription lasts only while the page is visible. Hiding the
                     // page removes it.
@@ -850,10 +850,24 @@ namespace JalvoFen.Droid.Activities.ReportDetails
 
             zoomOrPanStarted = false;
 
-            // Zooming is switched off until the model finishes reloading. The IsZooming and
-            // IsRefreshing handlers in ChartViewModel_PropertyChanged switch it back on.
-            dataView.IsHorizontalZoomEnabled = false;
-            reportDetailsActivity.AfterPanOrZoom(startTime, endTime);
+            var activity = reportDetailsActivity;
+            if (activity == null)
+            {
+                return;
+            }
+
+            activity.RunOnUiThread(() =>
+            {
+                if (destroyed || dataView == null)
+                {
+                    return;
+                }
+
+                // Zooming is switched off until the model finishes reloading. The IsZooming and
+                // IsRefreshing handlers in ChartViewModel_PropertyChanged switch it back on.
+                dataView.IsHorizontalZoomEnabled = false;
+                activity.AfterPanOrZoom(startTime, endTime);
+            });
         }
 
         private void GoBackNavigation(object sender, EventArgs e)
@@ -1504,12 +1518,12 @@ namespace JalvoFen.Droid.Activities.ReportDetails
                             var xPosition = serie.XAxis.ScaleValue(commentTimeFrameTicks);
                             double value = 0;
 
-                            if (point1 != null && point2 != null) // Interpolate
+                            if (point1 != null && point2 != null && point2.Timestamp.Ticks != point1.Timestamp.Ticks) // Interpolate
                             {
                                 // Linear interpolation between the neighbouring non-NaN points by
                                 // tick distance. Example: point1 = 10 at tick 100 and point2 = 20
                                 // at tick 200 give 15 for a comment at tick 150. If both points
-                                // share the comment's tick the divisor is zero.
+                                // share the comment's tick, point2's value is used instead.
                                 value = (point1.Value * (point2.Timestamp.Ticks - commentTimeFrameTicks) + point2.Value * (commentTimeFrameTicks - point1.Timestamp.Ticks)) / (point2.Timestamp.Ticks - point1.Timestamp.Ticks);
                             }
                             else if (point2 == null)
