@@ -1238,12 +1238,20 @@ namespace JalvoFen.Droid.Activities.ReportDetails.TALDATRA
         /// </summary>
         private void AfterPanOrZoom(object state)
         {
-            if (zoomOrPanStarted)
+            Activity?.RunOnUiThread(() =>
             {
-                zoomOrPanStarted = false;
-                dataView.IsHorizontalZoomEnabled = false;
-                chartViewModel.UpdateContentTimeFrame(this.startTime, this.endTime);
-            }
+                if (this.destroyed)
+                {
+                    return;
+                }
+
+                if (zoomOrPanStarted)
+                {
+                    zoomOrPanStarted = false;
+                    dataView.IsHorizontalZoomEnabled = false;
+                    chartViewModel.UpdateContentTimeFrame(this.startTime, this.endTime);
+                }
+            });
         }
 
         private void GoBackNavigation(object sender, EventArgs e)
