@@ -31,7 +31,7 @@ namespace JalvoFen.Droid.Activities.ReportDetails
                 case MotionEventActions.Down:
                 case MotionEventActions.PointerDown:
                     {
-                        ((IMotionEventProvider)Context).LastLongPressInfo = ev;
+                        ((IMotionEventProvider)Context).LastLongPressInfo = MotionEvent.Obtain(ev);
                     }
                     break;
             }

@@ -50,6 +50,7 @@ namespace Android.Views
         float x, y;
         MotionEvent(MotionEventActions action, float x, float y) { Action = action; this.x = x; this.y = y; }
         public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState) => new MotionEvent(action, x, y);
+        public static MotionEvent Obtain(MotionEvent other) => new MotionEvent(other.Action, other.x, other.y);
         public MotionEventActions Action { get; }
         public MotionEventActions ActionMasked => (MotionEventActions)((int)Action & 255);
         public int ActionIndex => ((int)Action & 65280) >> 8;
