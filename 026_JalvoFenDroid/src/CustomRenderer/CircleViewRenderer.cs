@@ -48,9 +48,8 @@ namespace JalvoFen.Droid.CustomRenderer
         {
             base.OnSizeChanged(w, h, oldw, oldh);
 
-            // Bounds are only replaced when both width and height change; if only one changes the
-            // old bounds stay.
-            if (w != oldw && h != oldh)
+            // Bounds are replaced when either the width or the height changes.
+            if (w != oldw || h != oldh)
             {
                 _bounds = new RectF(0, 0, w, h);
             }
