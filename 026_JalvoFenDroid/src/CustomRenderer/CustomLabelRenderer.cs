@@ -18,6 +18,7 @@ namespace JalvoFen.Droid.CustomRenderer
     public class CustomLabelRenderer : LabelRenderer
     {
         ITextMeasurer textMeasurer;
+        System.EventHandler<LayoutChangeEventArgs> layoutChangeHandler;
 
         protected override void OnElementChanged(ElementChangedEventArgs<Label> e)
         {
@@ -32,9 +33,11 @@ namespace JalvoFen.Droid.CustomRenderer
 
             if (sender is JalvoFen.Forms.CustomControls.CustomLabel customLabel)
             {
-                // A new LayoutChange handler is added on every element property change, so
-                // handlers pile up and each one measures the text again.
-                Control.LayoutChange += (object s, LayoutChangeEventArgs args) =>
+                // The LayoutChange handler is replaced on every element property change, so
+                // only one handler measures the text.
+                if (layoutChangeHandler != null)
+                    Control.LayoutChange -= layoutChangeHandler;
+                layoutChangeHandler = (object s, LayoutChangeEventArgs args) =>
                 {
                     textMeasurer = new TextMeasurer(new Paint(PaintFlags.LinearText));
 
@@ -51,6 +54,7 @@ namespace JalvoFen.Droid.CustomRenderer
                     // setting the text does not preserve that limit.
                     Control.SetMaxLines(customLabel.MaxLines);
                 };
+                Control.LayoutChange += layoutChangeHandler;
 
             }
         }
