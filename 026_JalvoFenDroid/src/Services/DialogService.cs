@@ -47,8 +47,9 @@ namespace JalvoFen.Droid.Services
         }
 
         /// <summary>
-        /// The task completes only when a button is pressed. If the activity is closed, the
-        /// returned task never completes, so awaiting callers hang.
+        /// The task completes when a button is pressed, or with false when the dialog is dismissed
+        /// otherwise. If the activity is closed, the returned task never completes, so awaiting
+        /// callers hang.
         /// </summary>
         public Task<bool> ShowMessage(string message, string title, string buttonConfirmText, string buttonCancelText, Action<bool> afterHideCallback)
         {
@@ -59,7 +60,7 @@ namespace JalvoFen.Droid.Services
                 return tcs.Task;
             }
 
-            using (AlertDialog.Builder alert = new AlertDialog.Builder(activityService.CurrentActivity))
+            AlertDialog.Builder alert = new AlertDialog.Builder(activityService.CurrentActivity);
             {
                 alert.SetMessage(message);
                 alert.SetTitle(title);
@@ -77,6 +78,9 @@ namespace JalvoFen.Droid.Services
                     afterHideCallback?.Invoke(false);
                     tcs.SetResult(false);
                 });
+
+                // Dismissed without a button, the task ends with false; the callback does not run.
+                alert.SetOnDismissListener(new OnDismissListener(() => tcs.TrySetResult(false)));
 
                 activityService.CurrentActivity.RunOnUiThread(() =>
                 {
