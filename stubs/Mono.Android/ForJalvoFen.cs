@@ -272,11 +272,13 @@ namespace Android.OS
         public class WakeLock : Java.Lang.Object
         {
             int count;
+            bool referenceCounted = true;
             internal WakeLock(string tag) { Tag = tag; }
             public string Tag { get; }
             public bool IsHeld => count > 0;
-            public void Acquire() => count++;
+            public void Acquire() => count = referenceCounted ? count + 1 : 1;
             public void Release() { if (count > 0) count--; }
+            public void SetReferenceCounted(bool value) => referenceCounted = value;
         }
     }
 }

@@ -75,7 +75,11 @@ namespace JalvoFen.Droid.Services.DownloadAllService
 
             var powerManager = (PowerManager)GetSystemService(PowerService);
             // The lock is created here but acquired on the background task inside DownloadAll.
-            wakeLock = powerManager.NewWakeLock(WakeLockFlags.Partial, "DownloadAllServiceWakeLock");
+            if (wakeLock == null)
+            {
+                wakeLock = powerManager.NewWakeLock(WakeLockFlags.Partial, "DownloadAllServiceWakeLock");
+                wakeLock.SetReferenceCounted(false);
+            }
 
             // The download is not awaited. StartForeground then runs right away, while the service
             // is still within its start window.
