@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using AndroidX.Core.App;
+using TaskStackBuilder = Android.App.TaskStackBuilder;
 using Autofac;
 using Newtonsoft.Json;
 using JalvoFen.Droid.Activities;
