@@ -80,7 +80,7 @@ namespace JalvoFen.Droid.Services.GCM
                 return;
             }
 
-            var yesterday = DateTime.Now.AddHours(-1);
+            var yesterday = DateTime.Now.AddDays(-1);
             var today = DateTime.Now;
             var reportId = (ReportId)alertNotification.ReportId;
 
