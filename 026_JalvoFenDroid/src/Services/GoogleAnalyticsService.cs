@@ -201,6 +201,11 @@ namespace JalvoFen.Droid.Services
 			if (e.PropertyName == "IsEnabled")
 			{
 				GoogleAnalytics.GetInstance(Application.Context).AppOptOut = !this.IsEnabled;
+				if (this.userPreferenceService == null)
+				{
+					this.userPreferenceService = IOCManager.Container.Resolve<IUserPreferencesService>();
+				}
+
 				this.userPreferenceService.SaveUserPreference("AnalyticsIsOptedOut", !this.IsEnabled);
 			}
 		}
