@@ -133,8 +133,7 @@ namespace JalvoFen.Droid.Services
             if ((int)Android.OS.Build.VERSION.SdkInt >= 26)
             {
                 ShortcutInfo shortcutInfo = null;
-                // For any other content type shortcutInfo stays null when it is passed to the pin
-                // request.
+                // For any other content type shortcutInfo stays null and no pin request is made.
                 if (contentType == 1)
                 {
                     shortcutInfo = new ShortcutInfo.Builder(Android.App.Application.Context, contentId)
@@ -152,6 +151,11 @@ namespace JalvoFen.Droid.Services
                                                   .SetIcon(Icon.CreateWithResource(activity, Resource.Drawable.location))
                                                   .SetIntents(new Intent[] { intent })
                                                   .Build();
+                }
+
+                if (shortcutInfo == null)
+                {
+                    return;
                 }
 
                 ShortcutManager shortcutManager = (ShortcutManager)activity.GetSystemService(Context.ShortcutService);
