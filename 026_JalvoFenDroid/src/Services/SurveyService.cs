@@ -118,8 +118,8 @@ namespace JalvoFen.Droid.Services
 
             EditText input = new EditText(this.activityService.CurrentActivity);
             input.InputType = Android.Text.InputTypes.TextFlagCapWords;
-            // The container has not been laid out yet, so its Width is 0 here.
-            input.SetMaxWidth(container.Width - 80);
+            // The container has not been laid out yet, so its Width is 0 here; the screen width is used instead.
+            input.SetMaxWidth(this.activityService.CurrentActivity.Resources.DisplayMetrics.WidthPixels - 80);
             input.SetSingleLine(false);
             input.SetMaxLines(5);
             container.AddView(input);
