@@ -88,7 +88,7 @@ namespace JalvoFen.Droid.UserControls
 			// Cached so OnDraw can read it; the cast yields null if the cell value is not a
 			// GridCellValue.
 			cellValue = this.DataColumn.CellValue as GridCellValue;
-			this.ContentDescription = cellValue.Value;
+			this.ContentDescription = cellValue?.Value;
 		}
 
 		protected override void UnLoad()
@@ -101,7 +101,8 @@ namespace JalvoFen.Droid.UserControls
 		{
 			base.OnDraw (canvas);
 
-			((this.Parent as VirtualizingCellsControl) as View).ContentDescription = cellValue.Value;
+			if (cellValue != null)
+				((this.Parent as VirtualizingCellsControl) as View).ContentDescription = cellValue.Value;
 			// Set the Back Color
 			canvas.DrawColor (backColor);
 
