@@ -46,12 +46,12 @@ namespace JalvoFen.Droid.UserControls
 
         /// <summary>
         /// Runs the base invalidation before OnInvalidate, so the callback sees the view already
-        /// marked for redraw. OnInvalidate must be set before the first invalidate or this throws.
+        /// marked for redraw. OnInvalidate is skipped while it is unset.
         /// </summary>
         public override void Invalidate()
         {
             base.Invalidate();
-            OnInvalidate();
+            OnInvalidate?.Invoke();
         }
 
         /// <summary>
