@@ -45,6 +45,7 @@ namespace JalvoFen.Droid.UserControls
 			string path= string.Format("DataGrid.Resources.drawable.{0}", name);
 			Stream stream1= assm.GetManifestResourceStream(path);
 			stream1.CopyTo(stream);
+			stream.Position = 0;
 			return stream;    
 		}
 
