@@ -80,6 +80,8 @@ namespace JalvoFen.Droid.UserControls
 		protected override void OnDraw (Canvas canvas)
 		{
 			base.OnDraw (canvas);
+			if (cellValue == null || cellValue.Value == null || textMeasurer == null)
+				return;
 
 			// Wrap (if needed) and draw the given text
 			split = new SplitText(cellValue.Value, this.Width - marginLeft - marginRight, this.Height, 
