@@ -16,6 +16,7 @@ using JalvoFen.ServerSchema;
 using JalvoFen.ViewModel;
 using JalvoFen.ViewModel.ListViewModel;
 using JalvoFen.ViewModel.TALDATRA;
+using Newtonsoft.Json.Linq;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
@@ -64,6 +65,34 @@ namespace JalvoFen.Tests
 
             Assert.Equal("Boiler 1", ((AssetDetailsViewModel)Top.BindingContext).AssetItem.Name);
             Assert.Contains((await Get<IFavoriteReportsService>().GetFavorites()).FavoritesItems, f => f.Id == "0d5e2c8a-4b71-4f3e-9a26-b18c7e5f3a90" && f.Type == FavoriteType.Asset);
+        }
+
+        [Fact]
+        public async Task AssetSearchRefreshedToNoAssetsTakesTypedText()
+        {
+            var assets = (JArray)host.Server.Data["assets"];
+            var seeded = assets.ToList();
+            using var app = new DroidApp(host);
+            try
+            {
+                await OnUi(async () =>
+                {
+                    var page = new AssetSearch();
+                    var list = page.FindByName<ListView>("AssetsList");
+                    await Until(() => list.ItemsSource != null);
+                    assets.Clear();
+                    await ((AssetSearchViewModel)page.BindingContext).RefreshAssetsData();
+                    var empty = page.FindByName<Label>("EmptyAssets");
+                    await Until(() => empty.IsVisible);
+                    page.FindByName<SearchBar>("searchBar").Text = "boil";
+                    Assert.True(empty.IsVisible);
+                });
+            }
+            finally
+            {
+                assets.Clear();
+                seeded.ForEach(assets.Add);
+            }
         }
 
         [Fact]

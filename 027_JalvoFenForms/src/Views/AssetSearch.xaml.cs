@@ -99,7 +99,7 @@ namespace JalvoFen.Forms.Views
                 {
                     // Any typed text that differs from the last searched filter empties the list
                     // at once; new results arrive only when the search button is pressed.
-                    assetSearchViewModel.Assets.Clear();
+                    assetSearchViewModel.Assets?.Clear();
                 }
             }
         }
@@ -141,11 +141,14 @@ namespace JalvoFen.Forms.Views
                 }
                 else
                 {
-                    // This branch runs on the calling thread, not the main thread, and shows the
+                    // This branch also updates on the main thread and shows the
                     // localized empty notice.
-                    EmptyAssets.IsVisible = true;
-                    AssetsList.ItemsSource = null;
-                    EmptyAssets.Text = localizationService.Localize("AssetListEmpty");
+                    Device.BeginInvokeOnMainThread(() =>
+                    {
+                        EmptyAssets.IsVisible = true;
+                        AssetsList.ItemsSource = null;
+                        EmptyAssets.Text = localizationService.Localize("AssetListEmpty");
+                    });
                 }
             }
 
@@ -169,9 +172,9 @@ namespace JalvoFen.Forms.Views
                 {
                     Device.BeginInvokeOnMainThread(() =>
                     {
-                        // The count check assumes Assets is not null when a search ends.
+                        // The count check is skipped when Assets is null at the end of a search.
                         assetSearchViewModel.Isloading = false;
-                        if (assetSearchViewModel.Assets.Count > 0)
+                        if (assetSearchViewModel.Assets != null && assetSearchViewModel.Assets.Count > 0)
                         {
                             EmptyAssets.IsVisible = false;
                             searchStack.IsVisible = true;
