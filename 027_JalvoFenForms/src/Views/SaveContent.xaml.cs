@@ -101,7 +101,7 @@ namespace JalvoFen.Forms.Views
                     else
                     {
                         // A null sorted result shows the full asset list again.
-                        AssetListView.ItemsSource = saveContentViewModel.AssetsList.Result.ToList();
+                        AssetListView.ItemsSource = saveContentViewModel.AssetsList.Result?.ToList();
                     }
                 });
             }
