@@ -100,7 +100,11 @@ namespace JalvoFen.Tests
         {
             using var app = new DroidApp(host);
             var asset = (await Get<IDataAccessService>().GetAllAssets()).Values.Single();
-            var logged = host.Server.Data["tags"].Single(t => (string)t["Fqn"] == "North.Boiler1.Temperature")["values"].Select(v => (double)v["value"]);
+            var values = host.Server.Data["tags"].Single(t => (string)t["Fqn"] == "North.Boiler1.Temperature")["values"];
+            var logged = values.Select(v => (double)v["value"]);
+            // The status board starts at local midnight: early in the day, the seeded values move after it.
+            foreach (var value in values)
+                value["minutesAgo"] = (double)value["minutesAgo"] * Math.Min(1, DateTime.Now.TimeOfDay.TotalMinutes / 60);
             await OnUi(async () =>
             {
                 Pages.XamarinFormPageNativeNavigation(asset, new ObservableCollection<AssetValue>());
