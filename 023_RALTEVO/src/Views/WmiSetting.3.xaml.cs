@@ -1,8 +1,0 @@
-using Xamarin.Forms;
-
-namespace RALTEVO.Views
-{
-    public partial class WmiSetting : ContentPage
-    {
-    }
-}
