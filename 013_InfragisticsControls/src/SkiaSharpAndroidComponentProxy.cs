@@ -68,7 +68,6 @@ namespace Infragistics.Controls
 				// After that when it goes back to its orginal size the OnResize method is invoked.
 				// Since the size is the same we can ignote the event but we need yo set the size of the control and raise 
 				// the SizeChanged event because ActualHeight and Actual width are now zero.
-				// Issue: 229207
 				if(this.CachedScalingRatio != this.PixelScalingRatio)
 				{
 					this.CachedScalingRatio = this.PixelScalingRatio;			
