@@ -14,8 +14,7 @@ namespace RALTEVO.Views
 
         protected override void OnSizeAllocated (double width, double height)
 		{
-			// This override does not call the base method; every size change only rebuilds the
-			// gauges for the new width and height.
+			// refreshGauge calls the base method, then rebuilds the gauges for the new width and height.
 			refreshGauge (width,height,false);
 		}
 
