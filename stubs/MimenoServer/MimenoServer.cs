@@ -407,7 +407,6 @@ namespace MimenoServer
 
             // Payments: one SubmitPayment endpoint whose query flag picks the action.
             On("GET", "api/paymentsmember/([^/]+)", true, c => Json(c.List("Payments").DeepClone()));
-            On("GET", "api/paymentsmembercontroller", true, c => Json(c.List("Payments").FirstOrDefault()?.DeepClone()));
             On("GET", "api/payment/([^/]+)", true, c => Find(c.List("Payments"), "PaymentId", c.P(1)) is JsonObject p ? Json(p) : Results.NotFound());
             On("POST", "api/payment/submitpayment", true, c =>
             {

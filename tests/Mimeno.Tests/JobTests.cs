@@ -122,6 +122,7 @@ namespace Mimeno.Tests
             var payments = F.Domains.Payments;
             Assert.True(await payments.AddAsync(new PaymentItem { Amount = 20m, Description = "Pharmacy refund", PayeeName = "Jane Doe" }));
             var added = (await payments.GetAllPaymentsAsync(memberId)).Single(p => p.Description == "Pharmacy refund");
+            Assert.Equal(new[] { "P100", added.PaymentId }, (await F.Domains.Transactions.GetAllPaymentsAsync()).Select(p => p.PaymentId));
             Assert.True(await payments.LinkToExpenseAsync(added, "C100"));
             Assert.Equal(new[] { "C100" }, (await payments.GetAsync(added.PaymentId)).LinkedClaims);
             var transaction = await F.Domains.Transactions.GetCompleteTransactionDetailAsync("P100", null);

@@ -11,7 +11,7 @@ namespace Mimeno.Product.Mobile.Services.Interfaces
 {
     public interface ITransactionService
     {
-        Task<PaymentItem> GetAllPaymentsAsync();
+        Task<List<PaymentItem>> GetAllPaymentsAsync();
         Task<TransactionDetail> GetTransactionDetailAsync(string paymentId, string scheduledItemId, bool scheduled = false);
         Task<TransactionDetail> GetCompleteTransactionDetailAsync(string paymentId, string scheduledItemId, bool scheduled = false);
         Task<List<ExpenseDocumentation>> GetLinkedDocumentsAsync(string paymentId);

@@ -45,9 +45,10 @@ namespace Mimeno.Product.Mobile.Services.Payment
 
         #region Transaction List
 
-        public async Task<PaymentItem> GetAllPaymentsAsync()
+        public async Task<List<PaymentItem>> GetAllPaymentsAsync()
         {
-            return await _restService.GetAsync<PaymentItem>($"PaymentsMemberController", isBackendApi: true, apiServiceUrl: "/api/");
+            string memberId = _cacheService.Get<string>("MemberId");
+            return await _restService.GetAsync<List<PaymentItem>>($"paymentsmember/{memberId}?includepending=true", isBackendApi: true, apiServiceUrl: "/api/");
         }
 
         #endregion

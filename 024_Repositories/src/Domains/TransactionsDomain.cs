@@ -45,7 +45,7 @@ namespace Repositories.Domains
             return await CheckCacheAsync(() => _transactionService.GetCompleteTransactionDetailAsync(paymentId, scheduledItemId, scheduled),
                                         key, true);
         }
-        public async Task<PaymentItem> GetAllPaymentsAsync()
+        public async Task<List<PaymentItem>> GetAllPaymentsAsync()
         {
             // One fixed key covers the whole payment list, whatever the account state.
             return await CheckCacheAsync(() => _transactionService.GetAllPaymentsAsync(), "GetAllPayments", true);
