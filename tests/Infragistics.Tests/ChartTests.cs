@@ -52,6 +52,22 @@ namespace Infragistics.Tests
     public class ChartTests
     {
         [Fact]
+        public void CalloutBoxIsAsTallAsTheLayersCurrentFont()
+        {
+            var chart = new XamDataChart();
+            chart.ProvideContainer(new ImmediateContainer { Width = 400, Height = 300 });
+            var layer = new CalloutLayer();
+            chart.Series.Add(layer);
+            layer.ProvideContext(new RenderingContext(null, null), null);
+            var view = (CalloutLayerView)layer.View;
+            var none = new Infragistics.Portable.Graphics.Media.Thickness(0);
+            layer.TextStyle = new FontInfo { FontSize = 30 };
+            Assert.Equal(30, view.GetSizeForContent("a", none).Height);
+            layer.TextStyle = new FontInfo { FontSize = 40 };
+            Assert.Equal(40, view.GetSizeForContent("a", none).Height);
+        }
+
+        [Fact]
         public void CategoryChartMakesASeriesPerValueColumn()
         {
             WrapperAdapter.Register();

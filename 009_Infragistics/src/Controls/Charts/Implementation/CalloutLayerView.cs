@@ -101,12 +101,10 @@ namespace Infragistics.Controls.Charts.Implementation
         }
         public Size MeasureText(TextBlock text)
         {
-            // The font height is read once and cached, so later font changes do not alter the
-            // measured height; only the width is measured per text.
-            if (double.IsNaN(_currentFontHeight))
-            {
-                _currentFontHeight = this.Model.SeriesViewer.View.FontHeight;
-            }
+            // The height and width are measured per text with the layer's own font, else the
+            // viewer's, so later font changes alter the measured size.
+            _currentFontHeight = FontUtil.GetCurrentFontHeight(this.GetFont());
+            this.Context.SetFontInfo(this.GetFont());
             var width = this.Context.MeasureTextWidth(text.Text);
             return new Size(width, _currentFontHeight);
         }
