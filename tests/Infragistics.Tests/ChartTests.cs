@@ -68,6 +68,14 @@ namespace Infragistics.Tests
         }
 
         [Fact]
+        public void ItemLegendExportsAnItemPerChild()
+        {
+            var legend = new ItemLegend();
+            legend.Children.Add(new Infragistics.Portable.Components.UI.ContentControl());
+            Assert.Single(legend.ExportVisualData().Items);
+        }
+
+        [Fact]
         public void CategoryChartMakesASeriesPerValueColumn()
         {
             WrapperAdapter.Register();

@@ -54,6 +54,7 @@ namespace Infragistics.Controls.Charts.Implementation
             int i = 0;
             for(int count = this.Model.Children.Count; i < count; i++)
             {
+                data.Items.Add(new LegendItemVisualData());
                 data.Items[i].Appearance.Fill = this.GetItemFill(i);
             }
 
