@@ -1614,14 +1614,15 @@ namespace Infragistics
 					{
 						base.InitializeDefaultsOverride();
 
-						// The default negative palette is only taken when a DataChart exists,
-						// because the palette comes from the view manager. Assigning through the
-						// properties pushes the values on to the current series.
+						// The default negative palette is only taken when a DataChart exists and
+						// the user set none, because the palette comes from the view manager.
+						// Assigning through the properties pushes the values on to the current
+						// series.
 						if (this.DataChart != null)
 						{
 							DefaultPaletteInfo info = SeriesViewerViewManager.GetDefaultPalette();
-							this.NegativeBrushes = info.NegativeBrushes;
-							this.NegativeOutlines = info.NegativeOutlines;
+							this.NegativeBrushes = this.NegativeBrushes ?? info.NegativeBrushes;
+							this.NegativeOutlines = this.NegativeOutlines ?? info.NegativeOutlines;
 						}
 					}
 

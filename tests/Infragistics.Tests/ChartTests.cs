@@ -76,6 +76,19 @@ namespace Infragistics.Tests
         }
 
         [Fact]
+        public void ProvidingAContainerKeepsTheUsersPaletteAndThickness()
+        {
+            var chart = new CategoryChart();
+            var brushes = new BrushCollection();
+            chart.Brushes = brushes;
+            chart.Thickness = 3;
+            chart.ProvideContainer(new ImmediateContainer());
+            Assert.Same(brushes, chart.Brushes);
+            Assert.Equal(3, chart.Thickness);
+            Assert.NotNull(chart.Outlines);
+        }
+
+        [Fact]
         public void CategoryChartMakesASeriesPerValueColumn()
         {
             WrapperAdapter.Register();

@@ -141,20 +141,21 @@ namespace Infragistics.Controls.Charts.Implementation
 		}
 
 		/// <summary>
-		/// Applies the default palette and a thickness of one device-scaled unit. The subclass hook
-		/// runs afterwards so it can replace these values.
+		/// Applies the default palette and a thickness of one device-scaled unit where the user set
+		/// none (a null collection, the initial thickness of 1). The subclass hook runs afterwards
+		/// so it can replace these values.
 		/// </summary>
 		private void InitializeDefaults()
 		{
 			if (this.DataChart == null) return;
 			var palette = SeriesViewerViewManager.GetDefaultPalette();
-			this.Brushes = palette.Brushes;
-			this.Outlines = palette.Outlines;
-			this.MarkerBrushes = palette.MarkerBrushes;
-			this.MarkerOutlines = palette.MarkerOutlines;
-			this.TrendLineBrushes = palette.TrendLineBrushes;
+			this.Brushes = this.Brushes ?? palette.Brushes;
+			this.Outlines = this.Outlines ?? palette.Outlines;
+			this.MarkerBrushes = this.MarkerBrushes ?? palette.MarkerBrushes;
+			this.MarkerOutlines = this.MarkerOutlines ?? palette.MarkerOutlines;
+			this.TrendLineBrushes = this.TrendLineBrushes ?? palette.TrendLineBrushes;
 
-			this.Thickness = Infragistics.Portable.DeviceUtils.ToPixelUnits(1);
+			if (this.Thickness == 1) this.Thickness = Infragistics.Portable.DeviceUtils.ToPixelUnits(1);
 			this.InitializeDefaultsOverride();
 		}
 
