@@ -89,6 +89,19 @@ namespace Infragistics.Tests
         }
 
         [Fact]
+        public void AnalyzerDropsTheEarlierPatternsWhenTheFiltersAreReassigned()
+        {
+            var analyzer = new Infragistics.Core.Controls.Charts.DataAdapters.DataSeriesAdapterRunContext(new Infragistics.Controls.Charts.DataAdapters.Implementation.DataSeriesAdapter()).Analyzer;
+            analyzer.IncludedProperties = new[] { "A*" };
+            analyzer.IncludedProperties = new[] { "B*" };
+            Assert.False(analyzer.ShouldIncludeProperty("Apple", ""));
+            analyzer.IncludedProperties = null;
+            analyzer.ExcludedProperties = new[] { "C*" };
+            analyzer.ExcludedProperties = new[] { "D*" };
+            Assert.True(analyzer.ShouldIncludeProperty("Cherry", ""));
+        }
+
+        [Fact]
         public void CategoryChartMakesASeriesPerValueColumn()
         {
             WrapperAdapter.Register();

@@ -64,6 +64,7 @@ namespace Infragistics.Core.Controls.Charts.DataAdapters
                 _includedProperties = value;
 
                 _includedPropertiesSet.Clear();
+                _includedPropertiesMatchers.Clear();
 
                 // A null array turns inclusion filtering off, so every property passes the
                 // inclusion test.
@@ -106,6 +107,7 @@ namespace Infragistics.Core.Controls.Charts.DataAdapters
                 _excludedProperties = value;
 
                 _excludedPropertiesSet.Clear();
+                _excludedPropertiesMatchers.Clear();
 
                 // A null array turns exclusion filtering off.
                 if (_excludedProperties == null)
