@@ -144,7 +144,7 @@ namespace MimenoServer
                 return Json(Nodes(dates.Select(d => new JsonObject { ["Date"] = d, ["Balance"] = Value(c, a, d) })));
             }));
             On("GET", I + "downloadfile", true, c => ForAccount(c, c.Q("investmentSource"), a => Results.Text("Date,Fund,Symbol,Shares,Price,Amount\n" +
-                string.Concat(Executed(c, a, QDate(c.Q("startdate")), QDate(c.Q("enddate"))).Select(t => (t, fund: Fund(t["FundId"].ToString()))).Select(x => FormattableString.Invariant(
+                string.Concat(Executed(c, a, QDate(c.Q("startdate")), QDate(c.Q("enddate"))).Where(t => t["FundId"]?.ToString() == c.Q("fundId")).Select(t => (t, fund: Fund(t["FundId"].ToString()))).Select(x => FormattableString.Invariant(
                     $"{Date(x.t["Date"]):yyyy-MM-dd},{x.fund?["Name"]},{x.fund?["Symbol"]},{(decimal)x.t["Shares"]},{Price(x.t["FundId"].ToString(), Date(x.t["Date"]))},{Amount(x.t)}\n"))),
                 "text/csv")));
             On("GET", I + "portfolioperformance", true, c => ForAccount(c, c.Q("investmentSource"), a =>

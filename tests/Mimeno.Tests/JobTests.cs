@@ -169,6 +169,8 @@ namespace Mimeno.Tests
             var rebalance = (await investments.GetProposedTradeToRebalanceAsync("I-1001")).Trades;
             Assert.Equal(new[] { ("F1", 34.56m, false), ("F2", 34.56m, true) }, rebalance.Select(t => (t.FundId, t.Amount, t.IsSell)));
             Assert.Equal(6.01m, (await investments.GetRateOfReturnAsync("I-1001", new DateTime(2026, 1, 2), new DateTime(2026, 10, 1))).RateOfReturn);
+            var file = await (await investments.DownloadFundFileAsync("I-1001", "F2", new DateTime(2025, 1, 1), new DateTime(2026, 10, 1))).Content.ReadAsStringAsync();
+            Assert.Equal(new[] { "Bond Index", "Bond Index" }, file.Trim().Split('\n').Skip(1).Select(l => l.Split(',')[1]));
         }
 
         [Fact]

@@ -129,10 +129,10 @@ namespace Mimeno.Product.Mobile.Services.Investment
             await _restService.GetAsync<RateOfReturnDto>($"investments/rateOfReturn?investmentAccountId={investmentAccountId}&startDate={startDate.ToString("M/d/yyyy", CultureInfo.InvariantCulture)}&endDate={endDate.ToString("M/d/yyyy", CultureInfo.InvariantCulture)}", true, "/api/");
 
         /// <summary>
-        /// The fundId argument is not put into the request path.
+        /// The fundId argument picks the fund whose file the query asks for.
         /// </summary>
         public async Task<HttpResponseMessage> DownloadFundFileAsync(string investmentSource, string fundId, DateTime startDate, DateTime endDate) =>
-            await _restService.GetAsync($"investments/downloadFile?investmentSource={investmentSource}&startDate={startDate.ToString("M/d/yyyy", CultureInfo.InvariantCulture)}&endDate={endDate.ToString("M/d/yyyy", CultureInfo.InvariantCulture)}",  "/api/");
+            await _restService.GetAsync($"investments/downloadFile?investmentSource={investmentSource}&fundId={fundId}&startDate={startDate.ToString("M/d/yyyy", CultureInfo.InvariantCulture)}&endDate={endDate.ToString("M/d/yyyy", CultureInfo.InvariantCulture)}",  "/api/");
 
         public async Task<ProposedRebalanceDto> GetProposedPortfolioTradeAsync(string investmentAccountId, decimal amount, bool sell) =>
             await _restService.GetAsync<ProposedRebalanceDto>($"investments/trades/proposedportfoliotrades/{investmentAccountId}/{amount.ToString(CultureInfo.InvariantCulture)}/{sell}", true, "/api/");
