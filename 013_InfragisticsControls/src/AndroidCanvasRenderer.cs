@@ -431,8 +431,11 @@ namespace Infragistics.Controls
                 p.LineTo((float)points[index].X, (float)points[index].Y);
             }
 
-            // Throws when Points is empty, because index count - 1 is then -1.
-            this._lastSegmentPoint = polyLineSegment.Points[count - 1];
+            // An empty segment leaves _lastSegmentPoint unchanged.
+            if (count > 0)
+            {
+                this._lastSegmentPoint = polyLineSegment.Points[count - 1];
+            }
         }
 
         private void RenderRectangleGeometry(RectangleGeometry rectangleGeometry, Android.Graphics.Path p)
@@ -477,7 +480,7 @@ namespace Infragistics.Controls
 
         public void RenderPolygon(Infragistics.Portable.Graphics.Shapes.Polygon polygon)
         {
-            if (polygon.Points == null || polygon.Points.Count < 1)
+            if (polygon.Visibility != Visibility.Visible || polygon.Points == null || polygon.Points.Count < 1)
             {
                 return;
             }
@@ -513,7 +516,7 @@ namespace Infragistics.Controls
 
         public void RenderPolyline(Infragistics.Portable.Graphics.Shapes.Polyline polyline)
         {
-            if (polyline.Points == null || polyline.Points.Count < 1)
+            if (polyline.Visibility != Visibility.Visible || polyline.Points == null || polyline.Points.Count < 1)
             {
                 return;
             }

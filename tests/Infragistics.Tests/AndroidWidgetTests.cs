@@ -73,6 +73,30 @@ namespace Infragistics.Tests
         }
 
         [Fact]
+        public void CanvasRenderersSkipHiddenPolygonsAndPolylinesAndEmptyPolylineSegments()
+        {
+            var red = new Infragistics.Portable.Graphics.Media.Brush { Fill = "red" };
+            var square = new Infragistics.Portable.PointCollection { new Infragistics.Portable.Point(0, 0), new Infragistics.Portable.Point(20, 0), new Infragistics.Portable.Point(20, 20), new Infragistics.Portable.Point(0, 20) };
+            var figure = new Infragistics.Portable.Graphics.Media.PathFigure();
+            figure.Segments.Add(new Infragistics.Portable.Graphics.Media.PolyLineSegment());
+            var geometry = new Infragistics.Portable.Graphics.Media.PathGeometry();
+            geometry.Figures.Add(figure);
+            var path = new Infragistics.Portable.Graphics.Shapes.Path { Data = geometry, Stroke = red };
+
+            using (var surface = SkiaSharp.SKSurface.Create(new SkiaSharp.SKImageInfo(20, 20)))
+            {
+                var skia = new Infragistics.Portable.Controls.SkiaSharpCanvasRenderer { Data = surface };
+                skia.RenderPolygon(new Infragistics.Portable.Graphics.Shapes.Polygon { Points = square, Fill = red, Visibility = Infragistics.Portable.Components.UI.Visibility.Collapsed });
+                skia.RenderPolyline(new Infragistics.Portable.Graphics.Shapes.Polyline { Points = square, Fill = red, Visibility = Infragistics.Portable.Components.UI.Visibility.Collapsed });
+                skia.RenderPath(path);
+                Assert.Equal(0, surface.PeekPixels().GetPixelColor(10, 10).Alpha);
+            }
+
+            var android = new AndroidCanvasRenderer { Data = new Android.Graphics.Canvas() };
+            android.RenderPath(path);
+        }
+
+        [Fact]
         public void SparklineLabelsTheEndsOfItsDataRangeAndFollowsItsSource()
         {
             var data = new ObservableCollection<Reading> { new Reading { Value = 4 }, new Reading { Value = -2 }, new Reading { Value = double.NaN }, new Reading { Value = 9 } };

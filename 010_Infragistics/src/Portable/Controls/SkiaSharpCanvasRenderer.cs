@@ -886,8 +886,10 @@ namespace Infragistics.Portable.Controls
 					p.LineTo((float)ptArr[i].X, (float)ptArr[i].Y);
                 }
             }
-            // An empty point list throws here, because index count − 1 is −1.
-            _lastSegmentPoint = polyLineSegment.Points[count -1];
+            // An empty point list leaves _lastSegmentPoint unchanged.
+            if (count > 0) {
+                _lastSegmentPoint = polyLineSegment.Points[count -1];
+            }
         }
 
         void RenderRectangleGeometry(RectangleGeometry rectangleGeometry, SKPath p)
@@ -968,7 +970,7 @@ namespace Infragistics.Portable.Controls
         public void RenderPolygon(Polygon polygon) {
             // A null or empty point list draws nothing and leaves _trackBounds and the bounds from
             // the previous shape unchanged.
-            if (polygon.Points == null || polygon.Points.Count < 1) {
+            if (polygon.Visibility != Visibility.Visible || polygon.Points == null || polygon.Points.Count < 1) {
                 return;
             }
             var p = new SKPath();
@@ -1031,7 +1033,7 @@ namespace Infragistics.Portable.Controls
 		public void RenderPolyline(Polyline polyline) {
 			   // A null or empty point list draws nothing. A single point yields a path with only
 			   // a MoveTo.
-			   if (polyline.Points == null || polyline.Points.Count < 1) {
+			   if (polyline.Visibility != Visibility.Visible || polyline.Points == null || polyline.Points.Count < 1) {
                 return;
             }
 			var p = new SKPath();
