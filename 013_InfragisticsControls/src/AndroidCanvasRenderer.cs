@@ -851,10 +851,10 @@ namespace Infragistics.Controls
         {
             Android.Graphics.Paint p = new Android.Graphics.Paint();
 
-            // constructing the typeface
-            if (this._font != null)
+            // constructing the typeface of the drawing font, set by SetFont or SetFontInfo
+            if (this._font != null || this._fontPaint != null)
             {
-                Android.Graphics.Typeface t = Android.Graphics.Typeface.Create(this._fontFamily, Android.Graphics.TypefaceStyle.Normal);
+                Android.Graphics.Typeface t = Android.Graphics.Typeface.Create(this._fontFamily, this._p.Typeface.Style);
                 p.SetTypeface(t); p.TextSize = (float)this._fontSize;
                 t.Dispose();
             }

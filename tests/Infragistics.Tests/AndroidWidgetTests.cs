@@ -97,6 +97,16 @@ namespace Infragistics.Tests
         }
 
         [Fact]
+        public void AndroidCanvasRendererMeasuresTextInTheFontSetByFontInfo()
+        {
+            var renderer = new AndroidCanvasRenderer { Data = new Android.Graphics.Canvas() };
+            renderer.SetFontInfo(new Infragistics.Portable.FontInfo { FontFamily = "serif", FontSize = 30 });
+
+            // The stand-in paint measures half the text size per character.
+            Assert.Equal(60, renderer.MeasureTextWidth("abcd"));
+        }
+
+        [Fact]
         public void SparklineLabelsTheEndsOfItsDataRangeAndFollowsItsSource()
         {
             var data = new ObservableCollection<Reading> { new Reading { Value = 4 }, new Reading { Value = -2 }, new Reading { Value = double.NaN }, new Reading { Value = 9 } };
