@@ -150,13 +150,18 @@ namespace Infragistics.Controls
         }
 
         /// <summary>
-        /// This cache has no size limit, unlike _cachedPaths, and RenderGeometry never draws the
-        /// path it builds.
+        /// This cache is dropped past 500 entries, like _cachedPaths, and RenderGeometry never
+        /// draws the path it builds.
         /// </summary>
         Dictionary<Geometry, Android.Graphics.Path> _cachedGeometryPaths = new Dictionary<Geometry, global::Android.Graphics.Path>();
 
         public void RenderGeometry(Infragistics.Portable.Graphics.Media.Geometry geometry)
         {
+            if (this._cachedGeometryPaths.Count > 500)
+            {
+                this._cachedGeometryPaths.Clear();
+            }
+
             Android.Graphics.Path p = null;
             if (!this._cachedGeometryPaths.TryGetValue(geometry, out p))
             {
@@ -485,6 +490,13 @@ namespace Infragistics.Controls
                 return;
             }
 
+            // Shapes built anew on each render would otherwise add an entry every time, as in
+            // RenderPath.
+            if (this._cachedPolygonPaths.Count > 500)
+            {
+                this._cachedPolygonPaths.Clear();
+            }
+
             Android.Graphics.Path p = null;
             if (!this._cachedPolygonPaths.TryGetValue(polygon, out p))
             {
@@ -519,6 +531,11 @@ namespace Infragistics.Controls
             if (polyline.Visibility != Visibility.Visible || polyline.Points == null || polyline.Points.Count < 1)
             {
                 return;
+            }
+
+            if (this._cachedPolylinePaths.Count > 500)
+            {
+                this._cachedPolylinePaths.Clear();
             }
 
             Android.Graphics.Path p = null;
