@@ -114,7 +114,7 @@ namespace RALTEVO.Views
             value.Adjust9Idx01 = txtRoValue_6.Text.ToType<int>();
             value.Adjust9Idx02 = txtRoValue_7.Text.ToType<int>();
             value.Adjust9Idx03 = txtRoValue_8.Text.ToType<int>();
-            value.Adjust9Idx04 = Config.Version == "ROCHIP-20" ? (int)(Convert.ToDouble(txtVValue.Text) * 10) : txtVValue.Text.ToType<int>();
+            value.Adjust9Idx04 = Config.Version == "ROCHIP-20" ? (double.TryParse(txtVValue.Text, out double vValue) ? (int)(vValue * 10) : 0) : txtVValue.Text.ToType<int>();
             // Several PWM switches are folded into one field per group. The switch order passed in
             // must match the bit positions that SetAdjustValue reads back: 6, 5, 4, 3 / 3, 2, 1, 0
             // / 1, 0.
