@@ -273,29 +273,29 @@ namespace JalvoFen.Services
             IOCManager.Container.Resolve<IUserPreferencesService>().SaveUserPreference("SelectedRegionName", accessTokenInfo.RegionName);
             var regionConnectResult = regions.ToList().Where(region => region.Id.ToLower() == accessTokenInfo.RegionName.ToLower());
 
-            // FirstOrDefault returns null when no region id matches the token, and reading Name
-            // then throws. A name not listed here leaves the current connect region unchanged.
-            if (regionConnectResult.FirstOrDefault().Name == "Dev Region")
+            // FirstOrDefault returns null when no region id matches the token; like a name not
+            // listed here, that leaves the current connect region unchanged.
+            if (regionConnectResult.FirstOrDefault()?.Name == "Dev Region")
             {
                 EnvironmentManager.UpdateCurrentConnectRegion(ConnectRegion.DevRegion);
             }
-            else if (regionConnectResult.FirstOrDefault().Name == "QA Region")
+            else if (regionConnectResult.FirstOrDefault()?.Name == "QA Region")
             {
                 EnvironmentManager.UpdateCurrentConnectRegion(ConnectRegion.QARegion);
             }
-            else if (regionConnectResult.FirstOrDefault().Name == "Integration Region")
+            else if (regionConnectResult.FirstOrDefault()?.Name == "Integration Region")
             {
                 EnvironmentManager.UpdateCurrentConnectRegion(ConnectRegion.IntegrationRegion);
             }
-            else if (regionConnectResult.FirstOrDefault().Name == "North America")
+            else if (regionConnectResult.FirstOrDefault()?.Name == "North America")
             {
                 EnvironmentManager.UpdateCurrentConnectRegion(ConnectRegion.NorthAmerica);
             }
-            else if (regionConnectResult.FirstOrDefault().Name == "Australia")
+            else if (regionConnectResult.FirstOrDefault()?.Name == "Australia")
             {
                 EnvironmentManager.UpdateCurrentConnectRegion(ConnectRegion.Australia);
             }
-            else if (regionConnectResult.FirstOrDefault().Name == "Europe")
+            else if (regionConnectResult.FirstOrDefault()?.Name == "Europe")
             {
                 EnvironmentManager.UpdateCurrentConnectRegion(ConnectRegion.Europe);
             }
