@@ -111,6 +111,7 @@ namespace JalvoFen.Droid
             public const int alertListView = 2130968583;
             public const int alertsTabButton = 2130968584;
             public const int alertStateTextView = 2130968585;
+            public const int AlertTextView = 2130968763;
             public const int allDaySwitch = 2130968586;
             public const int analyticsSwitch = 2130968587;
             public const int anaReportDetailItemLatestReadValue = 2130968588;

@@ -103,6 +103,26 @@ namespace JalvoFen.Tests
             app.Send("tap Show chart view button text");
             app.WaitFor("[0] Boiler 1 temperature");
         }
+
+        [Fact]
+        public void ClassicQuickViewTagLongPressOffersItsAlert()
+        {
+            using var app = new DroidApp(host);
+            var report = app.Get<IDataAccessService>().RetrieveReportList().Result.Data.Reports.Single(r => r.ReportId == "report-boilers");
+            app.OnUi(() =>
+            {
+                app.Get<ICurrentlySelectedService>().Report = report;
+                var current = app.Get<ActivityService>().CurrentActivity;
+                current.StartActivity(new Android.Content.Intent(current, typeof(ReportDetailsActivity)));
+            });
+            app.WaitFor("== ReportDetailsActivity");
+
+            app.Send("tap Show quick view button text");
+            app.WaitFor("Boiler 1 temperature");
+            app.Send("longtap reportDetailsTagListView:0");
+
+            app.WaitFor("#AlertTextView \"" + app.Get<ILocalizationService>().Localize("AddAlert") + "\"");
+        }
     }
 
     /// <summary>

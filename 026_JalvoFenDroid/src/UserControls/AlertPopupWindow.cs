@@ -141,9 +141,7 @@ namespace JalvoFen.Droid.UserControls
         }
 
         /// <summary>
-        /// Inflates the popup content and sets the bubble background. alertTextView is never looked
-        /// up here, so AlertConfigurationText and ClickAlertPopup can only be used once it is
-        /// assigned.
+        /// Inflates the popup content, looks up its text views and sets the bubble background.
         /// </summary>
         private void Init(Context context)
         {
@@ -153,6 +151,7 @@ namespace JalvoFen.Droid.UserControls
             popupLayout = layoutInflater.Inflate(Resource.Layout.alert_popup, null);
             ContentView = popupLayout;
 
+            alertTextView = popupLayout.FindViewById<TextView>(Resource.Id.AlertTextView);
             infoTextView = popupLayout.FindViewById<TextView>(Resource.Id.InfoTextView);
             deleteTextView = popupLayout.FindViewById<TextView>(Resource.Id.DeleteTextView);
 
