@@ -74,6 +74,10 @@ namespace Mimeno.Tests
             Assert.Equal(errors, F.Analytics.Errors.Count);
             Assert.NotNull(await F.Domains.Investments.GetFundDetailsAsync("I-1001", "F9"));
             Assert.Contains("404", Assert.Single(F.Analytics.Errors.GetRange(errors, F.Analytics.Errors.Count - errors)).Message);
+            // With no list, every error is reported.
+            errors = F.Analytics.Errors.Count;
+            Assert.NotNull(await F.Domains.Expenses.GetExpenseDetailAsync("C999"));
+            Assert.Contains("404", Assert.Single(F.Analytics.Errors.GetRange(errors, F.Analytics.Errors.Count - errors)).Message);
         }
     }
 }

@@ -76,9 +76,9 @@ namespace Repository.Domains
             }
             catch (Exception ex)
             {
-                // Analytics is only reported when the caller passed exceptionList and the
-                // exception does not match them. With a null list, nothing is tracked.
-                if (exceptionList != null && !IsExceptionAcceptable(exceptionList, ex))
+                // Analytics is reported unless the exception matches the caller's exceptionList.
+                // With a null list, every exception is tracked, as in the other overloads.
+                if (exceptionList == null || !IsExceptionAcceptable(exceptionList, ex))
                     Analytics.TrackError(ex, new Dictionary<string, string> { { "Error getting cache value", $"CheckCacheAsync:{key}" } }, AnalyticEvent.Swallowed);
 
                 // A bare throw keeps the original stack trace.
