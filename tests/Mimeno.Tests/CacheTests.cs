@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Threading.Tasks;
 using Mimeno.Product.Mobile.Models.Account;
 using Mimeno.Product.Mobile.Models.Contribution;
@@ -52,6 +53,18 @@ namespace Mimeno.Tests
             Assert.Equal("Digital thermometer (FSA eligible)", await F.Domains.ScanningDomain.LookupItem("0123456789012"));
             Assert.Equal("Digital thermometer (FSA eligible)", await F.Domains.ScanningDomain.LookupItem("0123456789012"));
             Assert.Equal(1, F.Count("GET api/barcode/lookupItem/0123456789012"));
+        }
+
+        [Fact]
+        public async Task DetailAndListOfOneAreCachedApart()
+        {
+            await F.SignInAsync();
+            await F.Domains.ClearCacheAsync(false);
+            var lists = F.Count("GET api/claimdetail/claimsdetails/C100");
+            await F.Domains.Expenses.GetExpenseDetailsAsync(new List<string> { "C100" });
+            Assert.Equal("C100", (await F.Domains.Expenses.GetExpenseDetailAsync("C100")).ClaimId);
+            Assert.Equal("C100", Assert.Single(await F.Domains.Expenses.GetExpenseDetailsAsync(new List<string> { "C100" })).ClaimId);
+            Assert.Equal(lists + 1, F.Count("GET api/claimdetail/claimsdetails/C100"));
         }
 
         [Fact]

@@ -42,10 +42,9 @@ namespace Repositories.Domains
 
         public async Task<ExpenseDetail> GetExpenseDetailAsync(string expenseId)
         {
-            // This key and the one built by GetExpenseDetailsAsync share the "GetExpenseDetails:"
-            // prefix, so a single id in a list gives the same key as this call, for example
-            // "GetExpenseDetails:42", though the stored types differ.
-            var cacheKey = $"GetExpenseDetails:{expenseId}";
+            // Named after this method, so it never meets GetExpenseDetailsAsync's key for a list
+            // of one id, which holds another type.
+            var cacheKey = $"GetExpenseDetail:{expenseId}";
             return await CheckCacheAsync(() => _expenseService.GetExpenseDetailAsync(expenseId), cacheKey);
         }
         public async Task<ExpenseDetail> GetCompleteExpenseDetailAsync(string expenseId)
