@@ -306,16 +306,17 @@ namespace Infragistics.Controls.Charts
 			if (_relativeParams == null)
 			{
 				_relativeParams = new FrameLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
-				// Params are attached only on first creation; later calls change the margins of
-				// the same object in place.
-				if (_view != null && _view.Parent != null)
-				{
-					_view.LayoutParameters = _relativeParams;
-				}
 			}
 
 			_relativeParams.LeftMargin = (int)x;
 			_relativeParams.TopMargin = (int)y;
+
+			// Params are attached again on every call that finds a parent, so a later call or a
+			// later parent still moves the view.
+			if (_view != null && _view.Parent != null)
+			{
+				_view.LayoutParameters = _relativeParams;
+			}
 		}
         #endregion Location
     }

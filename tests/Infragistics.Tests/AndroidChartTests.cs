@@ -31,6 +31,19 @@ namespace Infragistics.Tests
         }
 
         [Fact]
+        public void CompositeToolTipPlacedRelativelyMovesOnceItHasAParent()
+        {
+            var context = Android.App.Application.Context;
+            var content = new ChartCompositeToolTipContent(null, context);
+            content.UpdateRelativePosition(5, 6);
+            new Android.Widget.FrameLayout(context).AddView((Android.Views.View)content.NativeContent);
+            content.UpdateRelativePosition(7, 8);
+
+            var placed = (Android.Widget.FrameLayout.LayoutParams)((Android.Views.View)content.NativeContent).LayoutParameters;
+            Assert.Equal((7, 8), (placed.LeftMargin, placed.TopMargin));
+        }
+
+        [Fact]
         public void ShownRenderingContainerIsAddedToTheWindow()
         {
             var container = new RenderingContainer(Android.App.Application.Context);
