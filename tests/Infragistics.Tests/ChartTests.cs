@@ -49,6 +49,17 @@ namespace Infragistics.Tests
         public DateTime Time { get; set; }
     }
 
+    public class Stamp
+    {
+        [TitleIntent] public string Name { get; set; }
+        public DateTimeOffset At { get; set; }
+    }
+
+    public class TitleIntentAttribute : Attribute, Infragistics.Core.Controls.DataSource.IDataIntentAttribute
+    {
+        public string Intent { get { return "SeriesTitle"; } }
+    }
+
     public class ChartTests
     {
         [Fact]
@@ -99,6 +110,18 @@ namespace Infragistics.Tests
             analyzer.ExcludedProperties = new[] { "C*" };
             analyzer.ExcludedProperties = new[] { "D*" };
             Assert.True(analyzer.ShouldIncludeProperty("Cherry", ""));
+        }
+
+        [Fact]
+        public void AnalyzerReadsOffsetDatesAndAnAllNullTitleColumn()
+        {
+            var context = new Infragistics.Core.Controls.Charts.DataAdapters.DataSeriesAdapterRunContext(new Infragistics.Controls.Charts.DataAdapters.Implementation.DataSeriesAdapter());
+            context.PushDataSource(new Infragistics.Controls.DataSource.Implementation.DataSourceLocalDataProvider
+            {
+                ItemsSource = new List<Stamp> { new Stamp { At = new DateTimeOffset(2020, 1, 1, 0, 0, 0, TimeSpan.Zero) }, new Stamp { At = new DateTimeOffset(2020, 1, 2, 0, 0, 0, TimeSpan.Zero) } }
+            });
+            Assert.Equal("At", context.Analyzer.GetFirstDistinctDateTimeProperty(10));
+            Assert.Equal("Name", context.Analyzer.GetTitleString(null, null));
         }
 
         [Fact]

@@ -976,8 +976,8 @@ namespace Infragistics.Core.Controls.Charts.DataAdapters
 
         private string ExtractTitle(object specificItem, IDataSourceLocalDataProvider provider, string titleString)
         {
-            // With an item, the title is read from that row, and the column name is kept when the
-            // value is null. Without an item, the first non-null value in any row is used.
+            // With an item, the title is read from that row. Without an item, the first non-null
+            // value in any row is used. Either way the column name is kept when no value is found.
             if (specificItem != null)
             {
                 object object1 = provider.GetItemValue(specificItem, titleString);
@@ -988,7 +988,7 @@ namespace Infragistics.Core.Controls.Charts.DataAdapters
             }
             else
             {
-                titleString = GetNonNullPropertyValue(titleString).ToString();
+                titleString = (GetNonNullPropertyValue(titleString) ?? titleString).ToString();
             }
             return titleString;
         }
@@ -1048,7 +1048,7 @@ namespace Infragistics.Core.Controls.Charts.DataAdapters
                 }
                 else
                 {
-                    value = Convert.ToDateTime(value_);
+                    value = value_ is DateTimeOffset ? ((DateTimeOffset)value_).UtcDateTime : Convert.ToDateTime(value_);
                 }
                 if (foundSoFar.Contains(value))
                 {
