@@ -871,7 +871,7 @@ namespace Infragistics.Controls
             // constructing the typeface of the drawing font, set by SetFont or SetFontInfo
             if (this._font != null || this._fontPaint != null)
             {
-                Android.Graphics.Typeface t = Android.Graphics.Typeface.Create(this._fontFamily, this._p.Typeface.Style);
+                Android.Graphics.Typeface t = Android.Graphics.Typeface.Create(this._fontFamily, this._p.Typeface?.Style ?? Android.Graphics.TypefaceStyle.Normal);
                 p.SetTypeface(t); p.TextSize = (float)this._fontSize;
                 t.Dispose();
             }
