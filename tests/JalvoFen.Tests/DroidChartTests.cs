@@ -80,10 +80,9 @@ namespace JalvoFen.Tests
             this.host = host;
         }
 
-        [Fact]
-        public void ClassicReportGridShowsTheTagsValuesAndASelectedRowGoesOnTheChart()
+        /// <summary>Opens the classic report screen on the boilers report, as the notification handler does.</summary>
+        private static void OpenClassicReport(DroidApp app)
         {
-            using var app = new DroidApp(host);
             var report = app.Get<IDataAccessService>().RetrieveReportList().Result.Data.Reports.Single(r => r.ReportId == "report-boilers");
             app.OnUi(() =>
             {
@@ -92,6 +91,13 @@ namespace JalvoFen.Tests
                 current.StartActivity(new Android.Content.Intent(current, typeof(ReportDetailsActivity)));
             });
             app.WaitFor("== ReportDetailsActivity");
+        }
+
+        [Fact]
+        public void ClassicReportGridShowsTheTagsValuesAndASelectedRowGoesOnTheChart()
+        {
+            using var app = new DroidApp(host);
+            OpenClassicReport(app);
 
             app.Send("tap Show grid button text");
             app.WaitFor("SfDataGrid");
@@ -108,14 +114,7 @@ namespace JalvoFen.Tests
         public void ClassicQuickViewTagLongPressOffersItsAlert()
         {
             using var app = new DroidApp(host);
-            var report = app.Get<IDataAccessService>().RetrieveReportList().Result.Data.Reports.Single(r => r.ReportId == "report-boilers");
-            app.OnUi(() =>
-            {
-                app.Get<ICurrentlySelectedService>().Report = report;
-                var current = app.Get<ActivityService>().CurrentActivity;
-                current.StartActivity(new Android.Content.Intent(current, typeof(ReportDetailsActivity)));
-            });
-            app.WaitFor("== ReportDetailsActivity");
+            OpenClassicReport(app);
 
             app.Send("tap Show quick view button text");
             app.WaitFor("Boiler 1 temperature");
